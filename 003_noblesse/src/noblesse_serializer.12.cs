@@ -1,0 +1,897 @@
+using noblesse;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System;
+using System.Collections.Generic;
+
+public sealed partial class noblesse_serializer : TypeModel
+{
+    /// <summary>
+    /// Maps the int32 command code read from the wire to a Request.Command member. Every accepted
+    /// code is listed explicitly, so a new command needs a case here or reading it fails. The
+    /// incoming value is not used.
+    /// </summary>
+    private static noblesse.Request.Command Read(noblesse.Request.Command value, ProtoReader source)
+    {
+        // This value is only a placeholder. Every accepted case overwrites it before the return.
+        var enumValue = default(noblesse.Request.Command);
+        // The code is read as a plain varint int32. The codes fall into separate ranges, for
+        // example 12010001 to 12010013, and are not contiguous, so the order of the cases does not
+        // matter.
+        int field = source.ReadInt32();
+        switch(field) {
+            case 10000000:
+                enumValue = noblesse.Request.Command.CLICKCOUNT;
+                break;
+            case 11000001:
+                enumValue = noblesse.Request.Command.SUBSCENARIO_ENTER;
+                break;
+            case 11000002:
+                enumValue = noblesse.Request.Command.SCENARIO_READ;
+                break;
+            case 11000003:
+                enumValue = noblesse.Request.Command.SUBSCENARIO_SHOP;
+                break;
+            case 11000004:
+                enumValue = noblesse.Request.Command.SUBSCENARIO_LOBBY;
+                break;
+            case 11000005:
+                enumValue = noblesse.Request.Command.TOWER_SCENARIO;
+                break;
+            case 11000101:
+                enumValue = noblesse.Request.Command.SCENARIO_BATTLE_START;
+                break;
+            case 11000102:
+                enumValue = noblesse.Request.Command.SCENARIO_BATTLE_END;
+                break;
+            case 11000103:
+                enumValue = noblesse.Request.Command.SCENARIO_FRIEND_BATTLE_START;
+                break;
+            case 11000104:
+                enumValue = noblesse.Request.Command.SCENARIO_FRIEND_BATTLE_END;
+                break;
+            case 11000105:
+                enumValue = noblesse.Request.Command.SCENARIO_HELP_BATTLE_START;
+                break;
+            case 11000106:
+                enumValue = noblesse.Request.Command.SCENARIO_HELP_BATTLE_END;
+                break;
+            case 11000107:
+                enumValue = noblesse.Request.Command.REPLAY_SAVEDATA_GET;
+                break;
+            case 19000001:
+                enumValue = noblesse.Request.Command.SOUL_WEAPON_SELECT;
+                break;
+            case 19000002:
+                enumValue = noblesse.Request.Command.SOUL_WEAPON_LIMIT_OVER;
+                break;
+            case 19000003:
+                enumValue = noblesse.Request.Command.SCENARIO_BUY_SHOP_ONE;
+                break;
+            case 19000004:
+                enumValue = noblesse.Request.Command.SCENARIO_BUY_SHOP_ALL;
+                break;
+            case 19000005:
+                enumValue = noblesse.Request.Command.HERO_RARE_HALF;
+                break;
+            case 19000006:
+                enumValue = noblesse.Request.Command.HERO_RARE_EQUAL;
+                break;
+            case 12010001:
+                enumValue = noblesse.Request.Command.ROSTER_SORT;
+                break;
+            case 12010002:
+                enumValue = noblesse.Request.Command.ROSTER_SEARCH;
+                break;
+            case 12010003:
+                enumValue = noblesse.Request.Command.ROSTER_EXPLORE_SORT;
+                break;
+            case 12010004:
+                enumValue = noblesse.Request.Command.ROSTER_AVATARCHANGE;
+                break;
+            case 12010005:
+                enumValue = noblesse.Request.Command.ROSTER_SHOW_WEAPON;
+                break;
+            case 12010006:
+                enumValue = noblesse.Request.Command.HERO_ACQUIRE_FROM_ROSTER;
+                break;
+            case 12010007:
+                enumValue = noblesse.Request.Command.ROSTER_LOBBY_SORT;
+                break;
+            case 12010008:
+                enumValue = noblesse.Request.Command.FILTER_ROSTER;
+                break;
+            case 12010009:
+                enumValue = noblesse.Request.Command.FILTER_EQUIP;
+                break;
+            case 12010010:
+                enumValue = noblesse.Request.Command.EXPLORE_SLOT_HERO_CHANGE;
+                break;
+            case 12010011:
+                enumValue = noblesse.Request.Command.ROSTER_EXP_CHILD_SORT;
+                break;
+            case 12010012:
+                enumValue = noblesse.Request.Command.ROSTER_GOLDSUB_SORT;
+                break;
+            case 12010013:
+                enumValue = noblesse.Request.Command.ROSTER_RUNESUB_SORT;
+                break;
+            case 12020001:
+                enumValue = noblesse.Request.Command.HERO_SELL;
+                break;
+            case 12020002:
+                enumValue = noblesse.Request.Command.ROSTER_SELL;
+                break;
+            case 12020003:
+                enumValue = noblesse.Request.Command.EQUIP_SELL;
+                break;
+            case 12020004:
+                enumValue = noblesse.Request.Command.BACKGROUND_RESULT_CONFIRM;
+                break;
+            case 12030001:
+                enumValue = noblesse.Request.Command.RUNE_SELL;
+                break;
+            case 12030002:
+                enumValue = noblesse.Request.Command.RUNE_UPGRADE;
+                break;
+            case 12030003:
+                enumValue = noblesse.Request.Command.RUNE_INT_EXT;
+                break;
+            case 12030004:
+                enumValue = noblesse.Request.Command.RUNE_STAT_INT_EXT;
+                break;
+            case 12040001:
+                enumValue = noblesse.Request.Command.EQUIP_ENCHANT;
+                break;
+            case 12040002:
+                enumValue = noblesse.Request.Command.EQUIP_RESET;
+                break;
+            case 12040003:
+                enumValue = noblesse.Request.Command.EQUIP_STRENGTH;
+                break;
+            case 12040004:
+                enumValue = noblesse.Request.Command.EQUIP_EVOLVE;
+                break;
+            case 12040005:
+                enumValue = noblesse.Request.Command.EQUIP_RESONANCE;
+                break;
+            case 12050001:
+                enumValue = noblesse.Request.Command.HERO_EVOLVE;
+                break;
+            case 12050002:
+                enumValue = noblesse.Request.Command.HERO_BEST;
+                break;
+            case 12050003:
+                enumValue = noblesse.Request.Command.HERO_GROWTH;
+                break;
+            case 12070001:
+                enumValue = noblesse.Request.Command.HERO_PROMOTION;
+                break;
+            case 12070002:
+                enumValue = noblesse.Request.Command.HERO_LEVELUP_PREVIEW;
+                break;
+            case 12070003:
+                enumValue = noblesse.Request.Command.HERO_LEVELUP_APPLY;
+                break;
+            case 12070004:
+                enumValue = noblesse.Request.Command.HERO_EXP;
+                break;
+            case 12070005:
+                enumValue = noblesse.Request.Command.HERO_EVOLVE_PREVIEW;
+                break;
+            case 13010001:
+                enumValue = noblesse.Request.Command.GUILD_INFO;
+                break;
+            case 13010002:
+                enumValue = noblesse.Request.Command.GUILD_STATUS;
+                break;
+            case 13010003:
+                enumValue = noblesse.Request.Command.GUILD_JOIN;
+                break;
+            case 13010004:
+                enumValue = noblesse.Request.Command.GUILD_JOIN_CANCEL;
+                break;
+            case 13010005:
+                enumValue = noblesse.Request.Command.GUILD_LEAVE;
+                break;
+            case 13010006:
+                enumValue = noblesse.Request.Command.GUILD_INVITE;
+                break;
+            case 13010007:
+                enumValue = noblesse.Request.Command.GUILD_INVITE_CANCEL;
+                break;
+            case 13010008:
+                enumValue = noblesse.Request.Command.GUILD_KICK;
+                break;
+            case 13010009:
+                enumValue = noblesse.Request.Command.GUILD_ACCEPT;
+                break;
+            case 13010010:
+                enumValue = noblesse.Request.Command.GUILD_ACCEPT_MULTI;
+                break;
+            case 13010011:
+                enumValue = noblesse.Request.Command.GUILD_REFUSE;
+                break;
+            case 13010012:
+                enumValue = noblesse.Request.Command.GUILD_REFUSE_MULTI;
+                break;
+            case 13010013:
+                enumValue = noblesse.Request.Command.GUILD_ENTRY;
+                break;
+            case 13010014:
+                enumValue = noblesse.Request.Command.GUILD_ENTRY_CHANGE;
+                break;
+            case 13010015:
+                enumValue = noblesse.Request.Command.GUILD_RENAME;
+                break;
+            case 13010016:
+                enumValue = noblesse.Request.Command.GUILD_BOARDINFO;
+                break;
+            case 13020001:
+                enumValue = noblesse.Request.Command.GUILDRAID_ENTER;
+                break;
+            case 13020002:
+                enumValue = noblesse.Request.Command.GUILDRAID_NEXT;
+                break;
+            case 13020003:
+                enumValue = noblesse.Request.Command.GUILDRAID_LOG;
+                break;
+            case 13030001:
+                enumValue = noblesse.Request.Command.GUILDTOWER_ENTER;
+                break;
+            case 13030002:
+                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLE_START;
+                break;
+            case 13030003:
+                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLE_RESULT;
+                break;
+            case 13030004:
+                enumValue = noblesse.Request.Command.GUILDTOWER_RANKING;
+                break;
+            case 13030005:
+                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLELOG_GET;
+                break;
+            case 13030006:
+                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLELOG_REPLAY_GET;
+                break;
+            case 13030007:
+                enumValue = noblesse.Request.Command.GUILDTOWER_ATKLOCK;
+                break;
+            case 13030008:
+                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLE_FRIEND_START;
+                break;
+            case 13030009:
+                enumValue = noblesse.Request.Command.GUILDTOWER_GIVE_UP_TAKE_RESULT;
+                break;
+            case 15050001:
+                enumValue = noblesse.Request.Command.GUILD_BUILDING_STATUS;
+                break;
+            case 15050002:
+                enumValue = noblesse.Request.Command.GUILD_ENHANCE_BUILDING;
+                break;
+            case 16010001:
+                enumValue = noblesse.Request.Command.RANKING_CHECK;
+                break;
+            case 16010002:
+                enumValue = noblesse.Request.Command.RANKING_GETLIST;
+                break;
+            case 16010003:
+                enumValue = noblesse.Request.Command.RANKING_MYRANK;
+                break;
+            case 16020001:
+                enumValue = noblesse.Request.Command.PVP_3V3_ENTER;
+                break;
+            case 16020002:
+                enumValue = noblesse.Request.Command.PVP_3V3_RECORD;
+                break;
+            case 16020003:
+                enumValue = noblesse.Request.Command.PVP_BATTLESTART;
+                break;
+            case 16020004:
+                enumValue = noblesse.Request.Command.PVP_BATTLERESULT;
+                break;
+            case 16030001:
+                enumValue = noblesse.Request.Command.RIVAL_RANKING_MYRANK;
+                break;
+            case 16030002:
+                enumValue = noblesse.Request.Command.RIVAL_RANKING_GETLIST;
+                break;
+            case 16040001:
+                enumValue = noblesse.Request.Command.MEGALITH_ENTER;
+                break;
+            case 16040002:
+                enumValue = noblesse.Request.Command.MEGALITH_ENHANCE;
+                break;
+            case 16040003:
+                enumValue = noblesse.Request.Command.MEGALITH_BATTLE_START;
+                break;
+            case 16040004:
+                enumValue = noblesse.Request.Command.MEGALITH_BATTLE_END;
+                break;
+            case 16040005:
+                enumValue = noblesse.Request.Command.MEGALITH_FRIEND_BATTLE_START;
+                break;
+            case 16040006:
+                enumValue = noblesse.Request.Command.MEGALITH_FRIEND_BATTLE_END;
+                break;
+            case 16040007:
+                enumValue = noblesse.Request.Command.MEGALITH_BATTLELOG_GET;
+                break;
+            case 16040008:
+                enumValue = noblesse.Request.Command.MEGALITH_BATTLELOG_REPLAY_GET;
+                break;
+            case 16050001:
+                enumValue = noblesse.Request.Command.NUCLEAR_ENTER;
+                break;
+            case 16050002:
+                enumValue = noblesse.Request.Command.NUCLEAR_BATTLE_START;
+                break;
+            case 16060001:
+                enumValue = noblesse.Request.Command.RAID_ENTER;
+                break;
+            case 16060002:
+                enumValue = noblesse.Request.Command.RAID_RANKING;
+                break;
+            case 16060003:
+                enumValue = noblesse.Request.Command.RAID_NEXT;
+                break;
+            case 16070001:
+                enumValue = noblesse.Request.Command.SIEGE_ENTER;
+                break;
+            case 16070002:
+                enumValue = noblesse.Request.Command.SIEGE_BATTLE_START;
+                break;
+            case 16070003:
+                enumValue = noblesse.Request.Command.SIEGE_BATTLE_END;
+                break;
+            case 16070004:
+                enumValue = noblesse.Request.Command.SIEGE_FRIEND_LIST;
+                break;
+            case 16070005:
+                enumValue = noblesse.Request.Command.SIEGE_HELPLIST;
+                break;
+            case 16070006:
+                enumValue = noblesse.Request.Command.SIEGE_HELP_BATTLE_START;
+                break;
+            case 16070007:
+                enumValue = noblesse.Request.Command.SIEGE_HELP_BATTLE_END;
+                break;
+            case 16070008:
+                enumValue = noblesse.Request.Command.SIEGE_WITHDRAW;
+                break;
+            case 18010001:
+                enumValue = noblesse.Request.Command.CHAT_ENTER;
+                break;
+            case 18010002:
+                enumValue = noblesse.Request.Command.CHAT_LEAVE;
+                break;
+            case 18010003:
+                enumValue = noblesse.Request.Command.CHAT_SEND;
+                break;
+            case 18010004:
+                enumValue = noblesse.Request.Command.CHAT_RECEIVE;
+                break;
+            case 18010005:
+                enumValue = noblesse.Request.Command.CHAT_HISTORY;
+                break;
+            case 18020001:
+                enumValue = noblesse.Request.Command.FRIEND_LIST;
+                break;
+            case 18020002:
+                enumValue = noblesse.Request.Command.FRIEND_HELP_HERO_LIST;
+                break;
+            case 18020003:
+                enumValue = noblesse.Request.Command.FRIEND_HELP_HERO_INFO;
+                break;
+            case 18020004:
+                enumValue = noblesse.Request.Command.FRIEND_HELP_SUPPORT_HERO_INFO;
+                break;
+            case 18020005:
+                enumValue = noblesse.Request.Command.FRIEND_HELP;
+                break;
+            case 18020006:
+                enumValue = noblesse.Request.Command.FRIEND_ADD_REQUEST;
+                break;
+            case 18020007:
+                enumValue = noblesse.Request.Command.FRIEND_ADD_ACCEPT;
+                break;
+            case 18020008:
+                enumValue = noblesse.Request.Command.FRIEND_ADD_REFUSE;
+                break;
+            case 18020009:
+                enumValue = noblesse.Request.Command.FRIEND_ADD_CANCEL;
+                break;
+            case 18020010:
+                enumValue = noblesse.Request.Command.FRIEND_DELETE_ONE;
+                break;
+            case 18020011:
+                enumValue = noblesse.Request.Command.FRIEND_DELETE_MULTI;
+                break;
+            case 18020012:
+                enumValue = noblesse.Request.Command.FRIEND_INFO;
+                break;
+            case 18020013:
+                enumValue = noblesse.Request.Command.FRIEND_SUGGEST_LIST;
+                break;
+            case 18020014:
+                enumValue = noblesse.Request.Command.FRIEND_RECOMMEND_NEW_LIST;
+                break;
+            case 18020015:
+                enumValue = noblesse.Request.Command.FRIEND_ADD_REQUEST_MULTI;
+                break;
+            case 18020016:
+                enumValue = noblesse.Request.Command.FRIEND_ADD_ACCEPT_MULTI;
+                break;
+            case 18020017:
+                enumValue = noblesse.Request.Command.FRIEND_ADD_REFUSE_MULTI;
+                break;
+            case 18020018:
+                enumValue = noblesse.Request.Command.FRIEND_ADD_CANCEL_MULTI;
+                break;
+            case 18020019:
+                enumValue = noblesse.Request.Command.FRIEND_ROOM_REQUEST_MULTI;
+                break;
+            case 18030001:
+                enumValue = noblesse.Request.Command.PVE_ENTER;
+                break;
+            case 18030002:
+                enumValue = noblesse.Request.Command.PVE_BATTLE_START;
+                break;
+            case 18030003:
+                enumValue = noblesse.Request.Command.PVE_BATTLE_RESULT;
+                break;
+            case 18030004:
+                enumValue = noblesse.Request.Command.PVE_DUELING_ROOM_CANCEL;
+                break;
+            case 18030005:
+                enumValue = noblesse.Request.Command.PVE_BATTLE_SKIP;
+                break;
+            case 18030006:
+                enumValue = noblesse.Request.Command.PVE_BATTLE_SKIP_REWARD;
+                break;
+            case 18030007:
+                enumValue = noblesse.Request.Command.PVE_ANTIHACK_ERROR;
+                break;
+            case 18030008:
+                enumValue = noblesse.Request.Command.PVE_BATTLELOG_SAVE;
+                break;
+            case 18030101:
+                enumValue = noblesse.Request.Command.PVE_STORY_ENTER;
+                break;
+            case 18030102:
+                enumValue = noblesse.Request.Command.PVE_STORY_BATTLE_START;
+                break;
+            case 18030103:
+                enumValue = noblesse.Request.Command.PVE_STORY_BATTLE_RESULT;
+                break;
+            case 18040001:
+                enumValue = noblesse.Request.Command.NOTICE_LIST;
+                break;
+            case 18040002:
+                enumValue = noblesse.Request.Command.NOTIFICATION_LIST_GET;
+                break;
+            case 18040003:
+                enumValue = noblesse.Request.Command.NOTIFICATION_HAS_NEW;
+                break;
+            case 18040004:
+                enumValue = noblesse.Request.Command.NOTIFICATION_READ_ALL;
+                break;
+            case 18040005:
+                enumValue = noblesse.Request.Command.NOTIFICATION_DELETE;
+                break;
+            case 18040006:
+                enumValue = noblesse.Request.Command.BATTLE_FORM;
+                break;
+            case 18040007:
+                enumValue = noblesse.Request.Command.QUEST_RIGHT_NOTICE;
+                break;
+            case 16080001:
+                enumValue = noblesse.Request.Command.ARENA_ENTER;
+                break;
+            case 16080002:
+                enumValue = noblesse.Request.Command.ARENA_RANKING_GETLIST;
+                break;
+            case 16080003:
+                enumValue = noblesse.Request.Command.ARENA_RANKING_MYRANK;
+                break;
+            case 16080004:
+                enumValue = noblesse.Request.Command.ARENA_BATTLESTART;
+                break;
+            case 16080005:
+                enumValue = noblesse.Request.Command.ARENA_BATTLERESULT;
+                break;
+            case 16090001:
+                enumValue = noblesse.Request.Command.SKY_ENTER;
+                break;
+            case 16090002:
+                enumValue = noblesse.Request.Command.SKY_LORD_CANDIDATES;
+                break;
+            case 16090003:
+                enumValue = noblesse.Request.Command.SKY_SELECT_LORD;
+                break;
+            case 16090004:
+                enumValue = noblesse.Request.Command.SKY_RANKING_GETLIST;
+                break;
+            case 16090005:
+                enumValue = noblesse.Request.Command.SKY_ATTACK_TARGET;
+                break;
+            case 16090006:
+                enumValue = noblesse.Request.Command.SKY_ATTACK_TARGET_TIMEOUT;
+                break;
+            case 16100001:
+                enumValue = noblesse.Request.Command.REINFORCE_HERO;
+                break;
+            case 16100002:
+                enumValue = noblesse.Request.Command.REINFORCE_HERO_SKILL;
+                break;
+            case 16100003:
+                enumValue = noblesse.Request.Command.SKILL_LOCK;
+                break;
+            default:
+                // An unknown code makes ThrowEnumException raise an exception, so the default
+                // assigned to enumValue is never returned for it.
+                source.ThrowEnumException(typeof(noblesse.Request.Command), field);
+                break;
+        }
+        return enumValue;
+    }
+
+    /// <summary>
+    /// Writes a ComposeSoulWeapon as tagged wire fields 1 to 5 and then any extension data kept
+    /// from an earlier read. Fields 1 and 2 are always written, field 3 only when non-zero, and
+    /// fields 4 and 5 only when they hold something.
+    /// </summary>
+    private static void Write(noblesse.Request.ComposeSoulWeapon instance, ProtoWriter dest)
+    {
+        // Only the exact type is accepted. A derived instance would have its extra members
+        // silently dropped, so it is rejected here instead of being written as the base type.
+        if (instance.GetType() != typeof(noblesse.Request.ComposeSoulWeapon)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.ComposeSoulWeapon), instance.GetType());
+        }
+        int type = instance.type;
+        // Type and target_uid are written even when zero, so the receiver always sees both fields.
+        // The header for field 1 with varint wire type is the single byte (1 << 3) | 0 = 8.
+        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        // An int32 is written as a varint. 300 takes two bytes (0xAC 0x02), and any negative value
+        // is sign-extended to ten bytes.
+        ProtoWriter.WriteInt32(type, dest);
+
+        int targetUid = instance.target_uid;
+        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteInt32(targetUid, dest);
+
+        int slot = instance.slot;
+        // A zero slot is left out entirely. The reader then keeps whatever slot the target already
+        // holds, which is 0 for a freshly created instance, so zero and absent cannot be told
+        // apart.
+        if (slot != default(int)) {
+            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteInt32(slot, dest);
+
+        }
+        List<int> materialList = instance.material_list;
+        if (materialList != null) {
+            // The list is written unpacked, with one field-4 header in front of each element. A
+            // null list and an empty list both produce no bytes, and duplicate values are written
+            // as they stand.
+            foreach(var item in materialList) {
+                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteInt32(item, dest);
+            }
+        }
+
+        noblesse.Common.EventQuestAction eventInfo = instance.event_info;
+        if (eventInfo != null) {
+            // Field 5 is length-delimited, so its header byte is (5 << 3) | 2 = 42. StartSubItem
+            // reserves the length prefix, and EndSubItem fills it in once the nested message is
+            // written, so the two calls must stay paired around the Write call.
+            ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+            var token = ProtoWriter.StartSubItem(eventInfo, dest);
+            Write(eventInfo, dest);
+            ProtoWriter.EndSubItem(token, dest);
+
+        }
+        // Extension data goes last so that fields this model does not know, which were captured on
+        // read, are sent back out unchanged.
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    /// <summary>
+    /// Reads a ComposeSoulWeapon, merging into value when it is given. The loop runs until
+    /// ReadFieldHeader returns 0 at the end of the message or sub-item. The result is never null.
+    /// </summary>
+    private static noblesse.Request.ComposeSoulWeapon Read(noblesse.Request.ComposeSoulWeapon value, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0) {
+            switch(num) {
+                case 1:
+                    // The instance is created on the first field only. NoteObject registers it
+                    // with the reader before any of its fields are filled, which keeps reference
+                    // tracking in order.
+                    if (value == null) {
+                        noblesse.Request.ComposeSoulWeapon tmp2 = new noblesse.Request.ComposeSoulWeapon();
+                        ProtoReader.NoteObject(tmp2, source);
+                        value = tmp2;
+                    }
+                    int type = source.ReadInt32();
+                    value.type = type;
+                    break;
+                case 2:
+                    if (value == null) {
+                        noblesse.Request.ComposeSoulWeapon tmp5 = new noblesse.Request.ComposeSoulWeapon();
+                        ProtoReader.NoteObject(tmp5, source);
+                        value = tmp5;
+                    }
+                    int targetUid = source.ReadInt32();
+                    value.target_uid = targetUid;
+                    break;
+                case 3:
+                    if (value == null) {
+                        noblesse.Request.ComposeSoulWeapon tmp8 = new noblesse.Request.ComposeSoulWeapon();
+                        ProtoReader.NoteObject(tmp8, source);
+                        value = tmp8;
+                    }
+                    int slot = source.ReadInt32();
+                    value.slot = slot;
+                    break;
+                case 4:
+                    if (value == null) {
+                        noblesse.Request.ComposeSoulWeapon tmp11 = new noblesse.Request.ComposeSoulWeapon();
+                        ProtoReader.NoteObject(tmp11, source);
+                        value = tmp11;
+                    }
+                    List<int> materialList = value.material_list;
+                    if (materialList == null) {
+                        materialList = new List<int>();
+                    }
+                    // Field 4 is accepted in both encodings. WireType.String means a packed block
+                    // of varints inside one length prefix, and anything else is a single unpacked
+                    // element.
+                    if (source.WireType == WireType.String) {
+                        var token14 = ProtoReader.StartSubItem(source);
+                        // HasSubValue stops at the end of the packed block, so an empty block adds
+                        // nothing.
+                        while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                            materialList.Add(source.ReadInt32());
+                        }
+                        ProtoReader.EndSubItem(token14, source);
+                    } else {
+                        int field15 = source.FieldNumber;
+                        // TryReadFieldHeader consumes further headers only while they carry the
+                        // same field number. A run of unpacked elements is therefore read in one
+                        // pass, and the loop stops at the first different field without consuming
+                        // it.
+                        do {
+                            materialList.Add(source.ReadInt32());
+                        } while (source.TryReadFieldHeader(field15));
+                    }
+                    break;
+                case 5:
+                    if (value == null) {
+                        noblesse.Request.ComposeSoulWeapon tmp16 = new noblesse.Request.ComposeSoulWeapon();
+                        ProtoReader.NoteObject(tmp16, source);
+                        value = tmp16;
+                    }
+                    // The existing event_info is passed in, so a repeated field 5 merges into the
+                    // same nested object rather than replacing it, as protobuf merge rules
+                    // require.
+                    noblesse.Common.EventQuestAction eventInfo = value.event_info;
+                    var token17 = ProtoReader.StartSubItem(source);
+                    noblesse.Common.EventQuestAction tmp19 = Read(eventInfo, source);
+                    ProtoReader.EndSubItem(token17, source);
+                    noblesse.Common.EventQuestAction tmp1 = tmp19;
+                    // The current event_info is only replaced when the nested read produced an
+                    // object, so a non-null value already present is never overwritten with null.
+                    if (tmp1 != null) {
+                        value.event_info = tmp1;
+                    }
+                    break;
+                default:
+                    // Unknown field numbers are not skipped. Their raw bytes are stored as
+                    // extension data so that Write can emit them again.
+                    if (value == null) {
+                        noblesse.Request.ComposeSoulWeapon tmp20 = new noblesse.Request.ComposeSoulWeapon();
+                        ProtoReader.NoteObject(tmp20, source);
+                        value = tmp20;
+                    }
+                    source.AppendExtensionData((IExtensible)value);
+                    break;
+            }
+        }
+        // An empty message, or one with no fields at all, still yields a new default instance, so
+        // callers never receive null.
+        if (value == null) {
+            noblesse.Request.ComposeSoulWeapon tmp21 = new noblesse.Request.ComposeSoulWeapon();
+            ProtoReader.NoteObject(tmp21, source);
+            value = tmp21;
+        }
+        return value;
+    }
+
+    /// <summary>
+    /// Writes a ConvertHeroStone. hero_uid is always written as field 1, even when it is zero.
+    /// event_info is written as the nested field 2 only when it is present, and extension data
+    /// follows both.
+    /// </summary>
+    private static void Write(noblesse.Request.ConvertHeroStone instance, ProtoWriter dest)
+    {
+        // Only the exact type is accepted. A derived instance would lose its extra members if
+        // written as the base type, so it is rejected.
+        if (instance.GetType() != typeof(noblesse.Request.ConvertHeroStone)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.ConvertHeroStone), instance.GetType());
+        }
+        int heroUid = instance.hero_uid;
+        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteInt32(heroUid, dest);
+
+        noblesse.Common.EventQuestAction eventInfo = instance.event_info;
+        if (eventInfo != null) {
+            // Field 2 is length-delimited, so its header byte is (2 << 3) | 2 = 18. The
+            // StartSubItem and EndSubItem pair writes the length prefix of the nested message.
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            var token = ProtoWriter.StartSubItem(eventInfo, dest);
+            Write(eventInfo, dest);
+            ProtoWriter.EndSubItem(token, dest);
+
+        }
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    /// <summary>
+    /// Reads a ConvertHeroStone, merging into value when it is given. The loop ends when
+    /// ReadFieldHeader returns 0, and the result is never null.
+    /// </summary>
+    private static noblesse.Request.ConvertHeroStone Read(noblesse.Request.ConvertHeroStone value, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0) {
+            switch(num) {
+                case 1:
+                    // The instance is created on the first field only and registered with
+                    // NoteObject before its fields are set.
+                    if (value == null) {
+                        noblesse.Request.ConvertHeroStone tmp1 = new noblesse.Request.ConvertHeroStone();
+                        ProtoReader.NoteObject(tmp1, source);
+                        value = tmp1;
+                    }
+                    int heroUid = source.ReadInt32();
+                    value.hero_uid = heroUid;
+                    break;
+                case 2:
+                    if (value == null) {
+                        noblesse.Request.ConvertHeroStone tmp4 = new noblesse.Request.ConvertHeroStone();
+                        ProtoReader.NoteObject(tmp4, source);
+                        value = tmp4;
+                    }
+                    // The existing event_info is handed to the nested read so that repeated
+                    // occurrences merge into one object. It is only replaced when that read
+                    // returns non-null.
+                    noblesse.Common.EventQuestAction eventInfo = value.event_info;
+                    var token5 = ProtoReader.StartSubItem(source);
+                    noblesse.Common.EventQuestAction tmp7 = Read(eventInfo, source);
+                    ProtoReader.EndSubItem(token5, source);
+                    noblesse.Common.EventQuestAction tmp0 = tmp7;
+                    if (tmp0 != null) {
+                        value.event_info = tmp0;
+                    }
+                    break;
+                default:
+                    // Unrecognised fields are kept as extension data so they survive a
+                    // read-then-write round trip.
+                    if (value == null) {
+                        noblesse.Request.ConvertHeroStone tmp8 = new noblesse.Request.ConvertHeroStone();
+                        ProtoReader.NoteObject(tmp8, source);
+                        value = tmp8;
+                    }
+                    source.AppendExtensionData((IExtensible)value);
+                    break;
+            }
+        }
+        // An empty message still produces a default instance rather than null.
+        if (value == null) {
+            noblesse.Request.ConvertHeroStone tmp9 = new noblesse.Request.ConvertHeroStone();
+            ProtoReader.NoteObject(tmp9, source);
+            value = tmp9;
+        }
+        return value;
+    }
+
+    /// <summary>
+    /// Writes a CostumeWear. All four int fields are always written, zero included, so the receiver
+    /// gets every field on each message. Extension data is appended after them.
+    /// </summary>
+    private static void Write(noblesse.Request.CostumeWear instance, ProtoWriter dest)
+    {
+        // Only the exact type is accepted, so members of a derived type cannot be lost without
+        // notice.
+        if (instance.GetType() != typeof(noblesse.Request.CostumeWear)) {
+            TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.CostumeWear), instance.GetType());
+        }
+        int heroUid = instance.hero_uid;
+        // Headers for fields 1 to 4 with varint wire type are the bytes 8, 16, 24 and 32.
+        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteInt32(heroUid, dest);
+
+        int costumeType = instance.costume_type;
+        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteInt32(costumeType, dest);
+
+        int costumeUid = instance.costume_uid;
+        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteInt32(costumeUid, dest);
+
+        int costumeIndex = instance.costume_index;
+        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteInt32(costumeIndex, dest);
+
+        ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
+    }
+
+    /// <summary>
+    /// Reads a CostumeWear, merging into value when it is given. A field that appears twice keeps
+    /// the last value read, and the result is never null.
+    /// </summary>
+    private static noblesse.Request.CostumeWear Read(noblesse.Request.CostumeWear value, ProtoReader source)
+    {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0) {
+            switch(num) {
+                case 1:
+                    // The instance is created lazily on the first field and registered with
+                    // NoteObject before it is filled.
+                    if (value == null) {
+                        noblesse.Request.CostumeWear tmp1 = new noblesse.Request.CostumeWear();
+                        ProtoReader.NoteObject(tmp1, source);
+                        value = tmp1;
+                    }
+                    int heroUid = source.ReadInt32();
+                    value.hero_uid = heroUid;
+                    break;
+                case 2:
+                    if (value == null) {
+                        noblesse.Request.CostumeWear tmp4 = new noblesse.Request.CostumeWear();
+                        ProtoReader.NoteObject(tmp4, source);
+                        value = tmp4;
+                    }
+                    int costumeType = source.ReadInt32();
+                    value.costume_type = costumeType;
+                    break;
+                case 3:
+                    if (value == null) {
+                        noblesse.Request.CostumeWear tmp7 = new noblesse.Request.CostumeWear();
+                        ProtoReader.NoteObject(tmp7, source);
+                        value = tmp7;
+                    }
+                    int costumeUid = source.ReadInt32();
+                    value.costume_uid = costumeUid;
+                    break;
+                case 4:
+                    if (value == null) {
+                        noblesse.Request.CostumeWear tmp10 = new noblesse.Request.CostumeWear();
+                        ProtoReader.NoteObject(tmp10, source);
+                        value = tmp10;
+                    }
+                    int costumeIndex = source.ReadInt32();
+                    value.costume_index = costumeIndex;
+                    break;
+                default:
+                    // Unknown fields are stored as extension data and written back out by Write.
+                    if (value == null) {
+                        noblesse.Request.CostumeWear tmp11 = new noblesse.Request.CostumeWear();
+                        ProtoReader.NoteObject(tmp11, source);
+                        value = tmp11;
+                    }
+                    source.AppendExtensionData((IExtensible)value);
+                    break;
+            }
+        }
+        // A message with no fields still yields a new default instance.
+        if (value == null) {
+            noblesse.Request.CostumeWear tmp12 = new noblesse.Request.CostumeWear();
+            ProtoReader.NoteObject(tmp12, source);
+            value = tmp12;
+        }
+        return value;
+    }
+}

@@ -1,0 +1,1212 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
+{
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// Maps a raw int32 to Result. The value argument is never read, so the result depends only on
+    /// the number taken from the reader. Valid numbers form three runs: 0–95, 200–206 and 220–252.
+    /// Any other number reaches ThrowEnumException, including negatives, 96–199, 207–219 and
+    /// anything above 252. A new enum member needs its own case here, or this reader rejects that
+    /// number.
+    /// </summary>
+    private static noblesse.Response.Result Read(noblesse.Response.Result value, ProtoBuf.ProtoReader source)
+    {
+        noblesse.Response.Result result = default(noblesse.Response.Result);
+        int fieldNumber = source.ReadInt32();
+        switch (fieldNumber)
+        {
+            // Zero decodes to ERROR, not SUCCESS, and SUCCESS is 1. A zero on the wire therefore
+            // means failure.
+            case (int)0:
+            {
+                result = noblesse.Response.Result.ERROR;
+                return result;
+            }
+            case (int)1:
+            {
+                result = noblesse.Response.Result.SUCCESS;
+                return result;
+            }
+            case (int)2:
+            {
+                result = noblesse.Response.Result.ERROR_FORBIDDEN;
+                return result;
+            }
+            case (int)3:
+            {
+                result = noblesse.Response.Result.ERROR_DB;
+                return result;
+            }
+            case (int)4:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID;
+                return result;
+            }
+            case (int)5:
+            {
+                result = noblesse.Response.Result.ERROR_SERVER_MAINTENANCE;
+                return result;
+            }
+            case (int)6:
+            {
+                result = noblesse.Response.Result.ERROR_SERVICE_CLOSED;
+                return result;
+            }
+            case (int)7:
+            {
+                result = noblesse.Response.Result.ERROR_VERSION;
+                return result;
+            }
+            case (int)8:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_GAME_DATA_VERSION;
+                return result;
+            }
+            case (int)9:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_MASTER_DATA_VERSION;
+                return result;
+            }
+            case (int)10:
+            {
+                result = noblesse.Response.Result.ERROR_NO_EXIST_GAME_DATA_VERSION;
+                return result;
+            }
+            case (int)11:
+            {
+                result = noblesse.Response.Result.ERROR_NO_EXIST_MASTER_DATA_VERSION;
+                return result;
+            }
+            case (int)12:
+            {
+                result = noblesse.Response.Result.ERROR_UNMATCH_MASTER_VERSION;
+                return result;
+            }
+            case (int)13:
+            {
+                result = noblesse.Response.Result.ERROR_UNMATCH_SNS;
+                return result;
+            }
+            case (int)14:
+            {
+                result = noblesse.Response.Result.ERROR_UNMATCH_PUBMASTER_VERSION;
+                return result;
+            }
+            case (int)15:
+            {
+                result = noblesse.Response.Result.ERROR_CLOSED_INQUIRY;
+                return result;
+            }
+            case (int)16:
+            {
+                result = noblesse.Response.Result.ERROR_APP_NO_MATCH;
+                return result;
+            }
+            case (int)17:
+            {
+                result = noblesse.Response.Result.ERROR_NEW_VERSION;
+                return result;
+            }
+            case (int)18:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_APP;
+                return result;
+            }
+            case (int)19:
+            {
+                result = noblesse.Response.Result.ERROR_NOT_FOUND_APP_EXTENSION_CODE;
+                return result;
+            }
+            case (int)20:
+            {
+                result = noblesse.Response.Result.ERROR_END_EXTENSION_CODE;
+                return result;
+            }
+            case (int)21:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_APP_EXTENSION_CODE;
+                return result;
+            }
+            case (int)22:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_TOKEN;
+                return result;
+            }
+            case (int)23:
+            {
+                result = noblesse.Response.Result.ERROR_MISS_PARAMETER;
+                return result;
+            }
+            case (int)24:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_PARAMETER;
+                return result;
+            }
+            case (int)25:
+            {
+                result = noblesse.Response.Result.ERROR_NODATA;
+                return result;
+            }
+            case (int)26:
+            {
+                result = noblesse.Response.Result.ERROR_TUTORIAL_NODATA;
+                return result;
+            }
+            case (int)27:
+            {
+                result = noblesse.Response.Result.ERROR_MISS_UID;
+                return result;
+            }
+            case (int)28:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_UID;
+                return result;
+            }
+            case (int)29:
+            {
+                result = noblesse.Response.Result.ERROR_TUTORIAL_INVALID;
+                return result;
+            }
+            case (int)30:
+            {
+                result = noblesse.Response.Result.ERROR_NEW_USER_COMP;
+                return result;
+            }
+            case (int)31:
+            {
+                result = noblesse.Response.Result.ERROR_USER_UPDATED;
+                return result;
+            }
+            case (int)32:
+            {
+                result = noblesse.Response.Result.ERROR_SECRET_DUNGEON;
+                return result;
+            }
+            case (int)33:
+            {
+                result = noblesse.Response.Result.ERROR_GAME_VERSION;
+                return result;
+            }
+            case (int)34:
+            {
+                result = noblesse.Response.Result.ERROR_ABNORMAL_ACCESS;
+                return result;
+            }
+            case (int)35:
+            {
+                result = noblesse.Response.Result.ERROR_DLC_INVALID_VERSION;
+                return result;
+            }
+            case (int)36:
+            {
+                result = noblesse.Response.Result.LOGIN_BONUS_END;
+                return result;
+            }
+            case (int)37:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_UID_USER_ID;
+                return result;
+            }
+            case (int)38:
+            {
+                result = noblesse.Response.Result.ERROR_BAN_USER;
+                return result;
+            }
+            case (int)39:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_NOT_YET_CONNECT;
+                return result;
+            }
+            case (int)40:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_ALREADY_CONNECT;
+                return result;
+            }
+            case (int)41:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_CONNECTED_ACCOUNT;
+                return result;
+            }
+            case (int)42:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_NOT_MATCH;
+                return result;
+            }
+            case (int)43:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN;
+                return result;
+            }
+            case (int)44:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_REWARD_TYPE;
+                return result;
+            }
+            case (int)45:
+            {
+                result = noblesse.Response.Result.ERROR_FRIEND_MAX;
+                return result;
+            }
+            case (int)46:
+            {
+                result = noblesse.Response.Result.ERROR_FRIEND_TARGET_MAX;
+                return result;
+            }
+            case (int)47:
+            {
+                result = noblesse.Response.Result.ERROR_FRIEND_REQUEST_MAX;
+                return result;
+            }
+            case (int)48:
+            {
+                result = noblesse.Response.Result.ERROR_FRIEND_POINT_MAX;
+                return result;
+            }
+            case (int)49:
+            {
+                result = noblesse.Response.Result.ERROR_FRIEND_POINT_ALREADY_RECEIVED;
+                return result;
+            }
+            case (int)50:
+            {
+                result = noblesse.Response.Result.ERROR_FRIEND_POINT_YET;
+                return result;
+            }
+            case (int)51:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_STAMINA_MONEY_MAX;
+                return result;
+            }
+            case (int)52:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_STAMINA_REST_NOMONEY;
+                return result;
+            }
+            case (int)53:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_OPEN_YET;
+                return result;
+            }
+            case (int)54:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_ALREADY_OPEN;
+                return result;
+            }
+            case (int)55:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_ALREADY_DONE;
+                return result;
+            }
+            case (int)56:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_FREE_COUNT;
+                return result;
+            }
+            case (int)57:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_COUPON;
+                return result;
+            }
+            case (int)58:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_DICE_CELL;
+                return result;
+            }
+            case (int)59:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_CLOSE;
+                return result;
+            }
+            case (int)60:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_FINISH_TOTAL;
+                return result;
+            }
+            case (int)61:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_NO_BUY;
+                return result;
+            }
+            case (int)62:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_SHOP_PURCHASE;
+                return result;
+            }
+            case (int)63:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_RESTORE_SHOP_PURCHASE;
+                return result;
+            }
+            case (int)64:
+            {
+                result = noblesse.Response.Result.ERROR_ALREADY_RESTORED_SHOP_PURCHASE;
+                return result;
+            }
+            case (int)65:
+            {
+                result = noblesse.Response.Result.ERROR_STAMINA_LESS;
+                return result;
+            }
+            case (int)66:
+            {
+                result = noblesse.Response.Result.ERROR_ONESTORE_TIME_LINE;
+                return result;
+            }
+            case (int)67:
+            {
+                result = noblesse.Response.Result.ERROR_MONEY_NOTHING;
+                return result;
+            }
+            case (int)68:
+            {
+                result = noblesse.Response.Result.ERROR_RP_NOTHING;
+                return result;
+            }
+            case (int)69:
+            {
+                result = noblesse.Response.Result.ERROR_SOLD_ITEM;
+                return result;
+            }
+            case (int)70:
+            {
+                result = noblesse.Response.Result.ERROR_ITEM_NOTHING;
+                return result;
+            }
+            case (int)71:
+            {
+                result = noblesse.Response.Result.ERROR_PERIOD_ITEM;
+                return result;
+            }
+            case (int)72:
+            {
+                result = noblesse.Response.Result.ERROR_DRAW_MONEY_UNDER;
+                return result;
+            }
+            case (int)73:
+            {
+                result = noblesse.Response.Result.ERROR_DRAW_MONEY_LESS;
+                return result;
+            }
+            case (int)74:
+            {
+                result = noblesse.Response.Result.ERROR_DRAW_RP_UNDER;
+                return result;
+            }
+            case (int)75:
+            {
+                result = noblesse.Response.Result.ERROR_DRAW_RP_LESS;
+                return result;
+            }
+            case (int)76:
+            {
+                result = noblesse.Response.Result.ERROR_DRAW_MAX_LSN;
+                return result;
+            }
+            case (int)77:
+            {
+                result = noblesse.Response.Result.ERROR_DRAW_COLO_SAVEAREA_LENGTH;
+                return result;
+            }
+            case (int)78:
+            {
+                result = noblesse.Response.Result.ERROR_DRAW_STEP_EVENT;
+                return result;
+            }
+            case (int)79:
+            {
+                result = noblesse.Response.Result.ERROR_CLOTH_EQUIPED;
+                return result;
+            }
+            case (int)80:
+            {
+                result = noblesse.Response.Result.ERROR_CLOTH_EXTENDED;
+                return result;
+            }
+            case (int)81:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_CLOTH;
+                return result;
+            }
+            case (int)82:
+            {
+                result = noblesse.Response.Result.ERROR_MONEY_LESS;
+                return result;
+            }
+            case (int)83:
+            {
+                result = noblesse.Response.Result.ERROR_RP_LESS;
+                return result;
+            }
+            case (int)84:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_BUY_CLOTH;
+                return result;
+            }
+            case (int)85:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_EXTEND_CLOTH;
+                return result;
+            }
+            case (int)86:
+            {
+                result = noblesse.Response.Result.ERROR_UPDATE_TICKET_FULL;
+                return result;
+            }
+            case (int)87:
+            {
+                result = noblesse.Response.Result.ERROR_ITEM_TICKET_FULL;
+                return result;
+            }
+            case (int)88:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_FRIEND;
+                return result;
+            }
+            case (int)89:
+            {
+                result = noblesse.Response.Result.ERROR_SELECT_WEARING_TICKET;
+                return result;
+            }
+            case (int)90:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_TICKET;
+                return result;
+            }
+            case (int)91:
+            {
+                result = noblesse.Response.Result.ERROR_NOT_ENOUGH_TICKET;
+                return result;
+            }
+            case (int)92:
+            {
+                result = noblesse.Response.Result.ERROR_TICKET_EXPIRED;
+                return result;
+            }
+            case (int)93:
+            {
+                result = noblesse.Response.Result.ERROR_TICKET_ALREADY_USED;
+                return result;
+            }
+            case (int)94:
+            {
+                result = noblesse.Response.Result.ERROR_TICKET_MAX;
+                return result;
+            }
+            case (int)95:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_TICKET_TYPE;
+                return result;
+            }
+            // Numbers jump from 95 to 200. Nothing in 96–199 has a case, so those values throw.
+            case (int)200:
+            {
+                result = noblesse.Response.Result.ERROR_SERVER_INTERNAL;
+                return result;
+            }
+            case (int)201:
+            {
+                result = noblesse.Response.Result.ERROR_SERVER_ERROR;
+                return result;
+            }
+            case (int)202:
+            {
+                result = noblesse.Response.Result.ERROR_REQUEST_PARAMETER;
+                return result;
+            }
+            case (int)203:
+            {
+                result = noblesse.Response.Result.ERROR_RESPONSE_PARAMETER;
+                return result;
+            }
+            case (int)204:
+            {
+                result = noblesse.Response.Result.ERROR_NO_PACKET;
+                return result;
+            }
+            case (int)205:
+            {
+                result = noblesse.Response.Result.ERROR_CONTENT_NO_EXIST;
+                return result;
+            }
+            case (int)206:
+            {
+                result = noblesse.Response.Result.ERROR_ALREADY_EXIST_RECORD;
+                return result;
+            }
+            // 207–219 have no case and throw, so the admin codes start at 220.
+            case (int)220:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_ACCOUNT_NO_EXIST;
+                return result;
+            }
+            case (int)221:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PASSWORD;
+                return result;
+            }
+            case (int)222:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_WID_NO_EXIST;
+                return result;
+            }
+            case (int)223:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_WID_HOLD;
+                return result;
+            }
+            case (int)224:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PASSWORD_CHANGED;
+                return result;
+            }
+            case (int)225:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_EXPIRED;
+                return result;
+            }
+            case (int)226:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_NOPAGE;
+                return result;
+            }
+            case (int)227:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_NOFUNC;
+                return result;
+            }
+            case (int)228:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_SERVER_CONFLICT;
+                return result;
+            }
+            case (int)229:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_ERROR;
+                return result;
+            }
+            case (int)230:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_EDIT_SERVERPACK;
+                return result;
+            }
+            case (int)231:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ADMIN_ABNORMAL_ACCESS;
+                return result;
+            }
+            case (int)232:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ACCESS_IP_UNMATCH;
+                return result;
+            }
+            case (int)233:
+            {
+                result = noblesse.Response.Result.ERROR_MNG_ACCESS_UNREGIST_DRIVER;
+                return result;
+            }
+            case (int)234:
+            {
+                result = noblesse.Response.Result.ERROR_COUPON;
+                return result;
+            }
+            case (int)235:
+            {
+                result = noblesse.Response.Result.ERROR_NO_EXIST_COUPON;
+                return result;
+            }
+            case (int)236:
+            {
+                result = noblesse.Response.Result.ERROR_ENTER_COUPON_COUNT;
+                return result;
+            }
+            case (int)237:
+            {
+                result = noblesse.Response.Result.ERROR_USER_ALREADY_ENTER_COUPON;
+                return result;
+            }
+            case (int)238:
+            {
+                result = noblesse.Response.Result.ERROR_COUPON_ENDED;
+                return result;
+            }
+            case (int)239:
+            {
+                result = noblesse.Response.Result.ERROR_INVALID_DECK_NO;
+                return result;
+            }
+            case (int)240:
+            {
+                result = noblesse.Response.Result.ERROR_EVENT_SHOP;
+                return result;
+            }
+            case (int)241:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_ALREADY_BOUGHT;
+                return result;
+            }
+            case (int)242:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_LIMIT;
+                return result;
+            }
+            case (int)243:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_LOTTERY;
+                return result;
+            }
+            case (int)244:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_ALREADY_LOTTERY;
+                return result;
+            }
+            case (int)245:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_LOTTERY_FAIL;
+                return result;
+            }
+            case (int)246:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_LOCK;
+                return result;
+            }
+            case (int)247:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_BUY;
+                return result;
+            }
+            case (int)248:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_SALE;
+                return result;
+            }
+            case (int)249:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_LIMIT;
+                return result;
+            }
+            case (int)250:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_BLOCK;
+                return result;
+            }
+            case (int)251:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_FAIL;
+                return result;
+            }
+            case (int)252:
+            {
+                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_OUT;
+                return result;
+            }
+        }
+        // Every number without a case ends up here. ThrowEnumException raises with the enum type
+        // and the number it got, so the return below only meets the compiler's rule that every
+        // path returns a value.
+        source.ThrowEnumException(typeof(noblesse.Response.Result), fieldNumber);
+        return result;
+
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// Writes dungeon_list as repeated field 1, each SecretDungeonInfo in its own length-delimited
+    /// entry. A null list and an empty list both write nothing, and the reader cannot tell them
+    /// apart.
+    /// </summary>
+    private static void Write(noblesse.Response.SecretDungeonList instance, ProtoBuf.ProtoWriter dest)
+     {
+        if ((object)instance.GetType() != (object)typeof(noblesse.Response.SecretDungeonList))
+        { TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.SecretDungeonList), instance.GetType()); }
+        if (instance.dungeon_list != null)
+        {
+            System.Collections.Generic.List<noblesse.Common.SecretDungeonInfo>.Enumerator en = instance.dungeon_list.GetEnumerator();
+            while (en.MoveNext())
+             { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+            // StartSubItem reserves the length prefix and EndSubItem fills it in after the nested
+            // write. The two must always pair around exactly one nested Write.
+            ProtoBuf.SubItemToken token_ = ProtoWriter.StartSubItem(en.Current, dest);
+            Write((noblesse.Common.SecretDungeonInfo)en.Current, dest);
+            ProtoWriter.EndSubItem(token_, dest); }
+        }
+        // Unknown fields kept from an earlier Read are written after the known ones. A round trip
+        // therefore keeps data that has no member here.
+        ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// Reads until ReadFieldHeader returns 0, which marks the end of this message or of the
+    /// sub-item around it. The instance is created at the first field. If no field arrives, it is
+    /// created after the loop, so an empty message still yields a non-null object.
+    /// </summary>
+    private static noblesse.Response.SecretDungeonList Read(noblesse.Response.SecretDungeonList instance, ProtoBuf.ProtoReader source)
+     {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+          
+        { switch (num)
+            {
+                case 1 :
+                {
+                    if ((object)instance == null)
+                    
+                    { instance = new noblesse.Response.SecretDungeonList();
+                    // NoteObject registers the new object with the reader as soon as it exists,
+                    // before any field is filled in. Every creation site in this file keeps that
+                    // order.
+                    ProtoReader.NoteObject(instance, source); }
+                    System.Collections.Generic.List<noblesse.Common.SecretDungeonInfo> items = instance.dungeon_list;
+                    if (items == null)
+                    
+                    { items = new System.Collections.Generic.List<noblesse.Common.SecretDungeonInfo>(); }
+                    // The number is captured first because TryReadFieldHeader consumes the next
+                    // header only when it carries this same number. Any other header is left for
+                    // the outer loop.
+                    int fieldNumber = source.FieldNumber;
+                    do
+                     { System.Collections.Generic.List<noblesse.Common.SecretDungeonInfo> list = items;
+                    // Each element is a separate length-delimited block. The nested Read stops at
+                    // the block's end, and EndSubItem closes it before the next header is read.
+                    ProtoBuf.SubItemToken token_ = ProtoReader.StartSubItem(source);
+                    // Passing null makes the nested Read build a fresh SecretDungeonInfo for every
+                    // element, so elements never share an object.
+                    noblesse.Common.SecretDungeonInfo item = Read((noblesse.Common.SecretDungeonInfo)null, source);
+                    ProtoReader.EndSubItem(token_, source);
+                    list.Add(item); }
+                    while (source.TryReadFieldHeader(fieldNumber));
+                    // continue skips the extension-data path below, which is meant only for field
+                    // numbers that no case handles.
+                    continue;
+                }
+            }
+            // Any other field number is kept as extension data rather than raising. Extra fields
+            // from the other side are carried along and written back by Write.
+            if ((object)instance == null)
+            
+            { instance = new noblesse.Response.SecretDungeonList();
+            ProtoReader.NoteObject(instance, source); }
+            // AppendExtensionData also consumes the field's payload, so the next ReadFieldHeader
+            // starts at a real header.
+            source.AppendExtensionData((IExtensible)instance);
+        }
+        if ((object)instance == null)
+        
+        { instance = new noblesse.Response.SecretDungeonList();
+        ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// money is written as field 1 even when it is zero. A zero amount costs two bytes, 0x08 and
+    /// then 0x00. A negative amount takes ten bytes for the value, because int32 varints are
+    /// sign-extended to 64 bits.
+    /// </summary>
+    private static void Write(noblesse.Response.SellItem instance, ProtoBuf.ProtoWriter dest)
+     {
+        if ((object)instance.GetType() != (object)typeof(noblesse.Response.SellItem))
+        { TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.SellItem), instance.GetType()); }
+        {
+            int val = instance.money;
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val, dest);
+        }
+        ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    private static noblesse.Response.SellItem Read(noblesse.Response.SellItem instance, ProtoBuf.ProtoReader source)
+     {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+          
+        { switch (num)
+            {
+                case 1 :
+                {
+                    if ((object)instance == null)
+                    
+                    { instance = new noblesse.Response.SellItem();
+                    ProtoReader.NoteObject(instance, source); }
+                    // If field 1 appears more than once, the last value wins.
+                    instance.money = source.ReadInt32();
+                    continue;
+                }
+            }
+            if ((object)instance == null)
+            
+            { instance = new noblesse.Response.SellItem();
+            ProtoReader.NoteObject(instance, source); }
+            source.AppendExtensionData((IExtensible)instance);
+        }
+        if ((object)instance == null)
+        
+        { instance = new noblesse.Response.SellItem();
+        ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// uid_list is written unpacked, with one header per uid. The uids 5, 7 and 9 become 08 05 08
+    /// 07 08 09. A null or empty list writes nothing.
+    /// </summary>
+    private static void Write(noblesse.Response.SendFriendPoint instance, ProtoBuf.ProtoWriter dest)
+     {
+        if ((object)instance.GetType() != (object)typeof(noblesse.Response.SendFriendPoint))
+        { TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.SendFriendPoint), instance.GetType()); }
+        if (instance.uid_list != null)
+        {
+            System.Collections.Generic.List<int>.Enumerator _temp = instance.uid_list.GetEnumerator();
+            while (_temp.MoveNext())
+             { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32((int)_temp.Current, dest); }
+        }
+        ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// Reads uid_list from either the packed or the unpacked encoding, so input from a writer that
+    /// packs repeated ints is still accepted.
+    /// </summary>
+    private static noblesse.Response.SendFriendPoint Read(noblesse.Response.SendFriendPoint instance, ProtoBuf.ProtoReader source)
+     {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+          
+        { switch (num)
+            {
+                case 1 :
+                {
+                    if ((object)instance == null)
+                    
+                    { instance = new noblesse.Response.SendFriendPoint();
+                    ProtoReader.NoteObject(instance, source); }
+                    System.Collections.Generic.List<int> items = instance.uid_list;
+                    if (items == null)
+                    
+                    { items = new System.Collections.Generic.List<int>(); }
+                    // WireType.String means a packed block: one header, a length, then varints
+                    // back to back. Any other wire type means one value per header.
+                    if (source.WireType != ProtoBuf.WireType.String)
+                    
+                    { int fieldNumber = source.FieldNumber;
+                    // Runs of the same field number are read here without going back through the
+                    // outer switch.
+                    do
+                     { items.Add(source.ReadInt32()); }
+                    while (source.TryReadFieldHeader(fieldNumber)); }
+                    
+                    else
+                    
+                    { ProtoBuf.SubItemToken token_ = ProtoReader.StartSubItem(source);
+                    // HasSubValue turns false at the end of the packed block, so a zero-length
+                    // block adds no entries.
+                    while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
+                     { items.Add(source.ReadInt32()); }
+                    ProtoReader.EndSubItem(token_, source); }
+                    
+                    continue;
+                }
+            }
+            if ((object)instance == null)
+            
+            { instance = new noblesse.Response.SendFriendPoint();
+            ProtoReader.NoteObject(instance, source); }
+            source.AppendExtensionData((IExtensible)instance);
+        }
+        if ((object)instance == null)
+        
+        { instance = new noblesse.Response.SendFriendPoint();
+        ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// Same layout as SendFriendPoint: hero_group is unpacked repeated field 1, and null or empty
+    /// writes nothing.
+    /// </summary>
+    private static void Write(noblesse.Response.SetCollection instance, ProtoBuf.ProtoWriter dest)
+     {
+        if ((object)instance.GetType() != (object)typeof(noblesse.Response.SetCollection))
+        { TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.SetCollection), instance.GetType()); }
+        if (instance.hero_group != null)
+        {
+            System.Collections.Generic.List<int>.Enumerator _temp = instance.hero_group.GetEnumerator();
+            while (_temp.MoveNext())
+             { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32((int)_temp.Current, dest); }
+        }
+        ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    private static noblesse.Response.SetCollection Read(noblesse.Response.SetCollection instance, ProtoBuf.ProtoReader source)
+     {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+          
+        { switch (num)
+            {
+                case 1 :
+                {
+                    if ((object)instance == null)
+                    
+                    { instance = new noblesse.Response.SetCollection();
+                    ProtoReader.NoteObject(instance, source); }
+                    System.Collections.Generic.List<int> items = instance.hero_group;
+                    if (items == null)
+                    
+                    { items = new System.Collections.Generic.List<int>(); }
+                    // Both encodings are accepted here too, even though the Write above only
+                    // produces the unpacked form.
+                    if (source.WireType != ProtoBuf.WireType.String)
+                    
+                    { int fieldNumber = source.FieldNumber;
+                    do
+                     { items.Add(source.ReadInt32()); }
+                    while (source.TryReadFieldHeader(fieldNumber)); }
+                    
+                    else
+                    
+                    { ProtoBuf.SubItemToken token_ = ProtoReader.StartSubItem(source);
+                    while (ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
+                     { items.Add(source.ReadInt32()); }
+                    ProtoReader.EndSubItem(token_, source); }
+                    
+                    continue;
+                }
+            }
+            if ((object)instance == null)
+            
+            { instance = new noblesse.Response.SetCollection();
+            ProtoReader.NoteObject(instance, source); }
+            source.AppendExtensionData((IExtensible)instance);
+        }
+        if ((object)instance == null)
+        
+        { instance = new noblesse.Response.SetCollection();
+        ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// Both fields are always written, field 1 before field 2, with tags 0x08 and 0x10. A zero
+    /// hero_uid and costume_index still take four bytes.
+    /// </summary>
+    private static void Write(noblesse.Response.SetHeroCostume instance, ProtoBuf.ProtoWriter dest)
+     {
+        if ((object)instance.GetType() != (object)typeof(noblesse.Response.SetHeroCostume))
+        { TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.SetHeroCostume), instance.GetType()); }
+        {
+            int val = instance.hero_uid;
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val, dest);
+        }
+        {
+            int val = instance.costume_index;
+            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val, dest);
+        }
+        ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    private static noblesse.Response.SetHeroCostume Read(noblesse.Response.SetHeroCostume instance, ProtoBuf.ProtoReader source)
+     {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+          
+        { switch (num)
+            {
+                // Fields may arrive in any order. Whichever one comes first creates the instance.
+                case 1 :
+                {
+                    if ((object)instance == null)
+                    
+                    { instance = new noblesse.Response.SetHeroCostume();
+                    ProtoReader.NoteObject(instance, source); }
+                    instance.hero_uid = source.ReadInt32();
+                    continue;
+                }
+                // A costume_index without a hero_uid leaves hero_uid at whatever the constructor
+                // set.
+                case 2 :
+                {
+                    if ((object)instance == null)
+                    
+                    { instance = new noblesse.Response.SetHeroCostume();
+                    ProtoReader.NoteObject(instance, source); }
+                    instance.costume_index = source.ReadInt32();
+                    continue;
+                }
+            }
+            if ((object)instance == null)
+            
+            { instance = new noblesse.Response.SetHeroCostume();
+            ProtoReader.NoteObject(instance, source); }
+            source.AppendExtensionData((IExtensible)instance);
+        }
+        if ((object)instance == null)
+        
+        { instance = new noblesse.Response.SetHeroCostume();
+        ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// reward_list is written as repeated field 1 of nested ItemInfo blocks, tag 10, in list order.
+    /// Null and empty give the same empty output.
+    /// </summary>
+    private static void Write(noblesse.Response.SetTutorialLv instance, ProtoBuf.ProtoWriter dest)
+     {
+        if ((object)instance.GetType() != (object)typeof(noblesse.Response.SetTutorialLv))
+        { TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.SetTutorialLv), instance.GetType()); }
+        if (instance.reward_list != null)
+        {
+            System.Collections.Generic.List<noblesse.Common.ItemInfo>.Enumerator en = instance.reward_list.GetEnumerator();
+            while (en.MoveNext())
+             { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+            ProtoBuf.SubItemToken token_ = ProtoWriter.StartSubItem(en.Current, dest);
+            Write((noblesse.Common.ItemInfo)en.Current, dest);
+            ProtoWriter.EndSubItem(token_, dest); }
+        }
+        ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    private static noblesse.Response.SetTutorialLv Read(noblesse.Response.SetTutorialLv instance, ProtoBuf.ProtoReader source)
+     {
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
+          
+        { switch (num)
+            {
+                case 1 :
+                {
+                    if ((object)instance == null)
+                    
+                    { instance = new noblesse.Response.SetTutorialLv();
+                    ProtoReader.NoteObject(instance, source); }
+                    System.Collections.Generic.List<noblesse.Common.ItemInfo> items = instance.reward_list;
+                    if (items == null)
+                    
+                    { items = new System.Collections.Generic.List<noblesse.Common.ItemInfo>(); }
+                    // TryReadFieldHeader only takes a header with this number, so rewards split by
+                    // other fields are picked up again by the outer switch.
+                    int fieldNumber = source.FieldNumber;
+                    do
+                     { System.Collections.Generic.List<noblesse.Common.ItemInfo> list = items;
+                    ProtoBuf.SubItemToken token_ = ProtoReader.StartSubItem(source);
+                    // Each reward gets a new ItemInfo from the nested Read.
+                    noblesse.Common.ItemInfo item = Read((noblesse.Common.ItemInfo)null, source);
+                    ProtoReader.EndSubItem(token_, source);
+                    list.Add(item); }
+                    while (source.TryReadFieldHeader(fieldNumber));
+                    continue;
+                }
+            }
+            if ((object)instance == null)
+            
+            { instance = new noblesse.Response.SetTutorialLv();
+            ProtoReader.NoteObject(instance, source); }
+            source.AppendExtensionData((IExtensible)instance);
+        }
+        if ((object)instance == null)
+        
+        { instance = new noblesse.Response.SetTutorialLv();
+        ProtoReader.NoteObject(instance, source); }
+        return instance;
+    }
+
+    #pragma warning restore 1591
+
+
+    #pragma warning disable 1591
+
+    /// <summary>
+    /// Writes three varints as fields 1, 2 and 3 with tags 0x08, 0x10 and 0x18. All three are
+    /// written even when they are zero, so an all-zero result costs six bytes.
+    /// </summary>
+    private static void Write(noblesse.Response.StaminaBattleEnd instance, ProtoBuf.ProtoWriter dest)
+     {
+        if ((object)instance.GetType() != (object)typeof(noblesse.Response.StaminaBattleEnd))
+        { TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.StaminaBattleEnd), instance.GetType()); }
+        {
+            int val = instance.honor_point;
+            ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val, dest);
+        }
+        {
+            int val = instance.cur_rank;
+            ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val, dest);
+        }
+        {
+            int val = instance.battle_point;
+            ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+            ProtoWriter.WriteInt32(val, dest);
+        }
+        ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
+    }
+
+    #pragma warning restore 1591
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Clipboard access. AndroidBoard is one implementation.
+/// </summary>
+internal interface IBoard
+{
+	void SetText (string str);
+
+	string GetText ();
+}

@@ -1,0 +1,23 @@
+using NobDefine;
+using NobTypes;
+
+namespace NobTableData {
+    /// <summary>
+    /// Same shape as ItemEnchantData but without a grade, so one row per strengthen level serves
+    /// every grade.
+    /// </summary>
+    [System.Serializable]
+    public class ItemMainEnchantData : TableBase {
+        [UnityEngine.HideInInspector]
+        [UnityEngine.SerializeField]
+        public int       strengthen = 0;
+
+        [UnityEngine.HideInInspector]
+        [UnityEngine.SerializeField]
+        public int expMax = 0;
+
+        [UnityEngine.HideInInspector]
+        [UnityEngine.SerializeField]
+        public float increaseAbility = 0;
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+
+
+public class NoblessToggle : UIToggle
+{
+    /// <summary>
+    /// Lets the caller decide whether to play the tap sound before the normal toggle click.
+    /// </summary>
+    public void NobOnClick(bool playSound) 
+    {
+        if (playSound == true)
+        {
+            SoundManager.Instance.PlayUISound("ui_tap");
+        }
+        base.OnClick(); 
+    }
+}

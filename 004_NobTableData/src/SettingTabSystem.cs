@@ -1,0 +1,25 @@
+/**
+ * system setting
+ */
+using UnityEngine;
+
+/// <summary>
+/// System tab: toggles write straight to OptionManager, saved and applied on each change.
+/// </summary>
+public class SettingTabSystem : SettingTabBase {
+	public override void Init() {
+		AddToggleEvent(transform, "OnClickSettingBtn");
+		InitToggle();
+	}
+
+	//options check box event callback
+	public void OnClickSettingBtn(GameObject obj) {
+		var value = obj.GetComponent<SettingToggleValue>();
+		if(value != null) {
+			var opt = Singleton<OptionManager>.Instance;
+			opt.SetValue(value.m_group, value.m_value);
+			opt.SaveData();
+			opt.ApplyAll();
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+using System.Xml.Schema;
+
+using NobDefine;
+
+/// <summary>
+/// Victory pose. It returns to idle once the clip is nearly done.
+/// </summary>
+public class StateWin : StateMachineBehaviour
+{
+    CharacterBase m_charBase;
+
+    override public void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        m_charBase = animator.GetComponent<CharacterBase>();
+        if (null == m_charBase)
+        {
+            return;
+        }
+    }
+     
+    override public void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+    {
+        if (null == m_charBase)
+        {
+            return;
+        }
+
+        if (!m_charBase.State.Equals(CHAR_STATE.WIN))
+        {
+            return;
+        }
+
+        if (stateInfo.normalizedTime >= 0.99f)
+        {
+            m_charBase.SetState(CHAR_STATE.IDLE, true);
+            return;
+        }
+    }
+}
