@@ -803,7 +803,34 @@ namespace noblesse
 			/// event_info refers to a type in the Common namespace.
 			/// </summary>
 			private Common.EventQuestAction _event_info;
+			[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"stage_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+			public int stage_id
+			{
+				get { return _stage_id; }
+				set { _stage_id = value; }
+			}
+			[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"team_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+			public int team_index
+			{
+				get { return _team_index; }
+				set { _team_index = value; }
+			}
+			[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"star_cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+			public int star_cnt
+			{
+				get { return _star_cnt; }
+				set { _star_cnt = value; }
+			}
+			[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"event_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
+			[global::System.ComponentModel.DefaultValue(null)]
+			public Common.EventQuestAction event_info
+			{
+				get { return _event_info; }
+				set { _event_info = value; }
+			}
 			private global::ProtoBuf.IExtension extensionObject;
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	  }
 		
 	}

@@ -8,7 +8,8 @@ namespace noblesse
 		
 		public partial class GuildBattleMemberCombatInfo : global::ProtoBuf.IExtensible
 		{
-			
+			private int _target_uid;
+			private global::ProtoBuf.IExtension extensionObject;
 			/// <summary>
 			/// TwosComplement encodes the int as a plain varint. Small non-negative ids take one to
 			/// five bytes. Any negative value always takes ten bytes, because it is sign-extended

@@ -4,7 +4,6 @@ using ProtoBuf;
 
 
 namespace noblesse {
-    [ProtoContract(Name=@"Response")]
     public partial class Response : IExtensible
     {
         [ProtoContract(Name=@"GetUserInfo")]
@@ -817,30 +816,9 @@ namespace noblesse {
         /// will misread it.
         /// </summary>
         private int _enchant_lv;
-        [ProtoMember(3, IsRequired = true, Name=@"enchant_lv", DataFormat = DataFormat.TwosComplement)]
-        public int enchant_lv
-        {
-          get { return _enchant_lv; }
-          set { _enchant_lv = value; }
-        }
         private int _enchant_exp;
-        [ProtoMember(4, IsRequired = true, Name=@"enchant_exp", DataFormat = DataFormat.TwosComplement)]
-        public int enchant_exp
-        {
-          get { return _enchant_exp; }
-          set { _enchant_exp = value; }
-        }
         private int _use_money;
-        [ProtoMember(5, IsRequired = true, Name=@"use_money", DataFormat = DataFormat.TwosComplement)]
-        public int use_money
-        {
-          get { return _use_money; }
-          set { _use_money = value; }
-        }
         private IExtension extensionObject;
-
-          IExtension IExtensible.GetExtensionObject(bool createIfMissing)
-          { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
       }
     }
 }

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using ProtoBuf;
-using Common;
 
 namespace noblesse
 {
+  using static Common;
   public partial class Response : IExtensible
   {
     public partial class PvpRecord : IExtensible

@@ -1,9 +1,7 @@
 namespace noblesse
 {
-    [global::ProtoBuf.ProtoContract(Name=@"Response")]
     public partial class Response : global::ProtoBuf.IExtensible
     {
-        [global::ProtoBuf.ProtoContract(Name=@"TutorialStageEnd")]
         public partial class TutorialStageEnd : global::ProtoBuf.IExtensible
         {
             /// <summary>

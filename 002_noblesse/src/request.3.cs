@@ -6,6 +6,7 @@ namespace noblesse
 		#region protobuf
 		public partial class FindFriendName : global::ProtoBuf.IExtensible
 		{
+			private string _nickname;
 			/// <summary>
 			/// The nickname is field 1, a length-prefixed UTF-8 string, marked required.
 			/// </summary>
@@ -16,6 +17,7 @@ namespace noblesse
 				set { _nickname = value; }
 			}
 
+			private global::ProtoBuf.IExtension extensionObject;
 			/// <summary>
 			/// Unknown fields read from the wire are kept in the extension object, so a round trip
 			/// through this type does not drop them.
@@ -877,7 +879,14 @@ namespace noblesse
 				get { return _symbol_id; }
 				set { _symbol_id = value; }
 			}
-
+			[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"mark_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+			public int mark_id
+			{
+				get { return _mark_id; }
+				set { _mark_id = value; }
+			}
+			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+				=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 		}
 		#endregion
 	}

@@ -666,67 +666,18 @@ namespace noblesse
         }
 
         private GuildEmblemChange _guild_emblem_change = null;
-        [global::ProtoBuf.ProtoMember(18020013, IsRequired = false, Name=@"guild_emblem_change", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildEmblemChange))]
-        public GuildEmblemChange guild_emblem_change
-        {
-            get { return _guild_emblem_change; }
-            set { _guild_emblem_change = value; }
-        }
 
         private GuildMemberKick _guild_member_kick = null;
-        [global::ProtoBuf.ProtoMember(18020002, IsRequired = false, Name=@"guild_member_kick", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildMemberKick))]
-        public GuildMemberKick guild_member_kick
-        {
-            get { return _guild_member_kick; }
-            set { _guild_member_kick = value; }
-        }
 
         private GuildEditJoinOption _guild_edit_join_option = null;
-        [global::ProtoBuf.ProtoMember(18020015, IsRequired = false, Name=@"guild_edit_join_option", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildEditJoinOption))]
-        public GuildEditJoinOption guild_edit_join_option
-        {
-            get { return _guild_edit_join_option; }
-            set { _guild_edit_join_option = value; }
-        }
 
         private UseCoupon _use_coupon = null;
-        [global::ProtoBuf.ProtoMember(12020002, IsRequired = false, Name=@"use_coupon", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(UseCoupon))]
-        public UseCoupon use_coupon
-        {
-            get { return _use_coupon; }
-            set { _use_coupon = value; }
-        }
 
         private SetTutorialLv _set_tutorial_lv = null;
-        [global::ProtoBuf.ProtoMember(12010014, IsRequired = false, Name=@"set_tutorial_lv", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(SetTutorialLv))]
-        public SetTutorialLv set_tutorial_lv
-        {
-            get { return _set_tutorial_lv; }
-            set { _set_tutorial_lv = value; }
-        }
 
         private HeroSkillEnchant _hero_skill_enchant = null;
-        [global::ProtoBuf.ProtoMember(13010011, IsRequired = false, Name=@"hero_skill_enchant", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(HeroSkillEnchant))]
-        public HeroSkillEnchant hero_skill_enchant
-        {
-            get { return _hero_skill_enchant; }
-            set { _hero_skill_enchant = value; }
-        }
 
         private GetLastLoginUpdate _get_last_login_update = null;
-        [global::ProtoBuf.ProtoMember(12020004, IsRequired = false, Name=@"get_last_login_update", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GetLastLoginUpdate))]
-        public GetLastLoginUpdate get_last_login_update
-        {
-            get { return _get_last_login_update; }
-            set { _get_last_login_update = value; }
-        }
         
         
         /// <summary>
@@ -734,99 +685,29 @@ namespace noblesse
         /// Only the tag 16020006 ties it to the peer.
         /// </summary>
         private StoryStartReward _story_star_reward = null;
-        [global::ProtoBuf.ProtoMember(16020006, IsRequired = false, Name=@"story_star_reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(StoryStartReward))]
-        public StoryStartReward story_star_reward
-        {
-            get { return _story_star_reward; }
-            set { _story_star_reward = value; }
-        }
 
         private AccountLink _account_link = null;
-        [global::ProtoBuf.ProtoMember(12010015, IsRequired = false, Name=@"account_link", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(AccountLink))]
-        public AccountLink account_link
-        {
-            get { return _account_link; }
-            set { _account_link = value; }
-        }
 
         private CancelWithDrawUser _cancel_with_draw_user = null;
-        [global::ProtoBuf.ProtoMember(12010016, IsRequired = false, Name=@"cancel_with_draw_user", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(CancelWithDrawUser))]
-        public CancelWithDrawUser cancel_with_draw_user
-        {
-            get { return _cancel_with_draw_user; }
-            set { _cancel_with_draw_user = value; }
-        }
 
         private FindAccountInfo _find_account_info = null;
-        [global::ProtoBuf.ProtoMember(12010017, IsRequired = false, Name=@"find_account_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(FindAccountInfo))]
-        public FindAccountInfo find_account_info
-        {
-            get { return _find_account_info; }
-            set { _find_account_info = value; }
-        }
 
         private TutorialStageStart _tutorial_stage_start = null;
-        [global::ProtoBuf.ProtoMember(16020011, IsRequired = false, Name=@"tutorial_stage_start", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(TutorialStageStart))]
-        public TutorialStageStart tutorial_stage_start
-        {
-            get { return _tutorial_stage_start; }
-            set { _tutorial_stage_start = value; }
-        }
         
         private TutorialStageEnd _tutorial_stage_end = null;
-        [global::ProtoBuf.ProtoMember(16020012, IsRequired = false, Name=@"tutorial_stage_end", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(TutorialStageEnd))]
-        public TutorialStageEnd tutorial_stage_end
-        {
-            get { return _tutorial_stage_end; }
-            set { _tutorial_stage_end = value; }
-        }
 
         private PackageItemShop _package_item_shop = null;
-        [global::ProtoBuf.ProtoMember(19000002, IsRequired = false, Name=@"package_item_shop", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(PackageItemShop))]
-        public PackageItemShop package_item_shop
-        {
-            get { return _package_item_shop; }
-            set { _package_item_shop = value; }
-        }
 
         private RewardPackageItem _reward_package_item = null;
-        [global::ProtoBuf.ProtoMember(12010018, IsRequired = false, Name=@"reward_package_item", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(RewardPackageItem))]
-        public RewardPackageItem reward_package_item
-        {
-            get { return _reward_package_item; }
-            set { _reward_package_item = value; }
-        }
         /// <summary>
         /// This member is declared directly after the one above with no blank line. Its tag is
         /// 13030010 in the equipment group.
         /// </summary>
         private EquipOptionChange _equip_option_change = null;
-        [global::ProtoBuf.ProtoMember(13030010, IsRequired = false, Name=@"equip_option_change", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(EquipOptionChange))]
-        public EquipOptionChange equip_option_change
-        {
-            get { return _equip_option_change; }
-            set { _equip_option_change = value; }
-        }
         /// <summary>
         /// The tag 12040003 sits between quest_reward (12040002) and event_quest_reward (12040004).
         /// </summary>
         private UseFriendSummon _use_friend_summon = null;
-        [global::ProtoBuf.ProtoMember(12040003, IsRequired = false, Name=@"use_friend_summon", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(UseFriendSummon))]
-        public UseFriendSummon use_friend_summon
-        {
-            get { return _use_friend_summon; }
-            set { _use_friend_summon = value; }
-        }
 
         /// <summary>
         /// The tag 22000001 starts with 22, which no other tag in this class uses. Its key is
@@ -834,371 +715,94 @@ namespace noblesse
         /// at 268,435,455.
         /// </summary>
         private DirectLogin _direct_login = null;
-        [global::ProtoBuf.ProtoMember(22000001, IsRequired = false, Name=@"direct_login", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(DirectLogin))]
-        public DirectLogin direct_login
-        {
-            get { return _direct_login; }
-            set { _direct_login = value; }
-        }
 
         private WaveDungeonSave _wave_dungeon_save = null;
-        [global::ProtoBuf.ProtoMember(16040010, IsRequired = false, Name=@"wave_dungeon_save", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(WaveDungeonSave))]
-        public WaveDungeonSave wave_dungeon_save
-        {
-            get { return _wave_dungeon_save; }
-            set { _wave_dungeon_save = value; }
-        }
 
         private SetCollection _set_collection = null;
-        [global::ProtoBuf.ProtoMember(12050001, IsRequired = false, Name=@"set_collection", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(SetCollection))]
-        public SetCollection set_collection
-        {
-            get { return _set_collection; }
-            set { _set_collection = value; }
-        }
 
         private CollectionReward _collection_reward = null;
-        [global::ProtoBuf.ProtoMember(12050002, IsRequired = false, Name=@"collection_reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(CollectionReward))]
-        public CollectionReward collection_reward
-        {
-            get { return _collection_reward; }
-            set { _collection_reward = value; }
-        }
 
         private AccessReward _access_reward = null;
-        [global::ProtoBuf.ProtoMember(12020005, IsRequired = false, Name=@"access_reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(AccessReward))]
-        public AccessReward access_reward
-        {
-            get { return _access_reward; }
-            set { _access_reward = value; }
-        }
 
         private EventQuestReward _event_quest_reward = null;
-        [global::ProtoBuf.ProtoMember(12040004, IsRequired = false, Name=@"event_quest_reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(EventQuestReward))]
-        public EventQuestReward event_quest_reward
-        {
-            get { return _event_quest_reward; }
-            set { _event_quest_reward = value; }
-        }
 
         /// <summary>
         /// The spacing around Name = differs from the other members, but it changes nothing in the
         /// encoding.
         /// </summary>
         private GuildRaidHeroAdd _guild_raid_hero_add = null;
-        [global::ProtoBuf.ProtoMember(18030001, IsRequired = false, Name = @"guild_raid_hero_add", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildRaidHeroAdd))]
-        public GuildRaidHeroAdd guild_raid_hero_add
-        {
-            get { return _guild_raid_hero_add; }
-            set { _guild_raid_hero_add = value; }
-        }
 
         private GuildRaidStart _guild_raid_start = null;
-        [global::ProtoBuf.ProtoMember(18030002, IsRequired = false, Name=@"guild_raid_start", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildRaidStart))]
-        public GuildRaidStart guild_raid_start
-        {
-            get { return _guild_raid_start; }
-            set { _guild_raid_start = value; }
-        }
 
         private GuildRaidEnd _guild_raid_end = null;
-        [global::ProtoBuf.ProtoMember(18030003, IsRequired = false, Name=@"guild_raid_end", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildRaidEnd))]
-        public GuildRaidEnd guild_raid_end
-        {
-            get { return _guild_raid_end; }
-            set { _guild_raid_end = value; }
-        }
 
         private ConvertHeroStone _convert_hero_stone = null;
-        [global::ProtoBuf.ProtoMember(13050001, IsRequired = false, Name=@"convert_hero_stone", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(ConvertHeroStone))]
-        public ConvertHeroStone convert_hero_stone
-        {
-            get { return _convert_hero_stone; }
-            set { _convert_hero_stone = value; }
-        }
 
         private CombinationHero _combination_hero = null;
-        [global::ProtoBuf.ProtoMember(13050002, IsRequired = false, Name=@"combination_hero", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(CombinationHero))]
-        public CombinationHero combination_hero
-        {
-            get { return _combination_hero; }
-            set { _combination_hero = value; }
-        }
 
         private GuildBattleMemberCombatInfo _guild_battle_member_combat_info = null;
-        [global::ProtoBuf.ProtoMember(18040001, IsRequired = false, Name=@"guild_battle_member_combat_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildBattleMemberCombatInfo))]
-        public GuildBattleMemberCombatInfo guild_battle_member_combat_info
-        {
-            get { return _guild_battle_member_combat_info; }
-            set { _guild_battle_member_combat_info = value; }
-        }
 
         private GuildBattleMemberCombatStart _guild_battle_member_combat_start = null;
-        [global::ProtoBuf.ProtoMember(18040002, IsRequired = false, Name=@"guild_battle_member_combat_start", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildBattleMemberCombatStart))]
-        public GuildBattleMemberCombatStart guild_battle_member_combat_start
-        {
-            get { return _guild_battle_member_combat_start; }
-            set { _guild_battle_member_combat_start = value; }
-        }
 
         private GuildBattleMemberCombatEnd _guild_battle_member_combat_end = null;
-        [global::ProtoBuf.ProtoMember(18040003, IsRequired = false, Name=@"guild_battle_member_combat_end", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildBattleMemberCombatEnd))]
-        public GuildBattleMemberCombatEnd guild_battle_member_combat_end
-        {
-            get { return _guild_battle_member_combat_end; }
-            set { _guild_battle_member_combat_end = value; }
-        }
 
         private GuildBattleDailyLog _guild_battle_daily_log = null;
-        [global::ProtoBuf.ProtoMember(18040004, IsRequired = false, Name=@"guild_battle_daily_log", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildBattleDailyLog))]
-        public GuildBattleDailyLog guild_battle_daily_log
-        {
-            get { return _guild_battle_daily_log; }
-            set { _guild_battle_daily_log = value; }
-        }
 
         private HeroRemodeling _hero_remodeling = null;
-        [global::ProtoBuf.ProtoMember(13010010, IsRequired = false, Name=@"hero_remodeling", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(HeroRemodeling))]
-        public HeroRemodeling hero_remodeling
-        {
-            get { return _hero_remodeling; }
-            set { _hero_remodeling = value; }
-        }
 
         private SaveGuildBattlePosition _save_guild_battle_position = null;
-        [global::ProtoBuf.ProtoMember(18040011, IsRequired = false, Name=@"save_guild_battle_position", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(SaveGuildBattlePosition))]
-        public SaveGuildBattlePosition save_guild_battle_position
-        {
-            get { return _save_guild_battle_position; }
-            set { _save_guild_battle_position = value; }
-        }
 
         /// <summary>
         /// This member sits in the 1804xxxx range next to save_guild_battle_position (18040011),
         /// even though hero_remodeling uses 13010010.
         /// </summary>
         private RemodelingChange _remodeling_change = null;
-        [global::ProtoBuf.ProtoMember(18040012, IsRequired = false, Name=@"remodeling_change", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(RemodelingChange))]
-        public RemodelingChange remodeling_change
-        {
-            get { return _remodeling_change; }
-            set { _remodeling_change = value; }
-        }
 
         private WakeChange _wake_change = null;
-        [global::ProtoBuf.ProtoMember(12010019, IsRequired = false, Name=@"wake_change", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(WakeChange))]
-        public WakeChange wake_change
-        {
-            get { return _wake_change; }
-            set { _wake_change = value; }
-        }
 
         private FriendShipFight _friend_ship_fight = null;
-        [global::ProtoBuf.ProtoMember(16070003, IsRequired = false, Name=@"friend_ship_fight", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(FriendShipFight))]
-        public FriendShipFight friend_ship_fight
-        {
-            get { return _friend_ship_fight; }
-            set { _friend_ship_fight = value; }
-        }
 
         private HallOfFame _hall_of_fame = null;
-        [global::ProtoBuf.ProtoMember(17060001, IsRequired = false, Name=@"hall_of_fame", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(HallOfFame))]
-        public HallOfFame hall_of_fame
-        {
-            get { return _hall_of_fame; }
-            set { _hall_of_fame = value; }
-        }
 
         private GuildAttend _guild_attend = null;
-        [global::ProtoBuf.ProtoMember(18020016, IsRequired = false, Name=@"guild_attend", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GuildAttend))]
-        public GuildAttend guild_attend
-        {
-            get { return _guild_attend; }
-            set { _guild_attend = value; }
-        }
 
         private StaminaBattleStart _stamina_battle_start = null;
-        [global::ProtoBuf.ProtoMember(16090001, IsRequired = false, Name=@"stamina_battle_start", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(StaminaBattleStart))]
-        public StaminaBattleStart stamina_battle_start
-        {
-            get { return _stamina_battle_start; }
-            set { _stamina_battle_start = value; }
-        }
 
         private StaminaBattleEnd _stamina_battle_end = null;
-        [global::ProtoBuf.ProtoMember(16090002, IsRequired = false, Name=@"stamina_battle_end", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(StaminaBattleEnd))]
-        public StaminaBattleEnd stamina_battle_end
-        {
-            get { return _stamina_battle_end; }
-            set { _stamina_battle_end = value; }
-        }
 
         private EquipEnchantMain _equip_enchant_main = null;
-        [global::ProtoBuf.ProtoMember(13030012, IsRequired = false, Name=@"equip_enchant_main", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(EquipEnchantMain))]
-        public EquipEnchantMain equip_enchant_main
-        {
-            get { return _equip_enchant_main; }
-            set { _equip_enchant_main = value; }
-        }
 
         private AdventureStart _adventure_start = null;
-        /// <summary>
-        /// Tags starting with 23 appear only on adventure_start and adventure_end. The key of
-        /// 23070002 is 184560018, which is also a 4-byte varint.
-        /// </summary>
-        [global::ProtoBuf.ProtoMember(23070001, IsRequired = false, Name=@"adventure_start", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(AdventureStart))]
-        public AdventureStart adventure_start
-        {
-            get { return _adventure_start; }
-            set { _adventure_start = value; }
-        }
 
         private AdventureEnd _adventure_end = null;
-        [global::ProtoBuf.ProtoMember(23070002, IsRequired = false, Name=@"adventure_end", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(AdventureEnd))]
-        public AdventureEnd adventure_end
-        {
-            get { return _adventure_end; }
-            set { _adventure_end = value; }
-        }
 
         /// <summary>
         /// The 1611xxxx tags run without gaps from 16110001 to 16110005 across the next five
         /// members.
         /// </summary>
         private PowerWarfareZoneInfo _power_warfare_zone_info = null;
-        [global::ProtoBuf.ProtoMember(16110001, IsRequired = false, Name=@"power_warfare_zone_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(PowerWarfareZoneInfo))]
-        public PowerWarfareZoneInfo power_warfare_zone_info
-        {
-            get { return _power_warfare_zone_info; }
-            set { _power_warfare_zone_info = value; }
-        }
 
         private PowerWarfareCombatStart _power_warfare_combat_start = null;
-        [global::ProtoBuf.ProtoMember(16110002, IsRequired = false, Name=@"power_warfare_combat_start", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(PowerWarfareCombatStart))]
-        public PowerWarfareCombatStart power_warfare_combat_start
-        {
-            get { return _power_warfare_combat_start; }
-            set { _power_warfare_combat_start = value; }
-        }
 
         private PowerWarfareCombatEnd _power_warfare_combat_end = null;
-        [global::ProtoBuf.ProtoMember(16110003, IsRequired = false, Name=@"power_warfare_combat_end", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(PowerWarfareCombatEnd))]
-        public PowerWarfareCombatEnd power_warfare_combat_end
-        {
-            get { return _power_warfare_combat_end; }
-            set { _power_warfare_combat_end = value; }
-        }
 
         private ChoiceOfPowerWarfare _choice_of_power_warfare = null;
-        [global::ProtoBuf.ProtoMember(16110004, IsRequired = false, Name=@"choice_of_power_warfare", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(ChoiceOfPowerWarfare))]
-        public ChoiceOfPowerWarfare choice_of_power_warfare
-        {
-            get { return _choice_of_power_warfare; }
-            set { _choice_of_power_warfare = value; }
-        }
 
         private PowerWarfareRank _power_warfare_rank = null;
-        [global::ProtoBuf.ProtoMember(16110005, IsRequired = false, Name=@"power_warfare_rank", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(PowerWarfareRank))]
-        public PowerWarfareRank power_warfare_rank
-        {
-            get { return _power_warfare_rank; }
-            set { _power_warfare_rank = value; }
-        }
 
         private CharacterDecomposition _character_decomposition = null;
-        [global::ProtoBuf.ProtoMember(13010012, IsRequired = false, Name=@"character_decomposition", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(CharacterDecomposition))]
-        public CharacterDecomposition character_decomposition
-        {
-            get { return _character_decomposition; }
-            set { _character_decomposition = value; }
-        }
 
         private TranscendingLimits _transcending_limits = null;
-        [global::ProtoBuf.ProtoMember(13010013, IsRequired = false, Name=@"transcending_limits", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(TranscendingLimits))]
-        public TranscendingLimits transcending_limits
-        {
-            get { return _transcending_limits; }
-            set { _transcending_limits = value; }
-        }
 
         private UpgradeSoulWeapon _upgrade_soul_weapon = null;
-        [global::ProtoBuf.ProtoMember(13040001, IsRequired = false, Name=@"upgrade_soul_weapon", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(UpgradeSoulWeapon))]
-        public UpgradeSoulWeapon upgrade_soul_weapon
-        {
-            get { return _upgrade_soul_weapon; }
-            set { _upgrade_soul_weapon = value; }
-        }
 
         private ComposeSoulWeapon _compose_soul_weapon = null;
-        [global::ProtoBuf.ProtoMember(13040002, IsRequired = false, Name=@"compose_soul_weapon", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(ComposeSoulWeapon))]
-        public ComposeSoulWeapon compose_soul_weapon
-        {
-            get { return _compose_soul_weapon; }
-            set { _compose_soul_weapon = value; }
-        }
 
         private GetPostImproveItem _get_post_improve_item = null;
-        [global::ProtoBuf.ProtoMember(13020003, IsRequired = false, Name=@"get_post_improve_item", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(GetPostImproveItem))]
-        public GetPostImproveItem get_post_improve_item
-        {
-            get { return _get_post_improve_item; }
-            set { _get_post_improve_item = value; }
-        }
 
         private SetHeroCostume _set_hero_costume = null;
-        [global::ProtoBuf.ProtoMember(12090001, IsRequired = false, Name=@"set_hero_costume", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(SetHeroCostume))]
-        public SetHeroCostume set_hero_costume
-        {
-            get { return _set_hero_costume; }
-            set { _set_hero_costume = value; }
-        }
 
         private CostumeWear _costume_wear = null;
-        [global::ProtoBuf.ProtoMember(12090002, IsRequired = false, Name=@"costume_wear", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValue(default(CostumeWear))]
-        public CostumeWear costume_wear
-        {
-            get { return _costume_wear; }
-            set { _costume_wear = value; }
-        }
 
         /// <summary>
         /// This field is declared for the IExtensible contract. Whether it holds any unknown fields

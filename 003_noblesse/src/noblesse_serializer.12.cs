@@ -186,7 +186,7 @@ public sealed partial class noblesse_serializer : TypeModel
                 enumValue = noblesse.Request.Command.GUILD_STATUS;
                 break;
             case 13010003:
-                enumValue = noblesse.Request.Command.GUILD_JOIN;
+                enumValue = noblesse.Request.Command.HERO_EVOLUTION;
                 break;
             case 13010004:
                 enumValue = noblesse.Request.Command.GUILD_JOIN_CANCEL;
@@ -204,7 +204,7 @@ public sealed partial class noblesse_serializer : TypeModel
                 enumValue = noblesse.Request.Command.GUILD_KICK;
                 break;
             case 13010009:
-                enumValue = noblesse.Request.Command.GUILD_ACCEPT;
+                enumValue = noblesse.Request.Command.DELETE_TEAM_ALL;
                 break;
             case 13010010:
                 enumValue = noblesse.Request.Command.GUILD_ACCEPT_MULTI;
@@ -551,13 +551,13 @@ public sealed partial class noblesse_serializer : TypeModel
         int type = instance.type;
         // Type and target_uid are written even when zero, so the receiver always sees both fields.
         // The header for field 1 with varint wire type is the single byte (1 << 3) | 0 = 8.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // An int32 is written as a varint. 300 takes two bytes (0xAC 0x02), and any negative value
         // is sign-extended to ten bytes.
         ProtoWriter.WriteInt32(type, dest);
 
         int targetUid = instance.target_uid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(targetUid, dest);
 
         int slot = instance.slot;
@@ -565,7 +565,7 @@ public sealed partial class noblesse_serializer : TypeModel
         // holds, which is 0 for a freshly created instance, so zero and absent cannot be told
         // apart.
         if (slot != default(int)) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(slot, dest);
 
         }
@@ -575,7 +575,7 @@ public sealed partial class noblesse_serializer : TypeModel
             // null list and an empty list both produce no bytes, and duplicate values are written
             // as they stand.
             foreach(var item in materialList) {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(item, dest);
             }
         }
@@ -652,7 +652,7 @@ public sealed partial class noblesse_serializer : TypeModel
                         var token14 = ProtoReader.StartSubItem(source);
                         // HasSubValue stops at the end of the packed block, so an empty block adds
                         // nothing.
-                        while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                             materialList.Add(source.ReadInt32());
                         }
                         ProtoReader.EndSubItem(token14, source);
@@ -722,7 +722,7 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.ConvertHeroStone), instance.GetType());
         }
         int heroUid = instance.hero_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(heroUid, dest);
 
         noblesse.Common.EventQuestAction eventInfo = instance.event_info;
@@ -810,19 +810,19 @@ public sealed partial class noblesse_serializer : TypeModel
         }
         int heroUid = instance.hero_uid;
         // Headers for fields 1 to 4 with varint wire type are the bytes 8, 16, 24 and 32.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(heroUid, dest);
 
         int costumeType = instance.costume_type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(costumeType, dest);
 
         int costumeUid = instance.costume_uid;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(costumeUid, dest);
 
         int costumeIndex = instance.costume_index;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(costumeIndex, dest);
 
         ProtoWriter.AppendExtensionData((IExtensible)instance, dest);

@@ -5,9 +5,9 @@ using ProtoBuf.Compiler;
 using ProtoBuf.Meta;
 
 using noblesse;
-using noblesse.Request;
-using noblesse.Common;
-using noblesse.Define;
+using static noblesse.Request;
+using static noblesse.Common;
+using static noblesse.Define;
 
 public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 {
@@ -129,17 +129,17 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.EquipEnchantMain), message.GetType());
 		}
 		int type = message.type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
 		int target_uid = message.target_uid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(target_uid, writer);
 		int slot = message.slot;
 		// Slot is left off the wire when it is zero, so a reader sees zero either way; type and
 		// target_uid are always written, even as zero.
 		if (slot != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(slot, writer);
 		}
 		List<int> material_list = message.material_list;
@@ -153,7 +153,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 				int value = ((List<int>)list)[i];
 				// Each element is written with its own header, the unpacked form; the reader also
 				// accepts packed input.
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 				i++;
 			}
@@ -246,7 +246,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// Reads varints until the packed block's length is used up; a zero-length
 					// block adds no items.
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						List<int> list3 = list;
 						int item2 = reader.ReadInt32();
@@ -302,20 +302,20 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.EquipItem), message.GetType());
 		}
 		int type = message.type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
 		int hero_uid = message.hero_uid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(hero_uid, writer);
 		int equip_uid = message.equip_uid;
 		// Only equip_uid is omitted when zero; type, hero_uid and slot are written every time.
 		if (equip_uid != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(equip_uid, writer);
 		}
 		int slot = message.slot;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(slot, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -397,7 +397,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.EquipItemAllRelease), message.GetType());
 		}
 		int hero_uid = message.hero_uid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(hero_uid, writer);
 		List<int> equip_uid_list = message.equip_uid_list;
 		// Each uid is written as a separate field 2 entry; null and empty lists both leave the
@@ -409,7 +409,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 			while (i < list.Count)
 			{
 				int value = ((List<int>)list)[i];
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 				i++;
 			}
@@ -466,7 +466,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// Packed form: every varint inside the length-delimited block is one uid, read
 					// until the block ends.
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						List<int> list3 = list;
 						int item2 = reader.ReadInt32();
@@ -504,7 +504,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 		// The enum field header is always written, so every request carries an explicit
 		// change_type.
 		OptionChangeType change_type = message.change_type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// The enum goes on the wire as its fixed number 1 to 8 rather than its underlying value,
 		// so renumbering the enum members does not change the encoding.
 		switch (change_type)
@@ -540,13 +540,13 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 				break;
 		}
 		int hero_uid = message.hero_uid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(hero_uid, writer);
 		int equip_uid = message.equip_uid;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(equip_uid, writer);
 		int slot = message.slot;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(slot, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -669,10 +669,10 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.EventQuestReward), message.GetType());
 		}
 		int quest_type = message.quest_type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(quest_type, writer);
 		int quest_index = message.quest_index;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(quest_index, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -732,16 +732,16 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.EvolutionEquipItem), message.GetType());
 		}
 		int type = message.type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
 		int target_uid = message.target_uid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(target_uid, writer);
 		int slot = message.slot;
 		// As in the enchant request, a zero slot is not written and reads back as the default.
 		if (slot != 0)
 		{
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(slot, writer);
 		}
 		EventQuestAction value = message.event_info;
@@ -841,7 +841,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.FindAccountInfo), message.GetType());
 		}
 		int account_type = message.account_type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(account_type, writer);
 		string user_token = message.user_token;
 		// A null token is left off the wire; an empty string is still written as a zero-length

@@ -2,8 +2,8 @@ using System;
 using noblesse;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using noblesse.Common;
-using noblesse.Request;
+using static noblesse.Common;
+using static noblesse.Request;
 public sealed partial class noblesse_serializer : TypeModel
 {
 	
@@ -65,7 +65,7 @@ public sealed partial class noblesse_serializer : TypeModel
         int num = obj.member_uid;
         // member_uid goes out as field 2, not 1, and Read below matches on 2. Both sides must
         // change together or the value lands in extension data on the other end.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         // Unknown fields kept on the object during Read are written after the known ones, so a
         // round trip keeps fields this model does not declare.
@@ -182,7 +182,7 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildBattleDailyLog), obj.GetType());
         }
         int num = obj.guild_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -231,14 +231,14 @@ public sealed partial class noblesse_serializer : TypeModel
         // All three fields are written unconditionally, so false and 0 values still take space on
         // the wire.
         bool flag = obj.combat_end_flag;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // The bool is written as a varint of 0 or 1 under field 1.
         ProtoWriter.WriteBoolean(flag, writer);
         int num = obj.target_guild_uid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         int num1 = obj.target_pos;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -308,7 +308,7 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildBattleMemberCombatInfo), obj.GetType());
         }
         int num = obj.target_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -355,10 +355,10 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildBattleMemberCombatStart), obj.GetType());
         }
         int num = obj.target_guild_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         int num1 = obj.target_pos;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         noblesse.Common.EventQuestAction eventQuestAction = obj.event_info;
         if (eventQuestAction != null)
@@ -443,10 +443,10 @@ public sealed partial class noblesse_serializer : TypeModel
         int num = obj.member_uid;
         // Negative int32 values written as varints take ten bytes, because the value is
         // sign-extended to 64 bits. For example, -1 costs 10 bytes, while 1 costs 1.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         int num1 = obj.change_grade;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -502,7 +502,7 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildDetailInfo), obj.GetType());
         }
         int num = obj.guild_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -548,7 +548,7 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildEditJoinOption), obj.GetType());
         }
         int num = obj.join_option;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -595,10 +595,10 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildEmblemChange), obj.GetType());
         }
         int num = obj.symbol_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         int num1 = obj.mark_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -654,7 +654,7 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildJoin), obj.GetType());
         }
         int num = obj.guild_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -700,7 +700,7 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildList), obj.GetType());
         }
         int num = obj.list_type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -747,7 +747,7 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildMasterChange), obj.GetType());
         }
         int num = obj.member_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -794,10 +794,10 @@ public sealed partial class noblesse_serializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.GuildMemberKick), obj.GetType());
         }
         int num = obj.kick_type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         int num1 = obj.member_uid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num1, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }

@@ -89,7 +89,7 @@ private static void Write(noblesse.Request.PowerWarfareRank instance, ProtoWrite
     // The int field is written every time, even when it is 0, so the receiver always sees field 1.
     // A value of 0 costs two bytes, 0x08 0x00. A negative value such as -1 is sign-extended and
     // takes 10 bytes as an int32 varint.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
     // Extension data goes last, so unknown fields kept by Read are re-emitted after the known
     // fields and a read-then-write round trip keeps them.
@@ -138,7 +138,7 @@ private static void Write(noblesse.Request.PowerWarfareZoneInfo instance, ProtoW
     System.Type type = instance.GetType();
     if (type != typeof(noblesse.Request.PowerWarfareZoneInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.PowerWarfareZoneInfo), type);
     int val = instance.zone_number;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
     ProtoWriter.AppendExtensionData(instance, dest);
 }
@@ -235,7 +235,7 @@ private static noblesse.Request.ProfileMemo Read(noblesse.Request.ProfileMemo in
 }
 private static void Write(noblesse.Request.ProtocolVersion instance, ProtoWriter dest)
 {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     // Only kProtocolVersion has a wire value. Any other value of the enum, including a cast
     // integer, reaches ThrowEnumException after the header has already gone out, so the
     // destination holds a partial field.
@@ -274,7 +274,7 @@ private static void Write(noblesse.Request.QuestReward instance, ProtoWriter des
     System.Type type = instance.GetType();
     if (type != typeof(noblesse.Request.QuestReward)) TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.QuestReward), type);
     int val = instance.quest_id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
     noblesse.Common.EventQuestAction val1 = instance.event_info;
     if(val1 != null) {
@@ -354,7 +354,7 @@ private static void Write(noblesse.Request.RegisterUser instance, ProtoWriter de
     System.Type type = instance.GetType();
     if (type != typeof(noblesse.Request.RegisterUser)) TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.RegisterUser), type);
     int val = instance.account_type;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
     string val1 = instance.user_token;
     if(val1 != null) {
@@ -488,13 +488,13 @@ private static void Write(noblesse.Request.RemodelingChange instance, ProtoWrite
     System.Type type = instance.GetType();
     if (type != typeof(noblesse.Request.RemodelingChange)) TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.RemodelingChange), type);
     int val = instance.target_hero_uid;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
     int val1 = instance.target_index;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
     int val2 = instance.change_index;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val2, dest);
     ProtoWriter.AppendExtensionData(instance, dest);
 }
@@ -566,10 +566,10 @@ private static void Write(noblesse.Request.RewardPackageItem instance, ProtoWrit
     System.Type type = instance.GetType();
     if (type != typeof(noblesse.Request.RewardPackageItem)) TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.RewardPackageItem), type);
     int val = instance.package_item;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
     int val1 = instance.reward_id;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val1, dest);
     ProtoWriter.AppendExtensionData(instance, dest);
 }
@@ -632,7 +632,7 @@ private static void Write(noblesse.Request.SaveGuildBattlePosition instance, Pro
     if(val != null) {
         foreach (int valItem in val) 
 {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(valItem, dest);
         }
     }
@@ -678,7 +678,7 @@ private static noblesse.Request.SaveGuildBattlePosition Read(noblesse.Request.Sa
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         // HasSubValue turns false at the end of the packed block, so a zero-length
                         // block adds no items.
-                        while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                             int newItem = source.ReadInt32();
                             val.Add(newItem);
                         }
@@ -710,7 +710,7 @@ private static void Write(noblesse.Request.SellItem instance, ProtoWriter dest)
     System.Type type = instance.GetType();
     if (type != typeof(noblesse.Request.SellItem)) TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.SellItem), type);
     int val = instance.inven_type;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
     // uid_list is written unpacked under field 2, after inven_type. Each item costs at least two
     // bytes (tag 0x10 plus value).
@@ -718,7 +718,7 @@ private static void Write(noblesse.Request.SellItem instance, ProtoWriter dest)
     if(val1 != null) {
         foreach (int valItem in val1) 
 {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(valItem, dest);
         }
     }
@@ -767,7 +767,7 @@ private static noblesse.Request.SellItem Read(noblesse.Request.SellItem instance
                         } while (source.TryReadFieldHeader(field));
                     } else {
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                             int newItem = source.ReadInt32();
                             val.Add(newItem);
                         }
@@ -804,7 +804,7 @@ private static void Write(noblesse.Request.SendFriendPoint instance, ProtoWriter
     if(val != null) {
         foreach (int valItem in val) 
 {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(valItem, dest);
         }
     }
@@ -851,7 +851,7 @@ private static noblesse.Request.SendFriendPoint Read(noblesse.Request.SendFriend
                         } while (source.TryReadFieldHeader(field));
                     } else {
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                             int newItem = source.ReadInt32();
                             val.Add(newItem);
                         }
@@ -900,7 +900,7 @@ private static void Write(noblesse.Request.SetCollection instance, ProtoWriter d
     if (type != typeof(noblesse.Request.SetCollection)) TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Request.SetCollection), type);
     // collect_type is always written first as field 1, even when it is 0.
     int val = instance.collect_type;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
     // hero_group is written unpacked under field 2, in list order. A null or empty list writes
     // nothing.
@@ -908,7 +908,7 @@ private static void Write(noblesse.Request.SetCollection instance, ProtoWriter d
     if(val1 != null) {
         foreach (int valItem in val1) 
 {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(valItem, dest);
         }
     }

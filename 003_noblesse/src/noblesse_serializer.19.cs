@@ -47,7 +47,7 @@ public sealed partial class noblesse_serializer : TypeModel
                 // Packed form: the length prefix bounds the block, and HasSubValue stops at its
                 // end, so an empty packed block adds nothing but still leaves the list assigned.
                 SubItemToken tmp = ProtoReader.StartSubItem(source);
-                while (ProtoReader.HasSubValue(WireType.Varint, source))
+                while (ProtoReader.HasSubValue(WireType.Variant, source))
                     tmp160.Add(source.ReadInt32());
                 // EndSubItem must pair with StartSubItem so the reader's position and length limit
                 // are restored for the fields that follow.
@@ -76,9 +76,9 @@ public sealed partial class noblesse_serializer : TypeModel
         // Only the exact type is serialised; a derived instance throws instead of silently losing
         // its extra members.
         if (instance.GetType() != typeof(global::noblesse.Request.SetHeroCostume)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.SetHeroCostume), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.hero_uid, dest);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.costume_index, dest);
         // Extension data goes last, after the known fields, so unknown fields captured on read are
         // sent back unchanged.
@@ -116,7 +116,7 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.SetTutorialLv instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.SetTutorialLv)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.SetTutorialLv), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.tutorial_lv, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -148,7 +148,7 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StaminaBattleEnd instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StaminaBattleEnd)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StaminaBattleEnd), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.round_win, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -180,7 +180,7 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StaminaBattleStart instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StaminaBattleStart)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StaminaBattleStart), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.target_step, dest);
         // The nested message is written length-delimited: StartSubItem reserves the length prefix
         // and EndSubItem fills it in after the inner Write has run, so the two calls must wrap
@@ -235,11 +235,11 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StartDailyDungeon instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StartDailyDungeon)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StartDailyDungeon), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.dungeon_id, dest);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.buff_gold, dest);
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(instance.is_cash, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -280,7 +280,7 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StartPVP instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StartPVP)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StartPVP), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(instance.cash_flag, dest);
         global::noblesse.Common.EventQuestAction tmp126 = instance.event_info;
         if(tmp126 != null)
@@ -332,11 +332,11 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StartSecretDungeon instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StartSecretDungeon)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StartSecretDungeon), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.friend_uid, dest);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.dungeon_id, dest);
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.buff_gold, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -376,9 +376,9 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StartStoryStage instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StartStoryStage)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StartStoryStage), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.stage_id, dest);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.buff_gold, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -414,9 +414,9 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StartTowerDungeon instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StartTowerDungeon)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StartTowerDungeon), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.stage_id, dest);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.buff_gold, dest);
         // A null event_info writes nothing for field 3, and a reader then leaves the member
         // unchanged.
@@ -470,9 +470,9 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StartWaveDungeon instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StartWaveDungeon)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StartWaveDungeon), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.buff_gold, dest);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(instance.is_cash, dest);
         global::noblesse.Common.EventQuestAction tmp180 = instance.event_info;
         if(tmp180 != null)
@@ -524,9 +524,9 @@ public sealed partial class noblesse_serializer : TypeModel
     private static void Write(global::noblesse.Request.StoryStartReward instance, ProtoWriter dest)
     {
         if (instance.GetType() != typeof(global::noblesse.Request.StoryStartReward)) TypeModel.ThrowUnexpectedSubtype(typeof(global::noblesse.Request.StoryStartReward), instance.GetType());
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.act_num, dest);
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(instance.reward_star, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }

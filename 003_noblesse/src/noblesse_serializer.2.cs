@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using noblesse.Common;
+using static noblesse.Common;
 
 public sealed partial class noblesse_serializer : TypeModel {
     /// <summary>
@@ -15,7 +15,7 @@ public sealed partial class noblesse_serializer : TypeModel {
         // silently drop whatever fields the subclass adds.
         if(((object)value).GetType() != typeof(EventQuestAction))TypeModel.ThrowUnexpectedSubtype(typeof(EventQuestAction),((object)value).GetType());
         bool eventUpdate = value.event_update;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(eventUpdate,writer);
         List<EventQuestAction.UpdateAction> updateList = value.update_list;
         // A null update_list writes nothing, so on read it comes back as an empty or absent list
@@ -96,10 +96,10 @@ public sealed partial class noblesse_serializer : TypeModel {
     private static void Write(noblesse.Common.EventQuestAction.UpdateAction value, global::ProtoBuf.ProtoWriter writer){
         if(((object)value).GetType() != typeof(EventQuestAction.UpdateAction))TypeModel.ThrowUnexpectedSubtype(typeof(EventQuestAction.UpdateAction),((object)value).GetType());
         int goalIndex = value.goal_index;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(goalIndex,writer);
         int goalType = value.goal_type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(goalType,writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value,writer);
     }
@@ -137,29 +137,29 @@ public sealed partial class noblesse_serializer : TypeModel {
     private static void Write(noblesse.Common.EventQuestInfo value, global::ProtoBuf.ProtoWriter writer){
         if(((object)value).GetType() != typeof(EventQuestInfo))TypeModel.ThrowUnexpectedSubtype(typeof(EventQuestInfo),((object)value).GetType());
         int eventType = value.event_type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(eventType,writer);
         int lastIndex = value.last_index;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(lastIndex,writer);
         int totalSecond = value.total_second;
         // A zero total_second writes no bytes at all; this holds only as long as the class default
         // for the field is also zero.
         if(totalSecond == 0){}
         else {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(totalSecond,writer);
 }
         int actionId = value.action_id;
         if(actionId == 0){}
         else {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(actionId,writer);
 }
         int actionCnt = value.action_cnt;
         if(actionCnt == 0){}
         else {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(actionCnt,writer);
 }
         ProtoBuf.ProtoWriter.AppendExtensionData(value,writer);
@@ -212,13 +212,13 @@ public sealed partial class noblesse_serializer : TypeModel {
     private static void Write(noblesse.Common.FreeGachaInfo value, global::ProtoBuf.ProtoWriter writer){
         if(((object)value).GetType() != typeof(FreeGachaInfo))TypeModel.ThrowUnexpectedSubtype(typeof(FreeGachaInfo),((object)value).GetType());
         int gachaType = value.gacha_type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(gachaType,writer);
         int remainTime = value.remain_time;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(remainTime,writer);
         int currentCnt = value.current_cnt;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(currentCnt,writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value,writer);
     }
@@ -254,9 +254,9 @@ public sealed partial class noblesse_serializer : TypeModel {
     /// always written, even when it holds its default value.
     /// </summary>
     private static void Write(noblesse.Common.FriendInfo value, global::ProtoBuf.ProtoWriter writer){
-        if(((object)value).GetType() != typeof(FriendInfo))TypeModel.ThrowUnexpectedSubtype(typeof(FriendInfo),((object)value).GetType());
+        if(((object)value).GetType() != typeof(noblesse.Common.FriendInfo))TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Common.FriendInfo),((object)value).GetType());
         int friendUid = value.friend_uid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(friendUid,writer);
         string nickName = value.nick_name;
         // A null nick_name is omitted entirely, while an empty string is still written as a
@@ -267,10 +267,10 @@ public sealed partial class noblesse_serializer : TypeModel {
         ProtoBuf.ProtoWriter.WriteString(nickName,writer);
 }
         int lv = value.lv;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(lv,writer);
         int lastLogin = value.last_login;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(lastLogin,writer);
         global::noblesse.Common.ItemInfo leaderInfo = value.leader_info;
         if(leaderInfo == null){}
@@ -283,13 +283,13 @@ public sealed partial class noblesse_serializer : TypeModel {
         ProtoBuf.ProtoWriter.EndSubItem(leaderToken,writer);
 }
         int state = value.state;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(state,writer);
         bool summonFlag = value.summon_flag;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(summonFlag,writer);
         int friendPointTime = value.friend_point_time;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(friendPointTime,writer);
         global::noblesse.Common.TeamInfo teamInfo = value.team_info;
         if(teamInfo == null){}
@@ -300,7 +300,7 @@ public sealed partial class noblesse_serializer : TypeModel {
         ProtoBuf.ProtoWriter.EndSubItem(teamToken,writer);
 }
         int powerWarfareUid = value.power_warfare_uid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(powerWarfareUid,writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value,writer);
     }
@@ -308,33 +308,33 @@ public sealed partial class noblesse_serializer : TypeModel {
     /// A repeated occurrence of a scalar field overwrites the earlier value, so the last occurrence
     /// in the stream wins.
     /// </summary>
-    private static FriendInfo Read(FriendInfo value, global::ProtoBuf.ProtoReader reader) {
+    private static noblesse.Common.FriendInfo Read(noblesse.Common.FriendInfo value, global::ProtoBuf.ProtoReader reader) {
         int field;
         while((field = reader.ReadFieldHeader()) > 0) {
             int intValue;
             if(field == 1) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 intValue = reader.ReadInt32();
                 value.friend_uid = intValue;
             }
             else if(field == 2) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 string text = reader.ReadString();
                 // The null guard keeps an existing nick_name when ReadString returns null.
                 if(text != null){value.nick_name = text;}
             }
             else if(field == 3) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 intValue = reader.ReadInt32();
                 value.lv = intValue;
             }
             else if(field == 4) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 intValue = reader.ReadInt32();
                 value.last_login = intValue;
             }
             else if(field == 5) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                 // Passing the current leader_info merges the incoming fields into that object when
                 // it already exists, instead of replacing it.
@@ -346,22 +346,22 @@ public sealed partial class noblesse_serializer : TypeModel {
                 if(leaderInfo != null){value.leader_info = leaderInfo;}
             }
             else if(field == 6) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 intValue = reader.ReadInt32();
                 value.state = intValue;
             }
             else if(field == 7) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 bool summonFlag = reader.ReadBoolean();
                 value.summon_flag = summonFlag;
             }
             else if(field == 8) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 intValue = reader.ReadInt32();
                 value.friend_point_time = intValue;
             }
             else if(field == 9) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                 // Works the same way as leader_info: team_info is merged in place when already
                 // present.
@@ -371,16 +371,16 @@ public sealed partial class noblesse_serializer : TypeModel {
                 if(teamInfo != null){value.team_info = teamInfo;}
             }
             else if(field == 10) {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 intValue = reader.ReadInt32();
                 value.power_warfare_uid = intValue;
             }
             else {
-                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+                if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
                 reader.AppendExtensionData(value);
             }
         }
-        if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new FriendInfo(),reader);}
+        if(value == null){ProtoBuf.ProtoReader.NoteObject(value=new noblesse.Common.FriendInfo(),reader);}
         return value;
     }
     /// <summary>
@@ -396,7 +396,7 @@ public sealed partial class noblesse_serializer : TypeModel {
         ProtoBuf.ProtoWriter.WriteString(memberName,writer);
 }
         int memberLv = value.member_lv;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(memberLv,writer);
         global::noblesse.Common.ItemInfo memberLeader = value.member_leader;
         if(memberLeader == null){}
@@ -413,7 +413,7 @@ public sealed partial class noblesse_serializer : TypeModel {
         ProtoBuf.ProtoWriter.WriteString(targetName,writer);
 }
         int targetLv = value.target_lv;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetLv,writer);
         global::noblesse.Common.ItemInfo targetLeader = value.target_leader;
         if(targetLeader == null){}
@@ -426,16 +426,16 @@ public sealed partial class noblesse_serializer : TypeModel {
         // The member name win_falg is used as it stands; field 7 on the wire is tied to this
         // member.
         bool winFlag = value.win_falg;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteBoolean(winFlag,writer);
         int position = value.position;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(position,writer);
         int memberId = value.member_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(memberId,writer);
         int targetId = value.target_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetId,writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value,writer);
     }
@@ -516,10 +516,10 @@ public sealed partial class noblesse_serializer : TypeModel {
     private static void Write(noblesse.Common.GuildBattleLog value, global::ProtoBuf.ProtoWriter writer){
         if(((object)value).GetType() != typeof(GuildBattleLog))TypeModel.ThrowUnexpectedSubtype(typeof(GuildBattleLog),((object)value).GetType());
         int guildPoint = value.guild_point;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(guildPoint,writer);
         int targetGuildUid = value.target_guild_uid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetGuildUid,writer);
         string targetGuildName = value.target_guild_name;
         if(targetGuildName == null){}
@@ -528,22 +528,22 @@ public sealed partial class noblesse_serializer : TypeModel {
         ProtoBuf.ProtoWriter.WriteString(targetGuildName,writer);
 }
         int targetExp = value.target_exp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetExp,writer);
         int targetPoint = value.target_point;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetPoint,writer);
         int targetMemberCnt = value.target_member_cnt;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetMemberCnt,writer);
         int targetSymbolId = value.target_symbol_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetSymbolId,writer);
         int targetMarkId = value.target_mark_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(targetMarkId,writer);
         int winStatus = value.win_status;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(winStatus,writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value,writer);
     }

@@ -16,7 +16,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         }
 
         noblesse.Define.TeamSettingType type = (obj).type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // The enum is always written, even for value 0. Only values 0 to 4 are accepted; any other
         // value throws instead of sending a number the Read switch below would reject. A new
         // TeamSettingType member needs a case here and in Read.
@@ -46,7 +46,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         int team_idx = (int)(obj).team_idx;
         // team_idx is written even when 0, unlike the optional slot and uid fields below. With
         // team_idx 3 the bytes are 10 03, where 0x10 = (2 << 3) | 0.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         // WriteInt32 uses plain varint, so a negative value takes the full 10 bytes on the wire.
         ProtoWriter.WriteInt32(team_idx, dest);
         int target_slot = (int)(obj).target_slot;
@@ -55,28 +55,28 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         // starting value is 0.
         if (((int)(target_slot)) != ((int)(0)))
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(target_slot, dest);
         }
         int move_slot = (int)(obj).move_slot;
         // Same rule as target_slot: 0 is not sent.
         if (((int)(move_slot)) != ((int)(0)))
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(move_slot, dest);
         }
         int hero_uid = (int)(obj).hero_uid;
         // Same rule: a zero uid is not sent.
         if (((int)(hero_uid)) != ((int)(0)))
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(hero_uid, dest);
         }
         int team_power = (int)(obj).team_power;
         // Same rule: zero power is not sent.
         if (((int)(team_power)) != ((int)(0)))
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(team_power, dest);
         }
         // Extension data goes after all known fields, so the output field order is known fields in
@@ -242,7 +242,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         }
 
         int character_uid = (int)(obj).character_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(character_uid, dest);
         noblesse.Common.EventQuestAction event_info = (obj).event_info;
         // A null event_info writes nothing, and Read then leaves the property unchanged.
@@ -344,13 +344,13 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         // All three fields are always written, zeros included, so the receiver sees each one
         // explicitly even when its value is 0.
         int stage_id = (int)(obj).stage_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(stage_id, dest);
         int team_index = (int)(obj).team_index;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(team_index, dest);
         int star_cnt = (int)(obj).star_cnt;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(star_cnt, dest);
         if ((obj) is IExtensible) ProtoWriter.AppendExtensionData((IExtensible)(obj), dest);
     }
@@ -435,7 +435,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         }
 
         int stage_id = (int)(obj).stage_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(stage_id, dest);
         if ((obj) is IExtensible) ProtoWriter.AppendExtensionData((IExtensible)(obj), dest);
     }
@@ -494,16 +494,16 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         // The type here is a plain int, not an enum, so no range check is made on either side. Any
         // value is written and read back as it is.
         int type = (int)(obj).type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(type, dest);
         int target_uid = (int)(obj).target_uid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(target_uid, dest);
         int slot = (int)(obj).slot;
         // A zero slot is omitted, like the optional TeamSetting fields.
         if (((int)(slot)) != ((int)(0)))
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(slot, dest);
         }
         // Always written unpacked: each element gets its own field-4 header, matching the Varint
@@ -520,7 +520,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                 while (enumerator.MoveNext())
                 {
                     int item = enumerator.Current;
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -631,7 +631,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                             SubItemToken token_ = ProtoReader.StartSubItem(source);
                             // Elements are read until the packed block's length is used up.
                             // EndSubItem then checks that the block ended exactly on its boundary.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 material_list.Add(source.ReadInt32());
                             }
@@ -763,7 +763,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         }
 
         int friend_uid = (int)(obj).friend_uid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(friend_uid, dest);
         noblesse.Common.EventQuestAction event_info = (obj).event_info;
         if (event_info != null)
@@ -855,7 +855,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 
         int target_uid = (int)(obj).target_uid;
         // target_uid is always written, 0 included.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(target_uid, dest);
         if ((obj) is IExtensible) ProtoWriter.AppendExtensionData((IExtensible)(obj), dest);
     }
@@ -913,7 +913,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 
         int target_hero_uid = (int)(obj).target_hero_uid;
         // target_hero_uid is always written, 0 included.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(target_hero_uid, dest);
         if ((obj) is IExtensible) ProtoWriter.AppendExtensionData((IExtensible)(obj), dest);
     }
@@ -971,7 +971,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 
         int info_type = (int)(obj).info_type;
         // info_type is a plain int with no range check, and it is always written.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(info_type, dest);
         if ((obj) is IExtensible) ProtoWriter.AppendExtensionData((IExtensible)(obj), dest);
     }

@@ -17,7 +17,7 @@ public sealed partial class noblesse_serializer : TypeModel
 		// Scalars are written even when zero, so field 1 is always present. Example: skill_id 150
 		// goes out as 08 96 01, and 0 goes out as 08 00. A negative value takes ten varint bytes,
 		// because int32 is sign-extended to 64 bits.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(skill_id, writer);
 		List<noblesse.Common.UseGoods> use_list = obj.use_list;
 		// A null list and an empty list produce identical output, so a reader cannot tell them
@@ -123,10 +123,10 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.AdventureEnd), ((object)obj).GetType());
 		}
 		int adventure_success = obj.adventure_success;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(adventure_success, writer);
 		int adventure_difficulty = obj.adventure_difficulty;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(adventure_difficulty, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -263,7 +263,7 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.AdventureStart), ((object)obj).GetType());
 		}
 		int success_rate = obj.success_rate;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(success_rate, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -311,7 +311,7 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.AttendReward), ((object)obj).GetType());
 		}
 		int attend_cnt = obj.attend_cnt;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(attend_cnt, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -359,10 +359,10 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.BuyShop), ((object)obj).GetType());
 		}
 		int shop_id = obj.shop_id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(shop_id, writer);
 		int use_value = obj.use_value;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(use_value, writer);
 		List<noblesse.Common.ItemInfo> reward_list = obj.reward_list;
 		if (reward_list != null)
@@ -382,7 +382,7 @@ public sealed partial class noblesse_serializer : TypeModel
 		// add_mileage is written even when zero, under header 0x20. The fields go out in numeric
 		// order 1 to 5, with extension data last.
 		int add_mileage = obj.add_mileage;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(add_mileage, writer);
 		noblesse.Common.Receipt receipt = obj.receipt;
 		// When the receipt is null, field 5 is omitted. When reading, a missing field 5 leaves the
@@ -507,7 +507,7 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.ChangeNickName), ((object)obj).GetType());
 		}
 		int use_cash = obj.use_cash;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(use_cash, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -555,13 +555,13 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.CharacterDecomposition), ((object)obj).GetType());
 		}
 		int soul_fragment_count = obj.soul_fragment_count;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(soul_fragment_count, writer);
 		int high_soul_fragment_count = obj.high_soul_fragment_count;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(high_soul_fragment_count, writer);
 		int money = obj.money;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(money, writer);
 		List<int> lucky_chance = obj.lucky_chance;
 		if (lucky_chance != null)
@@ -571,7 +571,7 @@ public sealed partial class noblesse_serializer : TypeModel
 			{
 				// Each lucky_chance value gets its own header 0x20, even when many values share
 				// the same field.
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(item, writer);
 			}
 		}
@@ -639,7 +639,7 @@ public sealed partial class noblesse_serializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// HasSubValue stops at the end of the length prefix, so a packed block of zero
 					// bytes adds no entries.
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						lucky_chance.Add(reader.ReadInt32());
 					}
@@ -687,10 +687,10 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.CheckGoodsList), ((object)obj).GetType());
 		}
 		int cash = obj.cash;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(cash, writer);
 		int money = obj.money;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(money, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -751,10 +751,10 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.CheckJoinGuild), ((object)obj).GetType());
 		}
 		int guild_uid = obj.guild_uid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(guild_uid, writer);
 		int guild_grade = obj.guild_grade;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(guild_grade, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -816,22 +816,22 @@ public sealed partial class noblesse_serializer : TypeModel
 		}
 		// Booleans are always written: true as 08 01, false as 08 00 for field 1.
 		bool post_update = obj.post_update;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(post_update, writer);
 		bool friend_update = obj.friend_update;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(friend_update, writer);
 		bool sercret_update = obj.sercret_update;
 		// sercret_update is field 3, under header 0x18.
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(sercret_update, writer);
 		bool attend_reward = obj.attend_reward;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(attend_reward, writer);
 		// plus_second is a plain int32 under header 0x28. A negative value costs ten varint bytes,
 		// the same as any int32.
 		int plus_second = obj.plus_second;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(plus_second, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}

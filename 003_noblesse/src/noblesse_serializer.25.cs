@@ -84,20 +84,20 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 		// Ints are written every time, even when zero, so a zero value is present on the wire. The
 		// field numbers are the wire contract and must match on both ends. Example: hero_uid 300
 		// is written as 08 AC 02, one header byte and then two varint bytes.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// A negative value is sign-extended to 64 bits and takes ten bytes.
 		ProtoWriter.WriteInt32(obj.hero_uid, writer);
 		}
 		{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.costume_type, writer);
 		}
 		{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.costume_uid, writer);
 		}
 		{
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.costume_index, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -149,7 +149,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 		if ((object)obj.GetType() != (object)typeof(noblesse.Response.CreateGuild))
 		 ThrowUnexpectedSubtype(typeof(noblesse.Response.CreateGuild), obj.GetType());
 		{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.use_money, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -352,11 +352,11 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 		if ((object)obj.GetType() != (object)typeof(noblesse.Response.DeleteTeamAll.leaderInfo))
 		 ThrowUnexpectedSubtype(typeof(noblesse.Response.DeleteTeamAll.leaderInfo), obj.GetType());
 		{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.team_index, writer);
 		}
 		{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.slot_num, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -466,19 +466,19 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
 		if ((object)obj.GetType() != (object)typeof(noblesse.Response.EnchantEquipItem))
 		 ThrowUnexpectedSubtype(typeof(noblesse.Response.EnchantEquipItem), obj.GetType());
 		{
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.type, writer);
 		}
 		{
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.enchant_lv, writer);
 		}
 		{
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.enchant_exp, writer);
 		}
 		{
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(obj.use_honor, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);

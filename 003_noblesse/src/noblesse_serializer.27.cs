@@ -3,9 +3,10 @@ using System.Collections.Generic;
 using ProtoBuf.Meta;
 using ProtoBuf;
 using noblesse;
-using noblesse.Common;
-using noblesse.Response;
-using noblesse.Define;
+using static noblesse.Common;
+using static noblesse.Response;
+using static noblesse.Define;
+using EquipItem = noblesse.Response.EquipItem;
 
 public sealed partial class noblesse_serializer : TypeModel {
     /// <summary>
@@ -749,7 +750,7 @@ public sealed partial class noblesse_serializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(FindFriendName), value.GetType());
         }
         {
-            FriendInfo friend_info = value.friend_info;
+            noblesse.Common.FriendInfo friend_info = value.friend_info;
             if (friend_info != null)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
@@ -773,11 +774,11 @@ public sealed partial class noblesse_serializer : TypeModel {
                     }
                     // As with leader_info, a second occurrence of field 1 merges into the
                     // FriendInfo already on the object.
-                    FriendInfo friend_inforead = value.friend_info;
+                    noblesse.Common.FriendInfo friend_inforead = value.friend_info;
                     SubItemToken friend_infosubItemToken = ProtoReader.StartSubItem(source);
-                    FriendInfo friend_infovalue = Read(friend_inforead, source);
+                    noblesse.Common.FriendInfo friend_infovalue = Read(friend_inforead, source);
                     ProtoReader.EndSubItem(friend_infosubItemToken, source);
-                    FriendInfo friend_infoobj = friend_infovalue;
+                    noblesse.Common.FriendInfo friend_infoobj = friend_infovalue;
                     if (friend_infoobj != null) {
                         value.friend_info = friend_infoobj;
                     }
@@ -808,7 +809,7 @@ public sealed partial class noblesse_serializer : TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(FindGuildInfo), value.GetType());
         }
         {
-            GuildInfo guild_info = value.guild_info;
+            noblesse.Common.GuildInfo guild_info = value.guild_info;
             if (guild_info != null)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using noblesse.Common;
+using static noblesse.Common;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System.Reflection.Emit;

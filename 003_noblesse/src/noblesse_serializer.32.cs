@@ -1,6 +1,6 @@
 using noblesse;
-using noblesse.Common;
-using noblesse.Response;
+using static noblesse.Common;
+using static noblesse.Response;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -216,10 +216,10 @@ public sealed partial class noblesse_serializer : TypeModel
     // Scalars are always written, even when false or 0, so the receiver sees the field explicitly.
     bool combatEndFlag = instance.combat_end_flag;
     // Field 1 as a varint has the header byte (1 << 3) | 0 = 0x08. True is written as 1.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteBoolean(combatEndFlag, dest);
     int dailyPoint = instance.daily_point;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     // WriteInt32 sign-extends negative values, so -1 takes ten bytes on the wire, while 5 takes
     // one.
     ProtoWriter.WriteInt32(dailyPoint, dest);
@@ -333,13 +333,13 @@ public sealed partial class noblesse_serializer : TypeModel
     // Three varints, each always written. For example, daily_point = 5 encodes as header (3 << 3)
     // = 0x18, then 0x05.
     int targetPos = instance.target_pos;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(targetPos, dest);
     int targetHp = instance.target_hp;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(targetHp, dest);
     int dailyPoint = instance.daily_point;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteInt32(dailyPoint, dest);
     ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
   }
@@ -439,10 +439,10 @@ public sealed partial class noblesse_serializer : TypeModel
       TypeModel.ThrowUnexpectedSubtype(typeof (global::noblesse.Response.GuildDetailInfo), ((object) instance).GetType());
     // attend_cnt and yester_attend are written even when 0.
     int attendCnt = instance.attend_cnt;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(attendCnt, dest);
     int yesterAttend = instance.yester_attend;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(yesterAttend, dest);
     string msg = instance.msg;
     // A null msg is skipped. An empty string is written as a zero-length field, so "" and null
@@ -522,10 +522,10 @@ public sealed partial class noblesse_serializer : TypeModel
       TypeModel.ThrowUnexpectedSubtype(typeof (global::noblesse.Response.GuildJoin), ((object) instance).GetType());
     // join_flag and power_warfare_uid are always written, so a reader always receives both fields.
     bool joinFlag = instance.join_flag;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteBoolean(joinFlag, dest);
     int powerWarfareUid = instance.power_warfare_uid;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(powerWarfareUid, dest);
     ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
   }
@@ -620,7 +620,7 @@ public sealed partial class noblesse_serializer : TypeModel
       TypeModel.ThrowUnexpectedSubtype(typeof (global::noblesse.Response.GuildMasterChange), ((object) instance).GetType());
     // change_grade is always written. A value of 0 appears on the wire as 0x08 0x00.
     int changeGrade = instance.change_grade;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(changeGrade, dest);
     ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
   }

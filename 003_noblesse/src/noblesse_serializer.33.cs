@@ -11,7 +11,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         var val_member_cnt = obj.member_cnt;
         // The header byte is (1 << 3) | 0 = 0x08. A negative count takes ten bytes, since Int32 is
         // sign-extended to 64 bits before varint encoding.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_member_cnt, writer);
         // Unknown fields captured by Read are written last, after the known fields, so they
         // survive a round trip.
@@ -77,7 +77,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.GuildNameChange), obj.GetType());
         // use_cash is written even when it is zero.
         var val_use_cash = obj.use_cash;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_use_cash, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
     }
@@ -124,7 +124,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.GuildNewsList.NewsInfo), obj.GetType());
         // Fields go out in number order 1 to 4, but Read accepts them in any order.
         var val_news_type = obj.news_type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_news_type, writer);
         var val_nick_name = obj.nick_name;
         // A null nick_name is omitted rather than written as an empty string.
@@ -134,11 +134,11 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(val_nick_name, writer);
         }
         var val_value = obj.value;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_value, writer);
         // date is written as a plain Int32 varint; no unit conversion happens here.
         var val_date = obj.date;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_date, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
     }
@@ -212,14 +212,14 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         // Damage values are Int64. For example, 3,000,000,000 needs 32 bits and so five varint
         // bytes.
         var val_total_damage = obj.total_damage;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val_total_damage, writer);
         // guild_rank and reward_guild_coin are written even when zero.
         var val_guild_rank = obj.guild_rank;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_guild_rank, writer);
         var val_reward_guild_coin = obj.reward_guild_coin;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_reward_guild_coin, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
     }
@@ -241,7 +241,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.GuildRaidHeorReward), obj.GetType());
         // reward_money is written even when zero.
         var val_reward_money = obj.reward_money;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_reward_money, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
     }
@@ -262,13 +262,13 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         // All twelve fields are written in number order. Only win_guild_name, raid_hero and
         // use_hero_gruop are omitted, and only when they are null.
         var val_guild_damage = obj.guild_damage;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val_guild_damage, writer);
         var val_guild_raid_rank = obj.guild_raid_rank;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_guild_raid_rank, writer);
         var val_yesterweek_damage = obj.yesterweek_damage;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val_yesterweek_damage, writer);
         var val_win_guild_name = obj.win_guild_name;
         if (val_win_guild_name != null)
@@ -277,13 +277,13 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(val_win_guild_name, writer);
         }
         var val_win_guild_symbol = obj.win_guild_symbol;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_win_guild_symbol, writer);
         var val_win_guild_mark = obj.win_guild_mark;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_win_guild_mark, writer);
         var val_win_guild_damage = obj.win_guild_damage;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val_win_guild_damage, writer);
         var val_raid_hero = obj.raid_hero;
         // raid_hero is optional, and field 8 is written only when it is present.
@@ -295,7 +295,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.EndSubItem(val_msg_sub, writer);
         }
         var val_support_cnt = obj.support_cnt;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_support_cnt, writer);
         var val_use_hero_gruop = obj.use_hero_gruop;
         if (val_use_hero_gruop != null)
@@ -304,15 +304,15 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
             // 03 50 05, since (10 << 3) | 0 = 0x50.
             foreach (var val_item in val_use_hero_gruop)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val_item, writer);
             }
         }
         var val_my_damage = obj.my_damage;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(val_my_damage, writer);
         var val_guild_total_cnt = obj.guild_total_cnt;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val_guild_total_cnt, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
     }
@@ -344,7 +344,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                 // do-while keeps reading while the next header is also field 10. A packed block
                 // uses wire type String, and HasSubValue stops at the end of its length. For
                 // example, values 3 and 5 arrive as 50 03 50 05 unpacked or as 52 02 03 05 packed.
-                case 10: if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new noblesse.Response.GuildRaidInfo(), reader); var val_use_hero_gruop = obj.use_hero_gruop; if (val_use_hero_gruop == null) val_use_hero_gruop = new System.Collections.Generic.List<int>(); if (reader.WireType != ProtoBuf.WireType.String) { int fieldNumber = reader.FieldNumber; do { val_use_hero_gruop.Add(reader.ReadInt32()); } while (reader.TryReadFieldHeader(fieldNumber)); } else { ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader); while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) { val_use_hero_gruop.Add(reader.ReadInt32()); } ProtoBuf.ProtoReader.EndSubItem(token, reader); } break;
+                case 10: if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new noblesse.Response.GuildRaidInfo(), reader); var val_use_hero_gruop = obj.use_hero_gruop; if (val_use_hero_gruop == null) val_use_hero_gruop = new System.Collections.Generic.List<int>(); if (reader.WireType != ProtoBuf.WireType.String) { int fieldNumber = reader.FieldNumber; do { val_use_hero_gruop.Add(reader.ReadInt32()); } while (reader.TryReadFieldHeader(fieldNumber)); } else { ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader); while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) { val_use_hero_gruop.Add(reader.ReadInt32()); } ProtoBuf.ProtoReader.EndSubItem(token, reader); } break;
                 case 11: if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new noblesse.Response.GuildRaidInfo(), reader); obj.my_damage = reader.ReadInt64(); break;
                 case 12: if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new noblesse.Response.GuildRaidInfo(), reader); obj.guild_total_cnt = reader.ReadInt32(); break;
             }

@@ -1,6 +1,6 @@
 using ProtoBuf;
-using noblesse.Common;
-using noblesse.Response;
+using static noblesse.Common;
+using static noblesse.Response;
 
 public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 	#region Write noblesse.Response.GuildRaidRank
@@ -76,12 +76,12 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 		// total_damage goes out as a 64-bit varint. For example, 1,000,000 becomes 0xC0 0x84 0x3D
 		// after the 0x08 header.
 		long value = (instance.total_damage);
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt64(value, dest);
 		// A negative int32 is sign-extended on the wire, so a cur_page of -1 takes ten bytes after
 		// the 0x10 header.
 		int value1 = (instance.cur_page);
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value1, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -160,10 +160,10 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(noblesse.Response.HeroCompose instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof(noblesse.Response.HeroCompose)) ThrowUnexpectedSubtype(typeof(noblesse.Response.HeroCompose), instance.GetType());
 		int value = (instance.hero_uid);
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 		int value1 = (instance.delete_uid);
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value1, dest);
 		noblesse.Common.ItemInfo value2 = instance.new_hero;
 		// A null new_hero writes no field 3 at all. The reader then leaves new_hero at its default
@@ -175,13 +175,13 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 			ProtoWriter.EndSubItem(token, dest);
 		}
 		int value3 = (instance.use_money);
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 		int value4 = (instance.use_main_cnt);
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value4, dest);
 		int value5 = (instance.use_sub_cnt);
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value5, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -233,24 +233,24 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(noblesse.Response.HeroEnchant instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof(noblesse.Response.HeroEnchant)) ThrowUnexpectedSubtype(typeof(noblesse.Response.HeroEnchant), instance.GetType());
 		int value = (instance.hero_uid);
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 		int value1 = (instance.enchant_lv);
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value1, dest);
 		int value2 = (instance.enchant_exp);
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 		var list = instance.material_list;
 		if (list != null) {
 			foreach (var item in list) {
 				// Unpacked ids 3 and 5 come out as 0x20 0x03 0x20 0x05, since tag 0x20 is field 4
 				// with wire type varint.
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest); ProtoWriter.WriteInt32(item, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest); ProtoWriter.WriteInt32(item, dest);
 			}
 		}
 		int value3 = (instance.use_money);
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -283,7 +283,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 				var lgtoken = ProtoReader.StartSubItem(source);
 				// HasSubValue stops at the end of the packed block's length, so ids in later
 				// fields are not read as part of it.
-				while (ProtoReader.HasSubValue(WireType.Varint, source)) { list.Add(source.ReadInt32());}
+				while (ProtoReader.HasSubValue(WireType.Variant, source)) { list.Add(source.ReadInt32());}
 				ProtoReader.EndSubItem(lgtoken, source);
 			}
 			continue;
@@ -306,13 +306,13 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(noblesse.Response.HeroEvolution instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof(noblesse.Response.HeroEvolution)) ThrowUnexpectedSubtype(typeof(noblesse.Response.HeroEvolution), instance.GetType());
 		int value = (instance.new_hero_id);
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 		int value1 = (instance.use_money);
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value1, dest);
 		int value2 = (instance.use_stone);
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -347,10 +347,10 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(noblesse.Response.HeroRemodeling instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof(noblesse.Response.HeroRemodeling)) ThrowUnexpectedSubtype(typeof(noblesse.Response.HeroRemodeling), instance.GetType());
 		int value = (instance.lab_index);
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 		int value1 = (instance.use_hero_uid);
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value1, dest);
 		var list = instance.use_item;
 		if (list != null) {
@@ -407,10 +407,10 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(noblesse.Response.HeroSkillEnchant instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof(noblesse.Response.HeroSkillEnchant)) ThrowUnexpectedSubtype(typeof(noblesse.Response.HeroSkillEnchant), instance.GetType());
 		int value = (instance.use_skill_scroll);
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 		int value1 = (instance.use_gold);
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value1, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -441,16 +441,16 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(noblesse.Response.HeroTranscend instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof(noblesse.Response.HeroTranscend)) ThrowUnexpectedSubtype(typeof(noblesse.Response.HeroTranscend), instance.GetType());
 		int value = (instance.hero_uid);
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 		int value1 = (instance.material_uid);
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value1, dest);
 		int value2 = (instance.transcend_lv);
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 		int value3 = (instance.use_money);
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -488,16 +488,16 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(noblesse.Response.HeroWake instance, ProtoWriter dest) {
 		if (instance.GetType() != typeof(noblesse.Response.HeroWake)) ThrowUnexpectedSubtype(typeof(noblesse.Response.HeroWake), instance.GetType());
 		int value = (instance.hero_uid);
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value, dest);
 		int value1 = (instance.select_id);
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value1, dest);
 		int value2 = (instance.use_money);
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value2, dest);
 		int value3 = (instance.use_stone);
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(value3, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}

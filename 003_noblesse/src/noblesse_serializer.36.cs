@@ -106,19 +106,19 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             // Scalar fields are written even when they are zero. For example, power_warfare_uid =
             // 0 still costs two bytes, header 0x08 and value 0x00. A negative int32 varint is
             // sign-extended and takes ten value bytes.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             int num1 = instance.member_count_rate;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             long num2 = instance.power_warfare_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num2, writer);
             int num3 = instance.power_warfare_occupy;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
             int num4 = instance.power_warfare_buff_rate;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
             // Unknown fields kept by Read go out last, after the known fields. Field numbers here
             // must stay in step with the Read below, or values land in the wrong members or end up
@@ -200,19 +200,19 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             // Only the exact type is accepted; subclasses throw rather than lose their members.
             if(type != typeof(noblesse.Response.PowerWarfareInfo.PowerWarfareZoneReport)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.PowerWarfareInfo.PowerWarfareZoneReport), type);
             int num = instance.zone_number;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             long num1 = instance.noblesse_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num1, writer);
             long num2 = instance.werewolf_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num2, writer);
             long num3 = instance.union_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num3, writer);
             int num4 = instance.first_attack_uid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -291,10 +291,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             // Only the exact type is accepted; subclasses throw rather than lose their members.
             if(type != typeof(noblesse.Response.PowerWarfareRank)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.PowerWarfareRank), type);
             int num = instance.user_power_warfare_rank;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             int num1 = instance.user_power_warfare_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             // A null list writes nothing, and so does an empty one. A reader cannot tell the two
             // apart.
@@ -379,10 +379,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             // Only the exact type is accepted; subclasses throw rather than lose their members.
             if(type != typeof(noblesse.Response.PowerWarfareRank.PowerWarfareZoneRank)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.PowerWarfareRank.PowerWarfareZoneRank), type);
             int num = instance.user_rank;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             int num1 = instance.user_id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             string text = instance.nick_name;
             // A null nick_name is skipped rather than written as an empty string, so after reading
@@ -393,10 +393,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
                 global::ProtoBuf.ProtoWriter.WriteString(text, writer);
             }
             int num2 = instance.user_level;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             int num3 = instance.power_warfare_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
             noblesse.Common.ItemInfo leader_info = instance.leader_info;
             // leader_info is nested as a length-delimited ItemInfo under field 6 only when
@@ -508,19 +508,19 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             // Only the exact type is accepted; subclasses throw rather than lose their members.
             if(type != typeof(noblesse.Response.PowerWarfareZoneInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.PowerWarfareZoneInfo), type);
             int num = instance.user_zone_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             long num1 = instance.noblesse_zone_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num1, writer);
             long num2 = instance.werewolf_zone_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num2, writer);
             long num3 = instance.union_zone_score;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num3, writer);
             int num4 = instance.first_attack_uid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -598,7 +598,7 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             // Only the exact type is accepted; subclasses throw rather than lose their members.
             if(type != typeof(noblesse.Response.PvpGuageReward)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.PvpGuageReward), type);
             int num = instance.reward_index;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }
@@ -638,10 +638,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             // Only the exact type is accepted; subclasses throw rather than lose their members.
             if(type != typeof(noblesse.Response.PvpRankReward)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.PvpRankReward), type);
             int num = instance.league_reward;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             int num1 = instance.total_reward;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
         }

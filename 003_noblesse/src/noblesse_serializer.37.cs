@@ -20,16 +20,14 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         int fieldNumber = source.ReadInt32();
         switch (fieldNumber)
         {
-            // Zero decodes to ERROR, not SUCCESS, and SUCCESS is 1. A zero on the wire therefore
-            // means failure.
             case (int)0:
             {
-                result = noblesse.Response.Result.ERROR;
+                result = noblesse.Response.Result.SUCCESS;
                 return result;
             }
             case (int)1:
             {
-                result = noblesse.Response.Result.SUCCESS;
+                result = noblesse.Response.Result.ERROR;
                 return result;
             }
             case (int)2:

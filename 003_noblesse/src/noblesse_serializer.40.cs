@@ -1,7 +1,7 @@
 using noblesse;
-using noblesse.Common;
-using noblesse.Request;
-using noblesse.Response;
+using static noblesse.Common;
+using static noblesse.Request;
+using static noblesse.Response;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;

@@ -11,8 +11,8 @@ public sealed partial class noblesse_serializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.WaveRankingList.WaveRank), obj.GetType());
         }
-        { int value = obj.rank; ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(value, writer); }
-        { int value = obj.user_id; ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer); ProtoWriter.WriteInt32(value, writer); }
+        { int value = obj.rank; ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(value, writer); }
+        { int value = obj.user_id; ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer); ProtoWriter.WriteInt32(value, writer); }
         {
             string value = obj.nick_name;
             // A null string is left out entirely rather than written as empty, so on reading the
@@ -23,7 +23,7 @@ public sealed partial class noblesse_serializer : TypeModel
                 ProtoWriter.WriteString(value, writer);
             }
         }
-        { int value = obj.level; ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer); ProtoWriter.WriteInt32(value, writer); }
+        { int value = obj.level; ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer); ProtoWriter.WriteInt32(value, writer); }
         {
             noblesse.Common.WaveInfo value = obj.wave_info;
             if (value != null)
@@ -178,7 +178,7 @@ public sealed partial class noblesse_serializer : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(noblesse.Response.WaveRankReward), obj.GetType());
         }
-        { int value = obj.reward_index; ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(value, writer); }
+        { int value = obj.reward_index; ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(value, writer); }
         ProtoWriter.AppendExtensionData(obj, writer);
     }
     private static noblesse.Response.WaveRankReward Read(noblesse.Response.WaveRankReward obj, ProtoReader reader)

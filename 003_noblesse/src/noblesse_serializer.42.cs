@@ -11,7 +11,7 @@ public sealed partial class noblesse_serializer : TypeModel
 	/// outside 0..331 matches no case, so the method returns without writing anything and without
 	/// raising an error.
 	/// </summary>
-	protected internal void Serialize(int key, object value, ProtoWriter dest)
+	protected override void Serialize(int key, object value, ProtoWriter dest)
 	{
 		// The keys are plain positions in one flat list, grouped by outer type: 0-39 Common, 40-55
 		// Define, 56-177 Request and 178-331 Response. Inserting, removing or reordering a type

@@ -10,7 +10,7 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
     /// The value argument is the instance to fill, and the returned object is the result that the
     /// caller keeps.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
         // Each key is fixed by its position in this switch. Keys 0 to 40 cover the Common records
         // and Define. Keys 56 to 177 cover Request and its nested types, and keys 178 to 331 cover

@@ -67,20 +67,20 @@ public sealed partial class noblesse_serializer : TypeModel
 		int action_id = obj.action_id;
 		// The header is (1 << 3) | 0 = 0x08, so action_id 150 encodes as 08 96 01. A negative
 		// int32 takes ten bytes as a varint.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(action_id, writer);
 		int action_count = obj.action_count;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(action_count, writer);
 		int last_reward = obj.last_reward;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(last_reward, writer);
 		bool reward_flag = obj.reward_flag;
 		// False is not written. On read, reward_flag then keeps whatever value the constructor
 		// set.
 		if (reward_flag)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(reward_flag, writer);
 		}
 		// Extension data goes after the known fields. Readers dispatch by field number, so this
@@ -179,7 +179,7 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(Common.AdventureReport), obj.GetType());
 		}
 		int adventure_index = obj.adventure_index;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(adventure_index, writer);
 		// Each element is its own field-2 varint (unpacked). A null list and an empty list both
 		// write nothing, so they look the same on the wire. Example: [3, 300] encodes as 10 03 10
@@ -190,30 +190,30 @@ public sealed partial class noblesse_serializer : TypeModel
 			for (int i = 0; i < character_list.Count; i++)
 			{
 				int character = character_list[i];
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(character, writer);
 			}
 		}
 		int adventure_flag = obj.adventure_flag;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(adventure_flag, writer);
 		int success_rate = obj.success_rate;
 		// Zero is skipped. On read, the member then keeps its constructor value.
 		if (success_rate != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(success_rate, writer);
 		}
 		int remain_time = obj.remain_time;
 		if (remain_time != 0)
 		{
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(remain_time, writer);
 		}
 		int adventure_difficulty = obj.adventure_difficulty;
 		if (adventure_difficulty != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(adventure_difficulty, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -337,7 +337,7 @@ public sealed partial class noblesse_serializer : TypeModel
 					// returns the reader to the enclosing message.
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// HasSubValue stays true while bytes remain in the packed block.
-					while (ProtoReader.HasSubValue(WireType.Varint, reader))
+					while (ProtoReader.HasSubValue(WireType.Variant, reader))
 					{
 						list.Add(reader.ReadInt32());
 					}
@@ -361,7 +361,7 @@ public sealed partial class noblesse_serializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(Common.AttendInfo), obj.GetType());
 		}
 		Define.AttendType attendType = obj.attend_type;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// AttendType is mapped explicitly to wire numbers 0 to 2. A new member needs a case here
 		// and in Read; otherwise writing it throws.
 		switch (attendType)
@@ -380,14 +380,14 @@ public sealed partial class noblesse_serializer : TypeModel
 			break;
 		}
 		int attend_cnt = obj.attend_cnt;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(attend_cnt, writer);
 		bool attend_reward = obj.attend_reward;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		// attend_reward is written even when false, unlike ActionInfo.reward_flag.
 		ProtoWriter.WriteBoolean(attend_reward, writer);
 		int attend_start = obj.attend_start;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(attend_start, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -494,13 +494,13 @@ public sealed partial class noblesse_serializer : TypeModel
 		}
 		// All three fields are always written, including false booleans.
 		int collect_group = obj.collect_group;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(collect_group, writer);
 		bool collect_reward = obj.collect_reward;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(collect_reward, writer);
 		bool maxlv_reward = obj.maxlv_reward;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteBoolean(maxlv_reward, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -574,22 +574,22 @@ public sealed partial class noblesse_serializer : TypeModel
 		}
 		// All six fields are always written, even when zero.
 		int uid = obj.uid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(uid, writer);
 		int user_id = obj.user_id;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(user_id, writer);
 		int type = obj.type;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(type, writer);
 		int index = obj.index;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(index, writer);
 		int grade = obj.grade;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(grade, writer);
 		int hero_uid = obj.hero_uid;
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(hero_uid, writer);
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -706,18 +706,18 @@ public sealed partial class noblesse_serializer : TypeModel
 		// Fields 1 to 3 are always written. Fields 4, 6 and 7 are written only when nonzero, and
 		// field 5 is a repeated unpacked list.
 		int slot = obj.slot;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(slot, writer);
 		int item_id = obj.item_id;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(item_id, writer);
 		int enchant_lv = obj.enchant_lv;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(enchant_lv, writer);
 		int enchant_exp = obj.enchant_exp;
 		if (enchant_exp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(enchant_exp, writer);
 		}
 		List<int> option_list = obj.option_list;
@@ -727,20 +727,20 @@ public sealed partial class noblesse_serializer : TypeModel
 			for (int i = 0; i < option_list.Count; i++)
 			{
 				int option = option_list[i];
-				ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(option, writer);
 			}
 		}
 		int main_enchant_lv = obj.main_enchant_lv;
 		if (main_enchant_lv != 0)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(main_enchant_lv, writer);
 		}
 		int main_enchant_exp = obj.main_enchant_exp;
 		if (main_enchant_exp != 0)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(main_enchant_exp, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
@@ -838,7 +838,7 @@ public sealed partial class noblesse_serializer : TypeModel
 							else
 							{
 								SubItemToken token = ProtoReader.StartSubItem(reader);
-								while (ProtoReader.HasSubValue(WireType.Varint, reader))
+								while (ProtoReader.HasSubValue(WireType.Variant, reader))
 								{
 									list.Add(reader.ReadInt32());
 								}
@@ -899,13 +899,13 @@ public sealed partial class noblesse_serializer : TypeModel
 		}
 		// Fields 1 to 3 are always written, and field 4 repeats once per event_item element.
 		int event_id = obj.event_id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(event_id, writer);
 		int value = obj.value;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(value, writer);
 		int remain_time = obj.remain_time;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(remain_time, writer);
 		List<int> event_item = obj.event_item;
 		// A null or empty event_item writes nothing for field 4.
@@ -914,7 +914,7 @@ public sealed partial class noblesse_serializer : TypeModel
 			for (int i = 0; i < event_item.Count; i++)
 			{
 				int item = event_item[i];
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(item, writer);
 			}
 		}
@@ -980,7 +980,7 @@ public sealed partial class noblesse_serializer : TypeModel
 						else
 						{
 							SubItemToken token = ProtoReader.StartSubItem(reader);
-							while (ProtoReader.HasSubValue(WireType.Varint, reader))
+							while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							{
 								list.Add(reader.ReadInt32());
 							}

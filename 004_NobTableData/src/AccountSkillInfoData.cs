@@ -334,12 +334,12 @@ public class AccountSkillInfoData : MonoBehaviour
                 // Add after Remove; the new key must not already be present or Add throws.
                 learnSkill.Add(m_accountSkillData.tableIndex, new SkillData(m_accountSkillData.tableIndex, 0));
 
-                if (m_accountSkillData.tableData.Type == NobDefine.ACCOUNT_SKILL_TYPE.ATTACK)
+                if (m_accountSkillData.tableData.Type == NobDefine.PlayerSkillType.PlayerSkillAttack)
                 {
                     int groupNumber = Singleton<WorldData>.Instance.m_tableLoader.GetPlayerSkillGroupNumber(m_accountSkillData.tableData.Type, m_accountSkillData.tableData.NeedLevel);
                     BetterPlayerPrefs.SetInt(PlayerPrefsDefine.prefixAttackSkill + groupNumber, m_accountSkillData.tableData.tableIndex);
                 }
-                else if (m_accountSkillData.tableData.Type == NobDefine.ACCOUNT_SKILL_TYPE.DEFECE)
+                else if (m_accountSkillData.tableData.Type == NobDefine.PlayerSkillType.PlayerSkillDefence)
                 {
                     int groupNumber = Singleton<WorldData>.Instance.m_tableLoader.GetPlayerSkillGroupNumber(m_accountSkillData.tableData.Type, m_accountSkillData.tableData.NeedLevel);
                     BetterPlayerPrefs.SetInt(PlayerPrefsDefine.prefixDefenceSkill + groupNumber, m_accountSkillData.tableData.tableIndex);
@@ -440,15 +440,15 @@ public class AccountSkillInfoData : MonoBehaviour
 
 		int groupNumber = Singleton<WorldData>.Instance.m_tableLoader.GetPlayerSkillGroupNumber(m_accountSkillData.tableData.Type, m_accountSkillData.tableData.NeedLevel);
 
-		if (m_accountSkillData.tableData.Type == NobDefine.ACCOUNT_SKILL_TYPE.ATTACK)
+		if (m_accountSkillData.tableData.Type == NobDefine.PlayerSkillType.PlayerSkillAttack)
 		{
 			BetterPlayerPrefs.SetInt(PlayerPrefsDefine.prefixAttackSkill + groupNumber, m_accountSkillData.tableData.tableIndex);
 		}
-		else if (m_accountSkillData.tableData.Type == NobDefine.ACCOUNT_SKILL_TYPE.DEFECE)
+		else if (m_accountSkillData.tableData.Type == NobDefine.PlayerSkillType.PlayerSkillDefence)
 		{
 			BetterPlayerPrefs.SetInt(PlayerPrefsDefine.prefixDefenceSkill + groupNumber, m_accountSkillData.tableData.tableIndex);
 		}
-		else if (m_accountSkillData.tableData.Type == NobDefine.ACCOUNT_SKILL_TYPE.Util)
+		else if (m_accountSkillData.tableData.Type == NobDefine.PlayerSkillType.PlayerSkillUtil)
 		{
 			BetterPlayerPrefs.SetInt(PlayerPrefsDefine.prefixUtilSkill + groupNumber, m_accountSkillData.tableData.tableIndex);
 		}
@@ -481,11 +481,11 @@ public class AccountSkillInfoData : MonoBehaviour
 
 		int groupNumber = Singleton<WorldData>.Instance.m_tableLoader.GetPlayerSkillGroupNumber(m_accountSkillData.tableData.Type, m_accountSkillData.tableData.NeedLevel);
 
-		if (m_accountSkillData.tableData.Type == NobDefine.ACCOUNT_SKILL_TYPE.ATTACK)
+		if (m_accountSkillData.tableData.Type == NobDefine.PlayerSkillType.PlayerSkillAttack)
 		{
 			BetterPlayerPrefs.SetInt(PlayerPrefsDefine.prefixAttackSkill + groupNumber, m_accountSkillData.tableData.tableIndex);
 		}
-		else if (m_accountSkillData.tableData.Type == NobDefine.ACCOUNT_SKILL_TYPE.DEFECE)
+		else if (m_accountSkillData.tableData.Type == NobDefine.PlayerSkillType.PlayerSkillDefence)
 		{
 			BetterPlayerPrefs.SetInt(PlayerPrefsDefine.prefixDefenceSkill + groupNumber, m_accountSkillData.tableData.tableIndex);
 		}

@@ -1,6 +1,4 @@
 using UnityEngine;
-using MonsterTableData;
-using CharacterInfo;
 
 public class AreaButton : MonoBehaviour
 {

@@ -166,7 +166,7 @@ public class BattleMemberInfoRender : MonoBehaviour
         // side depends on which team this slot shows.
         for (int i = 0; i < buffList.Count; i++)
         {
-            if (buffList[i].team == TEAM_TYPE.ALLY && buffList[i].area == curBattleMember.AreaPosition)
+            if (buffList[i].team == TEAM_TYPE.MYTEAM && buffList[i].area == curBattleMember.AreaPosition)
             {
                 m_spBuff.color = (m_isEnemyData == false) ? Color.red : new Color(0, 1, 0.955f);
                 m_spBuff.transform.FindChild("sp_icon").GetComponent<UISprite>().spriteName = Util.CombineString("Buff_", buffList[i].tableIndex.ToString());
@@ -210,7 +210,7 @@ public class BattleMemberInfoRender : MonoBehaviour
         List<NobTableData.GuildWarBuffData> buffList = Singleton<WorldData>.Instance.m_tableLoader.GuildWarBuffList;
         for (int i = 0; i < buffList.Count; i++)
         {
-            if (buffList[i].team == TEAM_TYPE.ALLY && buffList[i].area == areaPos)
+            if (buffList[i].team == TEAM_TYPE.MYTEAM && buffList[i].area == areaPos)
             {
                 m_spBuff.color = (m_isEnemyData == false) ? Color.red : new Color(0, 1, 0.955f);
                 m_spBuff.transform.FindChild("sp_icon").GetComponent<UISprite>().spriteName = Util.CombineString("Buff_", buffList[i].tableIndex.ToString());

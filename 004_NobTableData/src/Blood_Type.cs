@@ -1,5 +1,4 @@
 using UnityEngine;
-using NobleGB;
 
 /// <summary>
 /// Tags a scene object with the item type it represents.

@@ -239,7 +239,7 @@ public class CharInfoPopup : MonoBehaviour {
 				SkillData skillData = null;
 
 				if (m_data.skillDic.ContainsKey(item.Key)) {
-					if (item.Key == NobDefine.SKILL_TYPE.None) {
+					if (item.Key == NobDefine.SKILL_TYPE.Leader) {
 						skillData = null;
 					} else {
 						skillData = m_data.skillDic[item.Key];
@@ -457,7 +457,7 @@ public class CharInfoPopup : MonoBehaviour {
 		for (int i = 0; i < NobDefine.Constant.MAX_CHARACTER_GRADE; ++i) {
 			if (i < rank) {
 				NGUITools.SetActive(m_spRank[i].gameObject, true);
-				if (type == NobDefine.AWAKE_TYPE.None)
+				if (type == NobDefine.AWAKE_TYPE.Not_Awaken)
 				{
 					m_spRank[i].spriteName = "Star_Full";
 				}
@@ -472,7 +472,7 @@ public class CharInfoPopup : MonoBehaviour {
 
 			} else if (i < maxRank) {
 				NGUITools.SetActive(m_spRank[i].gameObject, true);
-				if (type == NobDefine.AWAKE_TYPE.None)
+				if (type == NobDefine.AWAKE_TYPE.Not_Awaken)
 				{
 					m_spRank[i].spriteName = "Star_Empty";
 				}

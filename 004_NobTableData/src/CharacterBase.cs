@@ -126,7 +126,7 @@ public class CharacterBase : MonoBehaviour
     /// Mass. Renderer must exist before the collider size is taken. The collider must exist before
     /// Radius sizes the shadow. Ends in IDLE, or in whatever state a condition forces.
     /// </summary>
-    public virtual void Init(CharData charData, TEAM_TYPE teamType, DungeonManager dunManager, bool isMonster)
+    public virtual void Init(CharData charData, TEAM_TYPE teamType, DungeonManager dunManager, bool isMonster = false)
 	{
         if (charData == null)
         {
@@ -235,7 +235,7 @@ public class CharacterBase : MonoBehaviour
     /// quality. Deactivating cancels the skill and clears target positions. The camera target
     /// changes only when asked.
     /// </summary>
-    public void SetActive(bool b, bool applyCameraTarget)
+    public void SetActive(bool b, bool applyCameraTarget = false)
     {
         Transform.gameObject.SetActive(b);
 
@@ -727,7 +727,7 @@ public class CharacterBase : MonoBehaviour
     /// </summary>
     public void SearchTargetChar()
     {
-        TEAM_TYPE teamType = m_teamType.Equals(TEAM_TYPE.MYTEAM) ? TEAM_TYPE.ENEMYTEAM : TEAM_TYPE.MYTEAM;
+        TEAM_TYPE teamType = m_teamType.Equals(TEAM_TYPE.MYTEAM) ? TEAM_TYPE.ENEMY : TEAM_TYPE.MYTEAM;
         bool isConfusion = Buff.IsBuffed(NobDefine.CHAR_CONDITION_TYPE.Confusion);
         if (isConfusion)
         {
@@ -1635,7 +1635,7 @@ public class CharacterBase : MonoBehaviour
     /// An index past the passive list is ignored. The shown percentage is truncated. Example: 0.155
     /// shows as 15%.
     /// </summary>
-    public void ShowPassiveLabel(int idx, float effectTime, float showTime)
+    public void ShowPassiveLabel(int idx, float effectTime = 0.3f, float showTime = 0.5f)
     {
         List<DungeonPassiveData> passiveList = Stat.GetPassiveList();
         if (idx < passiveList.Count)

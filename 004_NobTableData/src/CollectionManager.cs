@@ -1,4 +1,3 @@
-using Core.Table;
 using noblesse;
 using System.Collections.Generic;
 

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using NobMyData;
 using NobDefine;
-using NobData;
 using NobTableData;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using NobDefine;
-using NobLoginTable;
 
 
 using noblesse.Login;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Net.Sockets;
 using System;
-using NobServices;
 
 /// <summary>
 /// In debug builds logs to the console; otherwise every level, warnings included, goes to the crash

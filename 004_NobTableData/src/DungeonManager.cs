@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using noblesse;
 using CodeStage.AntiCheat.ObscuredTypes;
-using JetBrains.Annotations;
 using NetWork;
-using noblesse_serializer;
 
 public class DungeonManager : MonoBehaviour
 {
@@ -2045,7 +2043,7 @@ public class DungeonManager : MonoBehaviour
         }
     }
 
-    public void SetFreeze(bool b, CharacterBase ignoreChar)
+    public void SetFreeze(bool b, CharacterBase ignoreChar = null)
     {
         this.m_isFreeze = b;
 

@@ -108,7 +108,7 @@ public class DungeonManager_GuildRaid : DungeonManager
 
         // Max HP comes from the guild raid monster table, not from the monster's own stats, and
         // must be set before Hp so the current HP is checked against the raid value.
-        Boss.Stat.MaxHp = Singleton<WorldData>.Instance.m_tableLoader.GetGuildRaidMonsterTableData(Boss.MonsterData.tableIndex).hp;
+        Boss.Stat.MaxHp = Singleton<WorldData>.Instance.m_tableLoader.GetGuildRaidMonsterTableData(((MonsterBase)Boss).MonsterData.tableIndex).hp;
         if (WorldData.isDungeonTest == true)
         {
             Boss.Stat.Hp = Boss.Stat.MaxHp;

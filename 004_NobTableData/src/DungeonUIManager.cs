@@ -2,15 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using System;
-using DefineNameSpace;
-using NobData;
 using noblesse;
 using UnityEngine.UI;
-using NobWebApi;
-using Noblesse.PlayerDBEditor;
-using PN_Adventure;
 using UnityStandardAssets.ImageEffects;
-using NobServerModel;
 
 /// <summary>
 /// Battle-screen controller. Init must run before any other member, because every field is bound
@@ -545,7 +539,7 @@ public class DungeonUIManager : MonoBehaviour
 		}
 	}
 
-	public void ChangeSkillUI(CharacterBase hideChar, CharacterBase showChar, bool showFriendLabel)
+	public void ChangeSkillUI(CharacterBase hideChar, CharacterBase showChar, bool showFriendLabel = true)
 	{
 		if (m_skillUIList.ContainsKey(hideChar))
 		{
@@ -916,7 +910,7 @@ public class DungeonUIManager : MonoBehaviour
 		m_outlineCamera.gameObject.SetActive(b);
 	}
 
-	public void StartMapStartUI(float rate, float duringTime, float delay, iTween.EaseType easeType)
+	public void StartMapStartUI(float rate = 1f, float duringTime = 1f, float delay = 0f, iTween.EaseType easeType = iTween.EaseType.linear)
 	{
 		// The main UI camera is switched off for the map-start effect, and EndMapStartUI does not
 		// switch it back on. The caller has to restore it.
@@ -1175,7 +1169,7 @@ public class DungeonUIManager : MonoBehaviour
 		}
 	}
 
-	public void ShowCenterLabelEffect(string text, Color color, UICenterLabelEffect.EFFECT_TYPE type = UICenterLabelEffect.EFFECT_TYPE.FADE_BOUND, int fontSize = 50, float showTime = 3f)
+	public void ShowCenterLabelEffect(string text, Color color, UICenterLabelEffect.EFFECT_TYPE type = UICenterLabelEffect.EFFECT_TYPE.NONE, int fontSize = 50, float showTime = 3f)
 	{
 		m_centerEffect.Show(text, color, type, fontSize, showTime);
 	}

@@ -123,7 +123,7 @@ public class EventAchieveQuest : MonoBehaviour
 			m_btnReceive.GetComponent<BoxCollider>().enabled = achieveInfo.EventInfo.last_index.Equals(NobDefine.Constant.EventAchieveIndex + questMaxCount) ? true : false;
 		}
 
-		if (rewardTableData.RewCateory == ( int ) NobDefine.EquipPool.EQUIP_HERO )
+		if (rewardTableData.RewCateory == ( int ) NobDefine.ITEM_CATEGORY.Character )
 		{
 			m_spRewardIcon.atlas = Singleton<WorldData>.Instance.m_atlasManager.GetAtlas ( "HeroIcon" );
 			m_spRewardIcon.spriteName = Singleton<WorldData>.Instance.m_tableLoader.GetItemData ( rewardTableData.RewIndex ).iconName;

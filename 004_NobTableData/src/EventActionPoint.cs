@@ -57,7 +57,7 @@ public class EventActionPoint : MonoBehaviour
 		noblesse.Request req = new noblesse.Request();
 		req.command = noblesse.Request.Command.CMD_GET_QUEST_LIST;
 		req.get_quest_list = new noblesse.Request.GetQuestList();
-		req.get_quest_list.quest_type = (int)NobDefine.Quest_ActionType.QUEST_TYPE_ACTION;
+		req.get_quest_list.quest_type = (int)NobDefine.Quest_Type.Quest_Event;
 		Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReceiveSpecialEventList1, null, false);
 	}
 
@@ -74,7 +74,7 @@ public class EventActionPoint : MonoBehaviour
 		{
 			for (int i=0; i<res.get_quest_list.action_list.Count; i++)
 			{
-				if (res.get_quest_list.action_list[i].action_id == (int)NobDefine.Quest_ActionType.QUEST_ACTION_USE_ACTIONPOINT)
+				if (res.get_quest_list.action_list[i].action_id == (int)NobDefine.Quest_ActionType.QUEST_TYPE_USE_STORY_ACTIONPOINT)
 				{
 					LastRewardIndex = res.get_quest_list.action_list[i].last_reward;
 					UsingAmount = res.get_quest_list.action_list[i].action_count;

@@ -2854,7 +2854,7 @@ public class EventLobbyCharacter : WindowBase
         return null;
     }
 
-    public void DisEnableEquipCheckObjSetActive(ItemData itemData)
+    public void DisEnableEquipCheckObjSetActive(ItemData itemData = null)
     {
         if (itemData == null)
         {
@@ -4015,7 +4015,7 @@ public class EventLobbyCharacter : WindowBase
         LayerManager.ChangeLayers(m_ItemScrollList.gameObject, layerName);
     }
 
-    public void StartStrengthenProcess(List<SlotData> list, Transform target, int cnt, INVENTORY_TYPE type, int resultEnchant, System.Action acFinish)
+    public void StartStrengthenProcess(List<SlotData> list, Transform target, int cnt, INVENTORY_TYPE type, int resultEnchant, System.Action acFinish = null)
     {
         m_strengthenProcess.GoAni(list, target, cnt, type, resultEnchant, acFinish);
     }

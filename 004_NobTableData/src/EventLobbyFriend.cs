@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
 
-using NobTableDataHelper;
 using NobTableData;
 using NetWork;
 using noblesse;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using NobTableDataHelper;
 using NobTableData;
 using NetWork;
 using noblesse;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 
-using NobTableDataHelper;
 using NobTableData;
 using NetWork;
 using noblesse;

@@ -316,7 +316,7 @@ public class EventLobbyProfile : WindowBase
             PVERankEffect.SetActive(false);
         }
 
-        if (leader_char.tableData.wakenType == NobDefine.AWAKE_TYPE.NONE)
+        if (leader_char.tableData.wakenType == NobDefine.AWAKE_TYPE.Not_Awaken)
         {
             m_rank.spriteName = Util.CombineString("Rank0" + leader_char.tableData.value.ToString());
         }
@@ -441,7 +441,7 @@ public class EventLobbyProfile : WindowBase
             PVERankEffect.SetActive(false);
         }
 
-        if (leader_char.wakenType == NobDefine.AWAKE_TYPE.NONE)
+        if (leader_char.wakenType == NobDefine.AWAKE_TYPE.Not_Awaken)
         {
             m_rank.spriteName = Util.CombineString("Rank0" + leader_char.value.ToString());
         }

@@ -316,13 +316,13 @@ public class EventLobbyShop : WindowBase
 		// be shown and bought.
 		if(Singleton<WorldData>.Instance.m_playerData.TutorialStep == TUTORIAL_STEP.TutorialEnd)
 		{
-			SpecialPackageViewBase spv = SpecialPackage.WindowSpecialPackage.instance.GetView(SpecialPackage.WindowSpecialPackage.type.Seasonal_3_2);
+			SpecialPackageViewBase spv = WindowSpecialPackage.instance.GetView(WindowSpecialPackage.type.Seasonal_3_2);
 			if(spv != null && spv.isShowAble())
 			{
 				var sp = spv as SpecialPackageViewRefShopTableMultyData;
 				if(sp != null && sp.isBuyable())
 				{
-					SpecialPackage.WindowSpecialPackage.instance.ShowByType(SpecialPackage.WindowSpecialPackage.type.Seasonal_3_2);
+					WindowSpecialPackage.instance.ShowByType(WindowSpecialPackage.type.Seasonal_3_2);
 				}
 			}
 		}
@@ -773,7 +773,7 @@ public class EventLobbyShop : WindowBase
 		}
 
 		if(m_shopData.tableData.goodsType == SHOP_TYPE.SPICAL_PACKAGE || m_shopData.tableData.goodsType == SHOP_TYPE.PACKAGE) {
-			SpecialPackage.WindowSpecialPackage.PackageInfo info = Singleton<WorldData>.Instance.m_playerData.GetPackageInfo(m_shopData.tableIndex);
+			WindowSpecialPackage.PackageInfo info = Singleton<WorldData>.Instance.m_playerData.GetPackageInfo(m_shopData.tableIndex);
 			if(info != null) {
 				// Packages stop at buyMax purchases, counted from the cached package info.
 				if(info.buy_cnt >= m_shopData.tableData.buyMax){
@@ -1114,14 +1114,14 @@ public class EventLobbyShop : WindowBase
 		Debuger.Log("buyed package cnt " + len);
 		for(int i = 0; i < len ; ++i) {
 			
-			SpecialPackage.WindowSpecialPackage.PackageInfo info = SpecialPackage.WindowSpecialPackage.PackageInfo.Convert(res.get_buy_package_item.package_list[i]);
+			WindowSpecialPackage.PackageInfo info = WindowSpecialPackage.PackageInfo.Convert(res.get_buy_package_item.package_list[i]);
 			
 			Singleton<WorldData>.Instance.m_playerData.SetPackageInfo(info);
 			
 		}
 
-		if(SpecialPackage.WindowSpecialPackage.m_dicLobbyBtns != null) {
-			foreach(var item in SpecialPackage.WindowSpecialPackage.m_dicLobbyBtns) {
+		if(WindowSpecialPackage.m_dicLobbyBtns != null) {
+			foreach(var item in WindowSpecialPackage.m_dicLobbyBtns) {
 				item.Value.Refresh();
 			}
 		}
@@ -1217,7 +1217,7 @@ public class EventLobbyShop : WindowBase
 
 						// A single reward counts as a single draw. Any other count is reported as
 						// a ten-draw.
-						NobDefine.CHAT_GETPAPH charChatType = m_reward_list.Count == 1 ? NobDefine.CHAT_GETPAPH.HERO_GACHA : NobDefine.CHAT_GETPAPH.HERO_GACHA_10;
+						NobDefine.CHAT_GETPAPH charChatType = m_reward_list.Count == 1 ? NobDefine.CHAT_GETPAPH.Gacha_High_Hero : NobDefine.CHAT_GETPAPH.Gacha_High_Hero10;
 						if(charData.tableData.value > Constant.LIMIT_SYSTEM_MESSAGE_GRADE) {
 							Singleton<ChattingManager>.Instance.Send_CS_SystemMessage(charChatType, true, charData.tableIndex, null, string.Empty);
 						}
@@ -1234,7 +1234,7 @@ public class EventLobbyShop : WindowBase
 						Singleton<WorldData>.Instance.m_playerData.AddItemData(itemdata);
 						reward_item_list.Add(itemdata);
 
-						NobDefine.CHAT_GETPAPH itemChatType = m_reward_list.Count == 1 ? NobDefine.CHAT_GETPAPH.ITEM_GACHA : NobDefine.CHAT_GETPAPH.ITEM_GACHA_10;
+						NobDefine.CHAT_GETPAPH itemChatType = m_reward_list.Count == 1 ? NobDefine.CHAT_GETPAPH.Gacha_High_Item : NobDefine.CHAT_GETPAPH.Gacha_High_Item10;
 						if((int)itemdata.tableData.grade > Constant.LIMIT_SYSTEM_MESSAGE_GRADE) {
 							Singleton<ChattingManager>.Instance.Send_CS_SystemMessage(itemChatType, false, itemdata.tableIndex, itemdata, string.Empty);
 						}

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using noblesse;
 using NetWork;
-using CustomUnityUI;
 
 public class FierceBattleMatchingDeck : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using noblesse;
 using NetWork;
-using CustomUnityUI;
 
 public class FierceBattleParty : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using CustomUnityUI;
 
 public class FierceBattleSpot : MonoBehaviour
 {

@@ -162,7 +162,7 @@ public class FriendSelectItemRenderer : MonoBehaviour
 
             if (charData.value.Equals(6))
             {
-                if (charData.wakenType == NobDefine.AWAKE_TYPE.None)
+                if (charData.wakenType == NobDefine.AWAKE_TYPE.Not_Awaken)
                     m_spBackground.color = new Color(1f, 0.117f, 0.117f);
                 else if (charData.wakenType == NobDefine.AWAKE_TYPE.PVE_Awaken)
                     m_spBackground.color = new Color(0f, 1f, 0.955f);

@@ -46,7 +46,7 @@ public class GachaViewerChar1 : GachaViewer
 		{
 			// For a free draw the retry price comes from the shop entry at freeIndex, so the
 			// button shows what the next draw costs.
-			if(EventLobbyShop.Instance.GetShopData().tableData.goodsBuyType == NobDefine.GoodsType.FREE)
+			if(EventLobbyShop.Instance.GetShopData().tableData.goodsBuyType == NobDefine.ITEM_TYPE.NONE)
 				shopdata = new ShopData(EventLobbyShop.Instance.GetShopData().tableData.freeIndex);
 			else
 				shopdata = EventLobbyShop.Instance.GetShopData();

@@ -49,7 +49,7 @@ public class GachaViewerChar10 : GachaViewer
 		ShopData shopdata = null;
 		if(EventLobbyShop.Instance != null)
 		{
-			if(EventLobbyShop.Instance.GetShopData().tableData.goodsBuyType == NobDefine.GoodsType.FREE)
+			if(EventLobbyShop.Instance.GetShopData().tableData.goodsBuyType == NobDefine.ITEM_TYPE.NONE)
 				shopdata = new ShopData(EventLobbyShop.Instance.GetShopData().tableData.freeIndex);
 			else
 				shopdata = EventLobbyShop.Instance.GetShopData();

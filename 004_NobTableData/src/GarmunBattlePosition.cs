@@ -112,7 +112,7 @@ public class GarmunBattlePosition : MonoBehaviour
 
 			List<GuildWarBuffData> buff_list = WorldData.Instance.m_tableLoader.GuildWarBuffList;
 			// The last ENEMY row matching the area wins, and within it the first entry whose type
-			// is not E_NONE; a value of 0.15 shows as 15.
+			// is not None; a value of 0.15 shows as 15.
 			for(int i=0; i<buff_list.Count; i++)
 			{
 				if (buff_list[i].team == TEAM_TYPE.ENEMY && buff_list[i].area == areaPos)
@@ -120,7 +120,7 @@ public class GarmunBattlePosition : MonoBehaviour
 					float value = 0;
 					for(int j=0; j<buff_list[i].dataGroup.Count; j++)
 					{
-						if(buff_list[i].dataGroup[j].type != TYPE.E_NONE)
+						if(buff_list[i].dataGroup[j].type != CHAR_STAT_TYPE.None)
 						{
 							value = buff_list[i].dataGroup[j].value;
 							break;
@@ -155,7 +155,7 @@ public class GarmunBattlePosition : MonoBehaviour
 					float value = 0;
 					for(int j=0; j<buff_list[i].dataGroup.Count; j++)
 					{
-						if(buff_list[i].dataGroup[j].type != TYPE.E_NONE)
+						if(buff_list[i].dataGroup[j].type != CHAR_STAT_TYPE.None)
 						{
 							value = buff_list[i].dataGroup[j].value;
 							break;

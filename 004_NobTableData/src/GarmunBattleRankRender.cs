@@ -1,7 +1,6 @@
 using UnityEngine;
 using NobTableData;
 using noblesse;
-using noblogin;
 
 /// <summary>
 /// One ranking row; the visit button asks for the row's guild by UID and opens its profile.

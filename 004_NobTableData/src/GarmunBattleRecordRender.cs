@@ -1,7 +1,6 @@
 using UnityEngine;
 using NobTableData;
 using noblesse;
-using noblogin;
 
 /// <summary>
 /// One battle-log row: the result, then both guilds' marks, levels, names and points. The visit

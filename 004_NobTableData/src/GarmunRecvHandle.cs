@@ -40,7 +40,7 @@ public class GarmunRecvHandle : Singleton<GarmunRecvHandle>
 				// The four option indices are present only for equipment items, while the sender
 				// always writes them. Other categories therefore read the mail field from the
 				// option bytes.
-				if (itemCategory == (int)NobDefine.ITEM_CATEGORY.EQUIP)
+				if (itemCategory == (int)NobDefine.ITEM_CATEGORY.Equip)
 				{
 					itemData = new ItemData(itemID);
 					for (int i = 0; i < 4; i++) {

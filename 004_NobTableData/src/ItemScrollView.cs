@@ -1,5 +1,4 @@
 using noblesse;
-using DYProtocol;
 using System;
 using System.Collections;
 using System.Linq;

@@ -1705,7 +1705,7 @@ public class LobbyUIManager : MonoBehaviour
 				if (last.type == NobDefine.UI_Type.SubWeaponEquip)
 				{
 					WindowSubWeaponEquip windowSubWeaponEquip = (WindowSubWeaponEquip)last.m_windowBase;
-					if (windowSubWeaponEquip.PopupType != WindowSubWeaponEquip.EPopupType.None)
+					if (windowSubWeaponEquip.PopupType != WindowSubWeaponEquip.POPUP_TYPE.info)
 					{
 						windowSubWeaponEquip.OnClickClosePopup(null);
 						// An inner popup closes first and the window stays on the stack.

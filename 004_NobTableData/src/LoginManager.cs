@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Text;
 using System;
-using ClientCommon;
 using NetWork;
 using System.Text.RegularExpressions;
 using login;

@@ -426,6 +426,6 @@ public class OnBloodStoneEvolution : MonoBehaviour
 
 	void OnHelp()
 	{
-		Util.CafeLinkHelp(LinkCafeContents.BSTone, LinkCafeContentsType.Evolution);
+		Util.CafeLinkHelp((int)NobDefine.CAFE_LINK_TAP_MENU.BLOODSTONE, 3);
 	}
 }

@@ -414,7 +414,7 @@ public class OnCharacterAwaken : MonoBehaviour {
         CharData charData = obj.GetComponent<SlotData>().GetCharData();
 
         // 각성 가능 캐릭터가 없을경우.
-        if (charData.tableData.wakenType == AWAKE_TYPE.None) return;
+        if (charData.tableData.wakenType == AWAKE_TYPE.Not_Awaken) return;
 
         // This stores the form's table index, not a database index. StartAwaken sends it as
         // select_id.

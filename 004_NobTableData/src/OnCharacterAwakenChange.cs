@@ -1,5 +1,4 @@
 using CodeStage.AntiCheat.ObscuredTypes;
-using NobData;
 using System.Collections.Generic;
 using UnityEngine;
 

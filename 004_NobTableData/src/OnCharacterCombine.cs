@@ -332,6 +332,6 @@ public class OnCharacterCombine : MonoBehaviour
 
 	void ShowHelpUI()
 	{
-		Util.CafeLinkHelp ((int)MENU_CONST.LOBBY, (int)MENU_SUB.CHARACTER_COMBINE);
+		Util.CafeLinkHelp ((int)NobDefine.CAFE_LINK_TAP_MENU.GAME_INFO, (int)NobDefine.CAFE_LINK_GAME_INFO_TAP_MENU.CHAR_COMBINE);
 	}
 }

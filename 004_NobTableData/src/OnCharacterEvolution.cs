@@ -472,7 +472,7 @@ public class OnCharacterEvolution : MonoBehaviour
 
             // Spending is logged to the SDK only when the stone cost is the cash item, using the
             // amount the server reports.
-            if (data.evolIndex == (int)NobDefine.ITEM_TYPE.CashItem)
+            if (data.evolIndex == (int)NobDefine.ITEM_TYPE.Ruby)
             {
                 Singleton<SDKManager>.Instance.LogSpendCredits("Character", "Evolution", res.hero_evolution.use_stone);
             }

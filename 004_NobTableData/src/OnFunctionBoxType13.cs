@@ -41,8 +41,8 @@ public class OnFunctionBoxType13 : MonoBehaviour
         // 기존에 해금하지 않은 스킬 보여주기
         if (WindowImprove.instance.isLearnImprove)
         {
-            // Non-passive entries leave the before label with its previous text.
-            if(beforeImproveTableData.type == eSTIGMA_TYPE.PASSIVE)
+            // Non-stat entries leave the before label with its previous text.
+            if(beforeImproveTableData.type == NobDefine.CHAR_IMPROVE_TYPE.STAT)
             {
                 string statKey = LanguageManager.GetText("Stat." + ((int)beforeImproveTableData.statType).ToString());
                 string valueText = string.Empty;
@@ -71,8 +71,8 @@ public class OnFunctionBoxType13 : MonoBehaviour
 
         // after
         m_spAfterSkill.spriteName = afterImproveTableData.iconName;
-        // As on the before side, a non-passive after entry keeps the label's old text.
-        if (afterImproveTableData.type == eSTIGMA_TYPE.PASSIVE)
+        // As on the before side, a non-stat after entry keeps the label's old text.
+        if (afterImproveTableData.type == NobDefine.CHAR_IMPROVE_TYPE.STAT)
         {
             string statKey = LanguageManager.GetText("Stat." + ((int)afterImproveTableData.statType).ToString());
             string valueText = string.Empty;

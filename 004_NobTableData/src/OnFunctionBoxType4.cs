@@ -28,14 +28,14 @@ public class OnFunctionBoxType4 : MonoBehaviour
         obj.transform.localPosition = new Vector3(-126f, 140f, 0);
         obj.transform.localScale = Vector3.one;
         m_slotData_Target = obj.GetComponent<SlotData>();
-        m_slotData_Target.Init(true, null, SlotData.PopupType.empty);
+        m_slotData_Target.Init(true, null, "empty");
 
         GameObject obj2 = Instantiate(ResourcesLoader.Load("UI/Common/Slot")) as GameObject;
         obj2.transform.parent = m_transform;
         obj2.transform.localPosition = new Vector3(126f, 140f, 0);
         obj2.transform.localScale = Vector3.one;
         m_slotData_Material = obj2.GetComponent<SlotData>();
-        m_slotData_Material.Init(true, null, SlotData.PopupType.empty);
+        m_slotData_Material.Init(true, null, "empty");
 
         // The panel starts hidden. Only Set shows it.
         NGUITools.SetActive(m_transform.gameObject, false);

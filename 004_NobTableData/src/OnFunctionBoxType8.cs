@@ -31,7 +31,7 @@ public class OnFunctionBoxType8 : MonoBehaviour
         obj.transform.parent = m_child.transform;
         obj.transform.localPosition = new Vector3(-150f, 0f, 0f);
         obj.transform.localScale = Vector3.one * 0.5f;
-        obj.GetComponent<SlotData>().Init(true, null, SlotData.PopupType.empty);
+        obj.GetComponent<SlotData>().Init(true, null, "empty");
         // The slot is moved to the HighUI layer so it is drawn with this pop-up.
         LayerManager.ChangeLayers(obj, "HighUI");
 
@@ -55,7 +55,7 @@ public class OnFunctionBoxType8 : MonoBehaviour
                 GameObject obj = Instantiate(m_child) as GameObject;
                 obj.transform.parent = m_grid.transform;
                 obj.transform.localScale = Vector3.one;
-                obj.transform.FindChild("slot").GetComponent<SlotData>().Init(true, null, SlotData.PopupType.empty);
+                obj.transform.FindChild("slot").GetComponent<SlotData>().Init(true, null, "empty");
                 m_goodsDataList.Add(obj);
             }
         }
@@ -118,7 +118,7 @@ public class OnFunctionBoxType8 : MonoBehaviour
                 GameObject obj = Instantiate(m_child) as GameObject;
                 obj.transform.parent = m_grid.transform;
                 obj.transform.localScale = Vector3.one;
-                obj.transform.FindChild("slot").GetComponent<SlotData>().Init(true, null, SlotData.PopupType.empty);
+                obj.transform.FindChild("slot").GetComponent<SlotData>().Init(true, null, "empty");
                 m_goodsDataList.Add(obj);
             }
         }

@@ -25,7 +25,7 @@ public class OnFunctionBoxType9 : MonoBehaviour
         obj.transform.localPosition = new Vector3(0f, 84f, 0f);
         obj.transform.localScale = Vector3.one;
         m_slotData = obj.GetComponent<SlotData>();
-        m_slotData.Init(true, null, SlotData.PopupType.empty);
+        m_slotData.Init(true, null, "empty");
 
         NGUITools.SetActive(m_transform.gameObject, false);
     }

@@ -121,7 +121,7 @@ public class OnGarmunBattleParty : WindowBase
         else
         {
             // NONE is replaced with deck 1 on the play screen itself, so both screens agree.
-            if(NobDefine.DECK_NUM.NONE == OnGarmunBattlePlay.instance.deckNum)
+            if(NobDefine.DECK_NUM.None == OnGarmunBattlePlay.instance.deckNum)
             {
                 OnGarmunBattlePlay.instance.deckNum = NobDefine.DECK_NUM.GARMUN_DECK_1;
             }

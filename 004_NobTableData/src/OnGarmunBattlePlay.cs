@@ -194,7 +194,7 @@ public class OnGarmunBattlePlay : WindowBase
 		m_lbBuffValue.text = LanguageManager.GetText("UiText_526");
 		for (int i = 0; i < buffList.Count; i++)
 		{
-			if (buffList[i].team == TEAM_TYPE.NONE && buffList[i].area == enemyData.m_guildData.GarmunBattleMemberCombatInfo.memberInfo.AreaPosition)
+			if (buffList[i].team == TEAM_TYPE.MYTEAM && buffList[i].area == enemyData.m_guildData.GarmunBattleMemberCombatInfo.memberInfo.AreaPosition)
 			{
 				m_lbBuff.color = new Color(0, 1f, 0.955f);
 				m_lbBuff.text = LanguageManager.GetText("UiText_527");
@@ -520,7 +520,7 @@ public class OnGarmunBattlePlay : WindowBase
 		if (res.result == noblesse.Response.Result.SUCCESS)
 		{
             // 튜토리얼 퀘스트 완료 처리
-            Singleton<EventQuestManager>.Instance.SetEventQuestClearData(Quest_ActionType.TUTO_GUILD_WAIR);
+            Singleton<EventQuestManager>.Instance.SetEventQuestClearData(1);
 
 			// A target_hp of 0 in a successful reply means the defender has already fallen. No
 			// scene is loaded: stamina and daily points are applied, and the enemy is marked as

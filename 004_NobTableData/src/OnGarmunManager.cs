@@ -1,5 +1,4 @@
 using UnityEngine;
-using RalveNia;
 using NobDefine;
 using System;
 using noblesse;
@@ -255,7 +254,7 @@ public class OnGarmunManager : MonoBehaviour
         if (IsJoinOptionSend)
         {
             // Only the free toggle is read; the non-free state is inferred as JoinByApply.
-            m_joinOption = m_toggleFree.value ? JoinOption.FreeJoin : JoinOption.JoinByApply;
+            m_joinOption = m_toggleFree.value ? JoinOption.FreeJoin : JoinOption.NonFreeJoin;
             SendGarmunJoinOptionChange(m_joinOption);
         }
         IsJoinOptionSend = true;
@@ -426,7 +425,7 @@ public class OnGarmunManager : MonoBehaviour
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_397"));
             return;
         }
-        PlayerCurrencyData currencyData = Singleton<WorldData>.Instance.m_playerData.m_CurrencyData;
+        CurrencyData currencyData = Singleton<WorldData>.Instance.m_playerData.m_CurrencyData;
         // Client-side price check; the server's answer decides the real result.
         if (currencyData.GetCurrency(ITEM_TYPE.Ruby) < PriceConstant.GARMUN_NAME_CHANGE)
         {
@@ -590,7 +589,7 @@ public class OnGarmunManager : MonoBehaviour
     //가문 마크 변경 요청
     public void SendGarmunMarkChange()
     {
-        PlayerCurrencyData currencyData = Singleton<WorldData>.Instance.m_playerData.m_CurrencyData;
+        CurrencyData currencyData = Singleton<WorldData>.Instance.m_playerData.m_CurrencyData;
         if (currencyData.GetCurrency(ITEM_TYPE.Ruby) < PriceConstant.GARMUN_MARK_CHANGE)
         {
             LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = ITEM_TYPE.Ruby;

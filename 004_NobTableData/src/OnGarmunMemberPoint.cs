@@ -1,5 +1,4 @@
 using UnityEngine;
-using RalveNia;
 using NobDefine;
 using noblesse;
 using System.Collections.Generic;

@@ -125,7 +125,7 @@ public class OnOurDefenceDeck : MonoBehaviour
                 float MaxValueValue = 0f;
                 for (int j=0; j<BuffData[i].dataGroup.Count; j++)
                 {
-                    if(BuffData[i].dataGroup[j].type != BattleDeckBonusType.NONE)
+                    if(BuffData[i].dataGroup[j].type != CHAR_STAT_TYPE.None)
                     {
                         MaxValueValue = BuffData[i].dataGroup[j].value;
                         break;

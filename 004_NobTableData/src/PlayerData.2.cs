@@ -16,13 +16,13 @@ public class PlayerData
     public bool IsPresentRefresh = true;                      //Present Refresh (HomeScene show check)
     public int PresentRefreshTime = -1;                      //Present Refresh (HomeScene show check)
 
-	private TUTORIAL_STEP m_tutorialStep = TUTORIAL_STEP.NONE;	// 튜토리얼 진행도
+	private TUTORIAL_STEP m_tutorialStep = TUTORIAL_STEP.None;	// 튜토리얼 진행도
 	private int m_maxCharCount			= 0;					// 캐릭터 최대 보유 개수
 	private int m_maxItemCount			= 0;					// 아이템 최대 보유 개수
     private int m_maxSubItemCount = 0;					// SubItem 최대 보유 개수
     public int EventBuffItem_NextChargeTime = -1;             //EventBuffItem 사용 가능 시간
 
-	private NobDefine.Buff_Flag m_BuffFlag = NobDefine.Buff_Flag.NONE;
+	private NobDefine.Buff_Flag m_BuffFlag = NobDefine.Buff_Flag.None;
     private int m_BuffCost = 0;
 
     private Dictionary<int, AccountBuffData> m_accountBuffList;
@@ -32,7 +32,7 @@ public class PlayerData
 	public MyWaveDungeonInfo nowWaveDungeonData;
 	
 	private AUTO_TYPE m_dungeonAutoType = AUTO_TYPE.NONE;
-	private ACCEL_TYPE m_dungeonAccelType = ACCEL_TYPE.NONE;
+	private ACCEL_TYPE m_dungeonAccelType = ACCEL_TYPE.FIRST;
 	private DUNGEON_CAM_TARGET_TYPE m_dungeonViewType = DUNGEON_CAM_TARGET_TYPE.NEAR;
 
     //기본 정보
@@ -66,7 +66,7 @@ public class PlayerData
     //패키지 세일 정보
     private Dictionary<int, WindowSpecialPackage.PackageInfo> m_packageinfo = new Dictionary<int, WindowSpecialPackage.PackageInfo>();
     public List<int> m_TodayHotDealList = new List<int>();
-    public WindowSpecialPackage.type m_SpecialPackageType = WindowSpecialPackage.type.NONE;
+    public WindowSpecialPackage.type m_SpecialPackageType = WindowSpecialPackage.type.None;
 
     private QuestData _questData = null;
     public CollectionData m_collectionData = null;
@@ -303,7 +303,7 @@ public class PlayerData
         // Auto and speed modes persist across sessions through prefs. The camera view always
         // resets to near.
         this.DungeonAutoType	= (AUTO_TYPE)BetterPlayerPrefs.GetInt("DungeonAuto", (int)AUTO_TYPE.NONE);
-		this.DungeonAccelType	= (ACCEL_TYPE)BetterPlayerPrefs.GetInt("DungeonAccel", (int)ACCEL_TYPE.NONE);
+		this.DungeonAccelType	= (ACCEL_TYPE)BetterPlayerPrefs.GetInt("DungeonAccel", (int)ACCEL_TYPE.FIRST);
 		this.DungeonViewType	= DUNGEON_CAM_TARGET_TYPE.NEAR;
 
 		m_charInvenData = new CharInvenData();
@@ -393,13 +393,13 @@ public class PlayerData
 		
 		// The last cleared story stage comes from the server. The check below pulls the recent
 		// stage back if it is ahead of that.
-		m_StageData.SetLastInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.STORY, userInfo.profile_info.last_stage_id);
-        if (m_StageData.GetInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.STORY).RecentIdx > userInfo.profile_info.last_stage_id)
+		m_StageData.SetLastInfo(noblesse.Define.DungeonMode.STORY, userInfo.profile_info.last_stage_id);
+        if (m_StageData.GetInfo(noblesse.Define.DungeonMode.STORY).RecentIdx > userInfo.profile_info.last_stage_id)
 		{
-			m_StageData.SetRecentInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.STORY, userInfo.profile_info.last_stage_id);
+			m_StageData.SetRecentInfo(noblesse.Define.DungeonMode.STORY, userInfo.profile_info.last_stage_id);
 			Debuger.LogError("last stage id miss match");
 		}
-		m_StageData.SetLastInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.TOWER, userInfo.profile_info.last_tower_id);
+		m_StageData.SetLastInfo(noblesse.Define.DungeonMode.TOWER, userInfo.profile_info.last_tower_id);
 		
 		nowWaveDungeonData = new MyWaveDungeonInfo();
 		nowWaveDungeonData.cur_info = new noblesse.Common.WaveInfo();
@@ -408,18 +408,18 @@ public class PlayerData
 		
 		// The recent story and daily stages are restored from local prefs after the server's last
 		// stage is set. The story fallback of 0 means no recent stage.
-		m_StageData.SetRecentInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.STORY, BetterPlayerPrefs.GetInt(PlayerPrefsDefine.prefNamePlayStoryDunIndex,0));
-		m_StageData.SetRecentInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.DAILY, BetterPlayerPrefs.GetInt(PlayerPrefsDefine.recentDailyDifficult));
+		m_StageData.SetRecentInfo(noblesse.Define.DungeonMode.STORY, BetterPlayerPrefs.GetInt(PlayerPrefsDefine.prefNamePlayStoryDunIndex,0));
+		m_StageData.SetRecentInfo(noblesse.Define.DungeonMode.DAILY, BetterPlayerPrefs.GetInt(PlayerPrefsDefine.recentDailyDifficult));
 		
 		// The act page opened first is the group of the recent stage. If there is none, it is the
 		// group of the last cleared stage, or group 1 for a new account whose last stage id is 0.
-		if(m_StageData.GetInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.STORY).RecentInfo != null)
-			m_StageData.CurStoryActPage = m_StageData.GetInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.STORY).RecentInfo.groupIndex;
+		if(m_StageData.GetInfo(noblesse.Define.DungeonMode.STORY).RecentInfo != null)
+			m_StageData.CurStoryActPage = m_StageData.GetInfo(noblesse.Define.DungeonMode.STORY).RecentInfo.groupIndex;
 		else
 		{
 			int groupIndex = 1;
 			if (userInfo.profile_info.last_stage_id != 0)
-				groupIndex = m_StageData.GetInfo((noblesse.Define.DungeonMode)NobDefine.DUNGEON_TYPE.STORY).LastInfo.groupIndex;
+				groupIndex = m_StageData.GetInfo(noblesse.Define.DungeonMode.STORY).LastInfo.groupIndex;
 			
 			m_StageData.CurStoryActPage = groupIndex;
 		}
@@ -1257,11 +1257,11 @@ public class PlayerData
         {
             if (FreeGachaList[i].remain_time == 0)
             {
-                if (FreeGachaList[i].gacha_type == (int)NobDefine.SHOP_TYPE.NORMAL && FreeGachaList[i].current_cnt < 5)
+                if (FreeGachaList[i].gacha_type == (int)NobDefine.SHOP_TYPE.GACHA_NORMAL_HERO && FreeGachaList[i].current_cnt < 5)
                 {
                     return true;
                 }
-                else if (FreeGachaList[i].gacha_type == (int)NobDefine.SHOP_TYPE.HIGH && FreeGachaList[i].current_cnt < 1)
+                else if (FreeGachaList[i].gacha_type == (int)NobDefine.SHOP_TYPE.GACHA_HIGH_HERO && FreeGachaList[i].current_cnt < 1)
                 {
                     return true;
                 }

@@ -1,6 +1,7 @@
 using noblesse;
 using NobDefine;
 using NobTableData;
+using NetWork;
 using System.Collections.Generic;
 using UnityEngine;
 

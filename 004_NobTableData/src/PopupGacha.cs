@@ -337,7 +337,7 @@ public class PopupGacha : WindowBase
 	/// Restarts the white flash from its beginning each call; onfinish replaces any earlier finish
 	/// callback.
 	/// </summary>
-	public void SetWhiteAlpha(float start, float finish, float time, float delay, EventDelegate onfinish)
+	public void SetWhiteAlpha(float start, float finish, float time, float delay = 0f, EventDelegate onfinish = null)
 	{
 		m_white.from = start;
 		m_white.to = finish;

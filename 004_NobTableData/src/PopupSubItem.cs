@@ -188,7 +188,7 @@ public class PopupSubItemStrengthen : PopupSubItemBase
 				lastSelectedMaterialData = m_ItemScrollList.LastSelectedSlot.GetItemData();
 				if(lastSelectedMaterialData!=null)
 				{
-					// Enchanted materials and, below, higher-grade or SR-and-above materials are
+					// Enchanted materials and, below, higher-grade or A-and-above materials are
 					// taken back out and only re-added if the player confirms through
 					// AddMaterialData. lastSelectedMaterialData keeps the pending item between the
 					// box and the callback.
@@ -229,7 +229,7 @@ public class PopupSubItemStrengthen : PopupSubItemBase
 				}
 				// This check applies even when the material is not above the target's grade.
 				if(lastSelectedMaterialData != null
-				   && (int)lastSelectedMaterialData.tableData.grade >= (int)NobDefine.ITEM_GRADE.SR)
+				   && (int)lastSelectedMaterialData.tableData.grade >= (int)NobDefine.ITEM_GRADE.A)
 				{
 					m_ItemScrollList.RemoveSelectedSlot(lastSelectedMaterialData);
 					
@@ -728,8 +728,8 @@ public class PopupSubItemUpgrade : PopupSubItemBase
 
 			Singleton<WorldData>.Instance.m_playerData.AddItemData(m_data);
 
-			// An SR or higher result is announced in chat.
-			if((int)m_data.tableData.grade >= (int)NobDefine.ITEM_GRADE.SR)
+			// An A-grade or higher result is announced in chat.
+			if((int)m_data.tableData.grade >= (int)NobDefine.ITEM_GRADE.A)
 			{
 				Singleton<ChattingManager>.Instance.Send_CS_SystemMessage( NobDefine.CHAT_GETPAPH.SubItem_Upgrade,
 				                                                        false,

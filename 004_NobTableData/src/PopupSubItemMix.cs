@@ -238,7 +238,7 @@ public class PopupSubItemMix : PopupSubItemBase
 		{
 			Singleton<EventQuestManager>.Instance.SetEventQuestClearData(1);
 
-			if(m_data.tableData.grade >= NobDefine.ItemGrade.ITEM_GRADE_UNIQUE)
+			if(m_data.tableData.grade >= NobDefine.ITEM_GRADE.A)
 			{
 				Singleton<ChattingManager>.Instance.Send_CS_SystemMessage(NobDefine.CHAT_GETPAPH.SubItem_mix, false, m_data.tableIndex, null, string.Empty);
 			}

@@ -106,7 +106,7 @@ public class PopupSubItemSell : PopupSubItemBase
 
 			if (lastSelectedMaterialData != null)
 			{
-				if (lastSelectedMaterialData.tableData.grade >= NobDefine.ItemGrade.ITEM_GRADE_UNIQUE)
+				if (lastSelectedMaterialData.tableData.grade >= NobDefine.ITEM_GRADE.A)
 				{
 					m_ItemScrollList.RemoveSelectedSlot(lastSelectedMaterialData);
 					enableChange = false;
@@ -169,7 +169,7 @@ public class PopupSubItemSell : PopupSubItemBase
 
 			// Auto-select only takes unselected, unenhanced items below unique grade, so no
 			// confirmation dialog is needed.
-			if (m_selectedSlots.Contains(slot) == false && item.enchant_exp == 0 && item.enchant_lv == 0 &&  item.tableData.grade < NobDefine.ItemGrade.ITEM_GRADE_UNIQUE)
+			if (m_selectedSlots.Contains(slot) == false && item.enchant_exp == 0 && item.enchant_lv == 0 &&  item.tableData.grade < NobDefine.ITEM_GRADE.A)
 			{
 				list.Add(slot);
 			}

@@ -50,7 +50,7 @@ public class RaidBossRender : MonoBehaviour {
         UpdateTimer(curPhase, todayPhase);
 
         PlayerData playerData = Singleton<WorldData>.Instance.m_playerData;
-        NobTableData.TableLoader tableLoader = Singleton<WorldData>.Instance.m_tableLoader;
+        TableLoader tableLoader = Singleton<WorldData>.Instance.m_tableLoader;
 
         // The health bar always reads the first boss's table entry, whatever phase this renderer
         // holds.
@@ -95,7 +95,7 @@ public class RaidBossRender : MonoBehaviour {
     void ShowPopup() //테스트 플레이 버튼 
     {
         PlayerData playerData = Singleton<WorldData>.Instance.m_playerData;
-        NobTableData.TableLoader tableLoader = Singleton<WorldData>.Instance.m_tableLoader;
+        TableLoader tableLoader = Singleton<WorldData>.Instance.m_tableLoader;
 
         // Boss ids step by 100 per phase: phase 2 gives 76000200.
         NobTableData.CharTableData ctd = tableLoader.GetCharData(tableLoader.GetMonsterData(76000000 + 100 * m_curPhase).charIndex);

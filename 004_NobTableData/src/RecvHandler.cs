@@ -70,7 +70,7 @@ public class RecvHandler : Singleton<RecvHandler>
 				recv.m_body.ReadUTF8(out strMsg, 256);
 
 				ItemData itemData = null;
-				if(category == (int)NobDefine.ITEM_CATEGORY.EQUIP)
+				if(category == (int)NobDefine.ITEM_CATEGORY.Equip)
 				{
 					itemData = new ItemData(charcterTableIndex);
 					// All MAX_ITEM_OPTION_COUNT option slots must be read even when lookups fail,

@@ -1,11 +1,8 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using noblesse_model;
-using CharacterInfo;
 using noblesse.Define;
-using UserInfo;
-using noblesse_serializer;
+using NobTableData;
 
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Blade;
 
 /// <summary>
 /// Confirmation popup for opening a secret dungeon reward box with keys; on OK it calls the stored

@@ -429,7 +429,7 @@ public class DungeonSkillData
             // team types.
             if (skillData.tableData.mainOption.isScope)
             {
-                return skillData.tableData.mainOption.isDecrease ? TEAM_TYPE.ENEMY_TEAM : TEAM_TYPE.MYTEAM;
+                return skillData.tableData.mainOption.isDecrease ? TEAM_TYPE.ENEMY : TEAM_TYPE.MYTEAM;
             }
             else
             {
@@ -442,13 +442,13 @@ public class DungeonSkillData
                     targetType.Equals(NobDefine.SKILL_TARGET_TYPE.MYTEAM_PVP) ||
                     targetType.Equals(NobDefine.SKILL_TARGET_TYPE.MYTEAM_RANDOM) ||
                     targetType.Equals(NobDefine.SKILL_TARGET_TYPE.MYTEAM_SUPPORT))
-                    return owner.TeamType.Equals(TEAM_TYPE.MYTEAM) ? TEAM_TYPE.MYTEAM : TEAM_TYPE.ENEMY_TEAM;
+                    return owner.TeamType.Equals(TEAM_TYPE.MYTEAM) ? TEAM_TYPE.MYTEAM : TEAM_TYPE.ENEMY;
             }
         }
 
         // No main option, or a single-target option not aimed at allies, targets the team opposite
         // the owner.
-        return owner.TeamType.Equals(TEAM_TYPE.MYTEAM) ? TEAM_TYPE.ENEMY_TEAM: TEAM_TYPE.MYTEAM;
+        return owner.TeamType.Equals(TEAM_TYPE.MYTEAM) ? TEAM_TYPE.ENEMY: TEAM_TYPE.MYTEAM;
     }
 }
 

@@ -76,7 +76,7 @@ public class SlotData : MonoBehaviour {
     /// filled here, and the widget ends hidden and enabled. Each FindChild path must exist in the
     /// prefab or the GetComponent call throws.
     /// </summary>
-    public void Init(bool useExternalFunction, GameObject target, string FunctionName, bool NobButtonColorChange = false) {
+    public void Init(bool useExternalFunction = true, GameObject target = null, string FunctionName = "empty", bool NobButtonColorChange = false) {
         // 슬롯 관련 설정
         m_transform = this.transform;
         // Keys must cover every Slot_Type used by SetCurSlot, since it indexes all three entries
@@ -366,7 +366,7 @@ public class SlotData : MonoBehaviour {
         NGUITools.SetActive(m_slotList[NobDefine.Slot_Type.Item].gameObject, false);
     }
 
-    public void SetItemData(ItemData data, bool isSet, bool showNewIcon = false, bool showItemAmount = true)
+    public void SetItemData(ItemData data, bool isSet = false, bool showNewIcon = false, bool showItemAmount = true)
     {
         // The slot is shown and the set icon hidden before the null check, so an empty item still
         // leaves a visible, cleared slot.

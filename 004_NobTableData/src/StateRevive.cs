@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Xml.Schema;
 
 using NobDefine;
-using NobTable;
 
 public class StateRevive : StateMachineBehaviour
 {

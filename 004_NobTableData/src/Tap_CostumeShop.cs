@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using NobTableData;
 using noblesse.Define;
-using noblesse_model;
 
 /// <summary>
 /// Costume shop tab: builds one shop entry per costume reward of the costume shop table, marks

@@ -1,4 +1,3 @@
-using Tracking;
 using UnityEngine;
 using NetWork;
 using System.Text;

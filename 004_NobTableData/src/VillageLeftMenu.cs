@@ -2,6 +2,7 @@ using UnityEngine;
 using noblesse;
 using PmangPlus;
 using PmangPlus.Unity;
+using Constants = PmangPlus.Unity.Constants;
 
 /// <summary>
 /// The lobby side menu. Every button tagged with LeftMenuButtonType is routed to ShowButton.

@@ -169,12 +169,12 @@ public class VillageTopMenu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Only the Lobby type shows the profile block; every other type shows the title bar. An empty
+	/// Only None (the lobby itself) shows the profile block; every other type shows the title bar. An empty
 	/// string keeps the previous title text.
 	/// </summary>
 	public void SetTitleLabel( NobDefine.UI_Type type, string str )
 	{
-		if( NobDefine.UI_Type.Lobby == type )
+		if( NobDefine.UI_Type.None == type )
 		{
 			m_profile.gameObject.SetActive( true );
 			m_Title.SetActive( false );

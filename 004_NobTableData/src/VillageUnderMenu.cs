@@ -212,9 +212,9 @@ public class VillageUnderMenu : MonoBehaviour
 				AdventureInfo info = AdventureInfo.Convert(res.adventure_info.adventure_data[i]);
 				Singleton<WorldData>.Instance.m_rankData.AddAdventure (info);
 
-				// Every adventure not in the Possible state marks its characters as out on an
+				// Every adventure not in the Enable state marks its characters as out on an
 				// adventure.
-				if (info.adventure_flag != AdventureInfo.STATE.Possible)
+				if (info.adventure_flag != AdventureInfo.STATE.Enable)
 				{
 					for (int j = 0; j < info.character_list.Count; ++j)
 					{

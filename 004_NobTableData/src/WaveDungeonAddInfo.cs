@@ -69,7 +69,7 @@ public class WaveDungeonAddInfo : WindowBase
     {
         Singleton<SoundManager>.Instance.PlayUISound("ui_tap");
 
-        GameObject currToggle = UIToggleAddOn.GetSelectToggle(NobDefine.SELECT_GROUP_ID.DungeonAddInfoTab);
+        GameObject currToggle = UIToggleAddOn.GetSelectToggle(NobDefine.UI_TOGGLE_GROUP.Wave_AddInfo_Tab);
 
         if(currToggle == btnTab1.gameObject)
         {

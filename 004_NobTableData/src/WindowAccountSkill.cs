@@ -19,10 +19,10 @@ public class WindowAccountSkill : WindowBase
     NoblessToggle m_toggle_Defence;
     NoblessToggle m_toggle_Util;
 
-    public NobDefine.ACCOUNT_SKILL_TYPE type_attack = NobDefine.ACCOUNT_SKILL_TYPE.ATTACK;
-    public NobDefine.ACCOUNT_SKILL_TYPE type_defence = NobDefine.ACCOUNT_SKILL_TYPE.DEFECE;
-    public NobDefine.ACCOUNT_SKILL_TYPE type_add = NobDefine.ACCOUNT_SKILL_TYPE.Util;
-    NobDefine.ACCOUNT_SKILL_TYPE m_curType = NobDefine.ACCOUNT_SKILL_TYPE.ATTACK;
+    public NobDefine.PlayerSkillType type_attack = NobDefine.PlayerSkillType.PlayerSkillAttack;
+    public NobDefine.PlayerSkillType type_defence = NobDefine.PlayerSkillType.PlayerSkillDefence;
+    public NobDefine.PlayerSkillType type_add = NobDefine.PlayerSkillType.PlayerSkillUtil;
+    NobDefine.PlayerSkillType m_curType = NobDefine.PlayerSkillType.PlayerSkillAttack;
     int m_change_target_index = 0;
 
     NoblessButton m_btnHelp;
@@ -125,7 +125,7 @@ public class WindowAccountSkill : WindowBase
 
     void OnClickChangePVP()
     {
-        if (m_curType == NobDefine.ACCOUNT_SKILL_TYPE.Util)
+        if (m_curType == NobDefine.PlayerSkillType.PlayerSkillUtil)
         {
             return;
         }
@@ -142,7 +142,7 @@ public class WindowAccountSkill : WindowBase
 
     void OnClickChangePVE()
     {
-        if (m_curType == NobDefine.ACCOUNT_SKILL_TYPE.Util)
+        if (m_curType == NobDefine.PlayerSkillType.PlayerSkillUtil)
         {
             return;
         }
@@ -220,7 +220,7 @@ public class WindowAccountSkill : WindowBase
         EventDelegate.Add(toggle.onChange, ed);
     }
 
-    void OnClickToggleButton(NobDefine.ACCOUNT_SKILL_TYPE type)
+    void OnClickToggleButton(NobDefine.PlayerSkillType type)
     {
         if (isToggleSound)
         {
@@ -239,7 +239,7 @@ public class WindowAccountSkill : WindowBase
 
         m_curType = type;
 
-        if (m_curType == NobDefine.ACCOUNT_SKILL_TYPE.Util)
+        if (m_curType == NobDefine.PlayerSkillType.PlayerSkillUtil)
         {
             m_btnChangePVE.gameObject.SetActive(false);
             m_btnChangePVP.gameObject.SetActive(false);

@@ -2,13 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using NUIDrag2DView;
-using PathologicalGames;
-using NobleServer.Net;
-using NobleServer.Data;
-using NobleServer.Data.Schema;
-using NobleServer.Net.Service;
-using Noble.Serializer;
 
 /// <summary>
 /// Codex screen. A season tab fills charTree with one entry per character group, the list shows one

@@ -1,9 +1,6 @@
-using Controller;
-using InGame;
 using noblesse;
 using NobDefine;
 using NobTableData;
-using Shaders;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -292,7 +289,7 @@ public class WindowCombination : WindowBase
     // 도움말 보기
     void ShowHelpUI()
     {
-        Util.CafeLinkHelp(CafeHelpData.HELP_UI.HELP_UI_3, CafeHelpData.HELP_UI_3.TEXT_9);
+        Util.CafeLinkHelp((int)NobDefine.CAFE_LINK_TAP_MENU.GAME_INFO, (int)NobDefine.CAFE_LINK_GAME_INFO_TAP_MENU.CHAR_COMBINATION);
     }
 
     // 리스트 새로고침을 위해 쿨타임 갱신

@@ -99,7 +99,7 @@ public class WindowCostume : WindowBase
         var tempList = Singleton<WorldData>.Instance.m_playerData.GetCharList();
         foreach (var item in tempList)
         {
-            if (item.Value.tableData.wakenType != NobDefine.AWAKE_TYPE.Normal)
+            if (item.Value.tableData.wakenType != NobDefine.AWAKE_TYPE.Not_Awaken)
             {
                 if (item.Value.tableData != null)
                 {
@@ -212,7 +212,7 @@ public class WindowCostume : WindowBase
     //캐릭터 랭크, 각성 이미지 설정
     void SetCharacterInfoRank(CharData charData)
     {
-        if (charData.tableData.wakenType == NobDefine.AWAKE_TYPE.Normal)
+        if (charData.tableData.wakenType == NobDefine.AWAKE_TYPE.Not_Awaken)
         {
             m_spCharRank.spriteName = Util.CombineString("Rank0", charData.tableData.value.ToString());
         }
@@ -463,7 +463,7 @@ public class WindowCostume : WindowBase
             while (tmpList.MoveNext())
             {
                 NobTableData.CostumeAbility ability = tmpList.Current.Value;
-                if (ability.statType != NobDefine.StatType_Third.None)
+                if (ability.statType != NobDefine.CHAR_STAT_TYPE.None)
                 {
                     m_lbCostumeOptions[idx].text = Util.GetStatTitleName(ability.statType);
                     m_lbCostumeValues[idx].text = Util.CombineString("+", Util.NumToCommaStr(ability.value));

@@ -109,7 +109,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 		// branches and the send paths read m_mapInfo directly.
 		if(m_mapInfo == null)
 		{
-			Logger.Log("NOT DEFINED MAPFILE");
+			Debuger.Log("NOT DEFINED MAPFILE");
 		}
 
 		NobDefine.ITEM_TYPE consumeType = NobDefine.ITEM_TYPE.NONE;

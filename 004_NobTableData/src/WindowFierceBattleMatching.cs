@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LitJson;
 using noblesse.Common;
 using noblesse.Define;
 using NetWork;

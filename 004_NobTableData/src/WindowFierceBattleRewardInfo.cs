@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using NobTableData;
 using NetWork;
-using LitJson;
 using NobDefine;
 using noblesse;
 using UnityEngine;

@@ -126,7 +126,7 @@ public class WindowFriendList : WindowBase {
 			}
 		}
 		
-		GameObject selectToggle = UIToggleAddOn.GetSelectToggle((int)PopupMenuLobby.CurrentUIType.FRIEND);
+		GameObject selectToggle = UIToggleAddOn.GetSelectToggle((int)NobDefine.UI_TOGGLE_GROUP.FriendList_Tab);
 		if(selectToggle != null){
 			if(selectToggle.GetComponent<TweenAlpha>() != null){
 				selectToggle.GetComponent<TweenAlpha>().PlayForward();
@@ -184,7 +184,7 @@ public class WindowFriendList : WindowBase {
 		m_spNewIcon.gameObject.SetActive (waitCnt > 0 ? true : false);
 
 		//현재 탭번호 찾기
-		int curTabIdx = UIToggleAddOn.GetSelectIdx ((int)PopupMenuLobby.CurrentUIType.FRIEND);
+		int curTabIdx = UIToggleAddOn.GetSelectIdx ((int)NobDefine.UI_TOGGLE_GROUP.FriendList_Tab);
 		// With no tab selected, my list is forced as the default.
 		if (curTabIdx < 0) {
 			curTabIdx = (int)TAB_MODE.myList;

@@ -529,12 +529,12 @@ public class windowGarmunBattleMap : WindowBase
 	private void OnHelp()
 	{
 		// Opens help page 3 of the guild section.
-		Util.CafeLinkHelp( (int)CommonCafe.HelpIndex.GUILD, 3 );
+		Util.CafeLinkHelp( (int)NobDefine.CAFE_LINK_TAP_MENU.GUILD, 3 );
 	}
 	
 	private void OnClickAutoPosition()
 	{
-		CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("GuildMsg.014"), (int)GLOBALCONST_Msg_ID.APPROVE_INFO, gameObject, "OnBattleAutoSave", null, "CloseWindow");
+		CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("GuildMsg.014"), 26, gameObject, "OnBattleAutoSave", null, "CloseWindow");
 	}
 
 	void OnBattleAutoSave()	{

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using System.Collections.Generic;
-using NobleLibrary;
 using NetWork;
 using noblesse;
 using NobTableData;

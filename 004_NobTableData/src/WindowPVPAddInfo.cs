@@ -53,7 +53,7 @@ public class WindowPVPAddInfo : WindowBase
 		for (int i = 1; i <= 3; i++)
 		{
 			var tab = transform.FindChild("btnTab (" + i + ")").GetComponent<UIToggleAddOn>();
-			tab.GetComponent<UIToggle>().group = (int)HelperManager.RBIdIdx.PVPAddinfo_Tab;
+			tab.GetComponent<UIToggle>().group = (int)NobDefine.UI_TOGGLE_GROUP.PVP_Info_Tab_Top;
 			tab.GetComponent<UIToggle>().onChange.Add(new EventDelegate(this, "OnClickBtnTab"));
 			tab.Init();
 			m_toggleTabs.Add(tab);
@@ -219,7 +219,7 @@ public class WindowPVPAddInfo : WindowBase
 		for (int i = 1; i <= 2; i++)
 		{
 			var tab = TabRewardInfo.transform.FindChild("btnTab (" + i + ")").GetComponent<UIToggleAddOn>();
-			tab.GetComponent<UIToggle>().group = (int)HelperManager.RBIdIdx.PVPAddinfo_Reward;
+			tab.GetComponent<UIToggle>().group = (int)NobDefine.UI_TOGGLE_GROUP.PVP_Info_Tab_Reward;
 			tab.GetComponent<UIToggle>().onChange.Add(new EventDelegate(this, "OnClickBtnRewardTab"));
 			tab.Init();
 			m_toggleRewards.Add(tab);
@@ -338,7 +338,7 @@ public class WindowPVPAddInfo : WindowBase
 	{
 		Singleton<SoundManager>.Instance.PlayUISound("ui_tap", 0f, 1f);
 		// Opening the reward tab also picks its default sub-tab before the panels are shown.
-		m_curTab = UIToggleAddOn.GetSelectIdx((int)HelperManager.RBIdIdx.PVPAddinfo_Tab);
+		m_curTab = UIToggleAddOn.GetSelectIdx((int)NobDefine.UI_TOGGLE_GROUP.PVP_Info_Tab_Top);
 
 		if (m_curTab.Equals(2))
 			OnClickBtnRewardTab();
@@ -355,7 +355,7 @@ public class WindowPVPAddInfo : WindowBase
 
 	void OnClickBtnRewardTab()
 	{
-		int curTab = UIToggleAddOn.GetSelectIdx((int)HelperManager.RBIdIdx.PVPAddinfo_Reward);
+		int curTab = UIToggleAddOn.GetSelectIdx((int)NobDefine.UI_TOGGLE_GROUP.PVP_Info_Tab_Reward);
 
 		// -1 means no sub-tab is selected yet; it falls back to the rank list.
 		if (curTab == -1)

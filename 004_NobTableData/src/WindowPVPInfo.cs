@@ -241,7 +241,7 @@ public class WindowPVPInfo : WindowBase
 			pvpInfo.playScore,
 			pvpInfo.lastPlayRewardIdx,
 			pvpInfo.isGettingLeagueReward,
-			(int)PVP_REWARD_TYPE.PVP);
+			1);
 
 		m_myInfo.Draw(pvpInfo);
 	}

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using AssetBundles;
-using Tracking;
 using NetWork;
 
 using PmangPlus.Unity;

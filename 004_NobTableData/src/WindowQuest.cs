@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using NetWork;
-using Assets.Scripts;
 
 public class WindowQuest : WindowBase
 {

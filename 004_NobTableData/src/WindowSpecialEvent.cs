@@ -616,7 +616,7 @@ public class WindowSpecialEvent : WindowBase
                         addCharData.Add(charData.tableData);
                         // The chat message type depends only on the size of the reward list, so a
                         // single-entry list counts as a one-item purchase.
-                        NobDefine.CHAT_GETPAPH path = (m_reward_list.Count == 1 ? NobDefine.CHAT_GETPAPH.BUY_HERO_ONE : NobDefine.CHAT_GETPAPH.BUY_HERO_TEN);
+                        NobDefine.CHAT_GETPAPH path = (m_reward_list.Count == 1 ? NobDefine.CHAT_GETPAPH.Gacha_High_Hero : NobDefine.CHAT_GETPAPH.Gacha_High_Hero10);
                         if (charData.tableData.value > NobDefine.Constant.LIMIT_SYSTEM_MESSAGE_GRADE)
                             Singleton<ChattingManager>.Instance.Send_CS_SystemMessage(path, true, charData.tableIndex, null, string.Empty);
                         Singleton<WorldData>.Instance.m_playerData.m_questData.UpdateCount(NobDefine.Quest_ActionType.QUEST_TYPE_HERO_GET, 1, true);
@@ -634,7 +634,7 @@ public class WindowSpecialEvent : WindowBase
                         ItemData item = new ItemData(m_reward_list[i]);
                         Singleton<WorldData>.Instance.m_playerData.AddItemData(item);
                         addItemData.Add(item);
-                        NobDefine.CHAT_GETPAPH path = (m_reward_list.Count == 1 ? NobDefine.CHAT_GETPAPH.BUY_ITEM_ONE : NobDefine.CHAT_GETPAPH.BUY_ITEM_TEN);
+                        NobDefine.CHAT_GETPAPH path = (m_reward_list.Count == 1 ? NobDefine.CHAT_GETPAPH.Gacha_High_Item : NobDefine.CHAT_GETPAPH.Gacha_High_Item10);
                         if ((int)item.tableData.grade > NobDefine.Constant.LIMIT_SYSTEM_MESSAGE_GRADE)
                             Singleton<ChattingManager>.Instance.Send_CS_SystemMessage(path, false, item.tableIndex, item, string.Empty);
 

@@ -140,7 +140,7 @@ public class WindowStepEvent : WindowBase
         {
             // The step-clear entry comes back in the same action list as the step quests. It is
             // copied into m_stepClearData and still goes through the general lookup below.
-            if (res.get_quest_list.action_list[i].action_id == (int)NobDefine.Quest_ActionType.Quest_ActionType_Step20_End)
+            if (res.get_quest_list.action_list[i].action_id == (int)NobDefine.Quest_ActionType.QUEST_TYPE_STEP_CLEAR)
             {
                 m_stepClearData = Singleton<WorldData>.Instance.m_playerData.m_questData.GetQuestInfoData(NobDefine.Quest_Type.Quest_Step_Clear, (NobDefine.Quest_ActionType)res.get_quest_list.action_list[i].action_id);
                 m_stepClearData.ingCount = res.get_quest_list.action_list[i].action_count;

@@ -4,7 +4,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf.Serializers;
 
-namespace noblesse {
     public sealed partial class noblesse_serializer : TypeModel {
         private static void Write(noblesse.Response.PvpRecord obj, ProtoWriter dest) {
             // Only the exact type is accepted. A subclass would lose any members this writer does
@@ -220,4 +219,3 @@ namespace noblesse {
             }
         }
     }
-}

@@ -4,8 +4,6 @@ using ProtoBuf.Meta;
 
 
 #pragma warning disable CS1591, CS0612
-namespace noblesse
-{
     public sealed partial class noblesse_serializer : TypeModel
     {
         /// <summary>
@@ -36,19 +34,19 @@ namespace noblesse
             case noblesse.Request.Command.CREATE_NEW_ACCOUNT:
                 ProtoWriter.WriteInt32(10000000, dest);
                 break;
-            case noblesse.Request.Command.CHECK_UPDATE:
+            case noblesse.Request.Command.CHECK_VERSION:
                 ProtoWriter.WriteInt32(11000001, dest);
                 break;
-            case noblesse.Request.Command.LOGIN_USER:
+            case noblesse.Request.Command.CHECK_UPDATE:
                 ProtoWriter.WriteInt32(11000002, dest);
                 break;
-            case noblesse.Request.Command.REGISTER_USER:
+            case noblesse.Request.Command.LOGIN_USER:
                 ProtoWriter.WriteInt32(11000003, dest);
                 break;
-            case noblesse.Request.Command.DIRECT_LOGIN:
+            case noblesse.Request.Command.REGISTER_USER:
                 ProtoWriter.WriteInt32(11000004, dest);
                 break;
-            case noblesse.Request.Command.LOGOUT_USER:
+            case noblesse.Request.Command.DIRECT_LOGIN:
                 ProtoWriter.WriteInt32(11000005, dest);
                 break;
             case noblesse.Request.Command.GET_USER_INFO:
@@ -468,10 +466,10 @@ namespace noblesse
             case noblesse.Request.Command.GUILD_NEWS_LIST:
                 ProtoWriter.WriteInt32(18020013, dest);
                 break;
-            case noblesse.Request.Command.GUILD_REFUSE:
+            case noblesse.Request.Command.GUILD_NOTIFY_EDIT:
                 ProtoWriter.WriteInt32(18020014, dest);
                 break;
-            case noblesse.Request.Command.GUILD_LEAVE:
+            case noblesse.Request.Command.GUILD_WAIT_CANCEL:
                 ProtoWriter.WriteInt32(18020015, dest);
                 break;
             case noblesse.Request.Command.GUILD_GRADE_CHANGE:
@@ -994,7 +992,7 @@ namespace noblesse
                 SubItemToken token = ProtoWriter.StartSubItem(check_update, dest);
                 // This calls the overload for the payload's own type, which writes only that
                 // message's fields inside the length prefix opened just above.
-                noblesse.noblesse_serializer.Write(check_update, dest);
+                noblesse_serializer.Write(check_update, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.LoginUser login_user;
@@ -1002,7 +1000,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(login_user, dest);
-                noblesse.noblesse_serializer.Write(login_user, dest);
+                noblesse_serializer.Write(login_user, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.RegisterUser register_user;
@@ -1010,7 +1008,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(register_user, dest);
-                noblesse.noblesse_serializer.Write(register_user, dest);
+                noblesse_serializer.Write(register_user, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.DirectLogin direct_login;
@@ -1018,7 +1016,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(direct_login, dest);
-                noblesse.noblesse_serializer.Write(direct_login, dest);
+                noblesse_serializer.Write(direct_login, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetUserInfo get_user_info;
@@ -1026,7 +1024,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000101, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_user_info, dest);
-                noblesse.noblesse_serializer.Write(get_user_info, dest);
+                noblesse_serializer.Write(get_user_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetInventory get_inventory;
@@ -1034,7 +1032,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000102, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_inventory, dest);
-                noblesse.noblesse_serializer.Write(get_inventory, dest);
+                noblesse_serializer.Write(get_inventory, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetTeamList get_team_list;
@@ -1042,7 +1040,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000103, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_team_list, dest);
-                noblesse.noblesse_serializer.Write(get_team_list, dest);
+                noblesse_serializer.Write(get_team_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CostumeInfo costume_info;
@@ -1050,7 +1048,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000104, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(costume_info, dest);
-                noblesse.noblesse_serializer.Write(costume_info, dest);
+                noblesse_serializer.Write(costume_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             // The blocks from here to the guild and shop payloads all follow the same pattern: a
@@ -1062,7 +1060,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000105, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(data_hero, dest);
-                noblesse.noblesse_serializer.Write(data_hero, dest);
+                noblesse_serializer.Write(data_hero, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.DataBloodstone data_bloodstone;
@@ -1070,7 +1068,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000106, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(data_bloodstone, dest);
-                noblesse.noblesse_serializer.Write(data_bloodstone, dest);
+                noblesse_serializer.Write(data_bloodstone, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.DataSoulweapon data_soulweapon;
@@ -1078,7 +1076,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(11000107, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(data_soulweapon, dest);
-                noblesse.noblesse_serializer.Write(data_soulweapon, dest);
+                noblesse_serializer.Write(data_soulweapon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.FindAccountInfo find_account_info;
@@ -1086,7 +1084,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12010001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(find_account_info, dest);
-                noblesse.noblesse_serializer.Write(find_account_info, dest);
+                noblesse_serializer.Write(find_account_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.VisitUser visit_user;
@@ -1094,7 +1092,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12010002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(visit_user, dest);
-                noblesse.noblesse_serializer.Write(visit_user, dest);
+                noblesse_serializer.Write(visit_user, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetProfileInfo get_profile_info;
@@ -1102,7 +1100,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12010004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_profile_info, dest);
-                noblesse.noblesse_serializer.Write(get_profile_info, dest);
+                noblesse_serializer.Write(get_profile_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HallOfFame hall_of_fame;
@@ -1110,7 +1108,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12010005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hall_of_fame, dest);
-                noblesse.noblesse_serializer.Write(hall_of_fame, dest);
+                noblesse_serializer.Write(hall_of_fame, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CheckGoodsList check_goods_list;
@@ -1118,7 +1116,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12010009, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(check_goods_list, dest);
-                noblesse.noblesse_serializer.Write(check_goods_list, dest);
+                noblesse_serializer.Write(check_goods_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.ChangeNickName change_nick_name;
@@ -1126,7 +1124,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12010010, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(change_nick_name, dest);
-                noblesse.noblesse_serializer.Write(change_nick_name, dest);
+                noblesse_serializer.Write(change_nick_name, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.AddPlayerSkill add_player_skill;
@@ -1134,7 +1132,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12010011, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(add_player_skill, dest);
-                noblesse.noblesse_serializer.Write(add_player_skill, dest);
+                noblesse_serializer.Write(add_player_skill, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.InvenExtend inven_extend;
@@ -1142,7 +1140,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12010013, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(inven_extend, dest);
-                noblesse.noblesse_serializer.Write(inven_extend, dest);
+                noblesse_serializer.Write(inven_extend, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetPostItem get_post_item;
@@ -1150,7 +1148,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12020001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_post_item, dest);
-                noblesse.noblesse_serializer.Write(get_post_item, dest);
+                noblesse_serializer.Write(get_post_item, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetPostList get_post_list;
@@ -1158,7 +1156,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12020002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_post_list, dest);
-                noblesse.noblesse_serializer.Write(get_post_list, dest);
+                noblesse_serializer.Write(get_post_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetPostChoiceItem get_post_choice_item;
@@ -1166,7 +1164,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12020003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_post_choice_item, dest);
-                noblesse.noblesse_serializer.Write(get_post_choice_item, dest);
+                noblesse_serializer.Write(get_post_choice_item, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetPostImproveItem get_post_improve_item;
@@ -1174,7 +1172,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12020004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_post_improve_item, dest);
-                noblesse.noblesse_serializer.Write(get_post_improve_item, dest);
+                noblesse_serializer.Write(get_post_improve_item, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetEventList get_event_list;
@@ -1182,7 +1180,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12030001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_event_list, dest);
-                noblesse.noblesse_serializer.Write(get_event_list, dest);
+                noblesse_serializer.Write(get_event_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EventLoginAttend event_login_attend;
@@ -1190,7 +1188,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12030002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(event_login_attend, dest);
-                noblesse.noblesse_serializer.Write(event_login_attend, dest);
+                noblesse_serializer.Write(event_login_attend, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EventQuestList event_quest_list;
@@ -1198,7 +1196,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12030003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(event_quest_list, dest);
-                noblesse.noblesse_serializer.Write(event_quest_list, dest);
+                noblesse_serializer.Write(event_quest_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetQuestList get_quest_list;
@@ -1206,7 +1204,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12040001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_quest_list, dest);
-                noblesse.noblesse_serializer.Write(get_quest_list, dest);
+                noblesse_serializer.Write(get_quest_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.AttendReward attend_reward;
@@ -1214,7 +1212,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12040004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(attend_reward, dest);
-                noblesse.noblesse_serializer.Write(attend_reward, dest);
+                noblesse_serializer.Write(attend_reward, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CollectionList collection_list;
@@ -1222,7 +1220,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12050001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(collection_list, dest);
-                noblesse.noblesse_serializer.Write(collection_list, dest);
+                noblesse_serializer.Write(collection_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CollectionReward collection_reward;
@@ -1230,7 +1228,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12050002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(collection_reward, dest);
-                noblesse.noblesse_serializer.Write(collection_reward, dest);
+                noblesse_serializer.Write(collection_reward, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.SetCollection set_collection;
@@ -1238,7 +1236,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12050003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(set_collection, dest);
-                noblesse.noblesse_serializer.Write(set_collection, dest);
+                noblesse_serializer.Write(set_collection, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetFriendList get_friend_list;
@@ -1246,7 +1244,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12070001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_friend_list, dest);
-                noblesse.noblesse_serializer.Write(get_friend_list, dest);
+                noblesse_serializer.Write(get_friend_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.FindFriendName find_friend_name;
@@ -1254,7 +1252,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12070002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(find_friend_name, dest);
-                noblesse.noblesse_serializer.Write(find_friend_name, dest);
+                noblesse_serializer.Write(find_friend_name, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.SendFriendPoint send_friend_point;
@@ -1262,7 +1260,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12070004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(send_friend_point, dest);
-                noblesse.noblesse_serializer.Write(send_friend_point, dest);
+                noblesse_serializer.Write(send_friend_point, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetLastLoginUpdate get_last_login_update;
@@ -1270,7 +1268,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(12070005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_last_login_update, dest);
-                noblesse.noblesse_serializer.Write(get_last_login_update, dest);
+                noblesse_serializer.Write(get_last_login_update, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HeroCompose hero_compose;
@@ -1278,7 +1276,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hero_compose, dest);
-                noblesse.noblesse_serializer.Write(hero_compose, dest);
+                noblesse_serializer.Write(hero_compose, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HeroEnchant hero_enchant;
@@ -1286,7 +1284,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hero_enchant, dest);
-                noblesse.noblesse_serializer.Write(hero_enchant, dest);
+                noblesse_serializer.Write(hero_enchant, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HeroEvolution hero_evolution;
@@ -1294,7 +1292,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hero_evolution, dest);
-                noblesse.noblesse_serializer.Write(hero_evolution, dest);
+                noblesse_serializer.Write(hero_evolution, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HeroRemodeling hero_remodeling;
@@ -1302,7 +1300,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hero_remodeling, dest);
-                noblesse.noblesse_serializer.Write(hero_remodeling, dest);
+                noblesse_serializer.Write(hero_remodeling, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HeroSkillEnchant hero_skill_enchant;
@@ -1310,7 +1308,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hero_skill_enchant, dest);
-                noblesse.noblesse_serializer.Write(hero_skill_enchant, dest);
+                noblesse_serializer.Write(hero_skill_enchant, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HeroTranscend hero_transcend;
@@ -1318,7 +1316,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010006, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hero_transcend, dest);
-                noblesse.noblesse_serializer.Write(hero_transcend, dest);
+                noblesse_serializer.Write(hero_transcend, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HeroWake hero_wake;
@@ -1326,7 +1324,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010007, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hero_wake, dest);
-                noblesse.noblesse_serializer.Write(hero_wake, dest);
+                noblesse_serializer.Write(hero_wake, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.TeamSetting team_setting;
@@ -1334,7 +1332,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010008, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(team_setting, dest);
-                noblesse.noblesse_serializer.Write(team_setting, dest);
+                noblesse_serializer.Write(team_setting, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.DeleteTeamAll delete_team_all;
@@ -1342,7 +1340,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010009, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(delete_team_all, dest);
-                noblesse.noblesse_serializer.Write(delete_team_all, dest);
+                noblesse_serializer.Write(delete_team_all, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.RemodelingChange remodeling_change;
@@ -1350,7 +1348,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010010, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(remodeling_change, dest);
-                noblesse.noblesse_serializer.Write(remodeling_change, dest);
+                noblesse_serializer.Write(remodeling_change, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.TranscendingLimits transcending_limits;
@@ -1358,7 +1356,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010012, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(transcending_limits, dest);
-                noblesse.noblesse_serializer.Write(transcending_limits, dest);
+                noblesse_serializer.Write(transcending_limits, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CombinationHero combination_hero;
@@ -1366,7 +1364,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010013, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(combination_hero, dest);
-                noblesse.noblesse_serializer.Write(combination_hero, dest);
+                noblesse_serializer.Write(combination_hero, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CombinationList combination_list;
@@ -1374,7 +1372,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010014, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(combination_list, dest);
-                noblesse.noblesse_serializer.Write(combination_list, dest);
+                noblesse_serializer.Write(combination_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CostumeWear costume_wear;
@@ -1382,7 +1380,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010015, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(costume_wear, dest);
-                noblesse.noblesse_serializer.Write(costume_wear, dest);
+                noblesse_serializer.Write(costume_wear, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.SetHeroCostume set_hero_costume;
@@ -1390,7 +1388,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13010016, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(set_hero_costume, dest);
-                noblesse.noblesse_serializer.Write(set_hero_costume, dest);
+                noblesse_serializer.Write(set_hero_costume, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.ItemLock item_lock;
@@ -1398,7 +1396,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13020001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(item_lock, dest);
-                noblesse.noblesse_serializer.Write(item_lock, dest);
+                noblesse_serializer.Write(item_lock, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.SellItem sell_item;
@@ -1406,7 +1404,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13020002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(sell_item, dest);
-                noblesse.noblesse_serializer.Write(sell_item, dest);
+                noblesse_serializer.Write(sell_item, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CharacterDecomposition character_decomposition;
@@ -1414,7 +1412,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13020003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(character_decomposition, dest);
-                noblesse.noblesse_serializer.Write(character_decomposition, dest);
+                noblesse_serializer.Write(character_decomposition, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EquipItem equip_item;
@@ -1422,7 +1420,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(equip_item, dest);
-                noblesse.noblesse_serializer.Write(equip_item, dest);
+                noblesse_serializer.Write(equip_item, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EnchantEquipItem enchant_equip_item;
@@ -1430,7 +1428,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(enchant_equip_item, dest);
-                noblesse.noblesse_serializer.Write(enchant_equip_item, dest);
+                noblesse_serializer.Write(enchant_equip_item, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EquipEnchantMain equip_enchant_main;
@@ -1438,7 +1436,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(equip_enchant_main, dest);
-                noblesse.noblesse_serializer.Write(equip_enchant_main, dest);
+                noblesse_serializer.Write(equip_enchant_main, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EquipOptionChange equip_option_change;
@@ -1446,7 +1444,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(equip_option_change, dest);
-                noblesse.noblesse_serializer.Write(equip_option_change, dest);
+                noblesse_serializer.Write(equip_option_change, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EvolutionEquipItem evolution_equip_item;
@@ -1454,7 +1452,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(evolution_equip_item, dest);
-                noblesse.noblesse_serializer.Write(evolution_equip_item, dest);
+                noblesse_serializer.Write(evolution_equip_item, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.UpgradeSoulWeapon upgrade_soul_weapon;
@@ -1462,7 +1460,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030006, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(upgrade_soul_weapon, dest);
-                noblesse.noblesse_serializer.Write(upgrade_soul_weapon, dest);
+                noblesse_serializer.Write(upgrade_soul_weapon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.ComposeSoulWeapon compose_soul_weapon;
@@ -1470,7 +1468,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030007, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(compose_soul_weapon, dest);
-                noblesse.noblesse_serializer.Write(compose_soul_weapon, dest);
+                noblesse_serializer.Write(compose_soul_weapon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.ConvertHeroStone convert_hero_stone;
@@ -1478,7 +1476,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030008, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(convert_hero_stone, dest);
-                noblesse.noblesse_serializer.Write(convert_hero_stone, dest);
+                noblesse_serializer.Write(convert_hero_stone, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EquipItemAllRelease equip_item_all_release;
@@ -1486,7 +1484,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(13030009, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(equip_item_all_release, dest);
-                noblesse.noblesse_serializer.Write(equip_item_all_release, dest);
+                noblesse_serializer.Write(equip_item_all_release, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.TutorialStageEnd tutorial_stage_end;
@@ -1494,7 +1492,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16010002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(tutorial_stage_end, dest);
-                noblesse.noblesse_serializer.Write(tutorial_stage_end, dest);
+                noblesse_serializer.Write(tutorial_stage_end, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.SetTutorialLv set_tutorial_lv;
@@ -1502,7 +1500,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16010003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(set_tutorial_lv, dest);
-                noblesse.noblesse_serializer.Write(set_tutorial_lv, dest);
+                noblesse_serializer.Write(set_tutorial_lv, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StartStoryStage start_story_stage;
@@ -1510,7 +1508,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16020001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(start_story_stage, dest);
-                noblesse.noblesse_serializer.Write(start_story_stage, dest);
+                noblesse_serializer.Write(start_story_stage, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EndStoryStage end_story_stage;
@@ -1518,7 +1516,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16020002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(end_story_stage, dest);
-                noblesse.noblesse_serializer.Write(end_story_stage, dest);
+                noblesse_serializer.Write(end_story_stage, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.ClearStageList clear_stage_list;
@@ -1526,7 +1524,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16020003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(clear_stage_list, dest);
-                noblesse.noblesse_serializer.Write(clear_stage_list, dest);
+                noblesse_serializer.Write(clear_stage_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             // The declared type and the member name differ in spelling here, and both are used as
@@ -1536,7 +1534,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16020004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(story_star_reward, dest);
-                noblesse.noblesse_serializer.Write(story_star_reward, dest);
+                noblesse_serializer.Write(story_star_reward, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StartDailyDungeon start_daily_dungeon;
@@ -1544,7 +1542,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16030001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(start_daily_dungeon, dest);
-                noblesse.noblesse_serializer.Write(start_daily_dungeon, dest);
+                noblesse_serializer.Write(start_daily_dungeon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EndDailyDungeon end_daily_dungeon;
@@ -1552,7 +1550,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16030002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(end_daily_dungeon, dest);
-                noblesse.noblesse_serializer.Write(end_daily_dungeon, dest);
+                noblesse_serializer.Write(end_daily_dungeon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StartWaveDungeon start_wave_dungeon;
@@ -1560,7 +1558,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16040001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(start_wave_dungeon, dest);
-                noblesse.noblesse_serializer.Write(start_wave_dungeon, dest);
+                noblesse_serializer.Write(start_wave_dungeon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EndWaveDungeon end_wave_dungeon;
@@ -1568,7 +1566,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16040002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(end_wave_dungeon, dest);
-                noblesse.noblesse_serializer.Write(end_wave_dungeon, dest);
+                noblesse_serializer.Write(end_wave_dungeon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.WakeChange wake_change;
@@ -1576,7 +1574,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16040003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(wake_change, dest);
-                noblesse.noblesse_serializer.Write(wake_change, dest);
+                noblesse_serializer.Write(wake_change, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.WaveDungeonInfo wave_dungeon_info;
@@ -1584,7 +1582,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16040004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(wave_dungeon_info, dest);
-                noblesse.noblesse_serializer.Write(wave_dungeon_info, dest);
+                noblesse_serializer.Write(wave_dungeon_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.WaveGuageReward wave_guage_reward;
@@ -1592,7 +1590,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16040006, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(wave_guage_reward, dest);
-                noblesse.noblesse_serializer.Write(wave_guage_reward, dest);
+                noblesse_serializer.Write(wave_guage_reward, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.WaveRankReward wave_rank_reward;
@@ -1600,7 +1598,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16040007, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(wave_rank_reward, dest);
-                noblesse.noblesse_serializer.Write(wave_rank_reward, dest);
+                noblesse_serializer.Write(wave_rank_reward, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.WaveRankingList wave_ranking_list;
@@ -1608,7 +1606,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16040008, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(wave_ranking_list, dest);
-                noblesse.noblesse_serializer.Write(wave_ranking_list, dest);
+                noblesse_serializer.Write(wave_ranking_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StartTowerDungeon start_tower_dungeon;
@@ -1616,7 +1614,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16050001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(start_tower_dungeon, dest);
-                noblesse.noblesse_serializer.Write(start_tower_dungeon, dest);
+                noblesse_serializer.Write(start_tower_dungeon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EndTowerDungeon end_tower_dungeon;
@@ -1624,7 +1622,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16050002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(end_tower_dungeon, dest);
-                noblesse.noblesse_serializer.Write(end_tower_dungeon, dest);
+                noblesse_serializer.Write(end_tower_dungeon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StartSecretDungeon start_secret_dungeon;
@@ -1632,7 +1630,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16060001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(start_secret_dungeon, dest);
-                noblesse.noblesse_serializer.Write(start_secret_dungeon, dest);
+                noblesse_serializer.Write(start_secret_dungeon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EndSecretDungeon end_secret_dungeon;
@@ -1640,7 +1638,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16060002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(end_secret_dungeon, dest);
-                noblesse.noblesse_serializer.Write(end_secret_dungeon, dest);
+                noblesse_serializer.Write(end_secret_dungeon, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.SecretDungeonList secret_dungeon_list;
@@ -1648,7 +1646,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16060003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(secret_dungeon_list, dest);
-                noblesse.noblesse_serializer.Write(secret_dungeon_list, dest);
+                noblesse_serializer.Write(secret_dungeon_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StartPVP start_pvp;
@@ -1656,7 +1654,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16070001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(start_pvp, dest);
-                noblesse.noblesse_serializer.Write(start_pvp, dest);
+                noblesse_serializer.Write(start_pvp, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.EndPVP end_pvp;
@@ -1664,7 +1662,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16070002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(end_pvp, dest);
-                noblesse.noblesse_serializer.Write(end_pvp, dest);
+                noblesse_serializer.Write(end_pvp, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetPvpInfo get_pvp_info;
@@ -1672,7 +1670,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16070003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_pvp_info, dest);
-                noblesse.noblesse_serializer.Write(get_pvp_info, dest);
+                noblesse_serializer.Write(get_pvp_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetPvpList get_pvp_list;
@@ -1680,7 +1678,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16070004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_pvp_list, dest);
-                noblesse.noblesse_serializer.Write(get_pvp_list, dest);
+                noblesse_serializer.Write(get_pvp_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PvpGuageReward pvp_guage_reward;
@@ -1688,7 +1686,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16070005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(pvp_guage_reward, dest);
-                noblesse.noblesse_serializer.Write(pvp_guage_reward, dest);
+                noblesse_serializer.Write(pvp_guage_reward, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PvpRankReward pvp_rank_reward;
@@ -1696,7 +1694,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16070006, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(pvp_rank_reward, dest);
-                noblesse.noblesse_serializer.Write(pvp_rank_reward, dest);
+                noblesse_serializer.Write(pvp_rank_reward, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PvpRecord pvp_record;
@@ -1704,7 +1702,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16070007, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(pvp_record, dest);
-                noblesse.noblesse_serializer.Write(pvp_record, dest);
+                noblesse_serializer.Write(pvp_record, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.FriendShipFight friend_ship_fight;
@@ -1712,7 +1710,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16070008, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(friend_ship_fight, dest);
-                noblesse.noblesse_serializer.Write(friend_ship_fight, dest);
+                noblesse_serializer.Write(friend_ship_fight, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StaminaBattleEnd stamina_battle_end;
@@ -1720,7 +1718,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16080002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(stamina_battle_end, dest);
-                noblesse.noblesse_serializer.Write(stamina_battle_end, dest);
+                noblesse_serializer.Write(stamina_battle_end, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StaminaBattleInfo stamina_battle_info;
@@ -1728,7 +1726,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16080003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(stamina_battle_info, dest);
-                noblesse.noblesse_serializer.Write(stamina_battle_info, dest);
+                noblesse_serializer.Write(stamina_battle_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StaminaBattleRank stamina_battle_rank;
@@ -1736,7 +1734,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16080004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(stamina_battle_rank, dest);
-                noblesse.noblesse_serializer.Write(stamina_battle_rank, dest);
+                noblesse_serializer.Write(stamina_battle_rank, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.StaminaBattleReMatch stamina_battle_rematch;
@@ -1744,7 +1742,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16080005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(stamina_battle_rematch, dest);
-                noblesse.noblesse_serializer.Write(stamina_battle_rematch, dest);
+                noblesse_serializer.Write(stamina_battle_rematch, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PowerWarfareCombatStart power_warfare_combat_start;
@@ -1752,7 +1750,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16090001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(power_warfare_combat_start, dest);
-                noblesse.noblesse_serializer.Write(power_warfare_combat_start, dest);
+                noblesse_serializer.Write(power_warfare_combat_start, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PowerWarfareCombatEnd power_warfare_combat_end;
@@ -1760,7 +1758,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16090002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(power_warfare_combat_end, dest);
-                noblesse.noblesse_serializer.Write(power_warfare_combat_end, dest);
+                noblesse_serializer.Write(power_warfare_combat_end, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.ChoiceOfPowerWarfare choice_of_power_warfare;
@@ -1768,7 +1766,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16090003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(choice_of_power_warfare, dest);
-                noblesse.noblesse_serializer.Write(choice_of_power_warfare, dest);
+                noblesse_serializer.Write(choice_of_power_warfare, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PowerWarfareInfo power_warfare_info;
@@ -1776,7 +1774,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16090004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(power_warfare_info, dest);
-                noblesse.noblesse_serializer.Write(power_warfare_info, dest);
+                noblesse_serializer.Write(power_warfare_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PowerWarfareRank power_warfare_rank;
@@ -1784,7 +1782,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16090005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(power_warfare_rank, dest);
-                noblesse.noblesse_serializer.Write(power_warfare_rank, dest);
+                noblesse_serializer.Write(power_warfare_rank, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PowerWarfareZoneInfo power_warfare_zone_info;
@@ -1792,7 +1790,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16090006, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(power_warfare_zone_info, dest);
-                noblesse.noblesse_serializer.Write(power_warfare_zone_info, dest);
+                noblesse_serializer.Write(power_warfare_zone_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.AdventureStart adventure_start;
@@ -1800,7 +1798,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16100001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(adventure_start, dest);
-                noblesse.noblesse_serializer.Write(adventure_start, dest);
+                noblesse_serializer.Write(adventure_start, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.AdventureEnd adventure_end;
@@ -1808,7 +1806,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16100002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(adventure_end, dest);
-                noblesse.noblesse_serializer.Write(adventure_end, dest);
+                noblesse_serializer.Write(adventure_end, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.AdventureInfo adventure_info;
@@ -1816,7 +1814,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(16100003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(adventure_info, dest);
-                noblesse.noblesse_serializer.Write(adventure_info, dest);
+                noblesse_serializer.Write(adventure_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CreateGuild create_guild;
@@ -1824,7 +1822,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18010001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(create_guild, dest);
-                noblesse.noblesse_serializer.Write(create_guild, dest);
+                noblesse_serializer.Write(create_guild, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetGuildInfo get_guild_info;
@@ -1832,7 +1830,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18010002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_guild_info, dest);
-                noblesse.noblesse_serializer.Write(get_guild_info, dest);
+                noblesse_serializer.Write(get_guild_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetGuildMember get_guild_member;
@@ -1840,7 +1838,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18010003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_guild_member, dest);
-                noblesse.noblesse_serializer.Write(get_guild_member, dest);
+                noblesse_serializer.Write(get_guild_member, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.CheckJoinGuild check_join_guild;
@@ -1848,7 +1846,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18010004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(check_join_guild, dest);
-                noblesse.noblesse_serializer.Write(check_join_guild, dest);
+                noblesse_serializer.Write(check_join_guild, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.FindGuildInfo find_guild_info;
@@ -1856,7 +1854,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18010005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(find_guild_info, dest);
-                noblesse.noblesse_serializer.Write(find_guild_info, dest);
+                noblesse_serializer.Write(find_guild_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildAccept guild_accept;
@@ -1864,7 +1862,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_accept, dest);
-                noblesse.noblesse_serializer.Write(guild_accept, dest);
+                noblesse_serializer.Write(guild_accept, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildAttend guild_attend;
@@ -1872,7 +1870,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_attend, dest);
-                noblesse.noblesse_serializer.Write(guild_attend, dest);
+                noblesse_serializer.Write(guild_attend, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildDetailInfo guild_detail_info;
@@ -1880,7 +1878,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_detail_info, dest);
-                noblesse.noblesse_serializer.Write(guild_detail_info, dest);
+                noblesse_serializer.Write(guild_detail_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildJoin guild_join;
@@ -1888,7 +1886,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020007, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_join, dest);
-                noblesse.noblesse_serializer.Write(guild_join, dest);
+                noblesse_serializer.Write(guild_join, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildList guild_list;
@@ -1896,7 +1894,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020008, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_list, dest);
-                noblesse.noblesse_serializer.Write(guild_list, dest);
+                noblesse_serializer.Write(guild_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildMasterChange guild_master_change;
@@ -1904,7 +1902,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020009, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_master_change, dest);
-                noblesse.noblesse_serializer.Write(guild_master_change, dest);
+                noblesse_serializer.Write(guild_master_change, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildNameChange guild_name_change;
@@ -1912,7 +1910,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020011, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_name_change, dest);
-                noblesse.noblesse_serializer.Write(guild_name_change, dest);
+                noblesse_serializer.Write(guild_name_change, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildNewsList guild_news_list;
@@ -1920,7 +1918,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020013, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_news_list, dest);
-                noblesse.noblesse_serializer.Write(guild_news_list, dest);
+                noblesse_serializer.Write(guild_news_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildMemberKick guild_member_kick;
@@ -1928,7 +1926,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020017, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_member_kick, dest);
-                noblesse.noblesse_serializer.Write(guild_member_kick, dest);
+                noblesse_serializer.Write(guild_member_kick, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildMemberRaidInfo guild_member_raid_info;
@@ -1936,7 +1934,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18020019, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_member_raid_info, dest);
-                noblesse.noblesse_serializer.Write(guild_member_raid_info, dest);
+                noblesse_serializer.Write(guild_member_raid_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildBattleEnter guild_battle_enter;
@@ -1944,7 +1942,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_battle_enter, dest);
-                noblesse.noblesse_serializer.Write(guild_battle_enter, dest);
+                noblesse_serializer.Write(guild_battle_enter, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildBattleInfo guild_battle_info;
@@ -1952,7 +1950,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_battle_info, dest);
-                noblesse.noblesse_serializer.Write(guild_battle_info, dest);
+                noblesse_serializer.Write(guild_battle_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildBattleRank guild_battle_rank;
@@ -1960,7 +1958,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_battle_rank, dest);
-                noblesse.noblesse_serializer.Write(guild_battle_rank, dest);
+                noblesse_serializer.Write(guild_battle_rank, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildBattleLog guild_battle_log;
@@ -1968,7 +1966,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_battle_log, dest);
-                noblesse.noblesse_serializer.Write(guild_battle_log, dest);
+                noblesse_serializer.Write(guild_battle_log, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildBattleDailyLog guild_battle_daily_log;
@@ -1976,7 +1974,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030006, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_battle_daily_log, dest);
-                noblesse.noblesse_serializer.Write(guild_battle_daily_log, dest);
+                noblesse_serializer.Write(guild_battle_daily_log, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetGuildBattlePosition get_guild_battle_position;
@@ -1984,7 +1982,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030007, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_guild_battle_position, dest);
-                noblesse.noblesse_serializer.Write(get_guild_battle_position, dest);
+                noblesse_serializer.Write(get_guild_battle_position, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildBattleMemberCombatStart guild_battle_member_combat_start;
@@ -1992,7 +1990,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030101, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_battle_member_combat_start, dest);
-                noblesse.noblesse_serializer.Write(guild_battle_member_combat_start, dest);
+                noblesse_serializer.Write(guild_battle_member_combat_start, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildBattleMemberCombatEnd guild_battle_member_combat_end;
@@ -2000,7 +1998,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030102, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_battle_member_combat_end, dest);
-                noblesse.noblesse_serializer.Write(guild_battle_member_combat_end, dest);
+                noblesse_serializer.Write(guild_battle_member_combat_end, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildBattleMemberCombatInfo guild_battle_member_combat_info;
@@ -2008,7 +2006,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18030103, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_battle_member_combat_info, dest);
-                noblesse.noblesse_serializer.Write(guild_battle_member_combat_info, dest);
+                noblesse_serializer.Write(guild_battle_member_combat_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildRaidStart guild_raid_start;
@@ -2016,7 +2014,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18040001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_raid_start, dest);
-                noblesse.noblesse_serializer.Write(guild_raid_start, dest);
+                noblesse_serializer.Write(guild_raid_start, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildRaidEnd guild_raid_end;
@@ -2024,7 +2022,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18040002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_raid_end, dest);
-                noblesse.noblesse_serializer.Write(guild_raid_end, dest);
+                noblesse_serializer.Write(guild_raid_end, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildRaidDamageRank guild_raid_damage_rank;
@@ -2032,7 +2030,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18040003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_raid_damage_rank, dest);
-                noblesse.noblesse_serializer.Write(guild_raid_damage_rank, dest);
+                noblesse_serializer.Write(guild_raid_damage_rank, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             // As above, the type name is used exactly as declared. The field number 18040005 is
@@ -2042,7 +2040,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18040005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_raid_hero_reward, dest);
-                noblesse.noblesse_serializer.Write(guild_raid_hero_reward, dest);
+                noblesse_serializer.Write(guild_raid_hero_reward, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildRaidInfo guild_raid_info;
@@ -2050,7 +2048,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18040006, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_raid_info, dest);
-                noblesse.noblesse_serializer.Write(guild_raid_info, dest);
+                noblesse_serializer.Write(guild_raid_info, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GuildRaidRank guild_raid_rank;
@@ -2058,7 +2056,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(18040007, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(guild_raid_rank, dest);
-                noblesse.noblesse_serializer.Write(guild_raid_rank, dest);
+                noblesse_serializer.Write(guild_raid_rank, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             // The shop payloads use field numbers starting at 19000001. These are payload field
@@ -2069,7 +2067,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(19000001, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(buy_shop, dest);
-                noblesse.noblesse_serializer.Write(buy_shop, dest);
+                noblesse_serializer.Write(buy_shop, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.GetBuyPackageItem get_buy_package_item;
@@ -2077,7 +2075,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(19000002, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(get_buy_package_item, dest);
-                noblesse.noblesse_serializer.Write(get_buy_package_item, dest);
+                noblesse_serializer.Write(get_buy_package_item, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.HotDealShopList hot_deal_shop_list;
@@ -2085,7 +2083,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(19000003, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(hot_deal_shop_list, dest);
-                noblesse.noblesse_serializer.Write(hot_deal_shop_list, dest);
+                noblesse_serializer.Write(hot_deal_shop_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.MyHotDealBuyList my_hot_deal_buy_list;
@@ -2093,7 +2091,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(19000004, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(my_hot_deal_buy_list, dest);
-                noblesse.noblesse_serializer.Write(my_hot_deal_buy_list, dest);
+                noblesse_serializer.Write(my_hot_deal_buy_list, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             noblesse.Response.PackageItemShop package_item_shop;
@@ -2101,7 +2099,7 @@ namespace noblesse
             {
                 ProtoWriter.WriteFieldHeader(19000005, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(package_item_shop, dest);
-                noblesse.noblesse_serializer.Write(package_item_shop, dest);
+                noblesse_serializer.Write(package_item_shop, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
             // Extension data is appended last. Any fields the object captured but that have no
@@ -2111,5 +2109,4 @@ namespace noblesse
         }
     }
 
-}
 #pragma warning restore CS1591, CS0612

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System;
 using System.IO;
 using System.Linq;
-using DebLib;
 
 namespace AssetBundles
 {

@@ -434,6 +434,7 @@ namespace NobDefine
 		FRONTRIGHT,
 		BACKLEFT,
 		BACKRIGHT,
+		MAX = FRONTLEFT,	///< bound of the four positions FRONT to BACK
 	};
 
 	public enum CHAT_GETPAPH

@@ -828,4 +828,97 @@ namespace NobDefine
     }
     
 
+    /// <summary>
+    /// Account buff table indexes. Only 9901 shows in the code (kept without a table row, it lights
+    /// the shop ruby mark); the others are numbered after it.
+    /// </summary>
+    public enum AccountBuffIndex
+    {
+        Daily_RubyBonus = 9901,
+        Shop_RubyBonus,
+        Shop_GoldBonus,
+        Shop_GachaBuff,
+        FreeActionPoint_Story,
+    }
+
+    /// <summary>
+    /// Event quest kinds as sent in event_type: 1 the guide steps, 2 the cumulative achievements.
+    /// </summary>
+    public enum EventType
+    {
+        EVENTTYPE_STEP = 1,
+        EVENTTYPE_CUMULATIVE = 2,
+    }
+
+    public enum AchieveEventType
+    {
+        Guide_Type = 1,
+        Achieve_Type = 2,
+    }
+
+    /// <summary>
+    /// Index into ItemData.optionList, where 0 holds the stone's own stat.
+    /// </summary>
+    public enum StatOptionType
+    {
+        Option1 = 1,
+        Option2 = 2,
+        HiddenOption = 3,
+    }
+
+    /// <summary>
+    /// ticket_type of the server's ticket list, which uses the codes of the stamina items.
+    /// </summary>
+    public enum Dungeon_Ticket_Type
+    {
+        PVP = (int)ITEM_TYPE.Stamina_PVP,
+        DAILY = (int)ITEM_TYPE.Stamina_Daily,
+        SECRET = (int)ITEM_TYPE.Stamina_Secret,
+        RAID = (int)ITEM_TYPE.Stamina_Raid,
+        WAVE = (int)ITEM_TYPE.Stamina_Wave,
+        TOWER = (int)ITEM_TYPE.Stamina_Tower,
+        CHAOS = (int)ITEM_TYPE.Stamina_Chaos,
+        GARMUN = (int)ITEM_TYPE.Stamina_Garmun,
+        POWER_WARFARE = (int)ITEM_TYPE.Stamina_PowerWarfare,
+    }
+
+    /// <summary>
+    /// Guild log kinds, in the order of their texts UiText_443 to UiText_447.
+    /// </summary>
+    public enum NoticeType
+    {
+        REGULAR_ITEM_BUY = 1,
+        CHAT_LEVEL_UP,
+        SPECIAL_ITEM_BUY,
+        GUILD_GRADE_APPOINT,
+        GUILD_GRADE_TRANSFER,
+    }
+
+    /// <summary>
+    /// FriendInfo.state: 1 is an accepted friend (2, a waiting request, is compared as a number).
+    /// </summary>
+    public enum FriendState
+    {
+        Good = 1,
+    }
+
+    /// <summary>
+    /// Help page categories of Util.CafeLinkHelp; the other calls pass plain numbers (3 with 2
+    /// strengthen, 5 transcend, 8 awaken, 10 improve; 6 with 1 to 3 for the guild pages). 4 is the
+    /// one category no call names, left between the character and dungeon pages for bloodstones.
+    /// </summary>
+    public enum CAFE_LINK_TAP_MENU
+    {
+        GAME_INFO = 3,
+        BLOODSTONE = 4,
+        GUILD = 6,
+    }
+
+    public enum CAFE_LINK_GAME_INFO_TAP_MENU
+    {
+        CHAR_COMBINE = 3,
+        CHAR_EVOLUTION = 4,
+        CHAR_CONVERT = 6,
+        CHAR_COMBINATION = 9,
+    }
 }

@@ -1,4 +1,3 @@
-using NobLoginTable;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,7 +10,6 @@ using noblesse.Response;
 
 using noblesse.Login;
 
-using NobServices;
 
 namespace NobDefine
 {

@@ -1,5 +1,4 @@
 using NobDefine;
-using NobTypes;
 
 namespace NobTableData {
     /// <summary>

@@ -19,10 +19,10 @@ namespace NobTableData
 		   [SerializeField][HideInInspector] public  int        ChangeSkill2;        //변경할 스킬 인덱스2	
 		/// <summary>
 		/// Unity stores an enum field by its underlying integer. Reordering or inserting members of
-		/// ACCOUNT_SKILL_TYPE would silently change the meaning of rows that are already stored,
+		/// PlayerSkillType would silently change the meaning of rows that are already stored,
 		/// and the same applies to every enum-typed field here.
 		/// </summary>
-		[HideInInspector][SerializeField] public  NobDefine.ACCOUNT_SKILL_TYPE Type;          //스킬의 타입
+		[HideInInspector][SerializeField] public  NobDefine.PlayerSkillType Type;          //스킬의 타입
 		[HideInInspector][SerializeField] public  int        ScrollAmount;        //필요한 스킬스크롤 개수
 		   [SerializeField][HideInInspector] public  int        GoldAmount;          //필요한 골드량
 		[HideInInspector][SerializeField] public  int        CashAmount;          //필요한 다이아 수량

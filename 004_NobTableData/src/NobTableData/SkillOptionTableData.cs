@@ -1,5 +1,4 @@
 using NobDefine;
-using NobTypes;
 
 namespace NobTableData {
     /// <summary>
@@ -143,7 +142,7 @@ namespace NobTableData {
         }
 
         /// <summary>
-        /// True for a stat that is not a decrease, or for a condition ordered before ENEMY_DEAD;
+        /// True for a stat that is not a decrease, or for a condition ordered before BuffEndIndex;
         /// this relies on enum order, so new conditions must be placed with it in mind.
         /// </summary>
         public bool IsMyTeamOption() {
@@ -151,7 +150,7 @@ namespace NobTableData {
                 return true;
             }
 
-            if (!this.conditionType.Equals(NobDefine.CHAR_CONDITION_TYPE.None) && this.conditionType < NobDefine.CHAR_CONDITION_TYPE.ENEMY_DEAD) {
+            if (!this.conditionType.Equals(NobDefine.CHAR_CONDITION_TYPE.None) && this.conditionType < NobDefine.CHAR_CONDITION_TYPE.BuffEndIndex) {
                 return true;
             }
 

@@ -1,6 +1,5 @@
 using System;
 using NobDefine;
-using NobTypes;
 
 namespace NobTableData {
     /// <summary>
@@ -53,7 +52,7 @@ namespace NobTableData {
 
         [UnityEngine.HideInInspector]
         [UnityEngine.SerializeField]
-        public NobDefine.DUNGEON_CAM_EFFECT_TYPE effectType;
+        public DUNGEON_CAM_EFFECT_TYPE effectType;
 
         [UnityEngine.HideInInspector]
         [UnityEngine.SerializeField]

@@ -1,0 +1,7 @@
+// Stands in for NGUI's RealTime: time that ignores the time scale.
+using UnityEngine;
+
+public static class RealTime
+{
+	public static float time { get { return Time.realtimeSinceStartup; } }
+}

@@ -1,0 +1,24 @@
+// Stands in for NGUI's UIProgressBar: a value from 0 to 1 shown by its foreground widget; a change runs onChange.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIProgressBar : MonoBehaviour
+{
+	public UIWidget foregroundWidget;
+	public UIWidget backgroundWidget;
+	public List<EventDelegate> onChange = new List<EventDelegate>();
+
+	float mValue = 1f;
+
+	public float value
+	{
+		get { return mValue; }
+		set
+		{
+			float v = Mathf.Clamp01(value);
+			if (mValue == v) return;
+			mValue = v;
+			EventDelegate.Execute(onChange);
+		}
+	}
+}
