@@ -375,7 +375,7 @@ public sealed partial class noblesse_serializer : TypeModel
                 enumValue = noblesse.Request.Command.CHAT_HISTORY;
                 break;
             case 18020001:
-                enumValue = noblesse.Request.Command.FRIEND_LIST;
+                enumValue = noblesse.Request.Command.GUILD_ACCEPT;
                 break;
             case 18020002:
                 enumValue = noblesse.Request.Command.FRIEND_HELP_HERO_LIST;

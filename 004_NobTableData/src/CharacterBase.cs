@@ -4,7 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using AssetBundles;
 using CodeStage.AntiCheat.ObscuredTypes;
-using noblesse.Define;
+using static noblesse.Define;
 
 public class CharacterBase : MonoBehaviour
 {

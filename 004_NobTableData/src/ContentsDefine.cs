@@ -3,8 +3,8 @@ using NobDefine;
 
 
 using noblesse.Login;
-using noblesse.Request;
-using noblesse.Response;
+using static noblesse.Request;
+using static noblesse.Response;
 
 
 public class ContentsDefine

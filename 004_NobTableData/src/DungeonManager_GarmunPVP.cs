@@ -6,7 +6,7 @@ using System.Text;
 using CodeStage.AntiCheat.ObscuredTypes;
 using NobTableData;
 using noblesse;
-using noblesse.Define;
+using static noblesse.Define;
 
 public class DungeonManager_GarmunPVP : DungeonManager
 {

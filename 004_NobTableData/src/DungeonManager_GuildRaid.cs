@@ -1,5 +1,5 @@
 using CodeStage.AntiCheat.ObscuredTypes;
-using noblesse.Define;
+using static noblesse.Define;
 using NobDefine;
 using NobTableData;
 using System;

@@ -1,6 +1,6 @@
 using noblesse;
-using noblesse.Common;
-using noblesse.Define;
+using static noblesse.Common;
+using static noblesse.Define;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -5,6 +5,7 @@ using UnityEngine;
 using noblesse;
 using NobDefine;
 using NobTableData;
+using CommandProtocolList = noblesse.Request.Command;
 
 /// <summary>
 /// Lobby character screen. Holds the selected tab (Select_Type), the click mode for character slots

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Text.RegularExpressions;
-using noblesse.Common;
-using noblesse.Define;
+using static noblesse.Common;
+using static noblesse.Define;
 
 /// <summary>
 /// Noblesse, 프로필 보기

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using noblesse.Common;
+using static noblesse.Common;
 
 /// <summary>
 /// Builds the list of quest goals that a given action type advances, and applies the count to the

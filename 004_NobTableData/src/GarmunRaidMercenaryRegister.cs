@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using noblesse;
 using NetWork;
+using NetProtocol = noblesse.Request.Command;
 
 /// <summary>
 /// Panel for lending one character as the guild raid mercenary and collecting what it earned. Init

@@ -1,6 +1,7 @@
 using UnityEngine;
 using noblesse;
 using NetWork;
+using NetProtocol = noblesse.Request.Command;
 
 /// <summary>
 /// One row of the guild raid ranking: emblem, rank, name, level and damage, with a button that

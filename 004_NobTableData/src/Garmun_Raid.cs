@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 
 using noblesse;
-using noblesse.Common;
+using static noblesse.Common;
 using NetWork;
 using NobDefine;
 

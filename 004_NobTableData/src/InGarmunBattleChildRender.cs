@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 using noblesse;
-using noblesse.Common;
+using static noblesse.Common;
 using NetWork;
 using NobTableData;
 

@@ -2,6 +2,8 @@ using UnityEngine;
 using NobDefine;
 using NetWork;
 using System.Collections.Generic;
+using REQ = noblesse.Request.Command;
+using RESULT = noblesse.Response.Result;
 
 public class OnCharacterAwaken : MonoBehaviour {
 

@@ -1,6 +1,7 @@
 using CodeStage.AntiCheat.ObscuredTypes;
 using System.Collections.Generic;
 using UnityEngine;
+using CMsgCommand = noblesse.Request.Command;
 
 /// <summary>
 /// Lobby panel that previews swapping a hero for its alternate awakened form, then asks the server

@@ -1,4 +1,4 @@
-using noblesse.Common;
+using static noblesse.Common;
 using UnityEngine;
 using System.Collections;
 using NobTableData;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using noblesse.Common;
+using static noblesse.Common;
 
 public class ActionPointInfo
 {

@@ -1,5 +1,5 @@
-using noblesse.Define;
-using noblesse.Response;
+using static noblesse.Define;
+using static noblesse.Response;
 
 /// <summary>
 /// One territory-war map tile: coloured by the faction holding it, with an overlay toggled for

@@ -1,4 +1,4 @@
-using noblesse.Response;
+using static noblesse.Response;
 
 /// <summary>
 /// One row of the territory-war ranking, used for other players and for the local player's own row.

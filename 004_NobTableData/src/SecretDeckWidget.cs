@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using noblesse.Define;
+using static noblesse.Define;
 using NobTableData;
 
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using noblesse;
-using noblesse.Common;
+using static noblesse.Common;
 
 /// <summary>
 /// Friend picker list; rows are reused and cloned from the first row, so the grid must hold at

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
-using noblesse.Common;
-using noblesse.Response;
+using static noblesse.Common;
+using static noblesse.Response;
 using UnityEngine;
 
 public class AccountInfo

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using noblesse.Define;
+using static noblesse.Define;
 using noblesse.Model;
 
 /// <summary>

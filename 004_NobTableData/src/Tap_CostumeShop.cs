@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using NobTableData;
-using noblesse.Define;
+using static noblesse.Define;
 
 /// <summary>
 /// Costume shop tab: builds one shop entry per costume reward of the costume shop table, marks

@@ -1,4 +1,4 @@
-using noblesse.Define;
+using static noblesse.Define;
 using System;
 using UnityEngine;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System;
-using noblesse.Define;
+using static noblesse.Define;
 
 /// <summary>
 /// Receives the animation event and runs the OnFinish callback a subclass sets; a missing callback

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
-using noblesse.Response;
+using static noblesse.Response;
 using UnityEngine;
-using noblesse.Common;
+using static noblesse.Common;
 
 public class ClearStageList
 {

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using noblesse.Define;
+using static noblesse.Define;
 using noblesse;
 
 /// <summary>

@@ -4,6 +4,7 @@ using noblesse;
 using NetWork;
 using NobDefine;
 using System;
+using Command = noblesse.Request.Command;
 
 /// <summary>
 /// Ranking panel for the wave dungeon; the first draw fetches the player's own info before any list

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using noblesse;
+using ProtocolID = noblesse.Request.Command;
 
 /// <summary>
 /// Costume window: pick a character, preview its costumes, then equip an owned one through a server

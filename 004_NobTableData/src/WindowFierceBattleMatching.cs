@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using noblesse.Common;
-using noblesse.Define;
+using static noblesse.Common;
+using static noblesse.Define;
 using NetWork;
 using NobDefine;
 using NobTableData;

@@ -1,6 +1,6 @@
-using noblesse.Common;
+using static noblesse.Common;
 using noblesse.Config;
-using noblesse.Define;
+using static noblesse.Define;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

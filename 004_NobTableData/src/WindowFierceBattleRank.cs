@@ -1,4 +1,4 @@
-using noblesse.Common;
+using static noblesse.Common;
 using noblesse.Config;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using noblesse;
-using noblesse.Define;
+using static noblesse.Define;
 using NobDefine;
 using NobTableData;
 using NetWork;

@@ -1,5 +1,5 @@
 using NobDefine;
-using noblesse.Define;
+using static noblesse.Define;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,6 @@
 using NetWork;
 using NobDefine;
-using noblesse.Define;
+using static noblesse.Define;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -6,7 +6,7 @@ using NetWork;
 using NobDefine;
 using NobTableData;
 using noblesse;
-using noblesse.Define;
+using static noblesse.Define;
 using Response = noblesse.Response;
 
 /// <summary>

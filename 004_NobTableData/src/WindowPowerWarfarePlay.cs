@@ -5,7 +5,7 @@ using NetWork;
 using NobDefine;
 using NobTableData;
 using noblesse;
-using noblesse.Define;
+using static noblesse.Define;
 
 /// <summary>
 /// Battle setup for the selected zone: faction scores, buffed characters, saved team and stats,

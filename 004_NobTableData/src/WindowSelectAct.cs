@@ -1,5 +1,5 @@
 using noblesse;
-using noblesse.Define;
+using static noblesse.Define;
 using NobDefine;
 using NobTableData;
 using System;

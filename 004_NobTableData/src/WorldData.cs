@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
-using noblesse.Define;
+using static noblesse.Define;
 using noblesse.Model;
 using UnityEngine.SceneManagement;
 

@@ -1,5 +1,5 @@
 using noblesse;
-using noblesse.Common;
+using static noblesse.Common;
 using System.Collections.Generic;
 using UnityEngine;
 

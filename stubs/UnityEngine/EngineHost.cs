@@ -18,6 +18,8 @@ namespace UnityEngine
 		/// current folder or the nearest parent that has them).</summary>
 		public static readonly List<string> ResourceFolders = new List<string>();
 		public static void LoadScene(string name) { SwitchScene(name); }
+		/// <summary>Builds a scene the table doesn't name (null: such a scene can't be loaded).</summary>
+		public static Action<string> DefaultScene;
 		public static bool QuitRequested { get; internal set; }
 		public static void Frame(float deltaTime) { RunFrame(deltaTime); }
 		public static void Run(float seconds, float deltaTime = 1f / 30f) { for (float t = 0; t < seconds; t += deltaTime) RunFrame(deltaTime); }
@@ -34,7 +36,8 @@ namespace UnityEngine
 
 		internal static void SwitchScene(string name)
 		{
-			if (!scenes.TryGetValue(name, out Action build)) { Debug.LogError("Scene '" + name + "' couldn't be loaded"); return; }
+			if (!scenes.TryGetValue(name, out Action build) && DefaultScene != null) { if (!sceneNames.Contains(name)) sceneNames.Add(name); build = () => DefaultScene(name); }
+			if (build == null) { Debug.LogError("Scene '" + name + "' couldn't be loaded"); return; }
 			foreach (GameObject go in all.ToArray())
 				if (Object.Alive(go) && go.transform.parent == null && !go.keep) DestroyNow(go);
 			bool first = currentScene == "";

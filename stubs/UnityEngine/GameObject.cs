@@ -94,6 +94,7 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T), true); }
+		public Component GetComponent(Type type) { return GetComponent(type, true); }
 		public T[] GetComponents<T>()
 		{
 			List<T> list = new List<T>();

@@ -34,7 +34,6 @@ namespace UnityEngine
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
 		public static Object Instantiate(Object original) { return Clone.Instantiate(original, null); }
-		public static Object Instantiate(Object original, Transform parent) { return Clone.Instantiate(original, parent); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			Object o = Clone.Instantiate(original, null);

@@ -5,8 +5,8 @@ using System.Security.Cryptography;
 using noblesse;
 using noblesse.ChatData;
 using noblesse.Protocol;
-using noblesse.Request;
-using noblesse.Response;
+using static noblesse.Request;
+using static noblesse.Response;
 
 using noblesse.Login;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 
-using noblesse.Define;
+using static noblesse.Define;
 
 namespace NobTableData
 {
