@@ -1822,6 +1822,9 @@ namespace noblesse
 		[global::ProtoBuf.ProtoContract(Name=@"Receipt")]
 		public partial class Receipt : global::ProtoBuf.IExtensible
 		{
+			// pay_type codes: the numbers the client's shop sends for the same stores (EventLobbyShop).
+			public enum eType { PP_ANDROID_GOOGLEPLAY = 1, PP_IOS = 11, PP_ANDROID_ONESTORE = 13 }
+
 			private int _pay_type;
 			[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"pay_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 			public int pay_type
@@ -2062,6 +2065,12 @@ namespace noblesse
 			global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 				=> global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 		}
+
+		// type and slot of an enchant or upgrade: a bloodstone is sent as 1 (on a hero) or 2 (in the bag)
+		// (OnBloodStoneStrengthen); a soul weapon, by the same pattern, as 3 or 4 (guess); its slot is
+		// NobDefine.Constant.SUBITEM_SLOT_INDEX (7).
+		public enum eTargetType { TargetCharacterSubItem = 3, TargetSubItemBag = 4 }
+		public enum eSubItemSlot { SubItemSlotSit = 7 }
 
 		private global::ProtoBuf.IExtension extensionObject;
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -47,30 +47,27 @@ namespace noblesse
 			[global::ProtoBuf.ProtoEnum(Name=@"SECRET", Value=6)] SECRET = 6,
 			[global::ProtoBuf.ProtoEnum(Name=@"CHAOS", Value=7)] CHAOS = 7,
 			[global::ProtoBuf.ProtoEnum(Name=@"GUILD_RAID", Value=8)] GUILD_RAID = 8,
-			[global::ProtoBuf.ProtoEnum(Name=@"FIERCE_BATTLE", Value=9)] FIERCE_BATTLE = 9,
 			[global::ProtoBuf.ProtoEnum(Name=@"GUILD_PVP_MATCH", Value=10)] GUILD_PVP_MATCH = 10,
 			[global::ProtoBuf.ProtoEnum(Name=@"WARFARE", Value=11)] WARFARE = 11,
-			[global::ProtoBuf.ProtoEnum(Name=@"PVP_MATCH", Value=12)] PVP_MATCH = 12,
-			[global::ProtoBuf.ProtoEnum(Name=@"PVP_GUILD", Value=13)] PVP_GUILD = 13,
-			[global::ProtoBuf.ProtoEnum(Name=@"FRIEND_BATTLE", Value=14)] FRIEND_BATTLE = 14,
 			[global::ProtoBuf.ProtoEnum(Name=@"INTIMACY_RAID", Value=15)] INTIMACY_RAID = 15,
-			[global::ProtoBuf.ProtoEnum(Name=@"GUILD_WAR", Value=16)] GUILD_WAR = 16,
 			[global::ProtoBuf.ProtoEnum(Name=@"ARENA", Value=17)] ARENA = 17,
-			[global::ProtoBuf.ProtoEnum(Name=@"Room", Value=18)] Room = 18,
-			[global::ProtoBuf.ProtoEnum(Name=@"Basic", Value=19)] Basic = 19,
-			[global::ProtoBuf.ProtoEnum(Name=@"RAID", Value=20)] RAID = 20,
-			[global::ProtoBuf.ProtoEnum(Name=@"EVENT", Value=21)] EVENT = 21,
-			Story = STORY,
-			DAY_DUNGEON = DAILY,
-			Daily = DAILY,
-			Wave = WAVE,
-			Pvp = PVP,
-			PvP = PVP,
-			SecretDungeon = SECRET,
-			Secret = SECRET,
-			SECRETDUNGEON = SECRET,
-			ChaosBattle = CHAOS,
-			PowerWarfare = WARFARE
+			// The client's names for the ten modes it runs (WorldData picks the dungeon manager by the
+			// E_DUNGEON_MODE_ names): one mode where the client treats them as one (a friend battle runs
+			// as PVP, the fierce battle on chaos stamina, Room and Infinity hold tower floors, Basic and
+			// Challenge story stages).
+			Story = STORY, E_DUNGEON_MODE_STORY = STORY, Normal = STORY, Challenge = STORY, Basic = STORY,
+			DAY_DUNGEON = DAILY, Daily = DAILY, E_DUNGEON_MODE_DAILY = DAILY,
+			Tower = TOWER, E_DUNGEON_MODE_TOWER = TOWER, CLEANDUNGEON = TOWER, Infinity = TOWER, Room = TOWER,
+			Wave = WAVE, E_DUNGEON_MODE_WAVE = WAVE, WAVEDUNGEON = WAVE, Twilight = WAVE,
+			Pvp = PVP, PvP = PVP, E_DUNGEON_MODE_PVP = PVP, PVP_MATCH = PVP, FRIEND_BATTLE = PVP, FRIEND = PVP,
+			SecretDungeon = SECRET, Secret = SECRET, SECRETDUNGEON = SECRET, E_DUNGEON_MODE_SECRET = SECRET,
+			ChaosBattle = CHAOS, Chaos = CHAOS, CHAOSFIELD = CHAOS, FIERCE_BATTLE = CHAOS, E_DUNGEON_MODE_GUILD_CHAOS = CHAOS, AutoBattle = CHAOS, EVENT = CHAOS,
+			GUILDRAID = GUILD_RAID, Raid = GUILD_RAID, RAID = GUILD_RAID, E_DUNGEON_MODE_GUILD_RAID = GUILD_RAID,
+			PVP_GUILD = GUILD_PVP_MATCH, GUILD_WAR = GUILD_PVP_MATCH, GuildBattle = GUILD_PVP_MATCH, POP_GUILD_PVP = GUILD_PVP_MATCH, Garmun = GUILD_PVP_MATCH, E_DUNGEON_MODE_GARMUN_PVP = GUILD_PVP_MATCH,
+			PowerWarfare = WARFARE, POWERWARFARE = WARFARE, E_DUNGEON_MODE_POWER_WARFARE = WARFARE,
+			// Modes the client names but never runs: each its own number, never on the wire.
+			DayWar = 22, TowerTrial = 23, RevengePvP = 24, QuestDungeon = 25, ExpDungeon = 26, HuntingEvent = 27, InfinityDungeon = 28,
+			LevelUp = 29, Speed = 30, FRIENDLY = 31, CUSTOM = 32, GUILD_MISSION = 33, HERO_DUNGEON = 34, TUTORIAL_DESTROY = 35, SINGLE = 36, MULTY = 37
 		}
 
 		[global::ProtoBuf.ProtoContract(Name=@"EventQuestType")]

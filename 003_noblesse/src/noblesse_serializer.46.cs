@@ -389,19 +389,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             case global::noblesse.Define.DungeonMode.SECRET: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
             case global::noblesse.Define.DungeonMode.CHAOS: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
             case global::noblesse.Define.DungeonMode.GUILD_RAID: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;
-            case global::noblesse.Define.DungeonMode.FIERCE_BATTLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)9, writer); break;
             case global::noblesse.Define.DungeonMode.GUILD_PVP_MATCH: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer); break;
             case global::noblesse.Define.DungeonMode.WARFARE: global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer); break;
-            case global::noblesse.Define.DungeonMode.PVP_MATCH: global::ProtoBuf.ProtoWriter.WriteInt32((int)12, writer); break;
-            case global::noblesse.Define.DungeonMode.PVP_GUILD: global::ProtoBuf.ProtoWriter.WriteInt32((int)13, writer); break;
-            case global::noblesse.Define.DungeonMode.FRIEND_BATTLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)14, writer); break;
             case global::noblesse.Define.DungeonMode.INTIMACY_RAID: global::ProtoBuf.ProtoWriter.WriteInt32((int)15, writer); break;
-            case global::noblesse.Define.DungeonMode.GUILD_WAR: global::ProtoBuf.ProtoWriter.WriteInt32((int)16, writer); break;
             case global::noblesse.Define.DungeonMode.ARENA: global::ProtoBuf.ProtoWriter.WriteInt32((int)17, writer); break;
-            case global::noblesse.Define.DungeonMode.Room: global::ProtoBuf.ProtoWriter.WriteInt32((int)18, writer); break;
-            case global::noblesse.Define.DungeonMode.Basic: global::ProtoBuf.ProtoWriter.WriteInt32((int)19, writer); break;
-            case global::noblesse.Define.DungeonMode.RAID: global::ProtoBuf.ProtoWriter.WriteInt32((int)20, writer); break;
-            case global::noblesse.Define.DungeonMode.EVENT: global::ProtoBuf.ProtoWriter.WriteInt32((int)21, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
@@ -415,19 +406,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
             case (int)6: return global::noblesse.Define.DungeonMode.SECRET;
             case (int)7: return global::noblesse.Define.DungeonMode.CHAOS;
             case (int)8: return global::noblesse.Define.DungeonMode.GUILD_RAID;
-            case (int)9: return global::noblesse.Define.DungeonMode.FIERCE_BATTLE;
             case (int)10: return global::noblesse.Define.DungeonMode.GUILD_PVP_MATCH;
             case (int)11: return global::noblesse.Define.DungeonMode.WARFARE;
-            case (int)12: return global::noblesse.Define.DungeonMode.PVP_MATCH;
-            case (int)13: return global::noblesse.Define.DungeonMode.PVP_GUILD;
-            case (int)14: return global::noblesse.Define.DungeonMode.FRIEND_BATTLE;
             case (int)15: return global::noblesse.Define.DungeonMode.INTIMACY_RAID;
-            case (int)16: return global::noblesse.Define.DungeonMode.GUILD_WAR;
             case (int)17: return global::noblesse.Define.DungeonMode.ARENA;
-            case (int)18: return global::noblesse.Define.DungeonMode.Room;
-            case (int)19: return global::noblesse.Define.DungeonMode.Basic;
-            case (int)20: return global::noblesse.Define.DungeonMode.RAID;
-            case (int)21: return global::noblesse.Define.DungeonMode.EVENT;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.DungeonMode), enumValue); return value;
         }
     }

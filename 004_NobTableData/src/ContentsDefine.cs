@@ -2,7 +2,6 @@ using UnityEngine;
 using NobDefine;
 
 
-using noblesse.Login;
 using static noblesse.Request;
 using static noblesse.Response;
 

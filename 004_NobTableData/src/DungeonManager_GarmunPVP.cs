@@ -228,7 +228,7 @@ public class DungeonManager_GarmunPVP : DungeonManager
             if (data.team != team)
                 continue;
 
-            uint area = data.area;
+            uint area = (uint)data.area;
             if (Util.IsFlag(targetPosFlag, area) == true)
             {
                 buffData.AddRange(data.dataGroup);

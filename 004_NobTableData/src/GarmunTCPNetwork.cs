@@ -65,7 +65,7 @@ public class GarmunTCPNetwork : Singleton<GarmunTCPNetwork>
 		Log("#Chat  TCPNetwork Connect");
 		try
 		{
-			string chatServer = "192.168.1.74:42003";
+			string chatServer = GetURLFromTargetServer.strArrDevGarmunChatServerList[BuildDefine.DevServerIndex];
 			if(BuildDefine.TargetServer == TargetServer.REAL)
 			{
 				// Guild numbers pick the chat host in bands of 2500. For example, 3000 selects the

@@ -5,10 +5,16 @@ public static class GetURLFromTargetServer
 	//HTTP
 	static string[] strArrDevGameServerList = {"http://203.0.113.203/noblesse/"
 											   ,"http://192.168.1.75/noblesse/"
+											   ,"http://127.0.0.1:38300/noblesse/"
 	};
 	static string[] strArrDevLoginServerList = {"http://203.0.113.203/noblesse/login/"
 												,"http://192.168.1.75/noblesse/login"
+												,"http://127.0.0.1:38300/noblesse/login/"
 	};
+	static string[] strArrDevCDNList = {"http://cdn-dev.game.example/", "http://cdn-dev.game.example/", "http://127.0.0.1:38300/cdn/"};
+	//TCP
+	static string[] strArrDevChatServerList = {"203.0.113.202:42000", "203.0.113.202:42000", "127.0.0.1:38302"};
+	public static string[] strArrDevGarmunChatServerList = {"192.168.1.74:42003", "192.168.1.74:42003", "127.0.0.1:38303"};
 
 	public static string CDN()
 	{
@@ -23,7 +29,7 @@ public static class GetURLFromTargetServer
 		switch( BuildDefine.TargetServer )
 		{
 		case NobDefine.TargetServer.DEV:
-			strCDN = ("http://cdn-dev.game.example/");
+			strCDN = strArrDevCDNList[ BuildDefine.DevServerIndex ];
 			break;
 		case NobDefine.TargetServer.QA:
 			strCDN = ( "http://cdn-dev.game.example/");
@@ -93,7 +99,7 @@ public static class GetURLFromTargetServer
 		switch( BuildDefine.TargetServer )
 		{
 		case NobDefine.TargetServer.DEV:
-			strServer = ( "203.0.113.202:42000" );
+			strServer = strArrDevChatServerList[ BuildDefine.DevServerIndex ];
 			break;
 		case NobDefine.TargetServer.QA:
 			strServer = ( "mnb-dq.portal.example:38302" );

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using noblesse.Model;
 using NobDefine;
 using NobTableData;
 

@@ -4,6 +4,7 @@ using NobTableData;
 using NetWork;
 using System.Collections.Generic;
 using UnityEngine;
+using static noblesse.Define;
 
 /// <summary>
 /// Daily attendance board. It stamps one check per day claimed and asks the server for the day's

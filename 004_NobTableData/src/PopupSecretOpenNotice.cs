@@ -97,7 +97,7 @@ public class PopupSecretOpenNotice : MonoBehaviour
         if (LobbyUIManager.Instance != null)
         {
             TutorialManager.Instance.CheckContentTutorial(TUTORIAL_CONTENT.SECRETDUNGEON);
-            WorldData.Instance.m_playerData.m_StageData.CurMode = DungeonMode.Secret;
+            WorldData.Instance.m_playerData.m_StageData.CurMode = Define.DungeonMode.Secret;
             // The mode menu is opened first and StageInfo after it, so StageInfo sits on top.
             LobbyUIManager.Instance.Open(UI_Type.SelectExtraMode);            
             LobbyUIManager.Instance.Open(UI_Type.StageInfo);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using noblesse.Shared;
 using System;
 
 /// <summary>

@@ -53,4 +53,14 @@ public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
 	public virtual void Init()
 	{
 	}
+
+	/// <summary>
+	/// Destroys the instance; the next read of Instance makes and inits a new one.
+	/// </summary>
+	public void ReleaseInstance()
+	{
+		ms_instance = null;
+		ms_bInit = false;
+		Destroy(gameObject);
+	}
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using static noblesse.Define;
-using noblesse.Model;
 
 /// <summary>
 /// 스테이지 정보 관리 클래스

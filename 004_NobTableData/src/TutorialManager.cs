@@ -584,7 +584,7 @@ public class TutorialManager : Singleton<TutorialManager>
 			ev.OnClickBtnSkillEnchant();
 
 			m_tutorialUI.ShowNotice("TutoTalk.715", false);
-			Transform skillIconTrans = ev.m_trSkillEnchant.GetSlot(SKILL_TYPE.Active1);
+			Transform skillIconTrans = ev.m_trSkillEnchant.GetSlot(SKILL_TYPE.Active1).transform;
 			m_tutorialUI.SetActiveIndicator(true, UICamera, skillIconTrans.gameObject, ClickCallback);
 		}
 		else if(step.Equals(TUTORIAL_STEP.NoticeSkillStrengthen)) {

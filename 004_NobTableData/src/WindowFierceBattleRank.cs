@@ -1,5 +1,4 @@
 using static noblesse.Common;
-using noblesse.Config;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

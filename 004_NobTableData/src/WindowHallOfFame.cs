@@ -412,7 +412,7 @@ public class WindowHallOfFame : WindowBase
 		req.command = Request.Command.HALL_OF_FAME_REQUEST;
 		req.hall_of_fame = new Request.HallOfFame();
 
-		req.hall_of_fame.type = hallOfFameType.curType; //타입에 따른 명예의전당 리스트
+		req.hall_of_fame.type = (Define.HallOfFameType)hallOfFameType.curType; //타입에 따른 명예의전당 리스트
 		NetworkManager.Instance.Send(req, OnReciveGetHofData);
 	}
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System;
 using System.Collections.Generic;
 using static noblesse.Define;
-using noblesse.Model;
 using UnityEngine.SceneManagement;
 
 [Serializable]

@@ -1,6 +1,7 @@
 // Stand-in for Unity's platform services: Social (no game service: sign-in fails), the Android bridge
-// (no Java side), and the image effect MotionBlur (nothing is drawn).
+// (the Java side keeps what setters give), and the image effect MotionBlur (nothing is drawn).
 using System;
+using System.Collections.Generic;
 using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine
@@ -23,9 +24,18 @@ namespace UnityEngine
 
 	public class AndroidJavaClass
 	{
-		public AndroidJavaClass(string className) { }
-		public void CallStatic(string methodName, params object[] args) { }
-		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+		// The Java side is a device: a static "setX(v)" keeps v for the class and "getX()" gives it back.
+		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		readonly string name;
+		public AndroidJavaClass(string className) { name = className; }
+		public void CallStatic(string methodName, params object[] args)
+		{
+			if (methodName.StartsWith("set") && args.Length == 1) values[name + "." + methodName.Substring(3)] = args[0];
+		}
+		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
+		{
+			return methodName.StartsWith("get") && values.TryGetValue(name + "." + methodName.Substring(3), out object v) ? (ReturnType)v : default(ReturnType);
+		}
 	}
 
 	public static class AndroidJNIHelper

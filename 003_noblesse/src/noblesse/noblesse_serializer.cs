@@ -626,7 +626,7 @@ using ProtoBuf.Meta;
             case noblesse.Response.Result.NOT_ENOUGH_HERO_EXP:
                 ProtoWriter.WriteInt32(21, dest);
                 break;
-            case noblesse.Response.Result.NOT_FOUND_HERO:
+            case noblesse.Response.Result.ENERGY_LACK:
                 ProtoWriter.WriteInt32(22, dest);
                 break;
             case noblesse.Response.Result.NOT_ENOUGH_HERO_GRADE:
@@ -800,7 +800,7 @@ using ProtoBuf.Meta;
             case noblesse.Response.Result.IS_SPECIAL_HERO:
                 ProtoWriter.WriteInt32(79, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_GOLD:
+            case noblesse.Response.Result.PREVIOUS_INDEX_ERROR:
                 ProtoWriter.WriteInt32(80, dest);
                 break;
             case noblesse.Response.Result.INVAILD_ENHANCE_LEVEL:

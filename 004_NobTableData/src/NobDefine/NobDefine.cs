@@ -3,12 +3,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Security.Cryptography;
 using noblesse;
-using noblesse.ChatData;
-using noblesse.Protocol;
 using static noblesse.Request;
 using static noblesse.Response;
 
-using noblesse.Login;
 
 
 namespace NobDefine
