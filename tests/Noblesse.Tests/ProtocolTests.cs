@@ -131,4 +131,44 @@ public class ProtocolTests
 		byte[] badResult = { 0x18, 0x96, 0x01 };
 		Assert.Throws<ProtoException>(() => Deserialize<noblesse.Response>(serializer, badResult));
 	}
+
+	[Fact]
+	public void ClientCommandNamesCarryTheirPayloadsTag()
+	{
+		// The same expressions as WindowDeckAndFrendSelect.GetStartPvp, WindowFriendList (my list),
+		// EventLobbyCharacter.StartDeckSetting (CommandProtocolList) and TutorialManager (Fte_Save).
+		noblesse.Request pvp = new noblesse.Request();
+		pvp.command = noblesse.Request.Command.CMD_START_PVP;
+		pvp.start_pvp = new noblesse.Request.StartPVP();
+		pvp.start_pvp.event_info = new noblesse.Common.EventQuestAction();
+		pvp.start_pvp.cash_flag = true;
+		noblesse.Request friends = new noblesse.Request();
+		friends.command = noblesse.Request.Command.FRIEND_LIST;
+		friends.get_friend_list = new noblesse.Request.GetFriendList();
+		friends.get_friend_list.type = noblesse.Define.GetFriendType.my_list;
+		noblesse.Request team = new noblesse.Request();
+		team.command = noblesse.Request.Command.CommandTeamSetting;
+		team.team_setting = new noblesse.Request.TeamSetting();
+		team.team_setting.type = noblesse.Define.TeamSettingType.TeamSetting_PartyAdd;
+		noblesse.Request tutorial = new noblesse.Request();
+		tutorial.command = noblesse.Request.Command.Fte_Save;
+		tutorial.set_tutorial_lv = new noblesse.Request.SetTutorialLv();
+		tutorial.set_tutorial_lv.tutorial_lv = 2700;
+
+		foreach (noblesse.Request req in new[] { pvp, friends, team, tutorial })
+		{
+			int command = 0, payloadTag = 0, field;
+			using (MemoryStream ms = new MemoryStream(Serialize(serializer, req)))
+			using (ProtoReader reader = ProtoReader.Create(ms, serializer, null))
+			{
+				while ((field = reader.ReadFieldHeader()) > 0)
+				{
+					if (field == 1) command = reader.ReadInt32();
+					else { if (field > 100) payloadTag = field; reader.SkipField(); }
+				}
+			}
+			Assert.NotEqual(0, payloadTag);
+			Assert.Equal(payloadTag, command);
+		}
+	}
 }
