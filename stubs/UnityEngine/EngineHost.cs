@@ -241,7 +241,7 @@ namespace UnityEngine
 				IEnumerator e = c.stack.Peek();
 				bool more;
 				try { more = e.MoveNext(); }
-				catch (Exception ex) { Debug.LogException(ex); more = false; c.stack.Clear(); }
+				catch (Exception ex) { Debug.LogException(ex); c.stack.Clear(); break; }
 				if (c.done) return;
 				if (!more) { c.stack.Pop(); continue; }
 				object y = e.Current;

@@ -1,0 +1,92 @@
+using System.Diagnostics;
+using System.Text;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Noblesse.Tests;
+
+/// <summary>
+/// Runs the game as the README does: the server stand-ins, then the player from its first scene, fed a
+/// script of typed commands. Returns what the player printed.
+/// </summary>
+public static class GameRun
+{
+	public static readonly string Root = FindRoot();
+
+	static string FindRoot()
+	{
+		var dir = new DirectoryInfo(AppContext.BaseDirectory);
+		while (!File.Exists(Path.Combine(dir.FullName, "Noblesse.csproj")))
+			dir = dir.Parent;
+		return dir.FullName;
+	}
+
+	static string Dll(string project, string name)
+	{
+		return Path.Combine(Root, project, "bin", "Debug", "net10.0", name + ".dll");
+	}
+
+	public static string NewDataDir()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "noblesse-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		return dir;
+	}
+
+	static Process Start(string dll, string args, StringBuilder output)
+	{
+		var info = new ProcessStartInfo("dotnet", "exec \"" + dll + "\" " + args)
+		{
+			WorkingDirectory = Root,
+			RedirectStandardInput = true,
+			RedirectStandardOutput = true,
+			RedirectStandardError = true,
+			UseShellExecute = false,
+		};
+		var process = Process.Start(info);
+		DataReceivedEventHandler add = (s, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
+		process.OutputDataReceived += add;
+		process.ErrorDataReceived += add;
+		process.BeginOutputReadLine();
+		process.BeginErrorReadLine();
+		return process;
+	}
+
+	/// <summary>
+	/// Starts the servers (from a copy of <paramref name="stateFile"/> when given, a path under
+	/// stubs/Servers), then the player with <paramref name="dataDir"/> as its persistent data, runs the
+	/// script lines and quits.
+	/// </summary>
+	public static string Play(string dataDir, string stateFile, params string[] script)
+	{
+		var serverOut = new StringBuilder();
+		string args = "";
+		if (stateFile != null)
+		{
+			string copy = Path.Combine(dataDir, "server-state.json");
+			if (!File.Exists(copy))
+				File.Copy(Path.Combine(Root, "stubs", "Servers", stateFile), copy);
+			args = "--state \"" + copy + "\"";
+		}
+		using var server = Start(Dll("stubs/Servers", "Servers"), args, serverOut);
+		try
+		{
+			for (int i = 0; i < 200 && !serverOut.ToString().Contains("servers on"); i++)
+				Thread.Sleep(50);
+			var output = new StringBuilder();
+			using var player = Start(Dll("player", "player"), "\"" + dataDir + "\"", output);
+			foreach (string line in script)
+				player.StandardInput.WriteLine(line);
+			player.StandardInput.WriteLine("quit");
+			if (!player.WaitForExit(180000))
+				player.Kill(true);
+			player.WaitForExit();
+			return output.ToString();
+		}
+		finally
+		{
+			server.Kill(true);
+			server.WaitForExit();
+		}
+	}
+}
