@@ -313,7 +313,7 @@ public class OnCharacterConvert : MonoBehaviour
         // continue.
         if (Singleton<WorldData>.Instance.m_playerData.IsInDeck(m_convertCharData.dbIndex))
         {
-            CommonMsgBox.ShowMsgBox(ButtonType.ONEBUTTON, LanguageManager.GetText("UiText_287"), 26, null, "CloseWindow", null, "CloseWindow", UIWidget.Pivot.Center);
+            CommonMsgBox.ShowMsgBox(ButtonType.ONEBUTTON, LanguageManager.GetText("UiText_287"), (int)NobDefine.COMMONMSG_TITLE_TEXT.WARNING, null, "CloseWindow", null, "CloseWindow", UIWidget.Pivot.Center);
             return;
         }
 
@@ -335,13 +335,13 @@ public class OnCharacterConvert : MonoBehaviour
         // the player accepts only the first loss found; later warnings are not shown.
         if (m_convertCharData.transLv > 0)
         {
-            CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_289"), 26, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
+            CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_289"), (int)NobDefine.COMMONMSG_TITLE_TEXT.WARNING, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
             return;
         }
 
         if (m_convertCharData.str > 0)
         {
-            CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_290"), 26, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
+            CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_290"), (int)NobDefine.COMMONMSG_TITLE_TEXT.WARNING, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
             return;
         }
         Dictionary<NobDefine.SKILL_TYPE, SkillData>.Enumerator e = m_convertCharData.skillDic.GetEnumerator();
@@ -349,7 +349,7 @@ public class OnCharacterConvert : MonoBehaviour
         {
             if (e.Current.Value.enchant > 0)
             {
-                CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_291"), 26, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
+                CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_291"), (int)NobDefine.COMMONMSG_TITLE_TEXT.WARNING, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
                 return;
             }
         }
@@ -357,14 +357,14 @@ public class OnCharacterConvert : MonoBehaviour
 
         if (m_convertCharData.itemDataList.Count > 0)
         {
-            CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_292"), 26, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
+            CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_292"), (int)NobDefine.COMMONMSG_TITLE_TEXT.WARNING, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
             return;
         }
 
         // Grades above 4 get a last warning even when nothing else would be lost.
         if (m_convertCharData.tableData.value > 4)
         {
-            CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_293"), 26, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
+            CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("UiText_293"), (int)NobDefine.COMMONMSG_TITLE_TEXT.WARNING, gameObject, "SendStartConvert", null, "CloseWindow", UIWidget.Pivot.Center);
             return;
         }
 

@@ -534,7 +534,7 @@ public class windowGarmunBattleMap : WindowBase
 	
 	private void OnClickAutoPosition()
 	{
-		CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("GuildMsg.014"), 26, gameObject, "OnBattleAutoSave", null, "CloseWindow");
+		CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("GuildMsg.014"), (int)GLOBALCONST_Msg_ID.APPROVE_INFO, gameObject, "OnBattleAutoSave", null, "CloseWindow");
 	}
 
 	void OnBattleAutoSave()	{

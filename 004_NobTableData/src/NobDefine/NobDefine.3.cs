@@ -921,4 +921,12 @@ namespace NobDefine
         CHAR_CONVERT = 6,
         CHAR_COMBINATION = 9,
     }
+
+    /// <summary>
+    /// Its callers pass it as the message box's font size; 26 is the size the other calls use.
+    /// </summary>
+    public enum COMMONMSG_TITLE_TEXT
+    {
+        WARNING = 26,
+    }
 }
