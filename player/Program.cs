@@ -1,5 +1,6 @@
 // The engine host's part of the game, as Unity's player does it: the scene table, the first scene,
-// the frames, and typed input (show, tap PATH, type PATH TEXT, wait SECONDS, quit) one a line.
+// the frames, and typed input (show, tap PATH, type PATH TEXT, wait SECONDS, quit) one a line;
+// or, given make-patch [DIR], the editor's call that writes the patch files.
 using System;
 using System.IO;
 using System.Linq;
@@ -11,6 +12,15 @@ static class Program
 
 	static void Main(string[] args)
 	{
+		// make-patch [DIR]: the editor's patch step over DIR/AssetBundles/Android, with the build's manifest.
+		if (args.Length > 0 && args[0] == "make-patch")
+		{
+			Directory.SetCurrentDirectory(args.Length > 1 ? args[1] : "004_NobTableData");
+			AssetBundle bundle = AssetBundle.LoadFromFile(AssetBundles.UtilityExt.GetBundleRootPath(RuntimePlatform.Android) + "/Android");
+			new BH_PatchMaker().Make(RuntimePlatform.Android, bundle.LoadAsset("AssetBundleManifest", typeof(AssetBundleManifest)) as AssetBundleManifest);
+			return;
+		}
+
 		EngineHost.PersistentDataPath = Path.GetFullPath(args.Length > 0 ? args[0] : "player-data");
 		Directory.CreateDirectory(EngineHost.PersistentDataPath);
 

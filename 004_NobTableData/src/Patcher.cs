@@ -92,8 +92,8 @@ public class Patcher : MonoBehaviour
         yield return www;
         SimpleJSON.JSONNode json = SimpleJSON.JSON.Parse(www.text);
 
-        // Fields are joined with '#': IP, min/max/average speed, size, errors, elapsed ms.
-        string log = Util.CombineString((string)json["query"], "#", System.Math.Round(info.minDownSpeed).ToString(), "#", System.Math.Round(info.maxDownSpeed).ToString(), "#",
+        // Fields are joined with '#': IP (empty when the lookup failed), min/max/average speed, size, errors, elapsed ms.
+        string log = Util.CombineString(json != null ? (string)json["query"] : string.Empty, "#", System.Math.Round(info.minDownSpeed).ToString(), "#", System.Math.Round(info.maxDownSpeed).ToString(), "#",
                                         System.Math.Round(info.averageSpeed).ToString(), "#", info.DownloadedSize.ToString(), "#", info.errorCnt.ToString(), "#", info.ElapsedMilliseconds.ToString());
         Debug.LogError(log);
         GoogleAnalyticsV3.instance.LogEvent("DOWNLOAD", BuildDefine.BundleVersion, log, 0);

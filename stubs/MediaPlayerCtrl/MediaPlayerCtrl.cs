@@ -1,5 +1,5 @@
 // Stand-in for the Easy Movie Texture video player component MediaPlayerCtrl. There is no video: a
-// loaded clip that is played ends on the next frame and fires OnEnd.
+// loaded clip that is played is logged, ends on the next frame and fires OnEnd.
 using System;
 using UnityEngine;
 
@@ -15,7 +15,12 @@ public class MediaPlayerCtrl : MonoBehaviour
 		m_loaded = true;
 	}
 
-	public void Play() { m_playing = m_loaded; }
+	public void Play()
+	{
+		m_playing = m_loaded;
+		if (m_playing)
+			Debug.Log("MediaPlayerCtrl: playing " + m_strFileName);
+	}
 	public void Stop() { m_playing = false; }
 	public void UnLoad() { m_loaded = m_playing = false; }
 	public void SetVolume(float fVolume) { }

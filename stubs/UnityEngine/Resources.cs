@@ -1,5 +1,5 @@
 // Stand-in for Unity's assets: Resources (prefabs are blank placeholders; ScriptableObjects and TextAssets
-// are read from JSON/text files in a Resources folder), TextAsset, AssetBundle (a folder or zip of such files),
+// are read from JSON/text files in a Resources folder), TextAsset, AssetBundle (a folder or zip of such files, or one JSON file of them),
 // AssetBundleManifest, Hash128, Caching, and the serializer behind Instantiate and the JSON assets.
 using System;
 using System.Collections;
@@ -46,21 +46,24 @@ namespace UnityEngine
 		public byte[] bytes { get { return m_bytes; } }
 	}
 
-	/// <summary>A bundle is a folder, or a zip file, of asset files (NAME.json / .txt / .bytes); another file
-	/// is no bundle (null), as in Unity.</summary>
+	/// <summary>A bundle is a folder, or a zip file, of asset files (NAME.json / .txt / .bytes), or a JSON file
+	/// of asset name → asset JSON; another file is no bundle (null), as in Unity.</summary>
 	public class AssetBundle : Object
 	{
 		string m_path;
-		bool m_zip;
+		bool m_zip, m_json;
 
 		public static AssetBundle LoadFromFile(string path)
 		{
-			bool zip = false;
+			bool zip = false, json = false;
 			if (File.Exists(path))
 				try { using (ZipArchive z = ZipFile.OpenRead(path)) zip = true; }
-				catch (InvalidDataException) { Debug.LogError("Failed to read data for the AssetBundle '" + path + "'."); return null; }
+				catch (InvalidDataException)
+				{
+					if (!(json = File.ReadAllText(path).TrimStart().StartsWith("{"))) { Debug.LogError("Failed to read data for the AssetBundle '" + path + "'."); return null; }
+				}
 			else if (!Directory.Exists(path)) return null;
-			return new AssetBundle { m_path = path, m_zip = zip, name = Path.GetFileName(path) };
+			return new AssetBundle { m_path = path, m_zip = zip, m_json = json, name = Path.GetFileName(path) };
 		}
 		public string[] GetAllScenePaths() { return new string[0]; }
 		public string[] GetAllAssetNames() { return Files().Select(f => Path.GetFileNameWithoutExtension(f.Key)).Distinct().ToArray(); }
@@ -74,6 +77,9 @@ namespace UnityEngine
 
 		List<KeyValuePair<string, Func<byte[]>>> Files()
 		{
+			if (m_json)
+				using (JsonDocument d = JsonDocument.Parse(File.ReadAllBytes(m_path)))
+					return d.RootElement.EnumerateObject().Select(p => { byte[] b = Encoding.UTF8.GetBytes(p.Value.GetRawText()); return new KeyValuePair<string, Func<byte[]>>(p.Name + ".json", () => b); }).ToList();
 			if (!m_zip) return Directory.GetFiles(m_path).Select(Asset.FromFile).ToList();
 			using (ZipArchive z = ZipFile.OpenRead(m_path))
 				return z.Entries.Where(e => e.Name != "").Select(e => new KeyValuePair<string, Func<byte[]>>(e.FullName, () =>

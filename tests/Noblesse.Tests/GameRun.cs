@@ -1,5 +1,7 @@
 using System.Diagnostics;
 using System.Text;
+using AssetBundles;
+using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -33,6 +35,25 @@ public static class GameRun
 		return dir;
 	}
 
+	// BH_PatchMaker over DIR/AssetBundles/Android with the build's manifest, as player's make-patch calls it.
+	public static string MakePatch(string dir)
+	{
+		string old = Directory.GetCurrentDirectory();
+		Directory.SetCurrentDirectory(dir);
+		try
+		{
+			AssetBundle bundle = AssetBundle.LoadFromFile(UtilityExt.GetBundleRootPath(RuntimePlatform.Android) + "/Android");
+			new BH_PatchMaker().Make(RuntimePlatform.Android, bundle.LoadAsset("AssetBundleManifest", typeof(AssetBundleManifest)) as AssetBundleManifest);
+		}
+		finally
+		{
+			Directory.SetCurrentDirectory(old);
+		}
+		return Path.Combine(dir, "AssetBundles", "Android", "PatchInfo");
+	}
+
+	static bool patched;
+
 	static Process Start(string dll, string args, StringBuilder output)
 	{
 		var info = new ProcessStartInfo("dotnet", "exec \"" + dll + "\" " + args)
@@ -59,6 +80,9 @@ public static class GameRun
 	/// </summary>
 	public static string Play(string dataDir, string stateFile, params string[] script)
 	{
+		if (!patched)
+			MakePatch(Path.Combine(Root, "004_NobTableData"));
+		patched = true;
 		var serverOut = new StringBuilder();
 		string args = "";
 		if (stateFile != null)

@@ -282,8 +282,8 @@ namespace AssetBundles
                         {
                             //파일이 비여있으면 파일 쓰기 모드로.
                             swPatchList = new System.IO.StreamWriter(filePath, false);
-                            return;
                         }
+                        return;
                     }
 
                     var lines = linesArray.ToList<string>();

@@ -23,7 +23,7 @@ namespace AssetBundles
 			if (!m_Done)
 			{
 				AssetBundle bundle = AssetBundleManager.LoadAssetBundle(m_AssetBundleName);
-				if (bundle != null) AssetBundleManager.AssetBundleManifestObject = bundle.LoadAsset(m_AssetName) as AssetBundleManifest;
+				if (bundle != null) AssetBundleManager.AssetBundleManifestObject = bundle.LoadAsset(m_AssetName, typeof(AssetBundleManifest)) as AssetBundleManifest;
 				m_Done = true;
 			}
 			return false;
