@@ -127,6 +127,10 @@ namespace UnityEngine
 		{
 			ScriptableObject so = (ScriptableObject)Activator.CreateInstance(type, true);
 			so.name = "";
+			// Unity's serializer keeps no null list: a serialized list field starts empty.
+			foreach (System.Reflection.FieldInfo f in Serializer.Fields(type))
+				if (f.GetValue(so) == null && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && Serializer.Kept(f.FieldType))
+					f.SetValue(so, Activator.CreateInstance(f.FieldType));
 			EngineHost.Call(so, "Awake", null, false, false);
 			EngineHost.Call(so, "OnEnable", null, false, false);
 			return so;

@@ -78,11 +78,12 @@ public static class GameRun
 	/// stubs/Servers), then the player with <paramref name="dataDir"/> as its persistent data, runs the
 	/// script lines and quits.
 	/// </summary>
-	public static string Play(string dataDir, string stateFile, params string[] script)
+	/// <summary>
+	/// Starts the server stand-ins (from a copy of <paramref name="stateFile"/> in <paramref name="dataDir"/>
+	/// when given, a path under stubs/Servers) and waits until they listen; disposing stops them.
+	/// </summary>
+	public static IDisposable Servers(string dataDir, string stateFile)
 	{
-		if (!patched)
-			MakePatch(Path.Combine(Root, "004_NobTableData"));
-		patched = true;
 		var serverOut = new StringBuilder();
 		string args = "";
 		if (stateFile != null)
@@ -92,11 +93,30 @@ public static class GameRun
 				File.Copy(Path.Combine(Root, "stubs", "Servers", stateFile), copy);
 			args = "--state \"" + copy + "\"";
 		}
-		using var server = Start(Dll("stubs/Servers", "Servers"), args, serverOut);
-		try
+		var server = Start(Dll("stubs/Servers", "Servers"), args, serverOut);
+		for (int i = 0; i < 200 && !serverOut.ToString().Contains("servers on"); i++)
+			Thread.Sleep(50);
+		return new Stop(server);
+	}
+
+	sealed class Stop : IDisposable
+	{
+		readonly Process process;
+		public Stop(Process process) { this.process = process; }
+		public void Dispose() { process.Kill(true); process.WaitForExit(); process.Dispose(); }
+	}
+
+	/// <summary>
+	/// Starts the servers, then the player with <paramref name="dataDir"/> as its persistent data, runs the
+	/// script lines and quits.
+	/// </summary>
+	public static string Play(string dataDir, string stateFile, params string[] script)
+	{
+		if (!patched)
+			MakePatch(Path.Combine(Root, "004_NobTableData"));
+		patched = true;
+		using (Servers(dataDir, stateFile))
 		{
-			for (int i = 0; i < 200 && !serverOut.ToString().Contains("servers on"); i++)
-				Thread.Sleep(50);
 			var output = new StringBuilder();
 			using var player = Start(Dll("player", "player"), "\"" + dataDir + "\"", output);
 			foreach (string line in script)
@@ -106,11 +126,6 @@ public static class GameRun
 				player.Kill(true);
 			player.WaitForExit();
 			return output.ToString();
-		}
-		finally
-		{
-			server.Kill(true);
-			server.WaitForExit();
 		}
 	}
 }
