@@ -232,8 +232,15 @@ public class GarmunTCPNetwork : Singleton<GarmunTCPNetwork>
 	{
 		Log("#Chat  TCPNetwork ReceiveCallback");
 		// Runs on a socket thread. Packets are queued under a lock here and handled on the main
-		// thread by ProcessQueue.
-		int recv_bytes = m_socket.EndReceive(ar);
+		// thread by ProcessQueue. A socket closed by Disconnect throws here, which ends receiving.
+		int recv_bytes = 0;
+		try
+		{
+			recv_bytes = m_socket.EndReceive(ar);
+		}
+		catch ( System.Exception )
+		{
+		}
 
 		if ( 0 < recv_bytes )
 		{
@@ -245,7 +252,11 @@ public class GarmunTCPNetwork : Singleton<GarmunTCPNetwork>
 				// Heartbeats are answered here on the receive thread without waiting for the
 				// queue. The reply echoes the request body.
 				if (m_recv_buf.m_header.m_cmd == GarmunPacketProtocol.SC_HEART_BIT_REQUEST)
+				{
+					// Send sends the body up to its offset, which for a received body is the read position.
+					b.m_offset = b.m_buffer.Length;
 					Send(GarmunPacketProtocol.CS_HEART_BIT_REPLY, b);
+				}
 				else
 				{
 					lock ( this )
@@ -264,10 +275,11 @@ public class GarmunTCPNetwork : Singleton<GarmunTCPNetwork>
 				Disconnect();
 				return;
 			}
-		}
 
-		// A read of zero bytes (the peer closed) also falls through to Receive again.
-		Receive();
+			// Receives again only after data: a read of zero bytes (the peer closed) ends receiving
+			// until start_network connects again.
+			Receive();
+		}
 	}
 
 	public bool IsConnected()

@@ -191,8 +191,16 @@ public class TCPNetwork : Singleton<TCPNetwork>
 	{
 
 		Log("#Chat  TCPNetwork ReceiveCallback");
-		// Zero bytes received means the peer closed; the buffer offset is left as is.
-		int numberOfReceived = m_socket.EndReceive(ar);
+		// Zero bytes received means the peer closed, and a socket closed by Disconnect throws here:
+		// either ends receiving until start_network connects again.
+		int numberOfReceived = 0;
+		try
+		{
+			numberOfReceived = m_socket.EndReceive(ar);
+		}
+		catch(Exception)
+		{
+		}
 		if(numberOfReceived > 0)
 		{
 			m_recv_buf.m_offset += numberOfReceived;
@@ -207,6 +215,8 @@ public class TCPNetwork : Singleton<TCPNetwork>
 				// same body, without going through the queue.
 				if(m_recv_buf.m_header.m_cmd == PACKET_RECV_CMD.CheckPing_Request)
 				{
+					// Send sends the body up to its offset, which for a received body is the read position.
+					body.m_offset = body.m_buffer.Length;
 					Send(PACKET_SEND_CMD.CheckPing_Response, body);
 				}
 				else
@@ -217,9 +227,9 @@ public class TCPNetwork : Singleton<TCPNetwork>
 					}
 				}
 			}
+
+			Receive();
 		}
-		
-		Receive();
 	}
 	
 	public bool IsConnected()
