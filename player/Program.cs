@@ -28,8 +28,14 @@ static class Program
 		// WorldData builds their manager when they are loaded.
 		EngineHost.RegisterScene("Intro", () => new GameObject("Intro").AddComponent<IntroManager>());
 		EngineHost.RegisterScene("Patch", () => new GameObject("Patch").AddComponent<WindowPatcher>());
-		EngineHost.RegisterScene("Login", () => new GameObject("Login").AddComponent<LoginManager>());
-		EngineHost.RegisterScene("Lobby", () => new GameObject("Lobby").AddComponent<LobbyUIManager>());
+		// The login scene also holds the message box its manager shows (guest sign-in, withdrawal cancelled).
+		EngineHost.RegisterScene("Login", () =>
+		{
+			GameObject.Find("UI Root/Camera/window(CommonBox)").GetComponent<CommonMsgBox>();
+			new GameObject("Login").AddComponent<LoginManager>();
+		});
+		EngineHost.RegisterScene("Lobby", Lobby.Scene);
+		Lobby.RegisterPrefabs();
 		EngineHost.DefaultScene = name => { };
 
 		EngineHost.LoadScene("Intro");
@@ -38,15 +44,16 @@ static class Program
 		string line;
 		while (!EngineHost.QuitRequested && (line = Console.ReadLine()) != null)
 		{
-			string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+			string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0)
 				continue;
+			string rest = words.Length > 1 ? words[1] : "";
 			switch (words[0])
 			{
 			case "show": Show(); break;
-			case "tap": Tap(Find(words)); break;
-			case "type": Type(Find(words), words.Length > 2 ? words[2] : ""); break;
-			case "wait": EngineHost.Run(float.Parse(words.Length > 1 ? words[1] : "1", System.Globalization.CultureInfo.InvariantCulture), FrameTime); break;
+			case "tap": Tap(Find(rest)); break;
+			case "type": GameObject field = Find(rest, true); Type(field, field != null ? rest.Substring(PathOf(field.transform).Length).Trim() : ""); break;
+			case "wait": EngineHost.Run(float.Parse(words.Length > 1 ? rest : "1", System.Globalization.CultureInfo.InvariantCulture), FrameTime); break;
 			case "quit": return;
 			default: Console.WriteLine("commands: show | tap PATH | type PATH TEXT | wait SECONDS | quit"); break;
 			}
@@ -56,10 +63,12 @@ static class Program
 
 	static string PathOf(Transform t) { return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name; }
 
-	static GameObject Find(string[] words)
+	// Paths may hold spaces: tap's whole argument is the path; type's path is the longest active one that
+	// its argument starts with (followed by a space or the end), the rest being the text.
+	static GameObject Find(string path, bool prefix = false)
 	{
-		string path = words.Length > 1 ? words[1] : "";
-		GameObject go = EngineHost.AllGameObjects().FirstOrDefault(g => g.activeInHierarchy && PathOf(g.transform) == path);
+		GameObject go = EngineHost.AllGameObjects().Where(g => g.activeInHierarchy).Select(g => (g, p: PathOf(g.transform)))
+			.Where(x => x.p == path || prefix && path.StartsWith(x.p + " ")).OrderByDescending(x => x.p.Length).FirstOrDefault().g;
 		if (go == null)
 			Console.WriteLine("no active object " + path);
 		return go;
@@ -80,7 +89,7 @@ static class Program
 		if (c is UILabel label) return "label: " + label.text;
 		if (c is UIInput input) return "input: " + input.value;
 		if (c is UISprite sprite) return "sprite: " + sprite.spriteName;
-		if (c is UIButton || c is UIToggle || c is UIButtonMessage) return "button";
+		if (c is UIButton || c is UIToggle || c is UIButtonMessage || c is NoblessButton) return "button";
 		return null;
 	}
 

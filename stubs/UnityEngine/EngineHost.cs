@@ -13,6 +13,9 @@ namespace UnityEngine
 	{
 		// ---- host API ----
 		public static void RegisterScene(string name, Action build) { if (!sceneNames.Contains(name)) sceneNames.Add(name); scenes[name] = build; }
+		/// <summary>The prefab table: what a prefab loaded by this Resources path holds beyond its blank object
+		/// (its scripts), put on the loaded prefab once.</summary>
+		public static readonly Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>();
 		public static string PersistentDataPath { get { return Application.persistentDataPath; } set { Application.persistentDataPath = value; } }
 		/// <summary>Folders searched for Resources files (default: every Resources folder under 00*/src of the
 		/// current folder or the nearest parent that has them).</summary>

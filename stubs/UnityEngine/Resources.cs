@@ -1,4 +1,5 @@
-// Stand-in for Unity's assets: Resources (prefabs are blank placeholders; ScriptableObjects and TextAssets
+// Stand-in for Unity's assets: Resources (prefabs are blank placeholders that the host's prefab table, EngineHost.Prefabs,
+// gives their scripts; ScriptableObjects and TextAssets
 // are read from JSON/text files in a Resources folder), TextAsset, AssetBundle (a folder or zip of such files, or one JSON file of them),
 // AssetBundleManifest, Hash128, Caching, and the serializer behind Instantiate and the JSON assets.
 using System;
@@ -33,6 +34,7 @@ namespace UnityEngine
 			string key = systemTypeInstance.FullName + ":" + path;
 			if (s_loaded.TryGetValue(key, out Object o) && Object.Alive(o)) return o;
 			o = Asset.Make(Asset.Files(Folders().Select(f => Path.Combine(f, path))), Path.GetFileName(path), systemTypeInstance);
+			if (o is GameObject prefab && EngineHost.Prefabs.TryGetValue(path, out Action<GameObject> build)) build(prefab);
 			if (o != null) s_loaded[key] = o;
 			return o;
 		}

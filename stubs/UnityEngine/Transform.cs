@@ -24,6 +24,8 @@ namespace UnityEngine
 		internal void SetParent(Transform p, bool worldPositionStays)
 		{
 			if (p == m_parent) return;
+			// As Unity, a transform can't become a child of itself or of its own child.
+			for (Transform t = p; t != null; t = t.m_parent) if (t == this) return;
 			Vector3 pos = position; Quaternion rot = rotation; Vector3 scale = lossyScale;
 			m_parent?.children.Remove(this);
 			m_parent = p;

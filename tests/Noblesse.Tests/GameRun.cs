@@ -74,11 +74,6 @@ public static class GameRun
 	}
 
 	/// <summary>
-	/// Starts the servers (from a copy of <paramref name="stateFile"/> when given, a path under
-	/// stubs/Servers), then the player with <paramref name="dataDir"/> as its persistent data, runs the
-	/// script lines and quits.
-	/// </summary>
-	/// <summary>
 	/// Starts the server stand-ins (from a copy of <paramref name="stateFile"/> in <paramref name="dataDir"/>
 	/// when given, a path under stubs/Servers) and waits until they listen; disposing stops them.
 	/// </summary>
@@ -127,5 +122,26 @@ public static class GameRun
 			player.WaitForExit();
 			return output.ToString();
 		}
+	}
+
+	/// <summary>The script from the start to the login screen: the logos, the patch download prompt answered, the patch.</summary>
+	public static readonly string[] ToLogin = { "wait 8", "tap NativeManager/UI_Root(NativePopup)/Camera/Popup/Button1", "wait 5" };
+
+	/// <summary>
+	/// Plays from the start into the lobby as the account of stubs/Servers/state-lobby.json (tutorial done),
+	/// whose member the PmangPlus stand-in signs in, then runs <paramref name="moreScript"/> there; returns the
+	/// player's output.
+	/// </summary>
+	public static string Lobby(params string[] moreScript)
+	{
+		string dir = NewDataDir();
+		SignInLobbyMember(dir);
+		return Play(dir, "state-lobby.json", ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(moreScript).ToArray());
+	}
+
+	/// <summary>The PmangPlus stand-in's state in <paramref name="dataDir"/>: the member of state-lobby.json's account (token 1000000001) signed in.</summary>
+	public static void SignInLobbyMember(string dataDir)
+	{
+		File.WriteAllText(Path.Combine(dataDir, "PmangPlus.json"), "{ \"member\": \"1000000001\", \"guest\": \"1000000001\", \"reg.1000000001\": \"guest\" }");
 	}
 }

@@ -10,6 +10,13 @@ public class UIProgressBar : MonoBehaviour
 
 	float mValue = 1f;
 
+	// A prefab's bar holds its widgets; a blank one gets them as children.
+	protected virtual void Awake()
+	{
+		if (foregroundWidget == null) foregroundWidget = transform.FindChild("Foreground").GetComponent<UISprite>();
+		if (backgroundWidget == null) backgroundWidget = transform.FindChild("Background").GetComponent<UISprite>();
+	}
+
 	public float value
 	{
 		get { return mValue; }
