@@ -23,7 +23,29 @@ static class Lobby
 			growUp.m_MinLv = i * 10;
 			growUp.m_MaxLv = i * 10 + 20;
 		}
+		// The seven-day event attendance, shown at the lobby's entry.
+		SpecialAttend attend = new GameObject("SpecialAttend").AddComponent<SpecialAttend>();
+		attend.transform.parent = views;
+		attend.m_type = WindowSpecialPackage.type.SpecialAttend;
+		attend.m_isShowLobby = true;
+		for (int i = 0; i < 7; i++)
+			attend.transform.FindChild("Mark/" + i).gameObject.AddComponent<UISprite>();	// a day's mark
+		// The first growth package: its shop row, its reward rows (free, level 5) and its lobby button.
+		views.FindChild("GrowUp").GetComponent<SpecialPackageViewGrowUp>().m_TableId = 3401;
+		for (int i = 1; i <= 2; i++)
+		{
+			views.FindChild("GrowUp/Scroll View/Grid/Item" + i).gameObject.AddComponent<GrowUpItemRenderer>();
+			views.FindChild("GrowUp/Scroll View/Grid/Item" + i + "/btnGet/Label").gameObject.AddComponent<UILabel>();
+		}
+		GameObject growUpButton = GameObject.Find("UI Root/Camera_InGame/UnderArea/btnSpecialPackage (2)");
+		growUpButton.SetActive(false);
+		SpecialPackageLobbyButtonGrowUp lobbyButton = growUpButton.AddComponent<SpecialPackageLobbyButtonGrowUp>();
+		lobbyButton.m_type = WindowSpecialPackage.type.GrowUp;
+		lobbyButton.m_TableId = 3401;
+		growUpButton.AddComponent<NoblessButton>().setMethod(growUpButton, "OnClickBtn");
+		growUpButton.SetActive(true);
 		GameObject.Find("UI Root/Camera/LeftPanel/Group").AddComponent<TweenPosition>().enabled = false;	// the left menu's slide
+		GameObject.Find("UI Root/Camera/InfoPopup").AddComponent<InfoPopup>();	// the hero and item info popups' root
 		GameObject manager = new GameObject("LobbyUIManager");
 		manager.transform.parent = new GameObject("Lobby").transform;
 		foreach ((string path, UI_Type type) in s_menus)
@@ -33,6 +55,13 @@ static class Lobby
 			UIButtonMessage message = button.AddComponent<UIButtonMessage>();
 			message.target = manager;
 			message.functionName = "Open";
+		}
+		// The left menu's buttons, each marked with the page it opens (VillageLeftMenu.ShowButton).
+		foreach (LeftMenuType page in Enum.GetValues(typeof(LeftMenuType)).Cast<LeftMenuType>().Skip(1))
+		{
+			GameObject button = GameObject.Find("UI Root/Camera/LeftPanel/Group/LeftMenu/Btn_" + page);
+			button.AddComponent<NoblessButton>();
+			button.AddComponent<LeftMenuButtonType>().type = page;
 		}
 		manager.AddComponent<LobbyUIManager>();
 	}
@@ -50,35 +79,33 @@ static class Lobby
 		("UI Root/Camera_InGame/UnderArea/SpecialEvent", UI_Type.SpecialEvent),
 		("UI Root/Camera/TopArea/TOP_Quest", UI_Type.Quest),
 		("UI Root/Camera/TopArea/TOP_Present", UI_Type.Present),
+		("UI Root/Camera_InGame/UnderArea/EventPlayingGame", UI_Type.EventUI),
+		("UI Root/Camera/TopArea/TOP_Profile/AccountSkillButton", UI_Type.AccountSkill),
+		("UI Root/Camera_InGame/UnderArea/Lobby_Codex", UI_Type.Codex),
+		("UI Root/Camera/TopArea/TOP_Profile", UI_Type.Profile),
+		("UI Root/Camera/TopArea/TOP_Setting", UI_Type.Setting),
 	};
 
 	// The window prefabs that LobbyUIManager.MakeList loads, by path, and the script each one holds.
 	static readonly (string path, Type script)[] s_windows = {
-		("UI/Option/window(setting)", typeof(EventLobbySetting)),
 		("UI/Shop/window(shop)", typeof(EventLobbyShop)),
 		("UI/Profile/window(profile)", typeof(EventLobbyProfile)),
 		("UI/Dungeon/window(SelectAct)", typeof(WindowSelectAct)),
 		("UI/Dungeon/window(StageInfo)", typeof(WindowStageInfo)),
 		("UI/Dungeon/window(DeckAndFrendSelect)", typeof(WindowDeckAndFrendSelect)),
 		("UI/ExtraMode/window(SelectExtraMode)", typeof(WindowSelectExtraMode)),
-		("UI/Friend/window(visit)", typeof(FriendVisit)),
-		("UI/Codex/Panel(CharCodex)", typeof(WindowCharCodex)),
 		("UI/PVP/Window(PVPInfo)", typeof(WindowPVPInfo)),
 		("UI/Chatting/window(chat)", typeof(WindowChatting)),
 		("UI/Quest/window(quest)", typeof(WindowQuest)),
 		("UI/Collection/window(collection)", typeof(WindowCollection)),
 		("UI/Lobby/Window(PopupGacha)", typeof(PopupGacha)),
-		("UI/Lobby/window(EventUI)", typeof(windowNoblessEvent)),
 		("UI/Garmun/window(garmunRaid)", typeof(GarmunRaidReady)),
 		("UI/Combination/window(combination)", typeof(WindowCombination)),
 		("UI/Lobby/window(SpecialEvent)", typeof(WindowSpecialEvent)),
 		("UI/Dungeon/Window(SecretParty)", typeof(WindowSecretReady)),
 		("UI/Lobby/SecretRewardOpenPopup", typeof(SecretRewardOpenPopup)),
-		("UI/Dungeon/Window(HallOfFame)", typeof(WindowHallOfFame)),
-		("UI/Garmun/window(garmun)", typeof(EventLobbyGarmun)),
 		("UI/PVP/Window(PVPAddInfo)", typeof(WindowPVPAddInfo)),
 		("UI/Dungeon/window(WaveDungeonAddInfo)", typeof(WaveDungeonAddInfo)),
-		("UI/AccountSkill/window(accountSkill)", typeof(WindowAccountSkill)),
 		("UI/Dungeon/window(TowerDungeon)", typeof(WindowTowerDungeon)),
 		("UI/Dungeon/window(FierceBattle)", typeof(WindowFierceBattle)),
 		("UI/Dungeon/window(FierceBattleParty)", typeof(WindowFierceBattleParty)),
@@ -98,6 +125,24 @@ static class Lobby
 		("UI/PowerWarfare/Window(PowerWarfareRank)", typeof(WindowPowerWarfareDetailInfo)),
 		("UI/PowerWarfare/Window(PowerWarfareReward)", typeof(WindowPowerWarfareReward)),
 		("UI/Costume/window(costume)", typeof(WindowCostume)),
+		("UI/Gacha/char1", typeof(GachaViewerChar1)),
+		("UI/Gacha/item1", typeof(GachaViewerItem1)),
+	};
+
+	// The settings window's options: the option, its toggle group, how many values (on/off options: 0 off, 1 on).
+	static readonly (OptionManager.Group, int, int)[] s_options = {
+		(OptionManager.Group.GraphicQuality, (int)UI_TOGGLE_GROUP.Option_System_Graphics, 3),
+		(OptionManager.Group.FrameRate, (int)UI_TOGGLE_GROUP.Option_System_Frame, 3),
+		(OptionManager.Group.ShowSkillEvent, (int)UI_TOGGLE_GROUP.Option_System_SkillCamera, 2),
+		(OptionManager.Group.ShowEffect, (int)UI_TOGGLE_GROUP.Option_System_Shadow, 2),
+		(OptionManager.Group.AutoTurnOffDisplay, (int)UI_TOGGLE_GROUP.Option_System_AutoDisplayOff, 2),
+		(OptionManager.Group.Hud, (int)UI_TOGGLE_GROUP.Option_System_HUD, 2),
+		(OptionManager.Group.Sound_BGM, (int)UI_TOGGLE_GROUP.Option_System_BGM, 2),
+		(OptionManager.Group.Sound_Se, (int)UI_TOGGLE_GROUP.Option_System_SE, 2),
+		(OptionManager.Group.push_sdk_day, 101, 2),
+		(OptionManager.Group.push_sdk_night, 102, 2),
+		(OptionManager.Group.push_local_ap_story, 103, 2),
+		(OptionManager.Group.push_local_ap_pvp, 104, 2),
 	};
 
 	public static void RegisterPrefabs()
@@ -114,21 +159,132 @@ static class Lobby
 			prefab.AddComponent<EventLobbyCharacter>();
 			prefab.transform.FindChild("Background_StoneScroll/Panel/underButton/Button_Filter").GetComponent<UIPopupList>().items
 				.AddRange(new[] { ItemFilterType.GRADE, ItemFilterType.ENCHANT, ItemFilterType.SETINDEX, ItemFilterType.PART }.Select(f => f.ToString()));
+			// The deck tabs and the hero's deck marks, each for its deck number.
+			for (int i = 1; i <= Constant.MAX_DECK_KIND; i++)
+			{
+				prefab.transform.FindChild("Menu/OnCharacterInfo/HighUI/InDeckPos/Deck_" + i).GetComponent<IncludeDeckNum>().deckNum = (DECK_NUM)i;
+				if (i <= Constant.USE_DECK_KIND)
+					prefab.transform.FindChild("Menu/OnTeamSetting/Button_Deck" + i).GetComponent<DeckNumData>().m_deckNum = (DECK_NUM)i;
+			}
+			Transform combination = prefab.transform.FindChild("Menu/OnCharacterCombination");
+			combination.FindChild("Btn_Select").GetComponent<NoblessButton>().setMethod(combination.GetComponent<OnCharacterCombination>().gameObject, "OnClickCombination");
+			Transform select = prefab.transform.FindChild("Menu/OnCharacterSelect");	// the choice box's pick button
+			select.FindChild("HighUI/Btn_Select").GetComponent<NoblessButton>().setMethod(select.GetComponent<OnCharacterSelect>().gameObject, "OnClickSelect");
 		};
+		// The recipe row and the hero window's combination button call their scripts' OnClickCombination.
+		EngineHost.Prefabs["UI/Combination/CombinationSlot"] = prefab =>
+			prefab.transform.FindChild("ButtonCombination").GetComponent<NoblessButton>().setMethod(prefab.AddComponent<CombinationDataSlot>().gameObject, "OnClickCombination");
 		EngineHost.Prefabs["UI/Friend/window(FriendList)"] = prefab =>
 		{
 			prefab.AddComponent<WindowFriendList>();
-			prefab.transform.FindChild("Scroll View/Grid/Item").gameObject.AddComponent<FriendListItemRenderer>();
+			Transform item = prefab.transform.FindChild("Scroll View/Grid/Item");
+			item.gameObject.AddComponent<FriendListItemRenderer>();
+			// The tabs, one toggle group in TAB_MODE order, and the row's buttons, told apart by their index.
+			for (int i = 1; i <= 4; i++)
+			{
+				GameObject tab = prefab.transform.FindChild("btn (" + i + ")").gameObject;
+				tab.AddComponent<NoblessToggle>().group = (int)UI_TOGGLE_GROUP.FriendList_Tab;
+				tab.AddComponent<UIToggleAddOn>().m_Index = i;
+				item.FindChild("btn (" + i + ")").gameObject.AddComponent<UIToggleAddOn>().m_Index = i;
+			}
+		};
+		// The visit window's buttons: the visited player's profile, a friend request, a friendly battle.
+		EngineHost.Prefabs["UI/Friend/window(visit)"] = prefab =>
+		{
+			prefab.AddComponent<FriendVisit>();
+			foreach ((string button, string method) in new[] { ("Btn_Profile", "ShowFriendProfile"), ("Btn_FriendRequest", "SendFriendRequest"), ("Btn_FriendBattle", "OnClickFriendBattle") })
+			{
+				NoblessButton b = prefab.transform.FindChild(button).GetComponent<NoblessButton>();
+				b.target = prefab;
+				b.functionName = method;
+			}
+		};
+		// The hall of fame's list holds its first row, the template of the others.
+		EngineHost.Prefabs["UI/Dungeon/Window(HallOfFame)"] = prefab =>
+		{
+			prefab.AddComponent<WindowHallOfFame>();
+			prefab.transform.FindChild("ScrollView/Grid").gameObject.AddComponent<UIGrid>();
+			prefab.transform.FindChild("ScrollView/Grid/Slot").gameObject.AddComponent<RankSlot>();
+		};
+		// The guild window's tabs: each half's toggles one group, its first tab on and listed last (each
+		// toggle's Start runs its onChange, so the last to start shows its tab).
+		EngineHost.Prefabs["UI/Garmun/window(garmun)"] = prefab =>
+		{
+			prefab.AddComponent<EventLobbyGarmun>();
+			Tabs(prefab, "NonRegisterUI/Toggle_NonRegister/", "toggle_create", "toggle_register");
+			Tabs(prefab, "RegisterUI/Toggle_Register/", "toggle_garmunBattle", "toggle_raid", "toggle_ranking", "toggle_approve", "toggle_manager", "toggle_member", "toggle_info");
 		};
 		EngineHost.Prefabs["UI/Dungeon/window(StoryStageInfo)"] = prefab =>
 		{
 			prefab.AddComponent<WindowStoryStageInfo>();
 			prefab.transform.FindChild("Scroll View").GetComponent<UIScrollView>().horizontalScrollBar = prefab.transform.FindChild("ScrollBar").GetComponent<UIScrollBar>();
 		};
+		// The settings window: its tab buttons, one toggle group, a toggle group per option, one toggle for
+		// each of its values (SettingToggleValue), under the system and alarm tabs, and the licences button.
+		EngineHost.Prefabs["UI/Option/window(setting)"] = prefab =>
+		{
+			prefab.AddComponent<EventLobbySetting>();
+			foreach (string tab in new[] { "Btn_GameInfo", "Btn_Account", "Btn_GameAlram", "Btn_System" })	// the first tab starts last
+				prefab.transform.FindChild("TabBtnGroup/" + tab).gameObject.AddComponent<NoblessToggle>().group = (int)UI_TOGGLE_GROUP.Option_Menu;
+			foreach ((OptionManager.Group option, int group, int values) in s_options)
+				for (int value = 0; value < values; value++)
+				{
+					GameObject toggle = prefab.transform.FindChild((group < 100 ? "SystemPanel/" : "AlramPanel/") + option + "/" + value).gameObject;
+					toggle.AddComponent<UIToggle>().group = group;
+					SettingToggleValue setting = toggle.AddComponent<SettingToggleValue>();
+					setting.m_group = option;
+					setting.m_value = value;
+				}
+			prefab.transform.FindChild("InfoPanel/Btn_license/Btn").gameObject.AddComponent<OnLicenseViewer>();
+		};
+		// The codex: two season tabs (the first on) and the hero list's first item, the template of the others.
+		EngineHost.Prefabs["UI/Codex/Panel(CharCodex)"] = prefab =>
+		{
+			prefab.AddComponent<WindowCharCodex>();
+			for (int i = 1; i <= 2; i++)
+			{
+				Transform tab = prefab.transform.FindChild("highui/Grid/Season" + i);
+				tab.gameObject.AddComponent<UIToggleAddOn>();
+				tab.GetComponent<UIToggle>().startsActive = i == 1;
+				tab.FindChild("Label").GetComponent<UILabel>();
+			}
+			prefab.transform.FindChild("highui/Scroll View/Grid/Item").gameObject.AddComponent<CodexItemRenderer>();
+		};
+		// The account skill window's tabs; the one it opens on (attack) starts last.
+		EngineHost.Prefabs["UI/AccountSkill/window(accountSkill)"] = prefab =>
+		{
+			prefab.AddComponent<WindowAccountSkill>();
+			foreach (string tab in new[] { "Toggle_Add", "Toggle_Defence", "Toggle_Attack" })
+				prefab.transform.FindChild(tab).gameObject.AddComponent<NoblessToggle>();
+		};
+		EngineHost.Prefabs["UI/Lobby/window(EventUI)"] = prefab =>
+		{
+			prefab.AddComponent<windowNoblessEvent>();
+			// The tabs, told apart by their index; the play time rewards' and the quest rows' (a group of six) taken stamps.
+			for (int i = 1; i <= 4; i++)
+				prefab.transform.FindChild("Menu/Toggle_" + i).gameObject.AddComponent<UIToggleAddOn>().m_Index = i;
+			for (int i = 1; i <= 6; i++)
+			{
+				prefab.transform.FindChild("EventPlayingGame/" + i + "/Complete").gameObject.AddComponent<UISprite>();
+				Transform row = prefab.transform.FindChild("EventAchieve/ChildList/Grid/Group/" + (i - 1));
+				row.gameObject.AddComponent<AchieveRewardData>();
+				row.FindChild("spComplete").gameObject.AddComponent<UISprite>();
+			}
+		};
 		EngineHost.Prefabs["UI/Present/window(present)"] = prefab =>
 		{
 			prefab.AddComponent<EventLobbyPresent>();
 			prefab.transform.FindChild("ScrollView").GetComponent<UIScrollView>().verticalScrollBar = prefab.transform.FindChild("ScrollBar").GetComponent<UIScrollBar>();
 		};
+	}
+
+	static void Tabs(GameObject prefab, string path, params string[] names)
+	{
+		foreach (string name in names)
+		{
+			NoblessToggle tab = prefab.transform.FindChild(path + name).gameObject.AddComponent<NoblessToggle>();
+			tab.group = (int)UI_TOGGLE_GROUP.Guild_Tab;
+			tab.startsActive = name == names.Last();
+		}
 	}
 }

@@ -36,6 +36,7 @@ static class Program
 		});
 		EngineHost.RegisterScene("Lobby", Lobby.Scene);
 		Lobby.RegisterPrefabs();
+		Battle.RegisterPrefabs();
 		EngineHost.DefaultScene = name => { };
 
 		EngineHost.LoadScene("Intro");
@@ -64,11 +65,15 @@ static class Program
 	static string PathOf(Transform t) { return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name; }
 
 	// Paths may hold spaces: tap's whole argument is the path; type's path is the longest active one that
-	// its argument starts with (followed by a space or the end), the rest being the text.
+	// its argument starts with (followed by a space or the end), the rest being the text. Where several
+	// objects share a path (a list's rows), tap's PATH#N takes the N-th of them in show's order.
 	static GameObject Find(string path, bool prefix = false)
 	{
+		int hash = path.LastIndexOf('#'), nth = 0;
+		if (!prefix && hash > 0 && int.TryParse(path.Substring(hash + 1), out nth))
+			path = path.Substring(0, hash);
 		GameObject go = EngineHost.AllGameObjects().Where(g => g.activeInHierarchy).Select(g => (g, p: PathOf(g.transform)))
-			.Where(x => x.p == path || prefix && path.StartsWith(x.p + " ")).OrderByDescending(x => x.p.Length).FirstOrDefault().g;
+			.Where(x => x.p == path || prefix && path.StartsWith(x.p + " ")).OrderByDescending(x => x.p.Length).Skip(Math.Max(nth - 1, 0)).FirstOrDefault().g;
 		if (go == null)
 			Console.WriteLine("no active object " + path);
 		return go;

@@ -321,7 +321,7 @@ public class LoginManager : MonoBehaviour
             }
             else
             {
-                WorldData.curAccountType = noblesse.Define.AccountType.NONE;
+                WorldData.curAccountType = noblesse.Define.AccountType.Guest;
                 Debuger.Log("not found def : " + accountSns);
             }
 

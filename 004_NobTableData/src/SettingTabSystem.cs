@@ -15,7 +15,9 @@ public class SettingTabSystem : SettingTabBase {
 	//options check box event callback
 	public void OnClickSettingBtn(GameObject obj) {
 		var value = obj.GetComponent<SettingToggleValue>();
-		if(value != null) {
+		// A toggle's change counts only when it turns on: NGUI reports every toggle at its Start, and a
+		// group's other toggle when one is turned on.
+		if(value != null && (UIToggle.current == null || UIToggle.current.value)) {
 			var opt = Singleton<OptionManager>.Instance;
 			opt.SetValue(value.m_group, value.m_value);
 			opt.SaveData();

@@ -375,6 +375,8 @@ public class WindowCostume : WindowBase
                 CommonMsgBox.ShowMsgBox(ButtonType.TWOBUTTON, LanguageManager.GetText("Costume.07"),
                         26, this.gameObject, "SendSetHeroCostume", null, "CloseWindow", UIWidget.Pivot.Center);
             }
+            else
+                SendSetHeroCostume();
         }
         else
         {

@@ -228,13 +228,15 @@ public class WindowQuest : WindowBase
         {
             NetworkManager.Instance.Send(send,OnReceiveQuestList1);
         }
+        // The weekly and achievement requests are sent from the previous reply's handler, while that
+        // request of the same command is still current, so they skip the same-request check.
         else if (qType == NobDefine.Quest_Type.Quest_Weekly)
         {
-            NetworkManager.Instance.Send(send, OnReceiveQuestList2);
+            NetworkManager.Instance.Send(send, OnReceiveQuestList2, null, false);
         }
         else if (qType == NobDefine.Quest_Type.Quest_Achievement)
         {
-            NetworkManager.Instance.Send(send, OnReceiveQuestList3);
+            NetworkManager.Instance.Send(send, OnReceiveQuestList3, null, false);
         }
     }
 

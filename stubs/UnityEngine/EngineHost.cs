@@ -29,6 +29,8 @@ namespace UnityEngine
 		public static IEnumerable<GameObject> AllGameObjects() { return all.Where(Object.Alive).ToList(); }
 		/// <summary>The animator controller's part: state name → its StateMachineBehaviour type.</summary>
 		public static readonly Dictionary<string, Type> AnimatorStates = new Dictionary<string, Type>();
+		/// <summary>The legacy animation clips' events: clip name → (time, message) in time order.</summary>
+		public static readonly Dictionary<string, KeyValuePair<float, string>[]> AnimationEvents = new Dictionary<string, KeyValuePair<float, string>[]>();
 		public static void Tap(GameObject go) { go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); }
 
 		// ---- scenes ----
@@ -138,6 +140,7 @@ namespace UnityEngine
 				if (go.activeInHierarchy)
 					foreach (Component c in go.components.ToArray())
 						if (c is Animator a && a.enabled && !a.destroyed) a.Step(Time.deltaTime);
+						else if (c is Animation an && an.enabled && !an.destroyed) an.Step(Time.deltaTime);
 			foreach (MonoBehaviour m in ms) if (m.started && m.isActiveAndEnabled && !m.destroyed) Call(m, "LateUpdate", null, false, false);
 			StepCoroutines(true);
 			foreach (var d in toDestroy.ToArray())

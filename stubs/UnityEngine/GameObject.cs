@@ -111,12 +111,13 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
 			List<T> list = new List<T>();
-			Collect(this, includeInactive, list);
+			Collect(this, includeInactive, list, true);
 			return list.ToArray();
 		}
-		static void Collect<T>(GameObject go, bool includeInactive, List<T> list)
+		// The object called on is always searched; includeInactive picks the children searched.
+		static void Collect<T>(GameObject go, bool includeInactive, List<T> list, bool root = false)
 		{
-			if (!includeInactive && !go.activeSelfFlag) return;
+			if (!includeInactive && !go.activeSelfFlag && !root) return;
 			foreach (Component c in go.components) if (c is T t && !c.destroyed) list.Add(t);
 			foreach (Transform child in go.transform.children.ToArray()) Collect(child.gameObject, includeInactive, list);
 		}

@@ -253,6 +253,7 @@ namespace UnityEngine
 	public class AnimationCurve
 	{
 		public Keyframe[] keys;
+		public AnimationCurve() { }
 		public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
 		// Hermite interpolation between the keys, clamped at both ends.
 		public float Evaluate(float time)

@@ -13,7 +13,8 @@ namespace UnityEngine
 		public float radius { get; set; } = 0.5f;
 		public float height { get; set; } = 2f;
 	}
-	public class Collider2D : Behaviour { }
+	// A base class, as in Unity: GetComponent finds a 2D collider the object has, never adds one.
+	public abstract class Collider2D : Behaviour { }
 
 	public class Collision
 	{

@@ -126,13 +126,27 @@ namespace UnityEngine
 		public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
 	}
 
-	// No clips are loaded: nothing stays playing.
+	// No clips are loaded: a clip plays only when the host names its events (EngineHost.AnimationEvents),
+	// which are sent to the object on the frame clock; it ends with its last event.
 	public sealed class Animation : Behaviour
 	{
-		public bool isPlaying { get { return false; } }
+		[NonSerialized] KeyValuePair<float, string>[] m_events;
+		[NonSerialized] float m_time;
+		public bool isPlaying { get { return m_events != null; } }
 		public bool Play() { return true; }
-		public bool Play(string animation) { return true; }
-		public void Stop() { }
+		public bool Play(string animation) { EngineHost.AnimationEvents.TryGetValue(animation, out m_events); m_time = 0f; return true; }
+		public void Stop() { m_events = null; }
+		internal void Step(float dt)
+		{
+			if (m_events == null) return;
+			float from = m_time;
+			m_time += dt;
+			KeyValuePair<float, string>[] events = m_events;
+			bool end = m_time >= events[events.Length - 1].Key;
+			if (end) m_events = null;
+			foreach (KeyValuePair<float, string> e in events)
+				if (e.Key >= from && (e.Key < m_time || end)) gameObject.SendMessage(e.Value, SendMessageOptions.DontRequireReceiver);
+		}
 		public void Rewind() { }
 	}
 

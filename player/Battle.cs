@@ -1,0 +1,90 @@
+// The story and battle prefabs, the characters' animator states and the clips' events as the host holds
+// them: what the code finds by component type rather than by path (the act carousel, the stage's position
+// prefab, the stage picker's first tile, the star chests, the monster list's scroll bar, the helper list's
+// first card, the deck buttons, the result's hero slots, the skill text's background, the extra modes).
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+static class Battle
+{
+	static GameObject Child(GameObject parent, string name)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		return go;
+	}
+
+	// The characters' animator controller: each state's behaviour (CharacterBase.GetAnimationStateNameByState).
+	static readonly (string state, Type behaviour)[] s_states = {
+		("Idle", typeof(StateIdle)), ("Run", typeof(StateRun)), ("Fly", typeof(StateFly)), ("Attack1", typeof(StateAttack1)),
+		("Attack2", typeof(StateAttack2)), ("Hit", typeof(StateHitted)), ("Die", typeof(StateDie)), ("Sk1", typeof(StateSkill)),
+		("Sk2", typeof(StateSkill)), ("Sk3", typeof(StateSkill)), ("Sk4", typeof(StateSkill)), ("ExSkill", typeof(StateSkill)),
+		("Stun", typeof(StateStun)), ("Win", typeof(StateWin)), ("KnockDown", typeof(StateKnockdown)), ("LobbyTouch", typeof(StateLobbyTouch)),
+		("Revive", typeof(StateRevive)), ("SkillWait", typeof(StateSkillWait)), ("BossAppear", typeof(StateBossAppear)),
+	};
+
+	public static void RegisterPrefabs()
+	{
+		foreach ((string state, Type behaviour) in s_states)
+			EngineHost.AnimatorStates[state] = behaviour;
+		// The boss banner's clip ends by calling back (UIBossAppear.OnFinishEffect).
+		EngineHost.AnimationEvents["Dungeon_UI_BossAppear"] = new[] { new KeyValuePair<float, string>(2f, "OnFinishEffect") };
+		// A camera over the act carousel, one act sprite a child.
+		EngineHost.Prefabs["UI/Dungeon/ActSelectCamera"] = prefab =>
+		{
+			prefab.AddComponent<Camera>();
+			GameObject carousel = Child(prefab, "Carousel");
+			for (int act = 1; act <= 2; act++)
+			{
+				GameObject item = Child(carousel, "Act" + act);
+				item.AddComponent<SpriteRenderer>();
+				item.AddComponent<ActComponent>();
+			}
+			carousel.AddComponent<Carousel.AbstractCarousel>();
+		};
+		Action<GameObject> stageInfo = EngineHost.Prefabs["UI/Dungeon/window(StoryStageInfo)"];
+		EngineHost.Prefabs["UI/Dungeon/window(StoryStageInfo)"] = prefab =>
+		{
+			stageInfo(prefab);
+			prefab.transform.FindChild("Scroll View/Grid/Item").gameObject.AddComponent<StoryStageItemRenderer>();
+			for (int i = 0; i < 4; i++)
+				prefab.transform.FindChild("StarRewardWidget/SliderGroup/Box" + i).gameObject.AddComponent<NoblessButton>();
+			prefab.transform.FindChild("MonsterWidget/Scroll View").GetComponent<UIScrollView>().horizontalScrollBar =
+				prefab.transform.FindChild("MonsterWidget/ScrollBar").GetComponent<UIScrollBar>();
+		};
+		// Stage 1-1's positions: the team's way in, the boss's spawn point ahead, the ground.
+		EngineHost.Prefabs["Map/Theme1_1_Pos"] = prefab =>
+		{
+			prefab.transform.FindChild("Sector0/Way/0").localPosition = Vector3.zero;
+			prefab.transform.FindChild("Sector0/Way/1").localPosition = new Vector3(0f, 0f, 4f);
+			prefab.transform.FindChild("Sector0/Monster/1").localPosition = new Vector3(0f, 0f, 14f);
+			prefab.transform.FindChild("Sector0/Area").localPosition = new Vector3(0f, 0f, 7f);
+			prefab.transform.FindChild("Sector0/Area").localScale = new Vector3(40f, 1f, 60f);
+		};
+		// The result window's hero slots; the chain skill text's background sprite (hidden with the text).
+		EngineHost.Prefabs["Dungeon/UI Root"] = prefab =>
+		{
+			prefab.transform.FindChild("Camera/Panel_Base/CommonUI/SkillDescPanel/Background").gameObject.AddComponent<UISprite>();
+			for (int i = 0; i < NobDefine.Constant.MY_DECK_COUNT; i++)
+				prefab.transform.FindChild("Camera/Panel_Result/ResultWindow/Window/Exp/Hero" + i).gameObject.AddComponent<DungeonResultCharSlot>();
+		};
+		// The extra modes' items, one a mode.
+		Action<GameObject> extra = EngineHost.Prefabs["UI/ExtraMode/window(SelectExtraMode)"];
+		EngineHost.Prefabs["UI/ExtraMode/window(SelectExtraMode)"] = prefab =>
+		{
+			extra(prefab);
+			for (NobDefine.EXTRA_STAGE_TYPE type = NobDefine.EXTRA_STAGE_TYPE.PVP; type < NobDefine.EXTRA_STAGE_TYPE.Max; type++)
+				prefab.transform.FindChild(type.ToString()).gameObject.AddComponent<ExtraStageItem>().m_Type = type;
+		};
+		// The helper list's first card, the template of the others; the deck buttons' deck numbers.
+		Action<GameObject> deck = EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"];
+		EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"] = prefab =>
+		{
+			deck(prefab);
+			prefab.transform.FindChild("Friend/FriendList/Grid/Item").gameObject.AddComponent<FriendSelectItemRenderer>();
+			for (int i = 1; i <= NobDefine.Constant.USE_DECK_KIND; i++)
+				prefab.transform.FindChild("Deck/DeckWidget/Button_Deck" + i).GetComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
+		};
+	}
+}

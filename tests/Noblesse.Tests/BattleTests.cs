@@ -1,0 +1,149 @@
+using System.Text.Json.Nodes;
+using Xunit;
+
+namespace Noblesse.Tests;
+
+/// <summary>Jobs 51-53 from the program's start: the story act, stage and party (with a helper) picked in the
+/// lobby, the stage played on the frame clock until the boss falls, the result and its statistics, the act's
+/// star chest.</summary>
+public class BattleTests
+{
+	const string Act = "UI Root/Camera_InGame/window(SelectAct)(Clone)";
+	const string Stages = "UI Root/Camera_InGame/window(StoryStageInfo)(Clone)";
+	const string Party = "UI Root/Camera_InGame/window(DeckAndFrendSelect)(Clone)";
+	const string Hud = "UI Root/Camera/Panel_Base/CommonUI";
+	const string Result = "UI Root/Camera/Panel_Result/ResultWindow/Window";
+
+	// An unknown command prints the player's help line: it marks where each screen listing starts.
+	const string Show = "mark\nshow", Mark = "commands: show |";
+
+	// A friend whose team holds Wooikhan (state 1: a friend; summon_flag: can help today).
+	const string FriendState = @"{ ""friend_list"": [ { ""friend_uid"": 2001, ""nick_name"": ""Alpha"", ""lv"": 12, ""last_login"": 3600,
+		""state"": 1, ""summon_flag"": true, ""leader_info"": { ""item_id"": 670, ""is_character"": true },
+		""team_info"": { ""reader_uid"": 21, ""hero_info"": [ { ""item_uid"": 21, ""item_id"": 670, ""level"": 12, ""is_character"": true } ] } } ],
+		""get_last_login_update.last_login"": [ 7200 ] }";
+
+	// The story menu, act 1, the first stage; the party window.
+	static readonly string[] ToParty = {
+		"tap UI Root/Camera_InGame/UnderArea/Lobby_StoryMode", "wait 3", Show,
+		"tap " + Act + "/BackGround", "wait 3", Show,
+		"tap " + Stages + "/btnEnter", "wait 3" };
+
+	// Deck 1 and the friend's hero as the helper.
+	static readonly string[] PickParty = {
+		"tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1",
+		"tap " + Party + "/Friend/FriendList/Grid/Item(Clone)/Slot(Clone)", "wait 1", Show };
+
+	// The sample account with the test's additions, played into the lobby; the server state after the run.
+	static (string output, JsonObject account) Lobby(string accountJson, params string[] script)
+	{
+		string dir = GameRun.NewDataDir();
+		JsonNode state = JsonNode.Parse(File.ReadAllText(Path.Combine(GameRun.Root, "stubs", "Servers", "state-lobby.json")));
+		foreach (var kv in JsonNode.Parse(accountJson).AsObject().ToList())
+			state["accounts"][0][kv.Key] = kv.Value.DeepClone();
+		File.WriteAllText(Path.Combine(dir, "server-state.json"), state.ToJsonString());
+		GameRun.SignInLobbyMember(dir);
+		string output = GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(script).ToArray());
+		return (output, JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "server-state.json")))["accounts"][0].AsObject());
+	}
+
+	[Fact]
+	public void ActStageAndPartyWithAHelperArePicked()
+	{
+		(string output, _) = Lobby(FriendState, ToParty.Concat(PickParty).ToArray());
+		string[] shows = output.Split(Mark);
+
+		Assert.Contains(Act + "/LabelAct\tlabel: ACT.1", shows[1]);
+		// Act 1's twenty stages, the first (the next to play) selected; no stars yet.
+		Assert.Contains(Stages + "/LabelAct\tlabel: Act.1", shows[2]);
+		Assert.Equal(20, shows[2].Split('\n').Count(l => l.Contains("/TweenGroup/Label\tlabel: 1 - ")));
+		Assert.Contains(Stages + "/StarRewardWidget/Label\tlabel: 0/60", shows[2]);
+		// The party: the stage and its cost, deck 1's heroes, the guest and the friend offered as helpers,
+		// the friend's hero picked.
+		Assert.Contains(Party + "/Story/lbTitle\tlabel: 1-1", shows[3]);
+		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Label\tlabel: -6", shows[3]);
+		Assert.Contains(Party + "/Deck/DeckWidget/slotGrid/Slot0/Icon\tsprite: Hansinwoo_01", shows[3]);
+		Assert.Contains(Party + "/Friend/FriendList/Grid/Item/dummyChar/LabelName\tlabel: Fedor", shows[3]);
+		Assert.Contains(Party + "/Friend/FriendList/Grid/Item(Clone)/friendChar/LabelName\tlabel: Alpha", shows[3]);
+		Assert.Contains(Party + "/Friend/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[3]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+
+	[Fact]
+	public void StoryStageIsFoughtToTheBossAndTheResultShows()
+	{
+		(string output, _) = Lobby(FriendState, ToParty.Concat(PickParty).Concat(new[] {
+			"tap " + Party + "/Deck/btnEnterStage", "wait 11", Show,
+			"tap " + Hud + "/CharacterSkillUI(Clone)/Btn_Skill0", "wait 2", Show,
+			"wait 15", Show,
+			"tap " + Result + "/BtnStatistics", "wait 1", Show,
+			"tap " + Result + "/BtnMain", "wait 15", Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		// In the fight: the stage's labels, the boss's gauge wearing down, the party's skill panels.
+		Assert.Contains("START_STORY_STAGE recv success", output);
+		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1-1", shows[4]);
+		Assert.Contains(Hud + "/Timer/Sector\tlabel: 1/1", shows[4]);
+		Assert.Matches(Hud + "/BossGauge/HPLabel\tlabel: [0-9,]+ / 2,000", shows[4]);
+		Assert.DoesNotContain(Hud + "/BossGauge/HPLabel\tlabel: 2,000 / 2,000", shows[4]);
+		Assert.Contains(Hud + "/CharacterSkillUI(Clone)/Face\tsprite: Wooikhan_01", shows[4]);
+		// Hansinwoo's skill, tapped, is cast and cools down.
+		Assert.Contains(Hud + "/SkillName/Name\tlabel: Slash", shows[5]);
+		Assert.Matches(Hud + "/CharacterSkillUI\\(Clone\\)/Btn_Skill0/CoolTime\tlabel: [12]", shows[5]);
+		// Won with all four standing: the end is sent, the friend's help reported, three stars.
+		Assert.Contains("END_STORY_STAGE recv success", output);
+		Assert.Contains(noblesse.Request.Command.USE_FRIEND_SUMMON + " recv success", output);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[6]);
+		foreach (int star in new[] { 0, 1, 2 })
+			Assert.Contains(Result + "/Star/Back" + star + "/Star\t", shows[6]);
+		Assert.Contains(Result + "/Exp/Hero0/Slot/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[6]);
+		// The statistics list each of the party with the damage dealt.
+		foreach (string hero in new[] { "Hansinwoo", "Wooikhan", "Fedor" })
+			Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0(\\(Clone\\))?/LabelName\tlabel: " + hero, shows[7]);
+		Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0/LabelValue\tlabel: [1-9]", shows[7]);
+		// Back in the lobby the story goes on at the next stage.
+		Assert.Matches("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode/sp_IngStory/Label\tlabel: .*1-2", shows[8]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+
+	[Fact]
+	public void NewAccountFightsTheTutorialBattlesIntoTheLobby()
+	{
+		string dir = GameRun.NewDataDir();
+		File.WriteAllText(Path.Combine(dir, "server-state.json"), "{}");
+		string output = GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] {
+			"tap Login/SdkLoginPanel/Grid/btnLogin (3)", "wait 3", "type Login/RegisterUser/InputField Mina", "tap Login/RegisterUser/Button",
+			"wait 75", Show, "tap TutorialUI(Clone)/Camera/Indicator", "wait 10", Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		// The prologue with the map's guests, the intro movie, then the first stage with the account's
+		// own hero: started, won and ended on the server, each step saved.
+		Assert.Contains("MediaPlayerCtrl: playing", output);
+		foreach (var command in new[] { noblesse.Request.Command.SET_TUTORIAL_LV, noblesse.Request.Command.TUTORIAL_STAGE_START, noblesse.Request.Command.TUTORIAL_STAGE_END })
+			Assert.Contains(command + " recv success", output);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[1]);
+		Assert.Contains(Result + "/Exp/Hero0/Slot/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[1]);
+		// The pointer at the go-to-main button leads back to the lobby, where the next step points on.
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Profile/nickName\tlabel: Mina", shows[2]);
+		Assert.Contains("TutorialUI(Clone)/Camera/Indicator\tbutton", shows[2]);
+		JsonObject account = JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "server-state.json")))["accounts"][0].AsObject();
+		Assert.Equal((int)TUTORIAL_STEP.DungeonResult1, (int)account["tutorial_lv"]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+
+	[Fact]
+	public void ActStarChestIsClaimed()
+	{
+		// The act's clear list reports 15 stars; the claim's reply names the first chest's reward.
+		(string output, _) = Lobby(@"{ ""total_star"": 15, ""story_star_reward.reward_id"": 5301 }",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_StoryMode", "wait 3", "tap " + Act + "/BackGround", "wait 3", Show,
+			"tap " + Stages + "/StarRewardWidget/SliderGroup/Box0/Slot(Clone)", "wait 2", Show);
+		string[] shows = output.Split(Mark);
+
+		Assert.Contains(Stages + "/StarRewardWidget/Label\tlabel: 15/60", shows[1]);
+		Assert.Contains("STORY_STAR_REWARD recv success", output);
+		Assert.Contains("UI Root/Camera/LobbyPopupBox/BG_Round_100/msg1\tlabel: " + LanguageManager.GetText("UiText_354"), shows[2]);
+		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods/lbGoodsValue\tlabel: Gold 1,000", shows[2]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+}

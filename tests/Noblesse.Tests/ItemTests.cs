@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Noblesse.Tests;
+using Xunit;
+
+// Jobs 25-31: costumes, account skills, hero codex, collections, bloodstones and soul weapons, played from
+// the start into the lobby as the account of state-lobby.json with the heroes and items each job needs.
+public class ItemTests
+{
+	const string Costume = "UI Root/Camera_InGame/window(costume)(Clone)/";
+
+	// The lobby account with changes, written as the run's server state; returns the player's output.
+	static string Lobby(string dir, Action<JsonObject> change, params string[] script)
+	{
+		JsonNode state = JsonNode.Parse(File.ReadAllText(Path.Combine(GameRun.Root, "stubs", "Servers", "state-lobby.json")));
+		change(state["accounts"][0].AsObject());
+		File.WriteAllText(Path.Combine(dir, "server-state.json"), state.ToJsonString());
+		GameRun.SignInLobbyMember(dir);
+		return GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(script).ToArray());
+	}
+
+	// The listing of each "show", in order: runs of object lines in path order (a path that sorts before
+	// the one above starts the next listing).
+	static List<string> Shows(string output)
+	{
+		var shows = new List<string>();
+		string last = null;
+		foreach (string line in output.Split('\n'))
+		{
+			if (!line.Contains('\t') || !(line.StartsWith("UI Root/") || line.StartsWith("Lobby/") || line.StartsWith("NativeManager/")))
+				last = null;
+			else
+			{
+				string path = line.Substring(0, line.IndexOf('\t'));
+				if (last == null || string.CompareOrdinal(path, last) < 0)
+					shows.Add("");
+				shows[shows.Count - 1] += line + "\n";
+				last = path;
+			}
+		}
+		return shows;
+	}
+
+	// An awakened hero (table 2501, group 300) leads the main team, so the hero window opens on it.
+	static void AwakenedLeader(JsonObject account)
+	{
+		account["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 4, \"hero_index\": 2501, \"level\": 10 }"));
+		account["TeamInfo"] = JsonNode.Parse("[ { \"team_idx\": 1, \"leader_uid\": 4, \"hero_list\": [ 4, 2, 3, 0 ] } ]");
+	}
+
+	[Fact]
+	public void BoughtCostumeIsWornByItsHero()
+	{
+		string shop = "UI Root/Camera_InGame/window(shop)(Clone)/";
+		string output = Lobby(GameRun.NewDataDir(), account =>
+		{
+			AwakenedLeader(account);
+			// What the server grants for the purchase (it computes no rewards).
+			account["buy_shop.use_value"] = 100;
+			account["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_id\": 3002, \"item_cnt\": 1, \"costume_index\": 3002 } ]");
+		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2", "tap " + shop + "Menu/Tap_CostumeShop", "wait 1",
+			"tap " + shop + "CostumeShop/CostumeInvenScrollUI/ScrollView/Grid/Child_CostumeShop(Clone)", "wait 1",
+			"tap UI Root/Camera/LobbyPopupBox/BG_Round_100/Btn_Right", "wait 2", "tap " + shop + "btnClose", "wait 2",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 2",
+			"tap UI Root/Camera_InGame/window(character)(Clone)/Menu/OnCharacterInfo/HighUI/costume", "wait 2",
+			"tap " + Costume + "CostumeList/ScrollView/Grid/Child(Clone)", "wait 1", "tap " + Costume + "CostumeList/Btn_Equip", "wait 2", "show");
+
+		// Bought for 100 rubies, the limited costume is owned after COSTUME_INFO (no lock) and worn after COSTUME_WEAR.
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 900", output);
+		Assert.Contains(Costume + "CostumeList/ScrollView/Grid/Child(Clone)/Name\tlabel: Hansinwoo Limited", output);
+		Assert.Contains(Costume + "CostumeList/ScrollView/Grid/Child(Clone)/Ribon\tsprite: Ribon_Equip", output);
+		Assert.DoesNotContain(Costume + "CostumeList/ScrollView/Grid/Child(Clone)/Lock", output);
+		Assert.DoesNotContain(Costume + "CostumeList/ScrollView/Grid/Child/Ribon", output);
+	}
+
+	[Fact]
+	public void AccountSkillIsSwappedAndLearned()
+	{
+		string window = "UI Root/Camera_InGame/window(accountSkill)(Clone)/";
+		string firstSlot = "tap " + window + "SlotParent/ScrollView/grid/childSkill(Clone)(Clone)/Slot(Clone)";
+		string confirm = "tap UI Root/Camera/LobbyPopupBox/BG_Round_100/Btn_Right";
+		string dir = GameRun.NewDataDir();
+		string output = Lobby(dir, account =>
+		{
+			// Attack skills 2601 and 2602 share a tier (each the other's change skill), 2602 learned; so do
+			// defence skills 2603 and 2604, none learned. Learning costs 100 gold and a scroll.
+			account["attack_skill"] = JsonNode.Parse("[ 2602 ]");
+			account["skill_scroll"] = 5;
+			account["add_player_skill.use_list"] = JsonNode.Parse("[ { \"goods_id\": 2, \"goods_value\": 100 }, { \"goods_id\": 1201, \"goods_value\": 1 } ]");
+		}, "tap UI Root/Camera/TopArea/TOP_Profile/AccountSkillButton", "wait 2",
+			firstSlot, "wait 1", confirm, "wait 2", firstSlot, "wait 1", "show",
+			"tap " + window + "Toggle_Defence", "wait 1", firstSlot, "wait 1", confirm, "wait 2", "show");
+
+		// 2601 replaced 2602 (CHANGE_PLAYER_SKILL): tapped again it is learned and asks nothing. 2603 was
+		// learned (ADD_PLAYER_SKILL), paid for, and kept as the PvE choice of its tier.
+		int changed = output.IndexOf("REQUEST_UPGRADE_PLAYER_SKILL recv success");
+		Assert.True(changed > 0);
+		Assert.DoesNotContain("LobbyPopupBox/Widget", output.Substring(changed, output.IndexOf("Exception: ADD_PLAYER_SKILL") - changed));
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 49,900", output);
+		Assert.Contains(window + "Material_Background/Material_Count\tlabel: 4", output);
+		Assert.Contains("\"PVE_Defence_1\":\"2603\"", File.ReadAllText(Path.Combine(dir, "PlayerPrefs.json")));
+	}
+
+	[Fact]
+	public void CodexShowsHeroesBySeasonAtTheChosenLevel()
+	{
+		string codex = "UI Root/Camera_InGame/Panel(CharCodex)(Clone)/highui/";
+		string output = GameRun.Lobby("tap UI Root/Camera_InGame/UnderArea/Lobby_Codex", "wait 3",
+			"tap " + codex + "AddInfo/NumericStepper (1)/btnDown", "tap " + codex + "AddInfo/NumericStepper (2)/btnUp", "wait 1", "show",
+			"tap " + codex + "Grid/Season2", "wait 1", "show");
+		string[] shows = output.Split("GET_EVENT_LIST recv success")[1].Split(codex + "Scroll View/Grid/Item/Type");
+
+		// Season 1: Seeker (4 of 5 stars) at level 40 - 2 and +1: (50 + 2 * 37) * 1.06 attack.
+		Assert.Contains(codex + "CharDesc/LabelDesc\tlabel: Seeker of the first season", shows[0]);
+		Assert.Contains(codex + "AddInfo/NumericStepper (1)/Label\tlabel: [i]38", shows[0]);
+		Assert.Contains(codex + "CharInfoPopup/Base/Slider_ATK/value\tlabel: 131", shows[0]);
+		Assert.Contains(codex + "CharInfoPopup/Rank/Star3\tsprite: Star_Full", shows[0]);
+		Assert.Contains(codex + "CharInfoPopup/Rank/Star4\tsprite: Star_Empty", shows[0]);
+		// Season 2: Warden, shown at its top level with the same enchantment.
+		Assert.Contains(codex + "CharDesc/LabelDesc\tlabel: Warden of the second season", shows[1]);
+		Assert.Contains(codex + "AddInfo/NumericStepper (1)/Label\tlabel: [i]40", shows[1]);
+		Assert.Contains(codex + "CharInfoPopup/Base/Slider_ATK/value\tlabel: 42", shows[1]);
+	}
+
+	[Fact]
+	public void CollectedHeroesEarnTheCollectionReward()
+	{
+		string window = "UI Root/Camera_InGame/window(collection)(Clone)/";
+		string output = Lobby(GameRun.NewDataDir(), account => account["collection_reward.reward_item"] = JsonNode.Parse("{ \"item_id\": 1, \"item_cnt\": 50 }"),
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Collection", "wait 3", "tap " + window + "Btns/btn_reward_collection", "wait 3", "show");
+
+		// The login reported the heroes' groups (SET_COLLECTION); collection 2801 (groups 300 and 670) is
+		// complete, and its reward (COLLECTION_REWARD, 50 rubies) is shown and added.
+		Assert.Contains(window + "ScrollView_Menu/Grid/MenuChild/lb_collectionRate\tlabel: 100%(2/2)", output);
+		Assert.Contains(window + "Reward/CollectSlots/Slider/Label\tlabel: 100%", output);
+		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type9/lbName\tlabel: Rubyx50", output);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 1,050", output);
+	}
+
+	const string Hero = "UI Root/Camera_InGame/window(character)(Clone)/Menu/OnCharacterInfo/HighUI/";
+	const string Stones = "UI Root/Camera_InGame/window(character)(Clone)/Background_StoneScroll/";
+	const string Confirm = "tap UI Root/Camera/LobbyPopupBox/BG_Round_100/Btn_Right";
+
+	// Two bloodstones (a red attack stone 2901 and a blue defence stone 2902, set 1) in the inventory.
+	static void TwoStones(JsonObject account)
+	{
+		account["data_bloodstone.item_list"] = JsonNode.Parse("[ { \"item_uid\": 101, \"item_id\": 2901 }, { \"item_uid\": 102, \"item_id\": 2902 } ]");
+	}
+
+	[Fact]
+	public void BloodstoneIsEquippedReleasedAndTheInventoryExtended()
+	{
+		List<string> shows = Shows(Lobby(GameRun.NewDataDir(), account =>
+		{
+			TwoStones(account);
+			// What the server answers to the extension (it computes no prices).
+			account["inven_extend.inven_max"] = 104;
+			account["inven_extend.use_cash"] = 300;
+		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 3",
+			"tap " + Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)", "wait 2", "tap " + Stones + "ScrollView/Grid/0", "wait 2",
+			"tap " + Hero + "SelectStoneBox/Button", "wait 1", Confirm, "wait 3", "show",
+			"tap " + Hero + "BloodStoneBox/Btn_AllRemove", "wait 1", Confirm, "wait 3", "show",
+			"tap " + Stones + "Panel/underButton/Button_Extend", "wait 1", Confirm, "wait 3", "show"));
+
+		// EQUIP_ITEM: the red stone sits in the hero's first slot and leaves the inventory.
+		Assert.Contains(Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)/Icon\tsprite: Stone_2901", shows[0]);
+		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 1/100", shows[0]);
+		// EQUIP_ITEM_ALL_RELEASE: back in the inventory.
+		Assert.DoesNotContain(Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)/Icon\tsprite: Stone_2901", shows[1]);
+		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 2/100", shows[1]);
+		// INVEN_EXTEND: 104 slots for 300 rubies.
+		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 2/104", shows[2]);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 700", shows[2]);
+	}
+}

@@ -1,0 +1,288 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Noblesse.Tests;
+using Xunit;
+
+// Jobs 32-40 from the lobby: shop, gacha, packages, event window, coupon, mail, attendance, quests, event hub.
+// The server stand-in echoes what the account of the test's state holds (its replies' values).
+public class ShopTests
+{
+	const string Shop = "UI Root/Camera_InGame/window(shop)(Clone)";
+	const string PopupBox = "UI Root/Camera/LobbyPopupBox/BG_Round_100";
+
+	// Plays into the lobby as state-lobby.json's account, changed by edit, then runs the lines; returns the output.
+	static string Lobby(string dir, System.Action<JsonObject> edit, params string[] lines)
+	{
+		JsonNode state = JsonNode.Parse(File.ReadAllText(Path.Combine(GameRun.Root, "stubs", "Servers", "state-lobby.json")));
+		edit(state["accounts"][0].AsObject());
+		File.WriteAllText(Path.Combine(dir, "server-state.json"), state.ToJsonString());
+		GameRun.SignInLobbyMember(dir);
+		return GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(lines).ToArray());
+	}
+
+	static JsonObject Account(string dir)
+	{
+		return JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "server-state.json")))["accounts"][0].AsObject();
+	}
+
+	static string Toast(string key) { return "text : " + LanguageManager.GetText(key); }
+
+	// The screens that the script's show commands printed (each sorted by path).
+	static string[] Shows(string output)
+	{
+		var shows = new List<string>();
+		string last = null, before = "";
+		foreach (string line in output.Split('\n'))
+		{
+			if (!line.Contains('\t'))
+			{
+				before += line + "\n";
+				continue;
+			}
+			string path = line.Substring(0, line.IndexOf('\t'));
+			if (last == null || string.CompareOrdinal(path, last) < 0)
+				shows.Add("");
+			shows[shows.Count - 1] += before + line + "\n";
+			before = "";
+			last = path;
+		}
+		return shows.ToArray();
+	}
+
+	[Fact]
+	public void ShopBuysWithRubyAndHotDealOnceButRealMoneyStaysUnpaid()
+	{
+		string output = Lobby(GameRun.NewDataDir(), acc =>
+		{
+			acc["hot_deal_shop_list.shop_id"] = new JsonArray(3203);
+			acc["buy_shop.use_value"] = 100;
+			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");
+		},
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2",
+			"tap " + Shop + "/Menu/Tap_Gold", "wait 1", "tap " + Shop + "/List/Grid/child(Clone)", "wait 1", "show",
+			"tap " + PopupBox + "/Btn_Right", "wait 2", "show",
+			"tap " + Shop + "/Menu/Tap_HotDeal", "wait 1", "tap " + Shop + "/List/Grid/child(Clone)", "wait 1",
+			"tap " + PopupBox + "/Btn_Right", "wait 2", "tap " + Shop + "/List/Grid/child(Clone)", "wait 1",
+			"tap " + Shop + "/Menu/Tap_Cash", "wait 1", "tap " + Shop + "/List/Grid/child(Clone)", "wait 1", "show",
+			"tap " + PopupBox + "/Btn_Left", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 2", "show");
+		string[] shows = Shows(output);
+
+		// The gold row (100 rubies) in the buy box; bought, the reply's 1000 gold is added and its price taken.
+		Assert.Contains("Widget/Widget_Type6/lbTitle\tlabel: Gold", shows[0]);
+		Assert.Contains("Widget/Widget_Type6/lbGoodsValue\tlabel: 100", shows[0]);
+		Assert.Contains("TOP_Cash/Text\tlabel: 900", shows[1]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 51,000", shows[1]);
+		// Today's hot deal (buy once) is bought once, then refused.
+		Assert.Contains(Toast("UiText_879"), output);
+		// Rubies for money: the guest is first offered to link the account, declines, confirms the buy.
+		Assert.Contains("Widget/Widget_Type5/lbMsg1\tlabel: " + LanguageManager.GetText("UiText_878"), shows[2]);
+		// The store purchase answers unpaid: nothing is sent to the game server, the rubies stay.
+		Assert.Contains("window(CommonBox)/MessagingPanel/MessagingArea/Text\tlabel: (1)" + LanguageManager.GetText("UiText_792") + "response_code : 900", shows[3]);
+		Assert.Contains("store_product_id : \"ruby_100\"", shows[3]);
+		Assert.Contains("TOP_Cash/Text\tlabel: 800", shows[3]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 52,000", shows[3]);
+	}
+
+	[Fact]
+	public void ContractDrawShowsTheHeroAndDrawsAgain()
+	{
+		const string Result = "UI Root/Camera_InGame/Window(PopupGacha)(Clone)/List/char1(Clone)/Result/highUI";
+		string output = Lobby(GameRun.NewDataDir(), acc =>
+		{
+			acc["buy_shop.use_value"] = 300;
+			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_uid\": 101, \"item_id\": 670, \"item_cnt\": 1, \"is_character\": true, \"level\": 1 } ]");
+		},
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2", "tap " + Shop + "/Menu/Tap_Gold", "tap " + Shop + "/Menu/Tap_Contract", "wait 1",
+			"tap " + Shop + "/List/Grid/child(Clone)", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 3", "show",
+			"tap " + Result + "/BtnRetry", "wait 3", "tap " + Result + "/BtnOk", "wait 1", "show");
+		string[] shows = Shows(output);
+
+		// The drawn hero's card after the movie, with OK and draw-again; the top bar hidden under the popup.
+		Assert.Contains(Result + "/Item/InfoChar/LabelName\tlabel: Wooikhan", shows[0]);
+		Assert.Contains(Result + "/BtnRetry\tbutton", shows[0]);
+		Assert.DoesNotContain("TOP_Cash", shows[0]);
+		// Drawn twice at 300 rubies; OK closes the result and the top bar returns.
+		Assert.DoesNotContain("Window(PopupGacha)", shows[1]);
+		Assert.Contains("TOP_Cash/Text\tlabel: 400", shows[1]);
+	}
+
+	[Fact]
+	public void BoughtGrowthPackageGivesItsLevelReward()
+	{
+		const string View = "UI Root/Camera/window(SpecialPackage)/using/GrowUp";
+		const string Button = "UI Root/Camera_InGame/UnderArea/btnSpecialPackage (2)";
+		string output = Lobby(GameRun.NewDataDir(), acc => acc["get_buy_package_item.package_list"] =
+			JsonNode.Parse("[ { \"package_item\": 3401, \"remain_day\": 0, \"buy_cnt\": 1, \"daily_buff\": 0, \"daily_cnt\": 0, \"reward_list\": [] } ]"),
+			"tap " + Button, "wait 1", "show", "tap " + View + "/Scroll View/Grid/Item2/btnGet", "wait 1", "show", "tap " + View + "/btnClose", "wait 1", "show");
+		string[] shows = Shows(output);
+
+		// The package is bought (the account holds it): the free row counts as taken, the level 5 row (Lv.10) can be taken.
+		Assert.Contains(Button + "/noti\tlabel: 1", shows[0]);
+		Assert.Contains(View + "/Scroll View/Grid/Item1/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_784"), shows[0]);
+		Assert.Contains(View + "/Scroll View/Grid/Item2/LabelAmount\tlabel: Ruby X100", shows[0]);
+		Assert.Contains(View + "/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_783"), shows[0]);
+		// Taken: the row shows it, and the lobby button has nothing left to count.
+		Assert.Contains(Toast("UiText_786"), output);
+		Assert.Contains(View + "/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_784"), shows[1]);
+		Assert.DoesNotContain(View + "/btnClose", shows[2]);
+		Assert.DoesNotContain(Button + "/noti", shows[2]);
+	}
+
+	[Fact]
+	public void SpecialEventClaimsAMileageRewardAndBuysWithEventCoins()
+	{
+		const string Window = "UI Root/Camera_InGame/window(SpecialEvent)(Clone)/mainBG";
+		string output = Lobby(GameRun.NewDataDir(), acc =>
+		{
+			acc["event_coin"] = 500;
+			acc["event_point"] = 300;
+			acc["buy_shop.use_value"] = 50;
+			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");
+		},
+			"tap UI Root/Camera_InGame/UnderArea/SpecialEvent", "wait 1", "show", "tap " + Window + "/EventAchieve/BG_Top/Btn_Receive0", "wait 1",
+			"tap " + Window + "/EventShop/btn_Purchase", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 1", "show");
+		string[] shows = Shows(output);
+
+		// The event coins in the top bar, the event shop's first coin row, four mileage rewards to take.
+		Assert.Contains("TOP_Goods/Text\tlabel: 500", shows[0]);
+		Assert.Contains(Window + "/EventShop/lb_name\tlabel: Event box", shows[0]);
+		Assert.Contains(Window + "/EventAchieve/BG_Top/Btn_Receive0/Label\tlabel: " + LanguageManager.GetText("EventText_05"), shows[0]);
+		// The first reward taken (the account's 300 points reach it); the box bought for 50 coins, its goods sent to the mailbox.
+		Assert.Contains(Toast("UiText_608"), output);
+		Assert.Contains(Window + "/EventAchieve/BG_Top/Btn_Receive0/Label\tlabel: " + LanguageManager.GetText("EventText_06"), shows[1]);
+		Assert.Contains(Window + "/EventAchieve/BG_Top/Btn_Receive1/Label\tlabel: " + LanguageManager.GetText("EventText_05"), shows[1]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 450", shows[1]);
+		Assert.Contains("ToastMessagePanel/Message\tlabel: " + LanguageManager.GetText("UiText_889"), shows[1]);
+	}
+
+	[Fact]
+	public void CouponIsSentInLowerCase()
+	{
+		const string Popup = "UI Root/Camera/Popup(Cupon)";
+		string dir = GameRun.NewDataDir();
+		string output = Lobby(dir, acc => acc["use_coupon.coupon"] = "",
+			"tap UI Root/Camera/LeftPanel/Group/LeftMenu/Btn_Cupon", "wait 1", "show", "type " + Popup + "/Input WELCOME-2017", "tap " + Popup + "/Btn_Cupon", "wait 1", "show");
+		string[] shows = Shows(output);
+
+		Assert.Contains(Popup + "/Input\tinput: ", shows[0]);
+		// The server kept the code as the popup sent it; the popup closed and told the coupon was used.
+		Assert.Equal("welcome-2017", (string)Account(dir)["use_coupon.coupon"]);
+		Assert.DoesNotContain(Popup, shows[1]);
+		Assert.Contains("ToastMessagePanel/Message\tlabel: " + LanguageManager.GetText("UiText_796"), shows[1]);
+	}
+
+	[Fact]
+	public void MailGivesGoldAndTheChoiceBoxTheChosenHero()
+	{
+		const string Mail = "UI Root/Camera_InGame/window(present)(Clone)";
+		const string Post = Mail + "/ScrollView/Grid/PresentChild(Clone)";
+		const string Select = "UI Root/Camera_InGame/window(character)(Clone)/Menu/OnCharacterSelect/HighUI";
+		string dir = GameRun.NewDataDir();
+		string output = Lobby(dir, acc =>
+		{
+			acc["get_post_list.post_info"] = JsonNode.Parse("[ { \"post_uid\": 1, \"send_nick\": \"GM\", \"item_id\": 2, \"category\": 111, \"count\": 1000, \"mail_type\": 0, \"remain_time\": 86400, \"msg\": \"Welcome\" }, "
+				+ "{ \"post_uid\": 2, \"send_nick\": \"GM\", \"item_id\": 3701, \"category\": 203, \"count\": 1, \"mail_type\": 0, \"remain_time\": 86400, \"msg\": \"Pick a hero\" } ]");
+			acc["get_post_item.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");
+			acc["get_post_choice_item.item_info"] = JsonNode.Parse("{ \"item_uid\": 102, \"item_id\": 306, \"item_cnt\": 1, \"is_character\": true, \"level\": 1 }");
+		},
+			"tap UI Root/Camera/TopArea/TOP_Present", "wait 1", "tap " + Mail + "/Menu/Toggle_Goods", "wait 1", "show", "tap " + Post + "/ButtonReceive", "wait 1",
+			"tap " + Mail + "/Menu/Toggle_Items", "wait 1", "show", "tap " + Post + "/ButtonReceive", "wait 2", "show",
+			"tap " + Select + "/Btn_Select", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3",
+			"tap UI Root/Camera/TopArea/TOP_Present", "wait 2", "show", "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 2", "show");
+		string[] shows = Shows(output);
+
+		Assert.Contains(Post + "/Name\tlabel: Gold", shows[0]);
+		Assert.Contains(Post + "/Message\tlabel: Welcome", shows[0]);
+		// The gold taken; the hero tab holds the choice box, which opens the heroes it offers, the first picked.
+		Assert.Contains("TOP_Goods/Text\tlabel: 51,000", shows[1]);
+		Assert.Contains(Post + "/Name\tlabel: Hero choice box", shows[1]);
+		Assert.Contains(Select + "/name\tlabel: Hansinwoo", shows[2]);
+		Assert.Contains("Slot(Clone)/Icon\tsprite: Wooikhan_06", shows[2]);
+		// Both posts are gone from the mailbox (and from the server's); the chosen hero joined the four.
+		Assert.Contains(Mail + "/BG_Count/PresentCount\tlabel: 0/100", shows[3]);
+		Assert.Empty(Account(dir)["get_post_list.post_info"].AsArray());
+		Assert.Contains("Btn_Extend/value\tlabel: 4/100", shows[4]);
+		Assert.Contains("Slot(Clone)/Icon\tsprite: Hansinwoo_06", shows[4]);
+	}
+
+	[Fact]
+	public void DailyAndSevenDayAttendanceAreTakenAtTheLobbysEntry()
+	{
+		const string Board = "UI Root/Camera/Popup(AttendReward)";
+		const string Event = "UI Root/Camera/window(SpecialPackage)/using/SpecialAttend";
+		string output = Lobby(GameRun.NewDataDir(), acc =>
+		{
+			acc["attend_list"] = JsonNode.Parse("[ { \"attend_type\": 0, \"attend_cnt\": 2, \"attend_reward\": false }, "
+				+ "{ \"attend_type\": 2, \"attend_cnt\": 2, \"attend_reward\": false, \"attend_start\": 2017040309 } ]");
+			acc["attend_reward.attend_cnt"] = 3;
+			acc["event_login_attend.attend_cnt"] = 3;
+		},
+			"show", "tap " + Board + "/Dark", "wait 1", "show", "tap " + Board + "/btnClose", "wait 1", "show",
+			"tap " + Event + "/btnAttend", "wait 1", "show", "tap " + Event + "/btnClose", "wait 1", "show");
+		string[] shows = Shows(output);
+
+		// Not yet taken today: the board opens on day 2; taken, day 3 and its reward.
+		Assert.Contains(Board + "/Label\tlabel: 2", shows[0]);
+		Assert.Contains(Board + "/Label\tlabel: 3", shows[1]);
+		Assert.Contains(Toast("UiText_622"), output);
+		// Closed, the seven-day event (same period, two days marked) follows; taken, the third day is marked.
+		Assert.DoesNotContain(Board, shows[2]);
+		Assert.Contains(Event + "/Mark/1\tsprite: ", shows[2]);
+		Assert.DoesNotContain(Event + "/Mark/2", shows[2]);
+		Assert.Contains(Toast("UiText_774"), output);
+		Assert.Contains(Event + "/Mark/2\tsprite: ", shows[3]);
+		Assert.DoesNotContain(Event, shows[4]);
+	}
+
+	[Fact]
+	public void DailyQuestRewardCountsTowardTheDailyMissions()
+	{
+		const string Quest = "UI Root/Camera_InGame/window(quest)(Clone)";
+		const string Summary = Quest + "/Background/TermChild";
+		string output = Lobby(GameRun.NewDataDir(), acc => acc["get_quest_list.action_list"] =
+			JsonNode.Parse("[ { \"action_id\": 31, \"action_count\": 1, \"last_reward\": 0 }, { \"action_id\": 101, \"action_count\": 1, \"last_reward\": 0 } ]"),
+			"tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "tap " + Quest + "/Toggle/Toggle_Weekly", "tap " + Quest + "/Toggle/Toggle_Daily", "wait 1", "show",
+			"tap " + Quest + "/ScrollView_Term/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show", "tap " + Summary + "/Btn_Complete", "wait 1", "show");
+		string[] shows = Shows(output);
+
+		// The server's counts: the hero draw done (1/1), one of two daily missions.
+		Assert.Contains("QuestChild(Clone)/lb_Title\tlabel: Hero contract", shows[0]);
+		Assert.Contains("QuestChild(Clone)/slider/lb_IngCount\tlabel: 100% (1/1)", shows[0]);
+		Assert.Contains(Summary + "/slider/lb_Percentage\tlabel: 50% (1/2)", shows[0]);
+		Assert.DoesNotContain("sp_IsClear", shows[0]);
+		// Its reward taken: the second daily mission is done and the navigation tells of it.
+		Assert.Contains(Toast("UiText_608"), output);
+		Assert.Contains(Summary + "/slider/lb_Percentage\tlabel: 100% (2/2)", shows[1]);
+		Assert.Contains("NaviCamera/Navi_Quest/msg\tlabel: " + LanguageManager.GetText("NavigationText.02"), shows[1]);
+		// The daily missions' reward taken too: both rows cleared.
+		Assert.Contains(Toast("UiText_184"), output);
+		Assert.Equal(2, shows[2].Split("QuestChild(Clone)/sp_IsClear").Length - 1);
+	}
+
+	[Fact]
+	public void EventHubGivesPlayTimeAndAchievementRewards()
+	{
+		const string Hub = "UI Root/Camera_InGame/window(EventUI)(Clone)";
+		const string Rows = Hub + "/EventAchieve/ChildList/Grid/Group";
+		string output = Lobby(GameRun.NewDataDir(), acc => acc["event_quest_list.quest_info_list"] = JsonNode.Parse(
+			"[ { \"event_type\": 1, \"last_index\": 0, \"total_second\": 1300 }, { \"event_type\": 2, \"last_index\": 20000, \"action_id\": 31, \"action_cnt\": 1 } ]"),
+			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "tap " + Hub + "/Menu/Toggle_1", "wait 1", "show",
+			"tap " + Hub + "/EventPlayingGame/1/Btn_Receive", "wait 1", "show",
+			"tap " + Hub + "/Menu/Toggle_2", "wait 1", "show", "tap " + Rows + "/0/Btn_Receive", "wait 1", "show");
+		string[] shows = Shows(output);
+
+		// Play time: 1300 s played reaches the first reward (10 min); taken, it is stamped.
+		Assert.Contains(Hub + "/EventPlayingGame/1/lbRewardAmount\tlabel: Gold 1,000", shows[0]);
+		Assert.DoesNotContain("/Complete\t", shows[0]);
+		Assert.Contains(Hub + "/EventPlayingGame/1/Complete\tsprite: ", shows[1]);
+		Assert.DoesNotContain(Hub + "/EventPlayingGame/2/Complete", shows[1]);
+		// Achievements: the first (a hero drawn, 1/1) taken, the second (0/5) next.
+		Assert.Contains(Rows + "/0/Slider/ActionCount\tlabel: 1/1", shows[2]);
+		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 0%(0/2)", shows[2]);
+		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[3]);
+		Assert.Contains(Rows + "/1/Slider/ActionCount\tlabel: 0/5", shows[3]);
+		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[3]);
+	}
+}
