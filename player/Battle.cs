@@ -1,7 +1,8 @@
 // The story and battle prefabs, the characters' animator states and the clips' events as the host holds
 // them: what the code finds by component type rather than by path (the act carousel, the stage's position
 // prefab, the stage picker's first tile, the star chests, the monster list's scroll bar, the helper list's
-// first card, the deck buttons, the result's hero slots, the skill text's background, the extra modes).
+// first card, the deck buttons, the result's hero slots, the skill text's background, the extra modes, the daily
+// dungeon's toggles).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -76,6 +77,28 @@ static class Battle
 			extra(prefab);
 			for (NobDefine.EXTRA_STAGE_TYPE type = NobDefine.EXTRA_STAGE_TYPE.PVP; type < NobDefine.EXTRA_STAGE_TYPE.Max; type++)
 				prefab.transform.FindChild(type.ToString()).gameObject.AddComponent<ExtraStageItem>().m_Type = type;
+		};
+		// The monster list's scroll bar; the daily widget's toggles: the types (attack, defence, support) and
+		// the difficulties, the first of each on and started last (each toggle's Start runs its onChange, so
+		// the last to start is picked).
+		Action<GameObject> modes = EngineHost.Prefabs["UI/Dungeon/window(StageInfo)"];
+		EngineHost.Prefabs["UI/Dungeon/window(StageInfo)"] = prefab =>
+		{
+			modes(prefab);
+			prefab.transform.FindChild("Widget/MonsterWidget/Scroll View").GetComponent<UIScrollView>().horizontalScrollBar =
+				prefab.transform.FindChild("Widget/MonsterWidget/ScrollBar").GetComponent<UIScrollBar>();
+			Transform widget = prefab.transform.FindChild("Widget/DailyModeWidget");
+			for (int i = 1; i <= 3; i++)
+			{
+				widget.FindChild("Type/Type" + i + "/Sprite_Daily/Label").GetComponent<UILabel>();
+				widget.FindChild("Difficult/Lv" + i);
+			}
+			for (int i = 3; i >= 1; i--)
+				foreach (string toggle in new[] { "Type/Type" + i, "Difficult/Lv" + i })
+				{
+					widget.FindChild(toggle).gameObject.AddComponent<UIToggleAddOn>().m_Index = i;
+					widget.FindChild(toggle).GetComponent<UIToggle>().startsActive = i == 1;
+				}
 		};
 		// The helper list's first card, the template of the others; the deck buttons' deck numbers.
 		Action<GameObject> deck = EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"];

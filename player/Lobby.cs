@@ -118,7 +118,6 @@ static class Lobby
 		("UI/Dungeon/window(FierceBattleRank)", typeof(WindowFierceBattleRank)),
 		("UI/Adventure/window(AdventureDeck)", typeof(WindowAdventureDeck)),
 		("UI/Adventure/window(AdventureMap)", typeof(WindowAdventureMap)),
-		("UI/Character/window(SubWeaponEquip)", typeof(WindowBase).Assembly.GetType("WindowSubWeaponEquip")),	// not public
 		("UI/PowerWarfare/Window(PowerWarfareDeck)", typeof(WindowPowerWarfareDeck)),
 		("UI/PowerWarfare/Window(PowerWarfareInfo)", typeof(WindowPowerWarfareInfo)),
 		("UI/PowerWarfare/Window(PowerWarfarePlay)", typeof(WindowPowerWarfarePlay)),
@@ -145,6 +144,9 @@ static class Lobby
 		(OptionManager.Group.push_local_ap_pvp, 104, 2),
 	};
 
+	// The item lists' sort choices, in ItemFilterType order.
+	static readonly string[] s_itemFilters = new[] { ItemFilterType.GRADE, ItemFilterType.ENCHANT, ItemFilterType.SETINDEX, ItemFilterType.PART }.Select(f => f.ToString()).ToArray();
+
 	public static void RegisterPrefabs()
 	{
 		foreach ((string path, Type script) in s_windows)
@@ -158,7 +160,7 @@ static class Lobby
 		{
 			prefab.AddComponent<EventLobbyCharacter>();
 			prefab.transform.FindChild("Background_StoneScroll/Panel/underButton/Button_Filter").GetComponent<UIPopupList>().items
-				.AddRange(new[] { ItemFilterType.GRADE, ItemFilterType.ENCHANT, ItemFilterType.SETINDEX, ItemFilterType.PART }.Select(f => f.ToString()));
+				.AddRange(s_itemFilters);
 			// The deck tabs and the hero's deck marks, each for its deck number.
 			for (int i = 1; i <= Constant.MAX_DECK_KIND; i++)
 			{
@@ -249,6 +251,20 @@ static class Lobby
 				tab.FindChild("Label").GetComponent<UILabel>();
 			}
 			prefab.transform.FindChild("highui/Scroll View/Grid/Item").gameObject.AddComponent<CodexItemRenderer>();
+		};
+		// The soul weapon window's tabs: the item slots each collects (the item, then its result, then
+		// strengthen's materials) and the upgrade tab's two text groups. Its script is not public.
+		EngineHost.Prefabs["UI/Character/window(SubWeaponEquip)"] = prefab =>
+		{
+			prefab.AddComponent(typeof(WindowBase).Assembly.GetType("WindowSubWeaponEquip"));
+			prefab.transform.FindChild("Background_StoneScroll/Panel/underButton/Button_Filter").GetComponent<UIPopupList>().items.AddRange(s_itemFilters);
+			foreach ((string tab, int slots) in new[] { ("info", 1), ("Strengthen", 2), ("upgrade", 2), ("Sell", 10) })
+				for (int i = 1; i <= slots; i++)
+					prefab.transform.FindChild("TabPanel/" + tab + "/Slot (" + i + ")").gameObject.AddComponent<LightWeightSlot>().m_deActivaleObject = new GameObject[0];
+			for (int i = 1; i <= 5; i++)
+				prefab.transform.FindChild("TabPanel/Strengthen/SlotGroup/Slot (" + i + ")").gameObject.AddComponent<LightWeightSlot>().m_deActivaleObject = new GameObject[0];
+			foreach (string group in new[] { "TextGroup", "TextGroup (1)" })
+				prefab.transform.FindChild("TabPanel/upgrade/" + group).gameObject.AddComponent<SubweaponItemInfoLabelGroup>();
 		};
 		// The account skill window's tabs; the one it opens on (attack) starts last.
 		EngineHost.Prefabs["UI/AccountSkill/window(accountSkill)"] = prefab =>

@@ -22,8 +22,8 @@ public class ItemTests
 		return GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(script).ToArray());
 	}
 
-	// The listing of each "show", in order: runs of object lines in path order (a path that sorts before
-	// the one above starts the next listing).
+	// The listing of each "show", in order: its object lines come in path order, so a path that sorts
+	// before the one above starts the next listing.
 	static List<string> Shows(string output)
 	{
 		var shows = new List<string>();
@@ -31,15 +31,12 @@ public class ItemTests
 		foreach (string line in output.Split('\n'))
 		{
 			if (!line.Contains('\t') || !(line.StartsWith("UI Root/") || line.StartsWith("Lobby/") || line.StartsWith("NativeManager/")))
-				last = null;
-			else
-			{
-				string path = line.Substring(0, line.IndexOf('\t'));
-				if (last == null || string.CompareOrdinal(path, last) < 0)
-					shows.Add("");
-				shows[shows.Count - 1] += line + "\n";
-				last = path;
-			}
+				continue;
+			string path = line.Substring(0, line.IndexOf('\t'));
+			if (last == null || string.CompareOrdinal(path, last) < 0)
+				shows.Add("");
+			shows[shows.Count - 1] += line + "\n";
+			last = path;
 		}
 		return shows;
 	}
@@ -174,5 +171,50 @@ public class ItemTests
 		// INVEN_EXTEND: 104 slots for 300 rubies.
 		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 2/104", shows[2]);
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 700", shows[2]);
+	}
+
+	[Fact]
+	public void BloodstoneIsStrengthenedEvolvedReforgedAndSpeciallyStrengthened()
+	{
+		string enchant = "UI Root/Camera_InGame/window(character)(Clone)/Menu/BloodStoneEnchant/";
+		string evolution = "UI Root/Camera_InGame/window(character)(Clone)/Menu/BloodStone_Evolution/";
+		string craft = "UI Root/Camera_InGame/window(character)(Clone)/Menu/Craft/";
+		string[] stone = { "tap " + Stones + "ScrollView/Grid/0", "wait 2" };
+		string[] talk = Enumerable.Repeat("tap UI Root/window(Dialogue)(Clone)/Collider", 3).ToArray();	// a first-time introduction
+		string[] strengthen = { "wait 3", "tap " + enchant + "Button_Strengthen", "wait 1", Confirm, "wait 8", "show" };
+		List<string> shows = Shows(Lobby(GameRun.NewDataDir(), account =>
+		{
+			// Gold stone 3003 (grade S, +4) and star stone 3004 (SS, +5) with three options each, and two
+			// blue stones as material; what the server answers to each step (it computes no results).
+			account["money"] = 300000;
+			account["honor_point"] = 20000;
+			account["data_bloodstone.item_list"] = JsonNode.Parse("[ { \"item_uid\": 301, \"item_id\": 3003, \"enchant_lv\": 4, \"option_list\": [ 3001, 3002, 3003 ] }, " +
+				"{ \"item_uid\": 302, \"item_id\": 2902 }, { \"item_uid\": 303, \"item_id\": 3004, \"enchant_lv\": 5, \"option_list\": [ 3001, 3002, 3003 ] }, { \"item_uid\": 304, \"item_id\": 2902 } ]");
+			foreach ((string key, string value) in new[] { ("enchant_equip_item.enchant_lv", "5"), ("enchant_equip_item.use_honor", "400"),
+				("evolution_equip_item.next_index", "3004"), ("evolution_equip_item.use_honor", "5000"), ("evolution_equip_item.add_option", "[ 3001, 3002, 3003 ]"),
+				("equip_option_change.option_list", "[ 3004, 3005, 3003 ]"), ("equip_enchant_main.enchant_lv", "1"), ("equip_enchant_main.use_honor", "500") })
+				account[key] = JsonNode.Parse(value);
+		}, new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 3", "tap " + Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)", "wait 2" }
+			.Concat(stone).Concat(new[] { "tap " + Hero + "SelectStoneBox/Button (1)", "wait 2" }).Concat(talk)
+			.Concat(new[] { "tap " + Stones + "ScrollView/Grid/1" }).Concat(strengthen)
+			.Concat(stone).Concat(new[] { "tap " + Hero + "SelectStoneBox/Button (1)", "wait 2" }).Concat(talk)
+			.Concat(new[] { "tap " + evolution + "Button_Evolution", "wait 1", Confirm, "wait 3", "show", "tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose", "wait 2" })
+			.Concat(stone).Concat(new[] { "tap " + Hero + "SelectStoneBox/Button (2)", "wait 2", "tap " + craft + "sp_stoneInfo/btn_ChangeBasicKind", "tap " + craft + "btn_craft", "wait 1",
+				"tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3", "show", "tap " + craft + "Btn_Close", "wait 2",
+				"tap " + Stones + "ScrollView/Grid/2", "wait 2", "tap " + Hero + "SelectStoneBox/Button (1)", "wait 2", "tap " + Stones + "ScrollView/Grid/3" }).Concat(strengthen).ToArray()));
+
+		// ENCHANT_EQUIP_ITEM: the gold stone reaches +5 and its material is used up.
+		Assert.Contains(Stones + "ScrollView/Grid/0/Slot_Item/str\tlabel: +5", shows[0]);
+		Assert.DoesNotContain(Stones + "ScrollView/Grid/1/", shows[0]);
+		// EVOLUTION_EQUIP_ITEM: it becomes the star stone.
+		Assert.Contains(evolution + "Button_Evolution/Label\tlabel: " + LanguageManager.GetText("DefaultLocal_34"), shows[1]);
+		Assert.Contains(Stones + "ScrollView/Grid/0/Icon\tsprite: Stone_3004", shows[2]);
+		// EQUIP_OPTION_CHANGE: new sub options (3004: defence 8, 3005: health 80) for 200,000 gold.
+		Assert.Contains(craft + "tr_afterOption/lb_subOption_1\tlabel: [BCFF00]" + LanguageManager.GetText("Stat.103") + "[-] : [E6DFB9]8[-]", shows[2]);
+		Assert.Contains(craft + "tr_afterOption/lb_subOption_2\tlabel: [BCFF00]" + LanguageManager.GetText("Stat.101") + "[-] : [E6DFB9]80[-]", shows[2]);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 100,000", shows[2]);
+		// EQUIP_ENCHANT_MAIN: the other star stone (+5) gets special enchantment +1; all for 400 + 5,000 + 500 honour.
+		Assert.Contains(enchant + "BG_1/Slot(Clone)/Slot_Item/SpecialStr/str\tlabel: +1", shows[3]);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 14,100", shows[3]);
 	}
 }
