@@ -1,8 +1,8 @@
 // The story and battle prefabs, the characters' animator states and the clips' events as the host holds
 // them: what the code finds by component type rather than by path (the act carousel, the stage's position
 // prefab, the stage picker's first tile, the star chests, the monster list's scroll bar, the helper list's
-// first card, the deck buttons, the result's hero slots, the skill text's background, the extra modes, the daily
-// dungeon's toggles).
+// first card, the deck buttons, the result's hero slots, the skill text's background, the battle's message box, the
+// extra modes, the daily dungeon's toggles, the wave ranking's tabs).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -70,6 +70,8 @@ static class Battle
 			for (int i = 0; i < NobDefine.Constant.MY_DECK_COUNT; i++)
 				prefab.transform.FindChild("Camera/Panel_Result/ResultWindow/Window/Exp/Hero" + i).gameObject.AddComponent<DungeonResultCharSlot>();
 		};
+		// The message box the battle's UI places under itself (leaving a battle asks first).
+		EngineHost.Prefabs["UI/Common/window(CommonBox)"] = prefab => prefab.AddComponent<CommonMsgBox>();
 		// The extra modes' items, one a mode.
 		Action<GameObject> extra = EngineHost.Prefabs["UI/ExtraMode/window(SelectExtraMode)"];
 		EngineHost.Prefabs["UI/ExtraMode/window(SelectExtraMode)"] = prefab =>
@@ -99,6 +101,14 @@ static class Battle
 					widget.FindChild(toggle).gameObject.AddComponent<UIToggleAddOn>().m_Index = i;
 					widget.FindChild(toggle).GetComponent<UIToggle>().startsActive = i == 1;
 				}
+			// The wave ranking's tabs (the top list on, started last) and its list's first row.
+			Transform wave = prefab.transform.FindChild("Widget/WaveRankWidget");
+			foreach (string tab in new[] { "btnRankFriend", "btnRankTop" })
+			{
+				wave.FindChild(tab).gameObject.AddComponent<UIToggle>().group = (int)NobDefine.UI_TOGGLE_GROUP.Wave_Rank_Tab;
+				wave.FindChild(tab).GetComponent<UIToggle>().startsActive = tab == "btnRankTop";
+			}
+			wave.FindChild("Scroll View/Grid/Item").gameObject.AddComponent<WaveRankItemRenderer>();
 		};
 		// The helper list's first card, the template of the others; the deck buttons' deck numbers.
 		Action<GameObject> deck = EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"];

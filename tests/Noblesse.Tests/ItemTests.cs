@@ -10,8 +10,6 @@ using Xunit;
 // the start into the lobby as the account of state-lobby.json with the heroes and items each job needs.
 public class ItemTests
 {
-	const string Costume = "UI Root/Camera_InGame/window(costume)(Clone)/";
-
 	// The lobby account with changes, written as the run's server state; returns the player's output.
 	static string Lobby(string dir, Action<JsonObject> change, params string[] script)
 	{
@@ -42,9 +40,9 @@ public class ItemTests
 	}
 
 	// An awakened hero (table 2501, group 300) leads the main team, so the hero window opens on it.
-	static void AwakenedLeader(JsonObject account)
+	static void AwakenedLeader(JsonObject account, int level = 10, int enchant = 0)
 	{
-		account["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 4, \"hero_index\": 2501, \"level\": 10 }"));
+		account["data_hero.hero_list"].AsArray().Add(new JsonObject { ["uid"] = 4, ["hero_index"] = 2501, ["level"] = level, ["enchant_lv"] = enchant });
 		account["TeamInfo"] = JsonNode.Parse("[ { \"team_idx\": 1, \"leader_uid\": 4, \"hero_list\": [ 4, 2, 3, 0 ] } ]");
 	}
 
@@ -52,6 +50,7 @@ public class ItemTests
 	public void BoughtCostumeIsWornByItsHero()
 	{
 		string shop = "UI Root/Camera_InGame/window(shop)(Clone)/";
+		string costume = "UI Root/Camera_InGame/window(costume)(Clone)/";
 		string output = Lobby(GameRun.NewDataDir(), account =>
 		{
 			AwakenedLeader(account);
@@ -63,14 +62,14 @@ public class ItemTests
 			"tap UI Root/Camera/LobbyPopupBox/BG_Round_100/Btn_Right", "wait 2", "tap " + shop + "btnClose", "wait 2",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 2",
 			"tap UI Root/Camera_InGame/window(character)(Clone)/Menu/OnCharacterInfo/HighUI/costume", "wait 2",
-			"tap " + Costume + "CostumeList/ScrollView/Grid/Child(Clone)", "wait 1", "tap " + Costume + "CostumeList/Btn_Equip", "wait 2", "show");
+			"tap " + costume + "CostumeList/ScrollView/Grid/Child(Clone)", "wait 1", "tap " + costume + "CostumeList/Btn_Equip", "wait 2", "show");
 
 		// Bought for 100 rubies, the limited costume is owned after COSTUME_INFO (no lock) and worn after COSTUME_WEAR.
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 900", output);
-		Assert.Contains(Costume + "CostumeList/ScrollView/Grid/Child(Clone)/Name\tlabel: Hansinwoo Limited", output);
-		Assert.Contains(Costume + "CostumeList/ScrollView/Grid/Child(Clone)/Ribon\tsprite: Ribon_Equip", output);
-		Assert.DoesNotContain(Costume + "CostumeList/ScrollView/Grid/Child(Clone)/Lock", output);
-		Assert.DoesNotContain(Costume + "CostumeList/ScrollView/Grid/Child/Ribon", output);
+		Assert.Contains(costume + "CostumeList/ScrollView/Grid/Child(Clone)/Name\tlabel: Hansinwoo Limited", output);
+		Assert.Contains(costume + "CostumeList/ScrollView/Grid/Child(Clone)/Ribon\tsprite: Ribon_Equip", output);
+		Assert.DoesNotContain(costume + "CostumeList/ScrollView/Grid/Child(Clone)/Lock", output);
+		Assert.DoesNotContain(costume + "CostumeList/ScrollView/Grid/Child/Ribon", output);
 	}
 
 	[Fact]
@@ -141,18 +140,13 @@ public class ItemTests
 	const string Stones = "UI Root/Camera_InGame/window(character)(Clone)/Background_StoneScroll/";
 	const string Confirm = "tap UI Root/Camera/LobbyPopupBox/BG_Round_100/Btn_Right";
 
-	// Two bloodstones (a red attack stone 2901 and a blue defence stone 2902, set 1) in the inventory.
-	static void TwoStones(JsonObject account)
-	{
-		account["data_bloodstone.item_list"] = JsonNode.Parse("[ { \"item_uid\": 101, \"item_id\": 2901 }, { \"item_uid\": 102, \"item_id\": 2902 } ]");
-	}
-
 	[Fact]
 	public void BloodstoneIsEquippedReleasedAndTheInventoryExtended()
 	{
 		List<string> shows = Shows(Lobby(GameRun.NewDataDir(), account =>
 		{
-			TwoStones(account);
+			// A red attack stone (2901) and a blue defence stone (2902) of set 1 in the inventory.
+			account["data_bloodstone.item_list"] = JsonNode.Parse("[ { \"item_uid\": 101, \"item_id\": 2901 }, { \"item_uid\": 102, \"item_id\": 2902 } ]");
 			// What the server answers to the extension (it computes no prices).
 			account["inven_extend.inven_max"] = 104;
 			account["inven_extend.use_cash"] = 300;
@@ -216,5 +210,43 @@ public class ItemTests
 		// EQUIP_ENCHANT_MAIN: the other star stone (+5) gets special enchantment +1; all for 400 + 5,000 + 500 honour.
 		Assert.Contains(enchant + "BG_1/Slot(Clone)/Slot_Item/SpecialStr/str\tlabel: +1", shows[3]);
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 14,100", shows[3]);
+	}
+
+	[Fact]
+	public void SoulWeaponIsEquippedStrengthenedUpgradedAndSold()
+	{
+		string window = "UI Root/Camera_InGame/window(SubWeaponEquip)(Clone)/";
+		string grid = "tap " + window + "Background_StoneScroll/ScrollView/Grid/";
+		List<string> shows = Shows(Lobby(GameRun.NewDataDir(), account =>
+		{
+			// The leader, awakened, +5 and level 40, may hold a soul weapon; four iron blades (3101, grade D),
+			// the last at +5. What the server answers to each step (it computes no results).
+			AwakenedLeader(account, 40, 5);
+			account["honor_point"] = 20000;
+			account["data_soulweapon.item_list"] = JsonNode.Parse("[ { \"item_uid\": 401, \"item_id\": 3101 }, { \"item_uid\": 402, \"item_id\": 3101 }, " +
+				"{ \"item_uid\": 403, \"item_id\": 3101 }, { \"item_uid\": 404, \"item_id\": 3101, \"enchant_lv\": 5 } ]");
+			foreach ((string key, int value) in new[] { ("enchant_equip_item.enchant_lv", 5), ("enchant_equip_item.use_honor", 100),
+				("upgrade_soul_weapon.data_index", 405), ("upgrade_soul_weapon.use_honor", 1000), ("sell_item.money", 1000) })
+				account[key] = value;
+		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 3", "tap " + Hero + "SoulWeapon/t (1)/Slot(Clone)(Clone)", "wait 3",
+			grid + "0", "wait 1", "tap " + window + "Tab/Btn (1)", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3", "show",
+			"tap " + window + "Tab/Btn (2)", "wait 2", grid + "1", "wait 2", "tap " + window + "TabPanel/Strengthen/Btn", "wait 6", "show",
+			grid + "3", "wait 1", "tap " + window + "Tab/Btn (2)", "wait 2", grid + "2", "wait 2", "tap " + window + "TabPanel/upgrade/Btn", "wait 3",
+			"tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose", "wait 2", "show",
+			"tap " + window + "Tab/Btn (4)", "wait 2", grid + "0", "wait 1", "tap " + window + "TabPanel/Sell/Button_Sell", "wait 3", "show"));
+
+		// EQUIP_ITEM: the first blade goes to the hero's slot.
+		Assert.Contains(window + "PanelSlots/slotPos (1)/Slot(Clone)/Icon\tsprite: Weapon_3101", shows[0]);
+		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 3/100", shows[0]);
+		// ENCHANT_EQUIP_ITEM: with the second blade as material it reaches +5 for 100 honour.
+		Assert.Contains(window + "TabPanel/info/Slot (1)/str\tlabel: +5", shows[1]);
+		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 2/100", shows[1]);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 19,900", shows[1]);
+		// UPGRADE_SOUL_WEAPON: the +5 blade in the bag, with the third as material, becomes a steel blade.
+		Assert.Contains(window + "Background_StoneScroll/ScrollView/Grid/0/Icon\tsprite: Weapon_3102", shows[2]);
+		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 1/100", shows[2]);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 18,900", shows[2]);
+		// SELL_ITEM: the steel blade is sold.
+		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 0/100", shows[3]);
 	}
 }

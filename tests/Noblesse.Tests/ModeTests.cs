@@ -66,4 +66,68 @@ public class ModeTests
 		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[5]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
+
+	[Fact]
+	public void TowerFloorIsPickedFoughtAndRecorded()
+	{
+		const string Tower = "UI Root/Camera_InGame/window(TowerDungeon)(Clone)";
+		// Five tower tickets, floor 1 (map 4001) the last cleared; the end's reply names the floor's first reward.
+		(string output, _) = Lobby(@"{ ""ticket_list"": [ { ""ticket_type"": 17, ""ticket_cnt"": 5, ""ticket_time"": 0 } ], ""last_tower_id"": 4001,
+			""end_tower_dungeon.reward_list"": [ { ""item_id"": 2, ""item_cnt"": 300 } ] }",
+			OpenMode("cleanDungeon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
+			"tap " + Tower + "/Stage2", "wait 1", "tap " + Tower + "/btnEnter", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
+			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show,
+			"tap " + Result + "/BtnMain", "wait 15" }).Concat(OpenMode("cleanDungeon")).Concat(new[] { Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		// Floor 1 cleared, floor 2 open, the floors above locked.
+		Assert.Contains(Tower + "/Stage1/Clear\t", shows[1]);
+		Assert.DoesNotContain(Tower + "/Stage2/Lock\t", shows[1]);
+		Assert.Contains(Tower + "/Stage3/Lock\t", shows[1]);
+		Assert.Contains(Party + "/Story/lbTitle\tlabel: Tower 2", shows[2]);
+		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_Tower", shows[2]);
+		// Won: the end sent, the floor's reward shown; back in the tower floor 2 is cleared and floor 3 open.
+		Assert.Contains(noblesse.Request.Command.START_TOWER_DUNGEON + " recv success", output);
+		Assert.Contains(noblesse.Request.Command.END_TOWER_DUNGEON + " recv success", output);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
+		Assert.Contains(Result + "/Reward/TowerInfo/Slot(Clone)/Icon\tsprite: Icon_Gold", shows[3]);
+		Assert.Contains(Result + "/Reward/TowerInfo/Slot(Clone)/Slot_Item/amount\tlabel: 300", shows[3]);
+		Assert.Contains(Tower + "/Stage2/Clear\t", shows[4]);
+		Assert.DoesNotContain(Tower + "/Stage3/Lock\t", shows[4]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+
+	[Fact]
+	public void WaveDungeonShowsItsRankingAndReportsTheRunLeftEarly()
+	{
+		const string Wave = StageInfo + "/Widget/WaveRankWidget";
+		// Story 3-10 (map 50) cleared opens the wave dungeon; three wave tickets; the ranking's top player and
+		// the account's own best (gauge 2 of 5 plays).
+		(string output, _) = Lobby(@"{ ""last_stage_id"": 50, ""ticket_list"": [ { ""ticket_type"": 16, ""ticket_cnt"": 3, ""ticket_time"": 0 } ],
+			""wave_dungeon_info.cur_info"": { ""wave_score"": 1200, ""wave_stage"": 3 }, ""wave_dungeon_info.cur_ranking"": 7,
+			""wave_dungeon_info.total_cnt"": 100, ""wave_dungeon_info.guage_score"": 2,
+			""wave_rank"": [ { ""rank"": 1, ""user_id"": 2001, ""nick_name"": ""Alpha"", ""level"": 12,
+				""wave_info"": { ""wave_score"": 5000, ""wave_stage"": 9 }, ""leader_info"": { ""item_id"": 670, ""is_character"": true } } ] }",
+			OpenMode("WaveDungon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
+			"tap " + StageInfo + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
+			"tap " + Party + "/Deck/btnEnterStage", "wait 25", Show,
+			"tap " + Hud + "/Btn_Pause", "wait 1", "tap UI Root/Camera/Panel_Pause/window(pauseMenu)/btnLobby", "wait 1",
+			"tap UI Root/window(CommonBox)(Clone)/MessagingPanel/BtnMessagingOk", "wait 15", Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		Assert.Contains(StageInfo + "/LabelailyIntoCnt\tlabel: 3 / 5", shows[1]);
+		Assert.Contains(Wave + "/Scroll View/Grid/Item/LabelName\tlabel: Alpha", shows[1]);
+		Assert.Contains(Wave + "/Scroll View/Grid/Item/SpriteCharIcon\tsprite: Wooikhan_01", shows[1]);
+		Assert.Contains(Wave + "/WaveMyInfo/playreward/Slider/value\tlabel: 2/5", shows[1]);
+		Assert.Contains(Wave + "/WaveMyInfo/playreward/icon\tsprite: Icon_Gold", shows[1]);
+		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_Wave", shows[2]);
+		// In the fight: the first wave cleared in time earns its bonus; the stone stands.
+		Assert.Contains(noblesse.Request.Command.START_WAVE_DUNGEON + " recv success", output);
+		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1WAVE", shows[3]);
+		Assert.Matches("WaveUI\\(Clone\\)/Score/Label\tlabel: [1-9][0-9,]*", shows[3]);
+		// Left from the pause menu: the run so far is reported and the lobby comes back.
+		Assert.Contains(noblesse.Request.Command.END_WAVE_DUNGEON + " recv success", output);
+		Assert.Contains("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode\tbutton", shows[4]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
 }
