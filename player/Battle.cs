@@ -1,8 +1,9 @@
 // The story and battle prefabs, the characters' animator states and the clips' events as the host holds
-// them: what the code finds by component type rather than by path (the act carousel, the stage's position
-// prefab, the stage picker's first tile, the star chests, the monster list's scroll bar, the helper list's
-// first card, the deck buttons, the result's hero slots, the skill text's background, the battle's message box, the
-// extra modes, the daily dungeon's toggles, the wave ranking's tabs).
+// them: what the code finds by component type rather than by path (the act carousel, the stage's and the
+// arena's position prefabs, the stage picker's first tile, the star chests, the monster list's scroll bar,
+// the helper list's first card, the deck buttons, the result's hero slots, the skill text's background, the
+// battle's message box, the extra modes, the daily dungeon's toggles, the wave ranking's tabs, the secret
+// list's first row and party window, the expedition windows' rows and icons, the fierce battle's spots).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -63,6 +64,16 @@ static class Battle
 			prefab.transform.FindChild("Sector0/Area").localPosition = new Vector3(0f, 0f, 7f);
 			prefab.transform.FindChild("Sector0/Area").localScale = new Vector3(40f, 1f, 60f);
 		};
+		// The arena's positions: the team's way in from one side, the opponent's from the other, the ground.
+		EngineHost.Prefabs["Map/Theme_PVP_Pos"] = prefab =>
+		{
+			prefab.transform.FindChild("Sector0/Way/0").localPosition = Vector3.zero;
+			prefab.transform.FindChild("Sector0/Way/1").localPosition = new Vector3(0f, 0f, 4f);
+			prefab.transform.FindChild("Sector0/EnemyWay/0").localPosition = new Vector3(0f, 0f, 16f);
+			prefab.transform.FindChild("Sector0/EnemyWay/1").localPosition = new Vector3(0f, 0f, 12f);
+			prefab.transform.FindChild("Sector0/Area").localPosition = new Vector3(0f, 0f, 8f);
+			prefab.transform.FindChild("Sector0/Area").localScale = new Vector3(40f, 1f, 60f);
+		};
 		// The result window's hero slots; the chain skill text's background sprite (hidden with the text).
 		EngineHost.Prefabs["Dungeon/UI Root"] = prefab =>
 		{
@@ -109,6 +120,60 @@ static class Battle
 				wave.FindChild(tab).GetComponent<UIToggle>().startsActive = tab == "btnRankTop";
 			}
 			wave.FindChild("Scroll View/Grid/Item").gameObject.AddComponent<WaveRankItemRenderer>();
+			// The secret dungeon list's first row, a toggle of the list's group.
+			GameObject secret = prefab.transform.FindChild("Widget/SecretListWidget/Scroll View/Grid/Item").gameObject;
+			secret.AddComponent<SecretListItemRenderer>();
+			secret.AddComponent<UIToggle>().group = 13;
+			secret.AddComponent<UIToggleAddOn>();
+		};
+		// The expedition list's first row: its reward slots' backs, its condition and party icons.
+		Action<GameObject> adventure = EngineHost.Prefabs["UI/Adventure/window(AdventureMap)"];
+		EngineHost.Prefabs["UI/Adventure/window(AdventureMap)"] = prefab =>
+		{
+			adventure(prefab);
+			prefab.transform.FindChild("Scroll View/Grid").gameObject.AddComponent<UIGrid>();
+			Transform row = prefab.transform.FindChild("Scroll View/Grid/Item");
+			row.gameObject.AddComponent<AdventureMapItemRenderer>();
+			foreach ((string grid, int count) in new[] { ("ConditionGroup/Grid", 3), ("UseGroup/Grid", 4) })
+			{
+				row.FindChild(grid).gameObject.AddComponent<UIGrid>();
+				for (int i = 0; i < count; i++)
+					row.FindChild(grid + "/Item" + i).gameObject.AddComponent<AdventureConditionTypeItem>();
+			}
+			for (int i = 0; i < 2; i++)
+				row.FindChild("RewardGroup/Grid/Back" + i).gameObject.AddComponent<UISprite>();
+		};
+		// The expedition party window's duration button (the first, difficulty 1) and condition icons.
+		Action<GameObject> party = EngineHost.Prefabs["UI/Adventure/window(AdventureDeck)"];
+		EngineHost.Prefabs["UI/Adventure/window(AdventureDeck)"] = prefab =>
+		{
+			party(prefab);
+			prefab.transform.FindChild("TimeGrid/Btn (0)").gameObject.AddComponent<NoblessButton>();
+			for (int i = 0; i < 3; i++)
+				prefab.transform.FindChild("ConditionGroup/Grid/Item" + i).gameObject.AddComponent<AdventureConditionTypeItem>();
+		};
+		// The secret dungeon party window: the helper list's first card, the deck buttons' deck numbers.
+		Action<GameObject> secretParty = EngineHost.Prefabs["UI/Dungeon/Window(SecretParty)"];
+		EngineHost.Prefabs["UI/Dungeon/Window(SecretParty)"] = prefab =>
+		{
+			secretParty(prefab);
+			prefab.transform.FindChild("Friend/FriendList/Grid/Item").gameObject.AddComponent<FriendSelectItemRenderer>();
+			for (int i = 1; i <= NobDefine.Constant.USE_DECK_KIND; i++)
+				prefab.transform.FindChild("Deck/Button_Deck" + i).GetComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
+		};
+		// The fierce battle's ten spots, each a button calling its own OnClickSpot.
+		Action<GameObject> fierce = EngineHost.Prefabs["UI/Dungeon/window(FierceBattle)"];
+		EngineHost.Prefabs["UI/Dungeon/window(FierceBattle)"] = prefab =>
+		{
+			fierce(prefab);
+			for (int i = 0; i < 10; i++)
+			{
+				GameObject spot = prefab.transform.FindChild("Spot" + i).gameObject;
+				spot.AddComponent<FierceBattleSpot>();
+				NoblessButton button = spot.AddComponent<NoblessButton>();
+				button.target = spot;
+				button.functionName = "OnClickSpot";
+			}
 		};
 		// The helper list's first card, the template of the others; the deck buttons' deck numbers.
 		Action<GameObject> deck = EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"];

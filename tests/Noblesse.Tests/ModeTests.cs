@@ -130,4 +130,121 @@ public class ModeTests
 		Assert.Contains("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode\tbutton", shows[4]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
+
+	[Fact]
+	public void ArenaShowsTheLeagueAndAMatchIsWon()
+	{
+		const string Arena = "UI Root/Camera_InGame/Window(PVPInfo)(Clone)";
+		// Story cleared past 2-20 (map 40), which opens the arena; five arena tickets; the account's record (3 of 5 plays
+		// toward the gauge reward); the opponent the start's reply names, with one hero.
+		(string output, _) = Lobby(@"{ ""last_stage_id"": 50, ""ticket_list"": [ { ""ticket_type"": 12, ""ticket_cnt"": 5, ""ticket_time"": 600 } ],
+			""get_pvp_info.win_cnt"": 3, ""get_pvp_info.lose_cnt"": 1, ""get_pvp_info.total_rank"": 12, ""get_pvp_info.pvp_score"": 1500,
+			""get_pvp_info.successive_win"": 2, ""get_pvp_info.reward_point"": 3, ""get_pvp_info.total_count"": 200,
+			""start_pvp.target_nick"": ""Beta"", ""start_pvp.level"": 12, ""start_pvp.total_ticket"": 4, ""start_pvp.ticket_time"": 600,
+			""start_pvp.target_info"": { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
+			OpenMode("PVP").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
+			"tap " + Arena + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
+			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		Assert.Contains(Arena + "/myInfo/LabelLeague\tlabel: Noblesse", shows[1]);
+		Assert.Contains(Arena + "/playreward/Slider/value\tlabel: 3/5", shows[1]);
+		Assert.Contains(Arena + "/playreward/icon\tsprite: Icon_Point_PVP", shows[1]);
+		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_PVP", shows[2]);
+		// The match against the named opponent, won; the end reported.
+		Assert.Contains(noblesse.Request.Command.START_PVP + " recv success", output);
+		Assert.Contains(noblesse.Request.Command.END_PVP + " recv success", output);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
+		Assert.Contains(Result + "/Reward/PvpInfo/EnemyName\tlabel: Lv.12  Beta", shows[3]);
+		Assert.Matches("Slot0(\\(Clone\\))?/LabelLevel\tlabel: Lv.5", shows[3]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+
+	[Fact]
+	public void ExpeditionIsSentAndAFinishedOneClaimed()
+	{
+		const string Map = "UI Root/Camera_InGame/window(AdventureMap)(Clone)/Scroll View/Grid";
+		const string Deck = "UI Root/Camera_InGame/window(AdventureDeck)(Clone)";
+		const string Confirm = "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk";
+		// Two expeditions: the forest open to send a party, the cave (Wooikhan sent) finished; the end's
+		// reply: difficulty 1, succeeded.
+		(string output, _) = Lobby(@"{ ""adventure_info.adventure_data"": [
+			{ ""adventure_index"": 1, ""character_list"": [], ""adventure_flag"": 0, ""success_rate"": 0, ""remain_time"": 0, ""adventure_difficulty"": 1 },
+			{ ""adventure_index"": 2, ""character_list"": [ 2 ], ""adventure_flag"": 2, ""success_rate"": 8000, ""remain_time"": 0, ""adventure_difficulty"": 1 } ],
+			""adventure_end.adventure_difficulty"": 1, ""adventure_end.adventure_success"": 1 }",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Adventure", "wait 4", Show,
+			"tap " + Map + "/Item/Back", "wait 1", Confirm, "wait 3",
+			"tap " + Deck + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)", "wait 1", Show,
+			"tap " + Deck + "/btnEnter", "wait 3", Show,
+			"tap " + Map + "/Item(Clone)/Back", "wait 1", Confirm, "wait 3", Show);
+		string[] shows = output.Split(Mark);
+
+		Assert.Contains(Map + "/Item/LabelTitle\tlabel: Forest", shows[1]);
+		Assert.Contains(Map + "/Item/LabelDesc\tlabel: A quiet forest", shows[1]);
+		Assert.Contains(Map + "/Item(Clone)/LabelTitle\tlabel: Cave", shows[1]);
+		// Hansinwoo put in the party; the expedition costs five story stamina.
+		Assert.Contains(Deck + "/PartyScrollView/Back (0)/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[2]);
+		Assert.Contains(Deck + "/btnEnter/LabelCnt\tlabel: -5", shows[2]);
+		Assert.Contains(noblesse.Request.Command.ADVENTURE_START + " recv success", output);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_AP/Text\tlabel: 55 / 60", shows[3]);
+		// The finished cave claimed: the difficulty's reward and the success reward listed.
+		Assert.Contains(noblesse.Request.Command.ADVENTURE_END + " recv success", output);
+		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods/lbGoodsValue\tlabel: Gold 700", shows[4]);
+		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods(Clone)/lbGoodsValue\tlabel: Ruby 20", shows[4]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+
+	[Fact]
+	public void SecretDungeonFoundByAFriendIsFought()
+	{
+		const string Secrets = StageInfo + "/Widget/SecretListWidget/Scroll View/Grid/Item";
+		const string Ready = "UI Root/Camera_InGame/Window(SecretParty)(Clone)";
+		// Three secret tickets; the list holds the secret dungeon (map 6001) Alpha found, open to join.
+		(string output, _) = Lobby(@"{ ""ticket_list"": [ { ""ticket_type"": 14, ""ticket_cnt"": 3, ""ticket_time"": 0 } ],
+			""secret_dungeon_list.dungeon_list"": [ { ""user_id"": 2001, ""nick_name"": ""Alpha"", ""leader_info"": { ""item_id"": 670, ""is_character"": true },
+				""dungeon_id"": 6001, ""remain_time"": 3600, ""join_flag"": true } ] }",
+			OpenMode("SecretDungeon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
+			"tap " + StageInfo + "/btnInto", "wait 3", "tap " + Ready + "/Deck/Button_Deck1", "wait 1", Show,
+			"tap " + Ready + "/btnEnterStage", "wait 31", Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		// The list's row selected: the finder, the map, its monsters.
+		Assert.Contains(Secrets + "/LabelName\tlabel: Alpha", shows[1]);
+		Assert.Contains(Secrets + "/LabelLevel\tlabel: Secret 1-1", shows[1]);
+		Assert.Contains(Secrets + "/secretIcon\tsprite: Wooikhan_01", shows[1]);
+		Assert.Contains(StageInfo + "/Widget/MonsterWidget/Scroll View/Grid/Slot(Clone)/Icon\tsprite: Monster1_01", shows[1]);
+		// The ready window with deck 1, then the fight, won and reported.
+		Assert.Contains(Ready + "/Title\tlabel: Secret 1-1", shows[2]);
+		Assert.Contains(Ready + "/Deck/CharacterSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[2]);
+		Assert.Contains(noblesse.Request.Command.START_SECRET_DUNGEON + " recv success", output);
+		Assert.Contains(noblesse.Request.Command.END_SECRET_DUNGEON + " recv success", output);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+
+	[Fact]
+	public void FierceBattleShowsTheChainAndMatchesTheNextOpponent()
+	{
+		const string Fierce = "UI Root/Camera_InGame/window(FierceBattle)(Clone)";
+		const string Matching = "UI Root/Camera_InGame/window(FierceBattleMatching)(Clone)";
+		// One fight already logged (Gamma); the next opponent Delta, led by Wooikhan.
+		(string output, _) = Lobby(@"{ ""ticket_list"": [ { ""ticket_type"": 18, ""ticket_cnt"": 5, ""ticket_time"": 0 } ],
+			""stamina_battle_info.battle_log"": [ { ""nick_name"": ""Gamma"", ""level"": 8 } ],
+			""stamina_battle_info.target_nick_name"": ""Delta"", ""stamina_battle_info.target_level"": 11,
+			""stamina_battle_info.target_leader_info"": { ""item_id"": 670, ""is_character"": true },
+			""stamina_battle_info.target_team"": { ""reader_uid"": 41, ""hero_info"": [ { ""item_uid"": 41, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
+			OpenMode("ChaosDungeon").Concat(new[] { Show, "tap " + Fierce + "/Spot1", "wait 3", Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		// The logged fight on the first spot, the next opponent on the second, the rest empty.
+		Assert.Contains(noblesse.Request.Command.STAMINA_BATTLE_INFO + " recv success", output);
+		Assert.Contains(Fierce + "/Spot0/Name\tlabel: Gamma", shows[1]);
+		Assert.Contains(Fierce + "/Spot1/Name\tlabel: Delta", shows[1]);
+		Assert.Contains(Fierce + "/Spot1/Level\tlabel: Lv.11", shows[1]);
+		Assert.Contains(Fierce + "/Spot2/Name\tlabel: \n", shows[1]);
+		// The next opponent's spot opens the matching window with the opponent's leader.
+		Assert.Contains(Matching + "/EnemyInfo/NameTag/Name\tlabel: Delta", shows[2]);
+		Assert.Contains(Matching + "/EnemyInfo/MainChar\tsprite: Wooikhan_01", shows[2]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
 }

@@ -77,8 +77,8 @@ public class SocialTests
 		Assert.Contains(profile + "AccountInfoUI/bg_nick_garmun/lb_nick_garmun\tlabel: Lions / Alpha", shows[1]);
 		Assert.Contains(profile + "AccountLevelUI/Text_Level\tlabel: Lv12", shows[1]);
 		Assert.Contains(profile + "IntroduceUI/Text\tlabel: hello from Alpha", shows[1]);
-		// The battle's reply loads the arena: the loading screen over the battle scene, the lobby gone.
-		Assert.Contains("UI_Root(Loading)(Clone)/Camera/Loading", shows.Last());
+		// The battle's reply loads the arena against Alpha, the lobby gone.
+		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageSub\tlabel: Alpha", shows.Last());
 		Assert.DoesNotContain(Visit, shows.Last());
 	}
 
@@ -274,8 +274,8 @@ public class SocialTests
 		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[2]);
 		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[2]);
 		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[3]);
-		// The start's reply loads the raid: the loading screen, the lobby gone.
-		Assert.Contains("UI_Root(Loading)(Clone)/Camera/Loading", shows[4]);
+		// The start's reply loads the raid, the lobby gone.
+		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[4]);
 		Assert.DoesNotContain(Ready, shows[4]);
 	}
 }
