@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Text;
+using System.Text.Json.Nodes;
 using AssetBundles;
 using UnityEngine;
 
@@ -134,9 +135,23 @@ public static class GameRun
 	/// </summary>
 	public static string Lobby(params string[] moreScript)
 	{
+		return LobbyWith("{}", moreScript).output;
+	}
+
+	/// <summary>
+	/// As <see cref="Lobby"/>, with the account's values of <paramref name="accountJson"/> put over the sample's
+	/// (the test's own server state); returns the output and the account as the server keeps it after the run.
+	/// </summary>
+	public static (string output, JsonObject account) LobbyWith(string accountJson, params string[] script)
+	{
 		string dir = NewDataDir();
+		JsonNode state = JsonNode.Parse(File.ReadAllText(Path.Combine(Root, "stubs", "Servers", "state-lobby.json")));
+		foreach (var kv in JsonNode.Parse(accountJson).AsObject().ToList())
+			state["accounts"][0][kv.Key] = kv.Value.DeepClone();
+		File.WriteAllText(Path.Combine(dir, "server-state.json"), state.ToJsonString());
 		SignInLobbyMember(dir);
-		return Play(dir, "state-lobby.json", ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(moreScript).ToArray());
+		string output = Play(dir, "server-state.json", ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(script).ToArray());
+		return (output, JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "server-state.json")))["accounts"][0].AsObject());
 	}
 
 	/// <summary>The PmangPlus stand-in's state in <paramref name="dataDir"/>: the member of state-lobby.json's account (token 1000000001) signed in.</summary>

@@ -17,16 +17,7 @@ public class GuildFightTests
 	const string Show = "mark\nshow", Mark = "commands: show |";
 
 	// The sample account with the test's additions, played into the lobby.
-	static string Lobby(string accountJson, params string[] script)
-	{
-		string dir = GameRun.NewDataDir();
-		JsonNode state = JsonNode.Parse(File.ReadAllText(Path.Combine(GameRun.Root, "stubs", "Servers", "state-lobby.json")));
-		foreach (var kv in JsonNode.Parse(accountJson).AsObject().ToList())
-			state["accounts"][0][kv.Key] = kv.Value.DeepClone();
-		File.WriteAllText(Path.Combine(dir, "server-state.json"), state.ToJsonString());
-		GameRun.SignInLobbyMember(dir);
-		return GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(script).ToArray());
-	}
+	static string Lobby(string accountJson, params string[] script) { return GameRun.LobbyWith(accountJson, script).output; }
 
 	[Fact]
 	public void FriendlyBattleIsFoughtToItsResult()

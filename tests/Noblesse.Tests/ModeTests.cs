@@ -18,17 +18,7 @@ public class ModeTests
 	const string Show = "mark\nshow", Mark = "commands: show |";
 
 	// The sample account with the test's additions, played into the lobby; the server state after the run.
-	static (string output, JsonObject account) Lobby(string accountJson, params string[] script)
-	{
-		string dir = GameRun.NewDataDir();
-		JsonNode state = JsonNode.Parse(File.ReadAllText(Path.Combine(GameRun.Root, "stubs", "Servers", "state-lobby.json")));
-		foreach (var kv in JsonNode.Parse(accountJson).AsObject().ToList())
-			state["accounts"][0][kv.Key] = kv.Value.DeepClone();
-		File.WriteAllText(Path.Combine(dir, "server-state.json"), state.ToJsonString());
-		GameRun.SignInLobbyMember(dir);
-		string output = GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8" }).Concat(script).ToArray());
-		return (output, JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "server-state.json")))["accounts"][0].AsObject());
-	}
+	static (string output, JsonObject account) Lobby(string accountJson, params string[] script) { return GameRun.LobbyWith(accountJson, script); }
 
 	// The challenge menu, then a mode's item once its opening effect has played.
 	static string[] OpenMode(string item)
