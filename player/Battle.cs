@@ -3,7 +3,7 @@
 // arena's position prefabs, the stage picker's first tile, the star chests, the monster list's scroll bar,
 // the helper list's first card, the deck buttons, the result's hero slots, the skill text's background, the
 // battle's message box, the extra modes, the daily dungeon's toggles, the wave ranking's tabs, the secret
-// list's first row and party window, the expedition windows' rows and icons, the fierce battle's spots).
+// list's first row and party window, the expedition windows' rows and icons, the fierce battle's spots and start button).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -175,6 +175,17 @@ static class Battle
 				button.functionName = "OnClickSpot";
 			}
 		};
+		// --- The fierce battle's fight (job 59) ---
+		// The matching window's start button, calling the window's OnClickStart.
+		Action<GameObject> matching = EngineHost.Prefabs["UI/Dungeon/window(FierceBattleMatching)"];
+		EngineHost.Prefabs["UI/Dungeon/window(FierceBattleMatching)"] = prefab =>
+		{
+			matching(prefab);
+			NoblessButton start = Child(prefab, "btnStart").AddComponent<NoblessButton>();
+			start.target = prefab;
+			start.functionName = "OnClickStart";
+		};
+		// --- end of the fierce battle's fight ---
 		// The helper list's first card, the template of the others; the deck buttons' deck numbers.
 		Action<GameObject> deck = EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"];
 		EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"] = prefab =>
