@@ -237,4 +237,42 @@ public class ModeTests
 		Assert.Contains(Matching + "/EnemyInfo/MainChar\tsprite: Wooikhan_01", shows[2]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
+
+	[Fact]
+	public void PowerWarfareZoneIsFoughtAndTheRewardsShown()
+	{
+		const string Info = "UI Root/Camera_InGame/Window(PowerWarfareInfo)(Clone)";
+		const string Play = "UI Root/Camera_InGame/Window(PowerWarfarePlay)(Clone)";
+		const string Deck = "UI Root/Camera_InGame/Window(PowerWarfareDeck)(Clone)";
+		// A Union member (home zones 1 and 2) with five tickets; the 42 zones held by none; the end's reply: 2 rubies.
+		string zones = string.Join(", ", Enumerable.Range(1, 42).Select(z => @"{ ""zone_number"": " + z + @", ""noblesse_score"": 0, ""werewolf_score"": 0, ""union_score"": 0, ""first_attack_uid"": 0 }"));
+		(string output, _) = Lobby(@"{ ""power_warfare_uid"": 3, ""ticket_list"": [ { ""ticket_type"": 20, ""ticket_cnt"": 5, ""ticket_time"": 0 } ],
+			""power_warfare_info.power_warfare_data"": [ { ""power_warfare_uid"": 3, ""member_count_rate"": 30, ""power_warfare_score"": 0, ""power_warfare_occupy"": 0, ""power_warfare_buff_rate"": 5 } ],
+			""power_warfare_info.power_warfare_zone_data"": [ " + zones + @" ],
+			""power_warfare_combat_end.reward_index"": 1, ""power_warfare_combat_end.reward_count"": 2 }",
+			OpenMode("PowerWarfare").Concat(new[] {
+			"tap " + Info + "/Window(PowerWarfareMap)(Clone)/copyTile(Clone)", "wait 2", "tap " + Info + "/btnPowerWarfareEnter", "wait 3",
+			"tap " + Play + "/btnDeck", "wait 3", "tap " + Deck + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)", "wait 1",
+			"tap " + Deck + "/Slots/1/1", "wait 1", "tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 3", Show,
+			"tap " + Play + "/btnPlay", "wait 2", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 11", Show, "wait 30", Show,
+			"tap " + Result + "/BtnSelect", "wait 15", "tap " + Info + "/btnPowerWarfareReward", "wait 2", Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		// Zone 1 picked: its buffed heroes, each difficulty's ruby reward, the team of one.
+		Assert.Contains(Play + "/CharacterBuff/BuffSlot2/sp_Icon\tsprite: Wooikhan_01", shows[1]);
+		Assert.Contains(Play + "/PowerWarfareLevel/btnLevelHard/sp_icon\tsprite: Icon_Ruby", shows[1]);
+		Assert.Contains(Play + "/PowerWarfareLevel/btnLevelHard/lb_getReward\tlabel: 3", shows[1]);
+		Assert.Contains(Play + "/Slots/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[1]);
+		// The easy map of zone 1 fought, won and reported: the faction's buff and the rubies shown.
+		Assert.Contains(noblesse.Request.Command.Power_Warfare_Combat_Start + " recv success", output);
+		Assert.Contains(Hud + "/Timer/StageSub\tlabel: Zone 1-1", shows[2]);
+		Assert.Contains(noblesse.Request.Command.POWERWARFARE_COMBAT_END + " recv success", output);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
+		Assert.Contains(Result + "/Reward/PowerWarfareInfo/BuffRate\tlabel: 5%", shows[3]);
+		Assert.Contains(Result + "/Reward/UnderBack/Reward/value\tlabel: 2", shows[3]);
+		// Back in the mode, the reward window lists the battle rewards by map (label 3: map 10003, hard).
+		Assert.Contains("Window(PowerWarfareReward)(Clone)/BattleReward/3\tlabel: x3", shows[4]);
+		Assert.Contains("Window(PowerWarfareReward)(Clone)/BattleReward/3/icon\tsprite: Icon_Ruby", shows[4]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
 }
