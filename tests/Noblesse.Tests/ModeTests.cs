@@ -138,6 +138,7 @@ public class ModeTests
 		string[] shows = output.Split(Mark);
 
 		Assert.Contains(Arena + "/myInfo/LabelLeague\tlabel: Noblesse", shows[1]);
+		Assert.Contains(Arena + "/myInfo/LabelScore\tlabel: 1500", shows[1]);	// a formatted text: the value reaches the screen
 		Assert.Contains(Arena + "/playreward/Slider/value\tlabel: 3/5", shows[1]);
 		Assert.Contains(Arena + "/playreward/icon\tsprite: Icon_Point_PVP", shows[1]);
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_PVP", shows[2]);

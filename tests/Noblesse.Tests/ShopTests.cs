@@ -226,12 +226,12 @@ public class ShopTests
 		// Not yet taken today: the board opens on day 2; taken, day 3 and its reward.
 		Assert.Contains(Board + "/Label\tlabel: 2", shows[0]);
 		Assert.Contains(Board + "/Label\tlabel: 3", shows[1]);
-		Assert.Contains(Toast("UiText_622"), output);
+		Assert.Contains("text : Gold 500", output);
 		// Closed, the seven-day event (same period, two days marked) follows; taken, the third day is marked.
 		Assert.DoesNotContain(Board, shows[2]);
 		Assert.Contains(Event + "/Mark/1\tsprite: ", shows[2]);
 		Assert.DoesNotContain(Event + "/Mark/2", shows[2]);
-		Assert.Contains(Toast("UiText_774"), output);
+		Assert.Contains("text : 접속 보상을 수령하였습니다.", output);
 		Assert.Contains(Event + "/Mark/2\tsprite: ", shows[3]);
 		Assert.DoesNotContain(Event, shows[4]);
 	}
@@ -255,7 +255,7 @@ public class ShopTests
 		// Its reward taken: the second daily mission is done and the navigation tells of it.
 		Assert.Contains(Toast("UiText_608"), output);
 		Assert.Contains(Summary + "/slider/lb_Percentage\tlabel: 100% (2/2)", shows[1]);
-		Assert.Contains("NaviCamera/Navi_Quest/msg\tlabel: " + LanguageManager.GetText("NavigationText.02"), shows[1]);
+		Assert.Contains("NaviCamera/Navi_Quest/msg\tlabel: " + LanguageManager.GetText("UiText_738") + " Clear 2 daily missions", shows[1]);
 		// The daily missions' reward taken too: both rows cleared.
 		Assert.Contains(Toast("UiText_184"), output);
 		Assert.Equal(2, shows[2].Split("QuestChild(Clone)/sp_IsClear").Length - 1);

@@ -43,7 +43,7 @@ public class SocialTests
 		Assert.Contains(Friends + "/Scroll View/Grid/Item/LabelName\tlabel: Alpha", shows[1]);
 		Assert.DoesNotContain("label: Beta", shows[1]);
 		// (In the minute after midnight the window refuses hearts, as the server's day turns then.)
-		Assert.True(shows[2].Contains(Toast + string.Format(LanguageManager.GetText("UiText_949"), 1)) || shows[2].Contains(Toast + LanguageManager.GetText("UiText_946")));
+		Assert.True(shows[2].Contains(Toast + "1\n") || shows[2].Contains(Toast + LanguageManager.GetText("UiText_946")));
 		// Beta's request accepted: the server's list holds two friends, my list shows both, the latest login first.
 		Assert.All(account["friend_list"].AsArray(), f => Assert.Equal(1, (int)f["state"]));
 		Assert.Contains(Friends + "/Scroll View/Grid/Item/LabelName\tlabel: Beta", shows[3]);
@@ -106,7 +106,7 @@ public class SocialTests
 		Assert.Contains(Hof + "/ScrollView/Grid/Slot/LabelName\tlabel: Alpha", shows[1]);
 		Assert.Contains(Hof + "/ScrollView/Grid/Slot(Clone)/LabelName\tlabel: Beta", shows[1]);
 		Assert.Contains(Hof + "/CharInfo/LabelName\tlabel: [FFAE00FF]Lv. 40[-] Alpha", shows[1]);
-		Assert.Contains(Hof + "/CharInfo/LabelSteak\tlabel: " + string.Format(LanguageManager.GetText("UiText_5479"), 3, 1), shows[1]);
+		Assert.Contains(Hof + "/CharInfo/LabelSteak\tlabel: 3 1", shows[1]);
 		Assert.Contains(Hof + "/CharInfo/LabelRank\tlabel: Noblesse", shows[1]);
 		Assert.Contains(Hof + "/CharInfo/LabelName\tlabel: [FFAE00FF]Lv. 30[-] Beta", shows[2]);
 		Assert.DoesNotContain(Hof + "/CharInfo/LabelSteak", shows[2]);
@@ -191,7 +191,7 @@ public class SocialTests
 		Assert.Contains(Info + "/GarmunAttend/curValue\tlabel: 1 / 3", shows[1]);
 		Assert.DoesNotContain(Info + "/GarmunAttend/Btn_Attending/check", shows[1]);
 		Assert.Contains(Info + "/NoticeBorder/NoticeBox/Label\tlabel: Raid at nine", shows[1]);
-		Assert.Contains(Info + "/GarmunLog/ScrollView/Grid/LogMsg/LogMsg\tlabel: " + string.Format(LanguageManager.GetText("00196"), "Alpha", LanguageManager.GetText("LogType.1")), shows[1]);
+		Assert.Contains(Info + "/GarmunLog/ScrollView/Grid/LogMsg/LogMsg\tlabel: Alpha " + LanguageManager.GetText("LogType.1"), shows[1]);
 		Assert.Contains(Member + "/lb_nickname\tlabel: Alpha", shows[2]);
 		Assert.Contains(Member + "/sp_garmunGradeMark\tsprite: GuildGrade_3", shows[2]);
 		Assert.DoesNotContain("label: Alpha", shows[3]);
