@@ -507,14 +507,15 @@ public class TableLoader
 	}
 
 	/// <summary>
-	/// Number of achievement event rows of one event type.
+	/// Number of steps of one event type: its rows but the last one, which has no action (Terms 0)
+	/// and holds the reward for finishing them all.
 	/// </summary>
 	public int GetEventQuestCount(int questType)
 	{
 		int count = 0;
 		foreach (AchieveEventTableData data in m_achieveEventDic.Values)
 		{
-			if (data.Quest_Type == questType)
+			if (data.Quest_Type == questType && data.Terms != 0)
 			{
 				++count;
 			}
