@@ -66,7 +66,8 @@ public class ShopTests
 			"tap " + Shop + "/Menu/Tap_HotDeal", "wait 1", "tap " + Shop + "/List/Grid/child(Clone)", "wait 1",
 			"tap " + PopupBox + "/Btn_Right", "wait 2", "tap " + Shop + "/List/Grid/child(Clone)", "wait 1",
 			"tap " + Shop + "/Menu/Tap_Cash", "wait 1", "tap " + Shop + "/List/Grid/child(Clone)", "wait 1", "show",
-			"tap " + PopupBox + "/Btn_Left", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 2", "show");
+			"tap " + PopupBox + "/Btn_Left", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 2", "show",
+			"tap " + Shop + "/Menu/Tap_ActionPoint", "wait 1", "show");
 		string[] shows = Shows(output);
 
 		// The gold row (100 rubies) in the buy box; bought, the reply's 1000 gold is added and its price taken.
@@ -83,6 +84,9 @@ public class ShopTests
 		Assert.Contains("store_product_id : \"ruby_100\"", shows[3]);
 		Assert.Contains("TOP_Cash/Text\tlabel: 800", shows[3]);
 		Assert.Contains("TOP_Goods/Text\tlabel: 52,000", shows[3]);
+		// The action point tab: stamina for rubies.
+		Assert.Contains("child(Clone)/ItemName\tlabel: Stamina", shows[4]);
+		Assert.Contains("child(Clone)/PriceBG/PriceIcon\tsprite: Icon_Ruby", shows[4]);
 	}
 
 	[Fact]
@@ -134,14 +138,16 @@ public class ShopTests
 	public void SpecialEventClaimsAMileageRewardAndBuysWithEventCoins()
 	{
 		const string Window = "UI Root/Camera_InGame/window(SpecialEvent)(Clone)/mainBG";
+		const string Quests = Window + "/ListBG/ChildList/Grid/EventQuestChild";
 		string output = Lobby(GameRun.NewDataDir(), acc =>
 		{
 			acc["event_coin"] = 500;
 			acc["event_point"] = 300;
 			acc["buy_shop.use_value"] = 50;
 			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");
+			acc["get_quest_list.action_list"] = JsonNode.Parse("[ { \"action_id\": 11, \"action_count\": 1, \"last_reward\": 0 } ]");
 		},
-			"tap UI Root/Camera_InGame/UnderArea/SpecialEvent", "wait 1", "show", "tap " + Window + "/EventAchieve/BG_Top/Btn_Receive0", "wait 1",
+			"tap UI Root/Camera_InGame/UnderArea/SpecialEvent", "wait 1", "show", "tap " + Quests + "/Btn_Complete", "wait 1", "tap " + Window + "/EventAchieve/BG_Top/Btn_Receive0", "wait 1",
 			"tap " + Window + "/EventShop/btn_Purchase", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 1", "show");
 		string[] shows = Shows(output);
 
@@ -149,6 +155,10 @@ public class ShopTests
 		Assert.Contains("TOP_Goods/Text\tlabel: 500", shows[0]);
 		Assert.Contains(Window + "/EventShop/lb_name\tlabel: Event box", shows[0]);
 		Assert.Contains(Window + "/EventAchieve/BG_Top/Btn_Receive0/Label\tlabel: " + LanguageManager.GetText("EventText_05"), shows[0]);
+		// The event's quests, the one done (a story stage cleared) first; its reward taken.
+		Assert.Contains(Quests + "/slider/lb_IngCount\tlabel: 100% (1/1)", shows[0]);
+		Assert.Contains(Quests + "(Clone)/lb_Title\tlabel: Event: contract", shows[0]);
+		Assert.Contains(Toast("UiText_607"), output);
 		// The first reward taken (the account's 300 points reach it); the box bought for 50 coins, its goods sent to the mailbox.
 		Assert.Contains(Toast("UiText_608"), output);
 		Assert.Contains(Window + "/EventAchieve/BG_Top/Btn_Receive0/Label\tlabel: " + LanguageManager.GetText("EventText_06"), shows[1]);
@@ -242,9 +252,12 @@ public class ShopTests
 		const string Quest = "UI Root/Camera_InGame/window(quest)(Clone)";
 		const string Summary = Quest + "/Background/TermChild";
 		string output = Lobby(GameRun.NewDataDir(), acc => acc["get_quest_list.action_list"] =
-			JsonNode.Parse("[ { \"action_id\": 31, \"action_count\": 1, \"last_reward\": 0 }, { \"action_id\": 101, \"action_count\": 1, \"last_reward\": 0 } ]"),
+			JsonNode.Parse("[ { \"action_id\": 31, \"action_count\": 1, \"last_reward\": 0 }, { \"action_id\": 101, \"action_count\": 1, \"last_reward\": 0 }, "
+				+ "{ \"action_id\": 11, \"action_count\": 1, \"last_reward\": 0 } ]"),
 			"tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "tap " + Quest + "/Toggle/Toggle_Weekly", "tap " + Quest + "/Toggle/Toggle_Daily", "wait 1", "show",
-			"tap " + Quest + "/ScrollView_Term/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show", "tap " + Summary + "/Btn_Complete", "wait 1", "show");
+			"tap " + Quest + "/ScrollView_Term/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show", "tap " + Summary + "/Btn_Complete", "wait 1", "show",
+			"tap " + Quest + "/Toggle/Toggle_Weekly", "wait 1", "show", "tap " + Quest + "/Toggle/Toggle_Achieve", "wait 1",
+			"tap " + Quest + "/ScrollView/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show");
 		string[] shows = Shows(output);
 
 		// The server's counts: the hero draw done (1/1), one of two daily missions.
@@ -259,6 +272,11 @@ public class ShopTests
 		// The daily missions' reward taken too: both rows cleared.
 		Assert.Contains(Toast("UiText_184"), output);
 		Assert.Equal(2, shows[2].Split("QuestChild(Clone)/sp_IsClear").Length - 1);
+		// The week's missions: one story stage of five.
+		Assert.Contains(Summary + "/slider/lb_Percentage\tlabel: 0% (0/1)", shows[3]);
+		Assert.Contains("QuestChild(Clone)/slider/lb_IngCount\tlabel: 20% (1/5)", shows[3]);
+		// The achievement (a story stage cleared) taken: the chain's next step follows.
+		Assert.Contains("ScrollView/Grid/QuestChild(Clone)/lb_Text\tlabel: Clear 10 story stages", shows[4]);
 	}
 
 	[Fact]
