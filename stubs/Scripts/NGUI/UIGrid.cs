@@ -1,5 +1,5 @@
 // Stands in for NGUI's UIGrid: lays its active children out in cells, in child order, on Start and
-// whenever repositionNow is set.
+// whenever repositionNow is set; GetChild and GetChildList count hidden children too.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -26,11 +26,11 @@ public class UIGrid : MonoBehaviour
 	{
 		List<Transform> list = new List<Transform>();
 		for (int i = 0; i < transform.childCount; ++i)
-			if (transform.GetChild(i).gameObject.activeSelf) list.Add(transform.GetChild(i));
+			list.Add(transform.GetChild(i));
 		return list;
 	}
 
-	// Null past the last active child.
+	// Null past the last child, hidden ones counted (NGUI's hideInactive is off by default).
 	public Transform GetChild(int index)
 	{
 		List<Transform> list = GetChildList();
@@ -43,6 +43,7 @@ public class UIGrid : MonoBehaviour
 		int x = 0, y = 0;
 		foreach (Transform child in GetChildList())
 		{
+			if (!child.gameObject.activeSelf) continue;
 			float depth = child.localPosition.z;
 			child.localPosition = arrangement == Arrangement.Horizontal
 				? new Vector3(cellWidth * x, -cellHeight * y, depth)
