@@ -12,9 +12,7 @@ static class Battle
 {
 	static GameObject Child(GameObject parent, string name)
 	{
-		GameObject go = new GameObject(name);
-		go.transform.parent = parent.transform;
-		return go;
+		return parent.transform.FindChild(name).gameObject;
 	}
 
 	// The characters' animator controller: each state's behaviour (CharacterBase.GetAnimationStateNameByState).

@@ -35,6 +35,9 @@ static class Program
 			new GameObject("Login").AddComponent<LoginManager>();
 		});
 		EngineHost.RegisterScene("Lobby", Lobby.Scene);
+		// The scripts whose presence tells objects apart (a deck slot from a hero of the list, a left menu
+		// page button, the daily package's lobby button): held only where the tables or the code put them.
+		EngineHost.PlacedOnly.UnionWith(new[] { typeof(SetDeckPosition), typeof(LeftMenuButtonType), typeof(SpecialPackageLobbyButtonDaily) });
 		Lobby.RegisterPrefabs();
 		Battle.RegisterPrefabs();
 		EngineHost.DefaultScene = name => { };

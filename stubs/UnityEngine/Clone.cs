@@ -33,7 +33,7 @@ namespace UnityEngine
 
 		static GameObject CopyTree(GameObject src, Transform parent, Dictionary<Object, Object> map)
 		{
-			GameObject go = new GameObject(src.name, false) { layer = src.layer, tag = src.tag };
+			GameObject go = new GameObject(src.name, false, src.madeUp) { layer = src.layer, tag = src.tag };
 			go.activeSelfFlag = parent == null ? false : src.activeSelfFlag;
 			map[src] = go;
 			map[src.transform] = go.transform;

@@ -16,6 +16,8 @@ namespace UnityEngine
 		/// <summary>The prefab table: what a prefab loaded by this Resources path holds beyond its blank object
 		/// (its scripts), put on the loaded prefab once.</summary>
 		public static readonly Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>();
+		/// <summary>Scripts that the scenes and prefabs hold only where the host's tables or the code put them: a made-up object makes none up.</summary>
+		public static readonly HashSet<Type> PlacedOnly = new HashSet<Type>();
 		public static string PersistentDataPath { get { return Application.persistentDataPath; } set { Application.persistentDataPath = value; } }
 		/// <summary>Folders searched for Resources files (default: every Resources folder under 00*/src of the
 		/// current folder or the nearest parent that has them).</summary>

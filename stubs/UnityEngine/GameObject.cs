@@ -1,6 +1,8 @@
 // Stand-in for UnityEngine.GameObject: the object tree with its components. A looked-up path that no
-// scene holds is created, and GetComponent of a missing concrete component adds it (scenes and prefabs
-// are not written).
+// scene holds is created, and GetComponent of a missing concrete component adds it to such a made-up
+// object (and to a blank prefab and its copies), as scenes and prefabs are not written; an object that the
+// host or the code builds answers as Unity does (null where it holds no such component), and no object makes
+// up a script of EngineHost.PlacedOnly, which the prefabs hold only where the host's tables or the code put it.
 using System;
 using System.Collections.Generic;
 
@@ -9,19 +11,20 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelfFlag = true, asset, keep;
+		internal bool activeSelfFlag = true, asset, keep, madeUp;
 		Transform m_transform;
 
 		public GameObject() : this("New Game Object") { }
-		public GameObject(string name) : this(name, false) { }
-		public GameObject(string name, params Type[] components) : this(name, false)
+		public GameObject(string name) : this(name, false, false) { }
+		public GameObject(string name, params Type[] components) : this(name, false, false)
 		{
 			foreach (Type t in components) AddComponent(t);
 		}
-		internal GameObject(string name, bool asset)
+		internal GameObject(string name, bool asset, bool madeUp = true)
 		{
 			this.name = name;
 			this.asset = asset;
+			this.madeUp = madeUp;
 			m_transform = new Transform();
 			m_transform.m_go = this;
 			components.Add(m_transform);
@@ -62,11 +65,11 @@ namespace UnityEngine
 			{
 				foreach (GameObject go in EngineHost.AllGameObjects())
 					if (go.name == parts[0] && go.activeInHierarchy) return go;
-				return new GameObject(parts[0]);
+				return new GameObject(parts[0], false);
 			}
 			foreach (GameObject go in EngineHost.AllGameObjects())
 				if (go.transform.parent == null && go.name == parts[0]) { found = go; break; }
-			if (found == null) found = new GameObject(parts[0]);
+			if (found == null) found = new GameObject(parts[0], false);
 			return found.transform.Find(string.Join("/", parts, 1, parts.Length - 1)).gameObject;
 		}
 
@@ -88,7 +91,7 @@ namespace UnityEngine
 		{
 			foreach (Component c in components)
 				if (type.IsInstanceOfType(c) && !c.destroyed) return c;
-			if (add && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !type.IsInterface && !type.ContainsGenericParameters)
+			if (add && madeUp && !EngineHost.PlacedOnly.Contains(type) && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !type.IsInterface && !type.ContainsGenericParameters)
 				return AddComponent(type);
 			return null;
 		}
