@@ -46,6 +46,8 @@ static class Lobby
 		growUpButton.SetActive(true);
 		GameObject.Find("UI Root/Camera/LeftPanel/Group").AddComponent<TweenPosition>().enabled = false;	// the left menu's slide
 		GameObject.Find("UI Root/Camera/InfoPopup").AddComponent<InfoPopup>();	// the hero and item info popups' root
+		// The message box's dark overlay holds no button: the box gives it one (closing it) when it first places a tooltip.
+		new GameObject("dark").transform.parent = GameObject.Find("UI Root/Camera/window(CommonBox)").transform;
 		GameObject manager = new GameObject("LobbyUIManager");
 		manager.transform.parent = new GameObject("Lobby").transform;
 		foreach ((string path, UI_Type type) in s_menus)

@@ -1,5 +1,5 @@
 // The engine host's part of the game, as Unity's player does it: the scene table, the first scene,
-// the frames, and typed input (show, tap PATH, type PATH TEXT, wait SECONDS, quit) one a line;
+// the frames, and typed input (show, tap PATH, press PATH SECONDS, type PATH TEXT, wait SECONDS, quit) one a line;
 // or, given make-patch [DIR], the editor's call that writes the patch files.
 using System;
 using System.IO;
@@ -35,6 +35,9 @@ static class Program
 			new GameObject("Login").AddComponent<LoginManager>();
 		});
 		EngineHost.RegisterScene("Lobby", Lobby.Scene);
+		// The build's Resources folders of textures and materials (missing art is a blank placeholder).
+		EngineHost.AssetFolders["UITexture/"] = typeof(Texture2D);
+		EngineHost.AssetFolders["Materials/"] = typeof(Material);
 		// The scripts whose presence tells objects apart (a deck slot from a hero of the list, a left menu
 		// page button, the daily package's lobby button): held only where the tables or the code put them.
 		EngineHost.PlacedOnly.UnionWith(new[] { typeof(SetDeckPosition), typeof(LeftMenuButtonType), typeof(SpecialPackageLobbyButtonDaily) });
@@ -56,10 +59,11 @@ static class Program
 			{
 			case "show": Show(); break;
 			case "tap": Tap(Find(rest)); break;
+			case "press": Press(rest); break;
 			case "type": GameObject field = Find(rest, true); Type(field, field != null ? rest.Substring(PathOf(field.transform).Length).Trim() : ""); break;
 			case "wait": EngineHost.Run(float.Parse(words.Length > 1 ? rest : "1", System.Globalization.CultureInfo.InvariantCulture), FrameTime); break;
 			case "quit": return;
-			default: Console.WriteLine("commands: show | tap PATH | type PATH TEXT | wait SECONDS | quit"); break;
+			default: Console.WriteLine("commands: show | tap PATH | press PATH SECONDS | type PATH TEXT | wait SECONDS | quit"); break;
 			}
 			Console.Out.Flush();
 		}
@@ -106,6 +110,18 @@ static class Program
 		if (go == null)
 			return;
 		UICamera.Tap(go);
+		EngineHost.Run(FrameTime);
+	}
+
+	// A touch held for SECONDS (the argument's last word) on PATH, then let go.
+	static void Press(string args)
+	{
+		int space = args.LastIndexOf(' ');
+		GameObject go = space > 0 ? Find(args.Substring(0, space)) : null;
+		if (go == null || !UICamera.Press(go))
+			return;
+		EngineHost.Run(float.Parse(args.Substring(space + 1), System.Globalization.CultureInfo.InvariantCulture), FrameTime);
+		UICamera.Release(go);
 		EngineHost.Run(FrameTime);
 	}
 

@@ -18,6 +18,8 @@ namespace UnityEngine
 		public static readonly Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>();
 		/// <summary>Scripts that the scenes and prefabs hold only where the host's tables or the code put them: a made-up object makes none up.</summary>
 		public static readonly HashSet<Type> PlacedOnly = new HashSet<Type>();
+		/// <summary>The Resources folders that hold one kind of asset (path start → asset type): an untyped load there gives that asset's blank placeholder.</summary>
+		public static readonly Dictionary<string, Type> AssetFolders = new Dictionary<string, Type>();
 		public static string PersistentDataPath { get { return Application.persistentDataPath; } set { Application.persistentDataPath = value; } }
 		/// <summary>Folders searched for Resources files (default: every Resources folder under 00*/src of the
 		/// current folder or the nearest parent that has them).</summary>

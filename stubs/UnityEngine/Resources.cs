@@ -31,6 +31,8 @@ namespace UnityEngine
 		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 		public static Object Load(string path, Type systemTypeInstance)
 		{
+			if (systemTypeInstance == typeof(Object))
+				systemTypeInstance = EngineHost.AssetFolders.FirstOrDefault(f => path.StartsWith(f.Key)).Value ?? systemTypeInstance;
 			string key = systemTypeInstance.FullName + ":" + path;
 			if (s_loaded.TryGetValue(key, out Object o) && Object.Alive(o)) return o;
 			o = Asset.Make(Asset.Files(Folders().Select(f => Path.Combine(f, path))), Path.GetFileName(path), systemTypeInstance);
