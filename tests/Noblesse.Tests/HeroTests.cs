@@ -59,15 +59,21 @@ public class HeroTests
 		var (output, account) = Play(acc => acc["TeamInfo"][0]["hero_list"] = new JsonArray(2, 1, 3, 0),
 			"show", "tap " + Info + "/ButtonGroup/LockButton", "wait 1", "tap " + Info + "/ButtonGroup/DeckClearButton", "wait 1",
 			"tap " + Window + "/CharInvenScrollUI(Clone)/UnderPanel/Btn_Party", "tap " + Window + "/Menu/OnTeamSetting/Button_Deck1", "wait 1",
-			"tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1", "show");
+			"tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1", "show",
+			"tap " + List + "#3", "wait 1", "tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1",
+			"press " + List + "#1 2", "wait 1", "show");
 
 		Assert.Contains(Info + "/name\tlabel: Wooikhan", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]10 / 30[-]", output);
 		Assert.Contains("Grid/Slot(Clone)/Slot_Character/lock\tsprite", output);	// ITEM_LOCK
 		Assert.Contains("text : " + LanguageManager.GetText("UiText_837"), output);	// DELETE_TEAM_ALL: out of every deck
-		// DELETE_TEAM_ALL took hero 2 out of every team, TEAM_SETTING hero 3 out of the main deck; the leader is left.
-		Assert.Equal("[0,1,0,0]", account["TeamInfo"][0]["hero_list"].ToJsonString());
+		// DELETE_TEAM_ALL took hero 2 out of every team, TEAM_SETTING hero 3 out of the main deck; then hero 2,
+		// tapped in the list (third now), was put in the slot tapped next, beside the leader.
+		Assert.Equal("[0,1,2,0]", account["TeamInfo"][0]["hero_list"].ToJsonString());
 		Assert.Contains("deckPanel/slot_deck1/Icon\tsprite: Hansinwoo_01", output);
+		Assert.Contains("deckPanel/slot_deck2/Icon\tsprite: Wooikhan_01", output);
+		// A long press on the list's first hero opens its info popup.
+		Assert.Contains("UI Root/Camera/InfoPopup/CharInfoPopup/HighUI/LabelCharName\tlabel: Hansinwoo", output);
 		Assert.Contains("TeamStatus/Attack/value\tlabel: 100", output);
 	}
 

@@ -132,7 +132,9 @@ public class ModeTests
 			""get_pvp_info.successive_win"": 2, ""get_pvp_info.reward_point"": 3, ""get_pvp_info.total_count"": 200,
 			""start_pvp.target_nick"": ""Beta"", ""start_pvp.level"": 12, ""start_pvp.total_ticket"": 4, ""start_pvp.ticket_time"": 600,
 			""start_pvp.target_info"": { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
-			OpenMode("PVP").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
+			// The menu's touch area picks the mode by its colour map's pixel: blank art is white, the arena.
+			new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap " + Extra + "/touchArea", "wait 3" }
+			.Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
 			"tap " + Arena + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show }).ToArray());
 		string[] shows = output.Split(Mark);
