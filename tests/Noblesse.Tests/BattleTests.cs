@@ -62,7 +62,8 @@ public class BattleTests
 	[Fact]
 	public void StoryStageIsFoughtToTheBossAndTheResultShows()
 	{
-		(string output, _) = Lobby(FriendState, ToParty.Concat(PickParty).Concat(new[] {
+		// Act 1's last stage (1-19 cleared).
+		(string output, _) = Lobby(@"{ ""last_stage_id"": 19, " + FriendState.Substring(1), ToParty.Concat(PickParty).Concat(new[] {
 			"tap " + Party + "/Deck/btnEnterStage", "wait 11", Show,
 			"tap " + Hud + "/CharacterSkillUI(Clone)/Btn_Skill0", "wait 2", Show,
 			"wait 15", Show,
@@ -72,7 +73,7 @@ public class BattleTests
 
 		// In the fight: the stage's labels, the boss's gauge wearing down, the party's skill panels.
 		Assert.Contains("START_STORY_STAGE recv success", output);
-		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1-1", shows[4]);
+		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1-20", shows[4]);
 		Assert.Contains(Hud + "/Timer/Sector\tlabel: 1/1", shows[4]);
 		Assert.Matches(Hud + "/BossGauge/HPLabel\tlabel: [0-9,]+ / 2,000", shows[4]);
 		Assert.DoesNotContain(Hud + "/BossGauge/HPLabel\tlabel: 2,000 / 2,000", shows[4]);
@@ -91,8 +92,8 @@ public class BattleTests
 		foreach (string hero in new[] { "Hansinwoo", "Wooikhan", "Fedor" })
 			Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0(\\(Clone\\))?/LabelName\tlabel: " + hero, shows[7]);
 		Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0/LabelValue\tlabel: [1-9]", shows[7]);
-		// Back in the lobby the story goes on at the next stage.
-		Assert.Matches("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode/sp_IngStory/Label\tlabel: .*1-2", shows[8]);
+		// Back in the lobby the story goes on at act 2's first stage.
+		Assert.Matches("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode/sp_IngStory/Label\tlabel: .*2-1", shows[8]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -124,16 +125,21 @@ public class BattleTests
 	[Fact]
 	public void ActStarChestIsClaimed()
 	{
-		// The act's clear list reports 15 stars; the claim's reply names the first chest's reward.
-		(string output, _) = Lobby(@"{ ""total_star"": 15, ""story_star_reward.reward_id"": 5301 }",
+		// The act's clear list reports 15 stars; the claim's reply names the first chest's reward; act 2 reached.
+		(string output, _) = Lobby(@"{ ""last_stage_id"": 25, ""total_star"": 15, ""story_star_reward.reward_id"": 5301 }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_StoryMode", "wait 3", "tap " + Act + "/BackGround", "wait 3", Show,
-			"tap " + Stages + "/StarRewardWidget/SliderGroup/Box0/Slot(Clone)", "wait 2", Show);
+			"tap " + Stages + "/StarRewardWidget/SliderGroup/Box0/Slot(Clone)", "wait 2", Show,
+			"tap UI Root/Camera/LobbyPopupBox/BG_Round_100/Btn_Right", "wait 1", "tap " + Stages + "/btnNextAct", "wait 3", Show);
 		string[] shows = output.Split(Mark);
 
 		Assert.Contains(Stages + "/StarRewardWidget/Label\tlabel: 15/60", shows[1]);
 		Assert.Contains("STORY_STAR_REWARD recv success", output);
 		Assert.Contains("UI Root/Camera/LobbyPopupBox/BG_Round_100/msg1\tlabel: " + LanguageManager.GetText("UiText_354"), shows[2]);
 		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods/lbGoodsValue\tlabel: Gold 1,000", shows[2]);
+		// The next act's twenty stages and its own chests.
+		Assert.Contains(Stages + "/LabelAct\tlabel: Act.2", shows[3]);
+		Assert.Equal(20, shows[3].Split('\n').Count(l => l.Contains("/TweenGroup/Label\tlabel: 2 - ")));
+		Assert.Contains(Stages + "/StarRewardWidget/SliderGroup/Box0/Slot(Clone)/Icon\tsprite: Icon_Gold", shows[3]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 }

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Noblesse.Tests;
 
-/// <summary>Job 59 from the program's start: the fierce battle's next opponent matched, the fight played on
+/// <summary>Job 59 from the program's start: the fierce battle's next opponent (after one fight logged) matched, the fight played on
 /// the frame clock, its end reported and the result shown.</summary>
 public class FierceTests
 {
@@ -19,7 +19,7 @@ public class FierceTests
 		JsonNode state = JsonNode.Parse(File.ReadAllText(Path.Combine(GameRun.Root, "stubs", "Servers", "state-lobby.json")));
 		JsonObject account = state["accounts"][0].AsObject();
 		foreach (var kv in JsonNode.Parse(@"{ ""ticket_list"": [ { ""ticket_type"": 18, ""ticket_cnt"": 5, ""ticket_time"": 0 } ],
-			""stamina_battle_info.target_nick_name"": ""Delta"", ""stamina_battle_info.target_level"": 11,
+			""stamina_battle_info.battle_log"": [ { ""nick_name"": ""Gamma"", ""level"": 8 } ], ""stamina_battle_info.target_nick_name"": ""Delta"", ""stamina_battle_info.target_level"": 11,
 			""stamina_battle_info.target_leader_info"": { ""item_id"": 670, ""is_character"": true },
 			""stamina_battle_info.target_team"": { ""guild_battle_hero_list"": [ " + string.Join(", ", new[] { 41, 42, 43 }.Select(uid => @"{ ""reader_uid"": " + uid + @", ""hero_info"": [ { ""item_uid"": " + uid + @", ""item_id"": 670, ""level"": 5, ""is_character"": true } ] }")) + @" ] } }").AsObject().ToList())
 			account[kv.Key] = kv.Value.DeepClone();
@@ -30,7 +30,7 @@ public class FierceTests
 		GameRun.SignInLobbyMember(dir);
 		string output = GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap UI Root/Camera_InGame/window(SelectExtraMode)(Clone)/ChaosDungeon/icon", "wait 3",
-			"tap UI Root/Camera_InGame/window(FierceBattle)(Clone)/Spot0", "wait 3", "tap " + Matching + "/btnStart", "wait 12", Show, "wait 40", Show }).ToArray());
+			"tap UI Root/Camera_InGame/window(FierceBattle)(Clone)/Spot1", "wait 3", "tap " + Matching + "/btnStart", "wait 12", Show, "wait 40", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
 		// The start is sent and the fight against Delta's first deck runs on the frame clock.

@@ -66,13 +66,13 @@ public class GuildFightTests
 	public void GuildBattleIsFoughtToItsResult()
 	{
 		const string Map = "UI Root/Camera_InGame/window(battleMap)(Clone)/ScrollView/BattleMap/Obj_Rotation";
-		// Deck 1 also the guild battle's team, a guild battle ticket; Bruno's defence at position 27 (the front line).
+		// Deck 1 also the guild battle's team, a guild battle ticket; Bruno's defence at position 28 (the front line).
 		string output = Lobby("{" + MyGuild + @", ""ticket_list"": [ { ""ticket_type"": 19, ""ticket_cnt"": 3, ""ticket_time"": 0 } ],
 			""TeamInfo"": [ { ""team_idx"": 1, ""leader_uid"": 1, ""hero_list"": [ 1, 2, 3, 0 ] }, { ""team_idx"": 7, ""leader_uid"": 1, ""hero_list"": [ 1, 2, 3, 0 ] } ],
 			""guild_battle_info.user_guild_info"": { ""guild_uid"": 601, ""guild_name"": ""Wolves"" },
 			""guild_battle_info.target_guild_info"": { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""master_nick"": ""Bruno"" },
 			""guild_battle_enter.user_guild_member_info"": [ { ""user_id"": 1000, ""user_name"": ""Tester"", ""leader_info"": { ""item_id"": 300 }, ""user_hp"": 5, ""user_pos"": 1 } ],
-			""guild_battle_enter.target_guild_member_info"": [ { ""user_id"": 3001, ""user_name"": ""Bruno"", ""leader_info"": { ""item_id"": 680 }, ""user_hp"": 5, ""user_pos"": 27 } ],
+			""guild_battle_enter.target_guild_member_info"": [ { ""user_id"": 3001, ""user_name"": ""Bruno"", ""leader_info"": { ""item_id"": 680 }, ""user_hp"": 5, ""user_pos"": 28 } ],
 			""guild_battle_member_combat_info.target_team_list"": { ""guild_battle_hero_list"": [ { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 680, ""level"": 1, ""is_character"": true } ] } ] },
 			""guild_battle_member_combat_start.target_hp"": 5 }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_garmunBattle", "wait 2",

@@ -137,7 +137,7 @@ public class HeroTests
 			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "tap " + awaken + "/SelectAwakenCharacter/BtnInfoPVP", "wait 1", "show",
 			"tap UI Root/Camera/InfoPopup/CharInfoPopup/btnClose", "tap " + awaken + "/SelectAwakenCharacter/Slot(Clone)#2",
 			"tap " + awaken + "/Button_Awaken", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show",
-			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "tap " + Window + "/Menu/OnCharacterAwakenChange/Button_AwakenChange", "wait 1",
+			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "show", "tap " + Window + "/Menu/OnCharacterAwakenChange/Button_AwakenChange", "wait 1",
 			PopupOk, "wait 3", GachaClose, "wait 2", "show");
 
 		// The PvP awakening's info popup (CharInfoPopup) shows the hero as it would be.
@@ -147,7 +147,8 @@ public class HeroTests
 		Assert.Contains(Info + "/Rank/Star0\tsprite: PVP_Star_Full", output);
 		Assert.Contains(Info + "/SkillObject/Slot(Clone)(Clone)/Icon\tsprite: Sk_3001", output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 40,000", output);
-		// WAKE_CHANGE: then the other (PvE) one.
+		// WAKE_CHANGE: then the other (PvE) one, whose skills the change window shows beforehand.
+		Assert.Contains(Window + "/Menu/OnCharacterAwakenChange/SelectAwakenCharacter/Post/Slot(Clone)/Icon\tsprite: Sk_3001", output);
 		Assert.Contains(Info + "/Rank/Star0\tsprite: PVE_Star_Full", output);
 	}
 

@@ -67,7 +67,7 @@ public class ModeTests
 			OpenMode("cleanDungeon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
 			"tap " + Tower + "/Stage2", "wait 1", "tap " + Tower + "/btnEnter", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show,
-			"tap " + Result + "/BtnMain", "wait 15" }).Concat(OpenMode("cleanDungeon")).Concat(new[] { Show }).ToArray());
+			"tap " + Result + "/BtnMain", "wait 15" }).Concat(OpenMode("cleanDungeon")).Concat(new[] { Show, "tap " + Tower + "/btnNext", "wait 1", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
 		// Floor 1 cleared, floor 2 open, the floors above locked.
@@ -84,11 +84,13 @@ public class ModeTests
 		Assert.Contains(Result + "/Reward/TowerInfo/Slot(Clone)/Slot_Item/amount\tlabel: 300", shows[3]);
 		Assert.Contains(Tower + "/Stage2/Clear\t", shows[4]);
 		Assert.DoesNotContain(Tower + "/Stage3/Lock\t", shows[4]);
+		// The next page: floors 6 to 10, locked.
+		Assert.Contains(Tower + "/Stage1/Lock\t", shows[5]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
 	[Fact]
-	public void WaveDungeonShowsItsRankingAndReportsTheRunLeftEarly()
+	public void WaveDungeonShowsItsRankingReportsTheRunLeftEarlyAndEndsAFullRun()
 	{
 		const string Wave = StageInfo + "/Widget/WaveRankWidget";
 		// Story 3-10 (map 50) cleared opens the wave dungeon; three wave tickets; the ranking's top player and
@@ -102,7 +104,9 @@ public class ModeTests
 			"tap " + StageInfo + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 25", Show,
 			"tap " + Hud + "/Btn_Pause", "wait 1", "tap UI Root/Camera/Panel_Pause/window(pauseMenu)/btnLobby", "wait 1",
-			"tap UI Root/window(CommonBox)(Clone)/MessagingPanel/BtnMessagingOk", "wait 15", Show }).ToArray());
+			"tap UI Root/window(CommonBox)(Clone)/MessagingPanel/BtnMessagingOk", "wait 15", Show }).Concat(OpenMode("WaveDungon")).Concat(new[] {
+			"tap " + StageInfo + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1",
+			"tap " + Party + "/Deck/btnEnterStage", "wait 500", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
 		Assert.Contains(StageInfo + "/LabelailyIntoCnt\tlabel: 3 / 5", shows[1]);
@@ -111,13 +115,17 @@ public class ModeTests
 		Assert.Contains(Wave + "/WaveMyInfo/playreward/Slider/value\tlabel: 2/5", shows[1]);
 		Assert.Contains(Wave + "/WaveMyInfo/playreward/icon\tsprite: Icon_Gold", shows[1]);
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_Wave", shows[2]);
-		// In the fight: the first wave cleared in time earns its bonus; the stone stands.
+		// In the fight: the first waves cleared in time earn their bonus; the stone stands.
 		Assert.Contains(noblesse.Request.Command.START_WAVE_DUNGEON + " recv success", output);
-		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1WAVE", shows[3]);
+		Assert.Matches(Hud + "/Timer/StageSub\tlabel: [1-9]WAVE", shows[3]);
 		Assert.Matches("WaveUI\\(Clone\\)/Score/Label\tlabel: [1-9][0-9,]*", shows[3]);
 		// Left from the pause menu: the run so far is reported and the lobby comes back.
 		Assert.Contains(noblesse.Request.Command.END_WAVE_DUNGEON + " recv success", output);
 		Assert.Contains("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode\tbutton", shows[4]);
+		// Played again: all thirty waves cleared, the end reported and the result shown.
+		Assert.Equal(2, output.Split(noblesse.Request.Command.END_WAVE_DUNGEON + " recv success").Length - 1);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[5]);
+		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 30WAVE", shows[5]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -126,20 +134,26 @@ public class ModeTests
 	{
 		const string Arena = "UI Root/Camera_InGame/Window(PVPInfo)(Clone)";
 		// Story cleared past 2-20 (map 40), which opens the arena; five arena tickets; the account's record (3 of 5 plays
-		// toward the gauge reward); the opponent the start's reply names, with one hero.
+		// toward the gauge reward, the 5-play reward taken); the opponent the start's reply names, with one hero.
 		(string output, _) = Lobby(@"{ ""last_stage_id"": 50, ""ticket_list"": [ { ""ticket_type"": 12, ""ticket_cnt"": 5, ""ticket_time"": 600 } ],
 			""get_pvp_info.win_cnt"": 3, ""get_pvp_info.lose_cnt"": 1, ""get_pvp_info.total_rank"": 12, ""get_pvp_info.pvp_score"": 1500,
-			""get_pvp_info.successive_win"": 2, ""get_pvp_info.reward_point"": 3, ""get_pvp_info.total_count"": 200,
+			"get_pvp_info.successive_win"": 2, ""get_pvp_info.reward_point"": 3, ""get_pvp_info.last_reward"": 5, ""get_pvp_info.total_count"": 200,
 			""start_pvp.target_nick"": ""Beta"", ""start_pvp.level"": 12, ""start_pvp.total_ticket"": 4, ""start_pvp.ticket_time"": 600,
 			""start_pvp.target_info"": { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
 			OpenMode("PVP").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
+			"tap " + Arena + "/playreward/btnBeforeInfo", "wait 2", Show, "tap UI Root/Camera_InGame/Window(PVPAddInfo)(Clone)/btnClose", "wait 1",
 			"tap " + Arena + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
-		Assert.Contains(Arena + "/myInfo/LabelLeague\tlabel: Noblesse", shows[1]);
+		// 1,500 points: the eighth of the fifteen leagues; the 10-play reward next.
+		Assert.Contains(Arena + "/myInfo/LabelLeague\tlabel: Gold B", shows[1]);
 		Assert.Contains(Arena + "/playreward/Slider/value\tlabel: 3/5", shows[1]);
 		Assert.Contains(Arena + "/playreward/icon\tsprite: Icon_Point_PVP", shows[1]);
+		Assert.Contains(Arena + "/playreward/value\tlabel: 100", shows[1]);
+		// The seasons, rewards and leagues window opens over the league table.
+		Assert.Contains("UI Root/Camera_InGame/Window(PVPAddInfo)(Clone)/btnTab (3)\tbutton", shows[2]);
+		shows = shows.Skip(1).ToArray();
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_PVP", shows[2]);
 		// The match against the named opponent, won; the end reported.
 		Assert.Contains(noblesse.Request.Command.START_PVP + " recv success", output);
