@@ -62,8 +62,8 @@ public class BattleTests
 	[Fact]
 	public void StoryStageIsFoughtToTheBossAndTheResultShows()
 	{
-		// Act 1's last stage (1-19 cleared).
-		(string output, _) = Lobby(@"{ ""last_stage_id"": 19, " + FriendState.Substring(1), ToParty.Concat(PickParty).Concat(new[] {
+		// Act 1's last stage (1-19 cleared), which offers no guest: the friend's row comes first.
+		(string output, _) = Lobby(@"{ ""last_stage_id"": 19, " + FriendState.Substring(1), ToParty.Concat(PickParty.Select(l => l.Replace("Item(Clone)/Slot", "Item/Slot"))).Concat(new[] {
 			"tap " + Party + "/Deck/btnEnterStage", "wait 11", Show,
 			"tap " + Hud + "/CharacterSkillUI(Clone)/Btn_Skill0", "wait 2", Show,
 			"wait 15", Show,

@@ -49,6 +49,7 @@ public class ModeTests
 		Assert.Contains(StageInfo + "/Widget/RewardWidget/Scroll View/Grid/Slot(Clone)(Clone)/Slot_Item/amount\tlabel: 500", shows[2]);
 		Assert.Contains(Party + "/Story/lbTitle\tlabel: 1-1", shows[3]);
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_Daily", shows[3]);
+		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Label\tlabel: -1", shows[3]);
 		Assert.Contains(noblesse.Request.Command.START_DAILY_DUNGEON + " recv success", output);
 		Assert.Contains(Hud + "/Timer/StageMain\tlabel: Daily 1", shows[4]);
 		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1", shows[4]);
@@ -137,7 +138,7 @@ public class ModeTests
 		// toward the gauge reward, the 5-play reward taken); the opponent the start's reply names, with one hero.
 		(string output, _) = Lobby(@"{ ""last_stage_id"": 50, ""ticket_list"": [ { ""ticket_type"": 12, ""ticket_cnt"": 5, ""ticket_time"": 600 } ],
 			""get_pvp_info.win_cnt"": 3, ""get_pvp_info.lose_cnt"": 1, ""get_pvp_info.total_rank"": 12, ""get_pvp_info.pvp_score"": 1500,
-			"get_pvp_info.successive_win"": 2, ""get_pvp_info.reward_point"": 3, ""get_pvp_info.last_reward"": 5, ""get_pvp_info.total_count"": 200,
+			""get_pvp_info.successive_win"": 2, ""get_pvp_info.reward_point"": 3, ""get_pvp_info.last_reward"": 5, ""get_pvp_info.total_count"": 200,
 			""start_pvp.target_nick"": ""Beta"", ""start_pvp.level"": 12, ""start_pvp.total_ticket"": 4, ""start_pvp.ticket_time"": 600,
 			""start_pvp.target_info"": { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
 			OpenMode("PVP").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
@@ -155,6 +156,7 @@ public class ModeTests
 		Assert.Contains("UI Root/Camera_InGame/Window(PVPAddInfo)(Clone)/btnTab (3)\tbutton", shows[2]);
 		shows = shows.Skip(1).ToArray();
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_PVP", shows[2]);
+		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Label\tlabel: -1", shows[2]);
 		// The match against the named opponent, won; the end reported.
 		Assert.Contains(noblesse.Request.Command.START_PVP + " recv success", output);
 		Assert.Contains(noblesse.Request.Command.END_PVP + " recv success", output);
@@ -186,8 +188,9 @@ public class ModeTests
 		Assert.Contains(Map + "/Item/LabelTitle\tlabel: Forest", shows[1]);
 		Assert.Contains(Map + "/Item/LabelDesc\tlabel: A quiet forest", shows[1]);
 		Assert.Contains(Map + "/Item(Clone)/LabelTitle\tlabel: Cave", shows[1]);
-		// Hansinwoo put in the party; the expedition costs five story stamina.
+		// Hansinwoo put in the party; the difficulty's success rate; the expedition costs five story stamina.
 		Assert.Contains(Deck + "/PartyScrollView/Back (0)/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[2]);
+		Assert.Contains(Deck + "/SucessGroup/LabelSuccessRate\tlabel: 80%", shows[2]);
 		Assert.Contains(Deck + "/btnEnter/LabelCnt\tlabel: -5", shows[2]);
 		Assert.Contains(noblesse.Request.Command.ADVENTURE_START + " recv success", output);
 		Assert.Contains("UI Root/Camera/TopArea/TOP_AP/Text\tlabel: 55 / 60", shows[3]);
