@@ -16,6 +16,7 @@ public class GarmunRaidTeamSetting : MonoBehaviour
 	Transform m_transform;
 	List<SlotData> m_deckSlots;
 	CharData m_mercenary;
+	int m_mercenaryMember;
 
 	public Transform m_raidRegisterPanel;
 
@@ -110,11 +111,43 @@ public class GarmunRaidTeamSetting : MonoBehaviour
 	}
 
 	/// <summary>
-	/// An own character joins at the first free position, or leaves when it is in the team.
+	/// The own or lent character at a raid deck position, as DrawDeck finds it; null when empty.
+	/// </summary>
+	CharData TeamCharacter(DECK_POS pos)
+	{
+		PlayerData playerData = Singleton<WorldData>.Instance.m_playerData;
+		int dbIndex = playerData.GetDeckCharacter(DECK_NUM.DECK_RAID, pos);
+		return playerData.GetCharByDataIndex(dbIndex) ?? playerData.GetRaidFriendCharacter(dbIndex);
+	}
+
+	/// <summary>
+	/// As the guild battle team refuses a second character of one group (groups 690 and 1 count as
+	/// one): true, with its message, when the slot's character was used this week (GetUseCharAble)
+	/// or one of its group, own or lent, is in the team at a position other than except.
+	/// </summary>
+	bool IsRefused(SlotData slot, DECK_POS except)
+	{
+		int group = slot.GetCharData().tableData.groupIndex;
+		int paired = group == 690 ? 1 : group == 1 ? 690 : group;
+		bool refused = slot.GetUseCharAble();
+		for (int i = 0; i < m_deckSlots.Count && !refused; i++)
+		{
+			CharData member = TeamCharacter((DECK_POS)(i + 1));
+			refused = member != null && (DECK_POS)(i + 1) != except && (member.tableData.groupIndex == group || member.tableData.groupIndex == paired);
+		}
+		if (refused)
+			CommonMsgBox.ShowToastMessageByStringKey("ToastMsg.0020");
+		return refused;
+	}
+
+	/// <summary>
+	/// An own character joins at the first free position unless it is refused, or leaves when it is
+	/// in the team.
 	/// </summary>
 	void OnClickSlot(GameObject obj)
 	{
-		CharData data = obj.GetComponent<SlotData>().GetCharData();
+		SlotData slot = obj.GetComponent<SlotData>();
+		CharData data = slot.GetCharData();
 		DECK_POS pos = FindPos(data.dbIndex);
 		if (pos != DECK_POS.NONE)
 		{
@@ -123,7 +156,7 @@ public class GarmunRaidTeamSetting : MonoBehaviour
 		else
 		{
 			pos = FindPos(0);
-			if (pos == DECK_POS.NONE)
+			if (pos == DECK_POS.NONE || IsRefused(slot, DECK_POS.NONE))
 				return;
 			SetDeck(pos, data.dbIndex);
 		}
@@ -155,12 +188,16 @@ public class GarmunRaidTeamSetting : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A tapped member row lends its hero; it takes the place of the one lent before.
+	/// A tapped member row lends its hero unless it is refused; it takes the place of the one lent
+	/// before.
 	/// </summary>
 	void OnClickGarmunMemberRiadSlot(GameObject obj)
 	{
 		PlayerData playerData = Singleton<WorldData>.Instance.m_playerData;
-		CharData data = obj.GetComponent<RaidMecrenaryChildRender>().m_slotData.GetCharData();
+		SlotData slot = obj.GetComponent<RaidMecrenaryChildRender>().m_slotData;
+		CharData data = slot.GetCharData();
+		if (IsRefused(slot, m_mercenary != null ? FindPos(m_mercenary.dbIndex) : DECK_POS.NONE))
+			return;
 
 		if (m_mercenary != null)
 		{
@@ -175,6 +212,7 @@ public class GarmunRaidTeamSetting : MonoBehaviour
 		if (pos != DECK_POS.NONE)
 		{
 			m_mercenary = data;
+			m_mercenaryMember = playerData.m_guildData.GarmunMemberRaidData.Find(member => member.raidFriendData == data).raidFriendDbIndex;
 			playerData.AddRaidFriendCharacter(data.dbIndex, data);
 			SetDeck(pos, data.dbIndex);
 		}
@@ -205,8 +243,21 @@ public class GarmunRaidTeamSetting : MonoBehaviour
 			return;
 		}
 
+		// The own heroes by uid, the lent one by its member's uid, and the groups the team uses.
 		Request req = new Request();
 		req.command = Request.Command.GUILD_RAID_START;
+		req.guild_raid_start = new Request.GuildRaidStart();
+		for (int i = 0; i < m_deckSlots.Count; i++)
+		{
+			CharData data = TeamCharacter((DECK_POS)(i + 1));
+			if (data == null)
+				continue;
+			if (data == m_mercenary)
+				req.guild_raid_start.help_member_uids.Add(m_mercenaryMember);
+			else
+				req.guild_raid_start.hero_uids.Add(data.dbIndex);
+			req.guild_raid_start.add_group_id.Add(data.tableData.groupIndex);
+		}
 		Singleton<NetworkManager>.Instance.Send(req, OnReceiveStart, OnReceiveStart, true);
 	}
 

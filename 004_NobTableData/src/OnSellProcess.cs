@@ -39,7 +39,8 @@ public class OnSellProcess : MonoBehaviour
 	}
 
 	/// <summary>
-	/// isCharacter picks character decomposition; otherwise bloodstones are sold.
+	/// isCharacter picks character decomposition, over the list of the characters that may be
+	/// decomposed (no locked or deck character); otherwise bloodstones are sold.
 	/// </summary>
 	public void Show(bool isCharacter)
 	{
@@ -47,7 +48,10 @@ public class OnSellProcess : MonoBehaviour
 		m_dicSellChar.Clear();
 		m_dicSellItem.Clear();
 		if (isCharacter)
+		{
+			EventLobbyCharacter.Instance.CharacterDecompositionSlotUpdate();
 			UpdateCharSlot();
+		}
 		else
 			UpdateItemSlot();
 	}
@@ -100,17 +104,22 @@ public class OnSellProcess : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Checks the listed characters in the character list.
+	/// Checks the listed characters in the character list and shows what they sell for (the
+	/// sellGold of each one's cost table row).
 	/// </summary>
 	public void UpdateCharSlot()
 	{
 		SetCharScrollView scroll = EventLobbyCharacter.Instance.m_charScrollUI;
 		scroll.CharacterSlotCheckOFF();
-		foreach (int dbIndex in m_dicSellChar.Keys)
-			scroll.SetSlotClick(dbIndex, true);
+		int money = 0;
+		foreach (CharData data in m_dicSellChar.Values)
+		{
+			scroll.SetSlotClick(data.dbIndex, true);
+			money += Singleton<WorldData>.Instance.m_tableLoader.GetCharCostTableData(data.tableData.coIndex).sellGold;
+		}
 
 		m_lbCount.text = Util.CombineString(m_dicSellChar.Count.ToString(), "/", NobDefine.Constant.MAX_SELL_COUNT.ToString());
-		m_lbMoney.text = string.Empty;
+		m_lbMoney.text = Util.NumToCommaStr(money);
 	}
 
 	/// <summary>
@@ -211,7 +220,7 @@ public class OnSellProcess : MonoBehaviour
 		playerData.m_CurrencyData.UpdateCurrency(NobDefine.ITEM_TYPE.HighSoulFragment, res.character_decomposition.high_soul_fragment_count);
 		CommonMsgBox.ShowToastMessage(string.Format(LanguageManager.GetText("UiText_313"), res.character_decomposition.money));
 
-		EventLobbyCharacter.Instance.UpdateCharSlot(false);
+		EventLobbyCharacter.Instance.CharacterDecompositionSlotUpdate();
 		UpdateCharSlot();
 	}
 
