@@ -23,7 +23,6 @@ public class GuildFightTests
 	public void FriendlyBattleIsFoughtToItsResult()
 	{
 		string output = Lobby(@"{ ""friend_list"": [ { ""friend_uid"": 2001, ""nick_name"": ""Alpha"", ""lv"": 12, ""last_login"": 3600, ""state"": 1, ""leader_info"": { ""item_id"": 300 } } ],
-			""get_last_login_update.last_login"": [ 7200 ],
 			""visit_user.user_info"": { ""reader_uid"": 11, ""hero_info"": [ { ""item_uid"": 11, ""item_id"": 300, ""level"": 1, ""is_character"": true } ] },
 			""friend_ship_fight.target_info"": { ""reader_uid"": 11, ""hero_info"": [ { ""item_uid"": 11, ""item_id"": 300, ""level"": 1, ""is_character"": true } ] } }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Friend", "wait 2",

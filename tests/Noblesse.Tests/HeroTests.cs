@@ -59,7 +59,8 @@ public class HeroTests
 		var (output, account) = Play(acc => acc["TeamInfo"][0]["hero_list"] = new JsonArray(2, 1, 3, 0),
 			"show", "tap " + Info + "/ButtonGroup/LockButton", "wait 1", "tap " + Info + "/ButtonGroup/DeckClearButton", "wait 1",
 			"tap " + Window + "/CharInvenScrollUI(Clone)/UnderPanel/Btn_Party", "tap " + Window + "/Menu/OnTeamSetting/Button_Deck1", "wait 1",
-			"tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1", "show");
+			"tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1", "show",
+			"tap " + Window + "/Menu/OnTeamSetting/Button_LeaderChange", "wait 1", "tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck1", "wait 1");
 
 		Assert.Contains(Info + "/name\tlabel: Wooikhan", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]10 / 30[-]", output);
@@ -67,6 +68,7 @@ public class HeroTests
 		Assert.Contains("text : " + LanguageManager.GetText("UiText_837"), output);	// DELETE_TEAM_ALL: out of every deck
 		// DELETE_TEAM_ALL took hero 2 out of every team, TEAM_SETTING hero 3 out of the main deck; the leader is left.
 		Assert.Equal("[0,1,0,0]", account["TeamInfo"][0]["hero_list"].ToJsonString());
+		Assert.Equal(1, (int)account["TeamInfo"][0]["leader_uid"]);	// TEAM_SETTING: the leader chosen again, at slot 2
 		Assert.Contains("deckPanel/slot_deck1/Icon\tsprite: Hansinwoo_01", output);
 		Assert.Contains("TeamStatus/Attack/value\tlabel: 100", output);
 	}
@@ -280,20 +282,24 @@ public class HeroTests
 	[Fact]
 	public void DecomposeTheFreeLowHeroes()
 	{
-		// Heroes 1-3 are in the main deck; 4 and 5 are free.
+		// Heroes 1-3 are in the main deck; 4 and 5 are free, 6 is locked.
 		var (output, _) = Play(acc =>
 		{
 			acc["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 4, \"hero_index\": 300, \"level\": 1 }"));
 			acc["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 5, \"hero_index\": 680, \"level\": 1 }"));
+			acc["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 6, \"hero_index\": 670, \"level\": 1, \"is_lock\": true }"));
 			acc["character_decomposition.money"] = 200;
 		}, "tap " + Info + "/ButtonGroup/SellButton", "wait 1", "tap " + Window + "/Menu/OnSell/Button_AutoRegister", "wait 1", "show",
 			"tap " + Window + "/Menu/OnSell/Button_Sell", "wait 1", PopupOk, "wait 2", "show");
 		string[] shows = Shows(output);
 
-		// The auto register takes the two free heroes.
+		// Only the two free heroes are listed; the auto register takes them, sold for 100 gold each.
+		Assert.Equal(new[] { "Hansinwoo_01", "Fedor_01" }, shows[0].Split('\n').Where(l => l.StartsWith(List + "/Icon\t")).Select(l => l.Split("sprite: ")[1]));
 		Assert.Contains(Window + "/Menu/OnSell/LabelCount\tlabel: 2/10", shows[0]);
+		Assert.Contains(Window + "/Menu/OnSell/LabelMoney\tlabel: 200", shows[0]);
 		// CHARACTER_DECOMPOSITION: they are gone, their price paid.
-		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 3/100", shows[1]);
+		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 4/100", shows[1]);
+		Assert.DoesNotContain(List + "/Icon\t", shows[1]);
 		Assert.Contains("TOP_Goods/Text\tlabel: 50,200", shows[1]);
 		Assert.Contains(Window + "/Menu/OnSell/LabelCount\tlabel: 0/10", shows[1]);
 	}

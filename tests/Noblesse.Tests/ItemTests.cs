@@ -153,18 +153,25 @@ public class ItemTests
 		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 3",
 			"tap " + Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)", "wait 2", "tap " + Stones + "ScrollView/Grid/0", "wait 2",
 			"tap " + Hero + "SelectStoneBox/Button", "wait 1", Confirm, "wait 3", "show",
+			"tap " + Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)", "wait 2", "tap " + Hero + "EquipStoneBox/Button", "wait 1", Confirm, "wait 3", "show",
+			"tap " + Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)", "wait 2", "tap " + Stones + "ScrollView/Grid/2", "wait 2",
+			"tap " + Hero + "SelectStoneBox/Button", "wait 1", Confirm, "wait 3",
 			"tap " + Hero + "BloodStoneBox/Btn_AllRemove", "wait 1", Confirm, "wait 3", "show",
 			"tap " + Stones + "Panel/underButton/Button_Extend", "wait 1", Confirm, "wait 3", "show"));
 
 		// EQUIP_ITEM: the red stone sits in the hero's first slot and leaves the inventory.
 		Assert.Contains(Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)/Icon\tsprite: Stone_2901", shows[0]);
 		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 1/100", shows[0]);
-		// EQUIP_ITEM_ALL_RELEASE: back in the inventory.
+		// EQUIP_ITEM (removal): back in the inventory, as the item the server names.
 		Assert.DoesNotContain(Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)/Icon\tsprite: Stone_2901", shows[1]);
+		Assert.Contains(Stones + "ScrollView/Grid/2/Icon\tsprite: Stone_2901", shows[1]);
 		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 2/100", shows[1]);
+		// Equipped again, then EQUIP_ITEM_ALL_RELEASE: back in the inventory.
+		Assert.DoesNotContain(Hero + "BloodStoneBox/StoneObject/Slot(Clone)(Clone)/Icon\tsprite: Stone_2901", shows[2]);
+		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 2/100", shows[2]);
 		// INVEN_EXTEND: 104 slots for 300 rubies.
-		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 2/104", shows[2]);
-		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 700", shows[2]);
+		Assert.Contains(Stones + "Panel/underButton/value\tlabel: 2/104", shows[3]);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 700", shows[3]);
 	}
 
 	[Fact]

@@ -18,11 +18,10 @@ public class SocialTests
 	// The sample account with the test's additions, played into the lobby; the server state after the run.
 	static (string output, JsonObject account) Lobby(string accountJson, params string[] script) { return GameRun.LobbyWith(accountJson, script); }
 
-	// A friend (state 1) and a request received (state 2); the last logins the server reports, in list order.
+	// A friend (state 1) and a request received (state 2), with the last logins the server reports.
 	const string FriendState = @"{ ""friend_list"": [
 		{ ""friend_uid"": 2001, ""nick_name"": ""Alpha"", ""lv"": 12, ""last_login"": 3600, ""state"": 1, ""leader_info"": { ""item_id"": 300 } },
 		{ ""friend_uid"": 2002, ""nick_name"": ""Beta"", ""lv"": 8, ""last_login"": 60, ""state"": 2, ""leader_info"": { ""item_id"": 670 } } ],
-		""get_last_login_update.last_login"": [ 7200, 120 ],
 		""find_friend_name.friend_info"": { ""friend_uid"": 2003, ""nick_name"": ""Gamma"", ""lv"": 20, ""last_login"": 120, ""state"": 0, ""leader_info"": { ""item_id"": 680 } },
 		""visit_user.user_info"": { ""reader_uid"": 11, ""hero_info"": [ { ""item_uid"": 11, ""item_id"": 300, ""level"": 30 } ] },
 		""visit_user.profile"": { ""pvp_win"": 3, ""pvp_lose"": 1, ""wave_info"": { ""wave_stage"": 2 }, ""memo"": ""hello from Alpha"", ""guild_name"": ""Lions"" },
@@ -52,6 +51,7 @@ public class SocialTests
 		// The name search shows the player found.
 		Assert.Contains(Friends + "/Scroll View/Grid/Item/LabelName\tlabel: Gamma", shows[4]);
 		Assert.Contains(Friends + "/Title/LabelCnt\tlabel: 1[FFBB00]/20", shows[4]);
+		Assert.Equal("Tester", (string)account["nickname"]);	// a search keeps nothing
 	}
 
 	[Fact]
@@ -114,16 +114,12 @@ public class SocialTests
 
 	const string Guild = "UI Root/Camera_InGame/window(garmun)(Clone)";
 
-	// Two guilds to join, the one a name search finds, the roster of the guild the player makes (him as
-	// master), gold for its price.
+	// Two guilds to join, the one a name search finds, gold for the price of the guild the player makes.
 	const string GuildState = @"{ ""money"": 400000, ""create_guild.use_money"": 300000,
 		""guild_list.guild_info"": [
 			{ ""guild_uid"": 501, ""guild_name"": ""Lions"", ""symbol_id"": 2, ""mark_id"": 3, ""member_cnt"": 12, ""join_option"": 2, ""exp"": 150, ""master_nick"": ""Leo"" },
 			{ ""guild_uid"": 502, ""guild_name"": ""Tigers"", ""symbol_id"": 1, ""mark_id"": 1, ""member_cnt"": 5, ""join_option"": 1, ""exp"": 50, ""master_nick"": ""Tia"" } ],
-		""find_guild_info.guild_info"": { ""guild_uid"": 502, ""guild_name"": ""Tigers"", ""join_option"": 1, ""master_nick"": ""Tia"" },
-		""get_guild_member.guild_member"": [
-			{ ""member_uid"": 1000, ""member_nick"": ""Tester"", ""grade"": 1, ""level"": 10, ""msg"": """", ""point"": 120, ""leader_info"": { ""item_id"": 300 } },
-			{ ""member_uid"": 2001, ""member_nick"": ""Alpha"", ""grade"": 4, ""level"": 12, ""msg"": ""hi"", ""last_login"": 3600, ""point"": 40, ""leader_info"": { ""item_id"": 670 } } ] }";
+		""find_guild_info.guild_info"": { ""guild_uid"": 502, ""guild_name"": ""Tigers"", ""join_option"": 1, ""master_nick"": ""Tia"" } }";
 
 	[Fact]
 	public void GuildJoinRequestCancelSearchAndCreate()
@@ -162,6 +158,8 @@ public class SocialTests
 		Assert.Equal("Howl together", (string)account["guild_info.msg"]);
 		Assert.Equal(1, (int)account["guild_grade"]);
 		Assert.True((int)account["guild_uid"] > 0);
+		// The roster holds its maker as master.
+		Assert.Equal("Tester:1", string.Join(" ", account["get_guild_member.guild_member"].AsArray().Select(m => m["member_nick"] + ":" + m["grade"])));
 	}
 
 	[Fact]
@@ -202,6 +200,8 @@ public class SocialTests
 		Assert.DoesNotContain("StandByMember(Clone)/NickName", shows[6]);
 		Assert.Equal("Wolfpack", (string)account["guild_name"]);
 		Assert.Equal("Raid at nine", (string)account["guild_info.notify"]);
+		// The roster keeps the kick and the approval.
+		Assert.Equal("Tester:1 Beta:4", string.Join(" ", account["get_guild_member.guild_member"].AsArray().Select(m => m["member_nick"] + ":" + m["grade"])));
 	}
 
 	// The master of Wolves (state of the guild test above, shortened).
@@ -250,13 +250,19 @@ public class SocialTests
 	{
 		const string Raid = Guild + "/RegisterUI/GarmunRaid", Ready = "UI Root/Camera_InGame/window(garmunRaid)(Clone)";
 		const string Hero = Ready + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)";
-		// The guild has dealt a quarter of the boss's hit points this week.
-		(string output, _) = Lobby("{" + MyGuild + @", ""guild_raid_info.guild_damage"": 250000, ""guild_raid_info.guild_raid_rank"": 2,
-			""guild_raid_rank.guild_list"": [ { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""rank"": 1, ""total_damage"": 500000 } ] }",
+		const string Lent = Ready + "/CharInvenScrollUI(Clone)/ScrollView_Mercenary/Grid/child";
+		// The guild has dealt a quarter of the boss's hit points this week; Fedor's group was used this
+		// week; Alpha lends Wooikhan, Beta Hansinwoo (listed first).
+		(string output, JsonObject account) = Lobby("{" + MyGuild + @", ""guild_raid_info.guild_damage"": 250000, ""guild_raid_info.guild_raid_rank"": 2,
+			""guild_raid_rank.guild_list"": [ { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""rank"": 1, ""total_damage"": 500000 } ], ""guild_raid_info.use_hero_gruop"": [ 680 ],
+			""guild_member_raid_info.raid_member_list"": [ { ""member_uid"": 2001, ""nick_name"": ""Alpha"", ""level"": 12, ""raid_team"": { }, ""raid_hero"": { ""item_uid"": 21, ""item_id"": 670, ""is_character"": true } },
+				{ ""member_uid"": 2002, ""nick_name"": ""Beta"", ""level"": 8, ""raid_team"": { }, ""raid_hero"": { ""item_uid"": 22, ""item_id"": 300, ""is_character"": true } } ],
+			""guild_raid_start.hero_uids"": [], ""guild_raid_start.help_member_uids"": [], ""guild_raid_start.add_group_id"": [] }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_raid", "wait 2", Show,
-			// A hero lent as the guild's mercenary; back, then the raid team and its start.
+			// A hero lent as the guild's mercenary; back, then the raid team (Fedor and Beta's Hansinwoo refused) and its start.
 			"tap " + Raid + "/RaidCharInfo/Btn_RaidChar", "wait 2", "tap " + Hero, "wait 1", "tap " + Ready + "/RaidMercenary/Btn_Mercenary", "wait 1", Show,
-			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap " + Raid + "/Btn_MoveRaid", "wait 2", "tap " + Hero, "wait 1", Show,
+			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap " + Raid + "/Btn_MoveRaid", "wait 2", "tap " + Hero, "wait 1", "tap " + Hero + "#3", "wait 1",
+			"tap " + Ready + "/RaidReady/Btn_Mercenary", "wait 1", "tap " + Lent, "wait 1", "tap " + Lent + "(Clone)", "wait 1", Show,
 			"tap " + Ready + "/RaidReady/Btn_Start", "wait 3", Show);
 		string[] shows = output.Split(Mark);
 
@@ -264,6 +270,11 @@ public class SocialTests
 		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[2]);
 		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[2]);
 		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[3]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/2/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[3]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/3/Slot(Clone)/Icon\tsprite: \n", shows[3]);
+		Assert.Equal(2, output.Split("text : " + LanguageManager.GetText("ToastMsg.0020")).Length - 1);
+		// GUILD_RAID_START: the own hero, the lender, the groups used.
+		Assert.Equal("[1] [2001] [300,670]", account["guild_raid_start.hero_uids"].ToJsonString() + " " + account["guild_raid_start.help_member_uids"].ToJsonString() + " " + account["guild_raid_start.add_group_id"].ToJsonString());
 		// The start's reply loads the raid, the lobby gone.
 		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[4]);
 		Assert.DoesNotContain(Ready, shows[4]);
