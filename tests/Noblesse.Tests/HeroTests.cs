@@ -61,6 +61,7 @@ public class HeroTests
 			"tap " + Window + "/CharInvenScrollUI(Clone)/UnderPanel/Btn_Party", "tap " + Window + "/Menu/OnTeamSetting/Button_Deck1", "wait 1",
 			"tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1", "show",
 			"tap " + List + "#3", "wait 1", "tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1",
+			"tap " + Window + "/Menu/OnTeamSetting/Button_LeaderChange", "wait 1", "tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck1", "wait 1",
 			"press " + List + "#1 2", "wait 1", "show");
 
 		Assert.Contains(Info + "/name\tlabel: Wooikhan", output);
@@ -70,6 +71,7 @@ public class HeroTests
 		// DELETE_TEAM_ALL took hero 2 out of every team, TEAM_SETTING hero 3 out of the main deck; then hero 2,
 		// tapped in the list (third now), was put in the slot tapped next, beside the leader.
 		Assert.Equal("[0,1,2,0]", account["TeamInfo"][0]["hero_list"].ToJsonString());
+		Assert.Equal(1, (int)account["TeamInfo"][0]["leader_uid"]);	// TEAM_SETTING: the leader chosen again, at slot 2
 		Assert.Contains("deckPanel/slot_deck1/Icon\tsprite: Hansinwoo_01", output);
 		Assert.Contains("deckPanel/slot_deck2/Icon\tsprite: Wooikhan_01", output);
 		// A long press on the list's first hero opens its info popup.
@@ -287,20 +289,24 @@ public class HeroTests
 	[Fact]
 	public void DecomposeTheFreeLowHeroes()
 	{
-		// Heroes 1-3 are in the main deck; 4 and 5 are free.
+		// Heroes 1-3 are in the main deck; 4 and 5 are free, 6 is locked.
 		var (output, _) = Play(acc =>
 		{
 			acc["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 4, \"hero_index\": 300, \"level\": 1 }"));
 			acc["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 5, \"hero_index\": 680, \"level\": 1 }"));
+			acc["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 6, \"hero_index\": 670, \"level\": 1, \"is_lock\": true }"));
 			acc["character_decomposition.money"] = 200;
 		}, "tap " + Info + "/ButtonGroup/SellButton", "wait 1", "tap " + Window + "/Menu/OnSell/Button_AutoRegister", "wait 1", "show",
 			"tap " + Window + "/Menu/OnSell/Button_Sell", "wait 1", PopupOk, "wait 2", "show");
 		string[] shows = Shows(output);
 
-		// The auto register takes the two free heroes.
+		// Only the two free heroes are listed; the auto register takes them, sold for 100 gold each.
+		Assert.Equal(new[] { "Hansinwoo_01", "Fedor_01" }, shows[0].Split('\n').Where(l => l.StartsWith(List + "/Icon\t")).Select(l => l.Split("sprite: ")[1]));
 		Assert.Contains(Window + "/Menu/OnSell/LabelCount\tlabel: 2/10", shows[0]);
+		Assert.Contains(Window + "/Menu/OnSell/LabelMoney\tlabel: 200", shows[0]);
 		// CHARACTER_DECOMPOSITION: they are gone, their price paid.
-		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 3/100", shows[1]);
+		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 4/100", shows[1]);
+		Assert.DoesNotContain(List + "/Icon\t", shows[1]);
 		Assert.Contains("TOP_Goods/Text\tlabel: 50,200", shows[1]);
 		Assert.Contains(Window + "/Menu/OnSell/LabelCount\tlabel: 0/10", shows[1]);
 	}
