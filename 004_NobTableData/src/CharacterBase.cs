@@ -1156,7 +1156,8 @@ public class CharacterBase : MonoBehaviour
 
     /// <summary>
     /// Starts the first reserved skill only when no character is selected, the dungeon is in PLAY
-    /// and both the skill and the manager allow it. Returns whether the cast started.
+    /// with no other skill event running (it freezes everyone but its owner), and both the skill
+    /// and the manager allow it. Returns whether the cast started.
     /// </summary>
     public bool TrySkill()
     {
@@ -1177,7 +1178,7 @@ public class CharacterBase : MonoBehaviour
             return false;
         }
 
-        if (false == DungeonManager.Instance.State.Equals(DUNGEON_STATE.PLAY))
+        if (false == DungeonManager.Instance.State.Equals(DUNGEON_STATE.PLAY) || DungeonManager.Instance.IsSkillEvent())
         {
             return false;
         }
