@@ -184,14 +184,19 @@ static class Battle
 			start.functionName = "OnClickStart";
 		};
 		// --- end of the fierce battle's fight ---
-		// The helper list's first card, the template of the others; the deck buttons' deck numbers.
+		// The helper list's first card, the template of the others; the deck buttons' deck numbers, their
+		// toggles started in reverse, so that the first deck, started last, is the one picked.
 		Action<GameObject> deck = EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"];
 		EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"] = prefab =>
 		{
 			deck(prefab);
 			prefab.transform.FindChild("Friend/FriendList/Grid/Item").gameObject.AddComponent<FriendSelectItemRenderer>();
-			for (int i = 1; i <= NobDefine.Constant.USE_DECK_KIND; i++)
-				prefab.transform.FindChild("Deck/DeckWidget/Button_Deck" + i).GetComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
+			for (int i = NobDefine.Constant.USE_DECK_KIND; i >= 1; i--)
+			{
+				GameObject button = prefab.transform.FindChild("Deck/DeckWidget/Button_Deck" + i).gameObject;
+				button.AddComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
+				button.AddComponent<NoblessToggle>();
+			}
 		};
 	}
 }
