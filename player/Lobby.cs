@@ -161,12 +161,17 @@ static class Lobby
 			prefab.AddComponent<EventLobbyCharacter>();
 			prefab.transform.FindChild("Background_StoneScroll/Panel/underButton/Button_Filter").GetComponent<UIPopupList>().items
 				.AddRange(s_itemFilters);
-			// The deck tabs and the hero's deck marks, each for its deck number.
-			for (int i = 1; i <= Constant.MAX_DECK_KIND; i++)
+			// The deck tabs and the hero's deck marks, each for its deck number; the tabs' toggles started in
+			// reverse, so that the first deck, started last, is the one picked.
+			for (int i = Constant.MAX_DECK_KIND; i >= 1; i--)
 			{
 				prefab.transform.FindChild("Menu/OnCharacterInfo/HighUI/InDeckPos/Deck_" + i).GetComponent<IncludeDeckNum>().deckNum = (DECK_NUM)i;
 				if (i <= Constant.USE_DECK_KIND)
-					prefab.transform.FindChild("Menu/OnTeamSetting/Button_Deck" + i).GetComponent<DeckNumData>().m_deckNum = (DECK_NUM)i;
+				{
+					GameObject tab = prefab.transform.FindChild("Menu/OnTeamSetting/Button_Deck" + i).gameObject;
+					tab.GetComponent<DeckNumData>().m_deckNum = (DECK_NUM)i;
+					tab.AddComponent<NoblessToggle>();
+				}
 			}
 			Transform combination = prefab.transform.FindChild("Menu/OnCharacterCombination");
 			combination.FindChild("Btn_Select").GetComponent<NoblessButton>().setMethod(combination.GetComponent<OnCharacterCombination>().gameObject, "OnClickCombination");
