@@ -61,6 +61,9 @@ static class Battle
 			prefab.transform.FindChild("Sector0/Monster/1").localPosition = new Vector3(0f, 0f, 14f);
 			prefab.transform.FindChild("Sector0/Area").localPosition = new Vector3(0f, 0f, 7f);
 			prefab.transform.FindChild("Sector0/Area").localScale = new Vector3(40f, 1f, 60f);
+			// The ground takes touches (DungeonManager.FindHitObject by its tag).
+			prefab.transform.FindChild("Sector0/Area").gameObject.AddComponent<BoxCollider>();
+			prefab.transform.FindChild("Sector0/Area").tag = NobDefine.TAG.TAG_GROUND;
 		};
 		// The arena's positions: the team's way in from one side, the opponent's from the other, the ground.
 		EngineHost.Prefabs["Map/Theme_PVP_Pos"] = prefab =>
@@ -75,6 +78,8 @@ static class Battle
 		// The result window's hero slots; the chain skill text's background sprite (hidden with the text).
 		EngineHost.Prefabs["Dungeon/UI Root"] = prefab =>
 		{
+			// On the UI layer, whose colliders take touches before the world (DungeonUIManager.OverdGUI).
+			prefab.layer = LayerMask.NameToLayer("UI");
 			prefab.transform.FindChild("Camera/Panel_Base/CommonUI/SkillDescPanel/Background").gameObject.AddComponent<UISprite>();
 			for (int i = 0; i < NobDefine.Constant.MY_DECK_COUNT; i++)
 				prefab.transform.FindChild("Camera/Panel_Result/ResultWindow/Window/Exp/Hero" + i).gameObject.AddComponent<DungeonResultCharSlot>();

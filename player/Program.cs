@@ -1,6 +1,6 @@
 // The engine host's part of the game, as Unity's player does it: the scene table, the first scene,
-// the frames, and typed input (show, tap PATH, press PATH SECONDS, type PATH TEXT, wait SECONDS, quit) one a line;
-// or, given make-patch [DIR], the editor's call that writes the patch files.
+// the frames, and typed input (show, tap PATH, press PATH SECONDS, touch PATH, type PATH TEXT, wait SECONDS,
+// quit) one a line; or, given make-patch [DIR], the editor's call that writes the patch files.
 using System;
 using System.IO;
 using System.Linq;
@@ -60,10 +60,11 @@ static class Program
 			case "show": Show(); break;
 			case "tap": Tap(Find(rest)); break;
 			case "press": Press(rest); break;
+			case "touch": Touch(Find(rest)); break;
 			case "type": GameObject field = Find(rest, true); Type(field, field != null ? rest.Substring(PathOf(field.transform).Length).Trim() : ""); break;
 			case "wait": EngineHost.Run(float.Parse(words.Length > 1 ? rest : "1", System.Globalization.CultureInfo.InvariantCulture), FrameTime); break;
 			case "quit": return;
-			default: Console.WriteLine("commands: show | tap PATH | press PATH SECONDS | type PATH TEXT | wait SECONDS | quit"); break;
+			default: Console.WriteLine("commands: show | tap PATH | press PATH SECONDS | touch PATH | type PATH TEXT | wait SECONDS | quit"); break;
 			}
 			Console.Out.Flush();
 		}
@@ -122,6 +123,16 @@ static class Program
 			return;
 		EngineHost.Run(float.Parse(args.Substring(space + 1), System.Globalization.CultureInfo.InvariantCulture), FrameTime);
 		UICamera.Release(go);
+		EngineHost.Run(FrameTime);
+	}
+
+	// A touch of the screen where PATH shows (the cameras show the world as it is), not a tap on PATH: what
+	// lies there in the world gets it, e.g. the ground that the tutorial's indicator points at.
+	static void Touch(GameObject go)
+	{
+		if (go == null)
+			return;
+		EngineHost.Touch(go.transform.position);
 		EngineHost.Run(FrameTime);
 	}
 

@@ -91,6 +91,15 @@ public class TableLoader
 		m_charCostDic = chunk.CharCostDic;
 		m_monsterDic = chunk.MonsterDataDic;
 		m_skillDic = chunk.SkillTableDataDic;
+		// A skill's options are rows of the option table, named by index; the first is its main option.
+		Dictionary<int, SkillOptionTableData> skillOptionDic = chunk.SkillOptionTableDataDic;
+		foreach (SkillTableData skill in m_skillDic.Values)
+		{
+			for (int i = 0; i < skill.optionIndex.Length; i++)
+				skillOptionDic.TryGetValue(skill.optionIndex[i], out skill.options[i]);
+			skill.mainOption = skill.options[0];
+			skillOptionDic.TryGetValue(skill.bubbleOptionIndex, out skill.bubbleOption);
+		}
 		m_mapInfoDic = chunk.MapInfoDataDic;
 		m_itemOptionDic = chunk.ItemOptionDataDic;
 		m_itemDic = chunk.ItemDataDic;

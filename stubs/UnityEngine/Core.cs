@@ -1,5 +1,5 @@
 // Stand-in for Unity's static services: Time (a frame clock the host advances), Debug (the console),
-// Application, Screen, Input (no input device), QualitySettings, SystemInfo, Handheld, StackTraceUtility,
+// Application, Screen, Input (the mouse button: a touch the host sends for one frame), QualitySettings, SystemInfo, Handheld, StackTraceUtility,
 // PlayerPrefs (a JSON file under Application.persistentDataPath), the enums and the attributes.
 using System;
 using System.Collections.Generic;
@@ -73,12 +73,15 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		public static Vector3 mousePosition { get { return Vector3.zero; } }
+		static int s_touchFrame = -1;
+		public static Vector3 mousePosition { get; private set; }
 		public static int touchCount { get { return 0; } }
 		public static bool GetKey(KeyCode key) { return false; }
 		public static bool GetKeyUp(KeyCode key) { return false; }
-		public static bool GetMouseButton(int button) { return false; }
-		public static bool GetMouseButtonDown(int button) { return false; }
+		public static bool GetMouseButton(int button) { return GetMouseButtonDown(button); }
+		public static bool GetMouseButtonDown(int button) { return button == 0 && s_touchFrame == Time.frameCount; }
+		// The button goes down at the screen point in the next frame, and up after it.
+		internal static void Touch(Vector3 screenPoint) { mousePosition = screenPoint; s_touchFrame = Time.frameCount + 1; }
 	}
 
 	public static class QualitySettings

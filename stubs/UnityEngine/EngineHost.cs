@@ -36,6 +36,8 @@ namespace UnityEngine
 		/// <summary>The legacy animation clips' events: clip name → (time, message) in time order.</summary>
 		public static readonly Dictionary<string, KeyValuePair<float, string>[]> AnimationEvents = new Dictionary<string, KeyValuePair<float, string>[]>();
 		public static void Tap(GameObject go) { go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver); }
+		/// <summary>A touch of the screen at a point (Input's mouse button, down for the next frame).</summary>
+		public static void Touch(Vector3 screenPoint) { Input.Touch(screenPoint); }
 
 		// ---- scenes ----
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();

@@ -1,4 +1,7 @@
-// Stand-in for Unity's physics: colliders and bodies keep their values; raycasts hit nothing.
+// Stand-in for Unity's physics: colliders and bodies keep their values. The cameras show the world as it is
+// (Camera: a screen point is the world point), so a ray hits each active box collider that holds its origin, there.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
 	public class Collider : Component { public bool enabled { get; set; } = true; }
@@ -47,8 +50,19 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
-		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
+		public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, float.PositiveInfinity); }
+		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance)
+		{
+			List<RaycastHit> hits = new List<RaycastHit>();
+			foreach (GameObject go in EngineHost.AllGameObjects())
+				foreach (BoxCollider box in go.GetComponents<BoxCollider>())
+				{
+					Vector3 half = Vector3.Scale(box.size, box.transform.lossyScale) * 0.5f, centre = box.transform.position + Vector3.Scale(box.center, box.transform.lossyScale);
+					if (go.activeInHierarchy && box.enabled && Mathf.Abs(ray.origin.x - centre.x) <= half.x && Mathf.Abs(ray.origin.y - centre.y) <= half.y && Mathf.Abs(ray.origin.z - centre.z) <= half.z)
+						hits.Add(new RaycastHit { collider = box, point = ray.origin });
+				}
+			return hits.ToArray();
+		}
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
 	}
 }
