@@ -96,6 +96,11 @@ public class BattleTests
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
+	// What the tutorial asks, a round at a time: its pointer, the dialogue's next line, a tap anywhere when
+	// it points at nothing, a double touch of the ground it points at (stage 2's team move).
+	static readonly string[] FollowTutorial = { "tap TutorialUI(Clone)/Camera/Indicator", "wait 1", "tap UI Root/window(Dialogue)(Clone)/Collider",
+		"wait 1", "tap TutorialUI(Clone)/Camera/Block", "wait 1", "touch TutorialUI(Clone)/Camera/Indicator", "touch TutorialUI(Clone)/Camera/Indicator", "wait 1" };
+
 	[Fact]
 	public void NewAccountFightsTheTutorialBattlesIntoTheLobby()
 	{
@@ -103,7 +108,8 @@ public class BattleTests
 		File.WriteAllText(Path.Combine(dir, "server-state.json"), "{}");
 		string output = GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] {
 			"tap Login/SdkLoginPanel/Grid/btnLogin (3)", "wait 3", "type Login/RegisterUser/InputField Mina", "tap Login/RegisterUser/Button",
-			"wait 75", Show, "tap TutorialUI(Clone)/Camera/Indicator", "wait 10", Show }).ToArray());
+			"wait 85", Show, "tap TutorialUI(Clone)/Camera/Indicator", "wait 10", Show })
+			.Concat(Enumerable.Repeat(FollowTutorial, 120).SelectMany(round => round)).Append(Show).ToArray());
 		string[] shows = output.Split(Mark);
 
 		// The prologue with the map's guests, the intro movie, then the first stage with the account's
@@ -116,8 +122,14 @@ public class BattleTests
 		// The pointer at the go-to-main button leads back to the lobby, where the next step points on.
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Profile/nickName\tlabel: Mina", shows[2]);
 		Assert.Contains("TutorialUI(Clone)/Camera/Indicator\tbutton", shows[2]);
+		// Followed on: the party of Fedor in front and Wooikhan left, stages 2 and 3 started and ended, the hero
+		// window's steps; the tutorial ends in the lobby, saved on the server.
+		Assert.Equal(3, output.Split(noblesse.Request.Command.TUTORIAL_STAGE_END + " recv success").Length - 1);
+		Assert.Contains("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode\tbutton", shows[3]);
+		Assert.DoesNotContain("TutorialUI(Clone)", shows[3]);
 		JsonObject account = JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "server-state.json")))["accounts"][0].AsObject();
-		Assert.Equal((int)TUTORIAL_STEP.DungeonResult1, (int)account["tutorial_lv"]);
+		Assert.Equal("[3,2,0,1]", account["TeamInfo"][0]["hero_list"].ToJsonString());
+		Assert.Equal((int)TUTORIAL_STEP.TutorialEnd, (int)account["tutorial_lv"]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
