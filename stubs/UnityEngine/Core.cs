@@ -1,6 +1,7 @@
 // Stand-in for Unity's static services: Time (a frame clock the host advances), Debug (the console),
-// Application, Screen, Input (the mouse button: a touch the host sends for one frame), QualitySettings, SystemInfo, Handheld, StackTraceUtility,
-// PlayerPrefs (a JSON file under Application.persistentDataPath), the enums and the attributes.
+// Application, Screen, Input (the mouse button: a touch the host sends, down for one frame), QualitySettings,
+// SystemInfo, Handheld, StackTraceUtility, PlayerPrefs (a JSON file under Application.persistentDataPath), the
+// enums and the attributes.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,6 @@
 // Stand-in for Unity's physics: colliders and bodies keep their values. The cameras show the world as it is
-// (Camera: a screen point is the world point), so a ray hits each active box collider that holds its origin, there.
+// (Camera: a screen point is the world point), so RaycastAll hits each active box collider that holds the ray's
+// origin, there; Raycast hits nothing.
 using System.Collections.Generic;
 
 namespace UnityEngine
