@@ -174,6 +174,10 @@ static class Battle
 				button.target = spot;
 				button.functionName = "OnClickSpot";
 			}
+			// The party, ranking and reward buttons; the opponent popup's close button.
+			foreach ((string name, string method) in new[] { ("btnParty", "OnClickPartyView"), ("btnRanking", "OnClickRankingInfo"),
+				("btnReward", "OnClickRewardInfo"), ("TargetInfoPopup/btnClose", "OnClickTargetInfoClose") })
+				prefab.transform.FindChild(name).gameObject.AddComponent<NoblessButton>().setMethod(prefab, method);
 		};
 		// --- The fierce battle's fight (job 59) ---
 		// The matching window's start button, calling the window's OnClickStart.
@@ -184,16 +188,28 @@ static class Battle
 			NoblessButton start = Child(prefab, "btnStart").AddComponent<NoblessButton>();
 			start.target = prefab;
 			start.functionName = "OnClickStart";
+			// Each side's refresh button: the own deck's party, a new opponent.
+			foreach (string side in new[] { "MyInfo", "EnemyInfo" })
+			{
+				GameObject deck = prefab.transform.FindChild(side).gameObject;
+				deck.AddComponent<FierceBattleMatchingDeck>();
+				Child(deck, "btnRefresh").AddComponent<NoblessButton>().setMethod(deck, "OnClickRefresh");
+			}
 		};
 		// --- end of the fierce battle's fight ---
-		// The helper list's first card, the template of the others; the deck buttons' deck numbers.
+		// The helper list's first card, the template of the others; the deck buttons' deck numbers, their
+		// toggles started in reverse, so that the first deck, started last, is the one picked.
 		Action<GameObject> deck = EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"];
 		EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"] = prefab =>
 		{
 			deck(prefab);
 			prefab.transform.FindChild("Friend/FriendList/Grid/Item").gameObject.AddComponent<FriendSelectItemRenderer>();
-			for (int i = 1; i <= NobDefine.Constant.USE_DECK_KIND; i++)
-				prefab.transform.FindChild("Deck/DeckWidget/Button_Deck" + i).GetComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
+			for (int i = NobDefine.Constant.USE_DECK_KIND; i >= 1; i--)
+			{
+				GameObject button = prefab.transform.FindChild("Deck/DeckWidget/Button_Deck" + i).gameObject;
+				button.AddComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
+				button.AddComponent<NoblessToggle>();
+			}
 		};
 	}
 }

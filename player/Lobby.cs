@@ -30,8 +30,9 @@ static class Lobby
 		attend.m_isShowLobby = true;
 		for (int i = 0; i < 7; i++)
 			attend.transform.FindChild("Mark/" + i).gameObject.AddComponent<UISprite>();	// a day's mark
-		// The first growth package: its shop row, its reward rows (free, level 5) and its lobby button.
-		views.FindChild("GrowUp").GetComponent<SpecialPackageViewGrowUp>().m_TableId = 3401;
+		// The growth packages' shop rows; the first one's reward rows (free, level 5) and its lobby button.
+		for (int i = 0; i < growUps.Length; i++)
+			views.FindChild(growUps[i].ToString()).GetComponent<SpecialPackageViewGrowUp>().m_TableId = 3401 + i;
 		for (int i = 1; i <= 2; i++)
 		{
 			views.FindChild("GrowUp/Scroll View/Grid/Item" + i).gameObject.AddComponent<GrowUpItemRenderer>();
@@ -44,6 +45,22 @@ static class Lobby
 		lobbyButton.m_TableId = 3401;
 		growUpButton.AddComponent<NoblessButton>().setMethod(growUpButton, "OnClickBtn");
 		growUpButton.SetActive(true);
+		// The other packages' views, each with its shop row: the daily shop's day pack (a mark a day), the
+		// banners' packages, the CRM offers, the first purchase, the seasonal set the shop offers.
+		Package<SpecialPackageViewDayPack>(views, WindowSpecialPackage.type.DayPack_1, 3411);
+		for (int i = 0; i < 7; i++)
+			views.FindChild("DayPack_1/Group/" + i).gameObject.AddComponent<UISprite>();
+		Package<SpecialPackageViewDaily>(views, WindowSpecialPackage.type.Daily, 3421);
+		Package<SpecialPackageViewRefShopTable>(views, WindowSpecialPackage.type.StoryPack, 3431);
+		Package<SpecialPackageViewRefShopTable>(views, WindowSpecialPackage.type.ChallengePack, 3432);
+		Package<SpecialPackageViewCrm>(views, WindowSpecialPackage.type.crm, 0).m_packageIdList.AddRange(new[] { 3441, 3442 });
+		Package<SpecialPackageViewFirst>(views, WindowSpecialPackage.type.BeginnerPack, 3451);
+		Package<SpecialPackageViewRefShopTableMultyData>(views, WindowSpecialPackage.type.Seasonal_3_2, 0).m_tableids = new System.Collections.Generic.List<int> { 3461, 3462 };
+		// The lobby's package buttons: the daily package, the CRM offer, growth 2 to 5.
+		LobbyButton<SpecialPackageLobbyButtonDaily>("(1)", WindowSpecialPackage.type.Daily, 3421);
+		LobbyButton<SpecialPackageLobbyButtonCRM>("(3)", WindowSpecialPackage.type.crm, 3441);
+		for (int i = 1; i < growUps.Length; i++)
+			LobbyButton<SpecialPackageLobbyButtonGrowUp>("(" + (i + 4) + ")", growUps[i], 3401 + i);
 		GameObject.Find("UI Root/Camera/LeftPanel/Group").AddComponent<TweenPosition>().enabled = false;	// the left menu's slide
 		GameObject.Find("UI Root/Camera/InfoPopup").AddComponent<InfoPopup>();	// the hero and item info popups' root
 		GameObject manager = new GameObject("LobbyUIManager");
@@ -63,7 +80,42 @@ static class Lobby
 			button.AddComponent<NoblessButton>();
 			button.AddComponent<LeftMenuButtonType>().type = page;
 		}
+		// The stamina and currency drop-downs' rows, one a kind.
+		for (NobDefine.ITEM_TYPE type = NobDefine.ITEM_TYPE.Stamina_Story; type <= NobDefine.ITEM_TYPE.Stamina_PowerWarfare; type++)
+		{
+			GameObject row = GameObject.Find("UI Root/Camera/TopArea/TOP_AP/Object/" + type);
+			row.AddComponent<NoblessButton>();
+			row.AddComponent<TopMenuBtnItemActionPoint>().m_type = type;
+		}
+		foreach (NobDefine.ITEM_TYPE type in new[] { NobDefine.ITEM_TYPE.Gold, NobDefine.ITEM_TYPE.Point_PVP, NobDefine.ITEM_TYPE.Point_Social, NobDefine.ITEM_TYPE.Point_Guild, NobDefine.ITEM_TYPE.Special_Event_Coin })
+		{
+			GameObject row = GameObject.Find("UI Root/Camera/TopArea/TOP_Goods/Object/" + type);
+			row.AddComponent<NoblessButton>();
+			row.AddComponent<TopMenuBtnItemCurrency>().m_type = type;
+		}
 		manager.AddComponent<LobbyUIManager>();
+	}
+
+	static T Package<T>(Transform views, WindowSpecialPackage.type type, int tableId) where T : SpecialPackageViewBase
+	{
+		GameObject view = new GameObject(type.ToString());
+		view.transform.parent = views;
+		T script = view.AddComponent<T>();
+		script.m_type = type;
+		script.m_TableId = tableId;
+		return script;
+	}
+
+	// A package button of the lobby's under area (inactive while its script wakes, as the growth button).
+	static void LobbyButton<T>(string number, WindowSpecialPackage.type type, int tableId) where T : SpecialPackageLobbyButton
+	{
+		GameObject button = GameObject.Find("UI Root/Camera_InGame/UnderArea/btnSpecialPackage " + number);
+		button.SetActive(false);
+		T script = button.AddComponent<T>();
+		script.m_type = type;
+		script.m_TableId = tableId;
+		button.AddComponent<NoblessButton>().setMethod(button, "OnClickBtn");
+		button.SetActive(true);
 	}
 
 	// The menu buttons, each opening its window through LobbyUIManager.Open(GameObject) by its SetUIType.
@@ -84,6 +136,7 @@ static class Lobby
 		("UI Root/Camera_InGame/UnderArea/Lobby_Codex", UI_Type.Codex),
 		("UI Root/Camera/TopArea/TOP_Profile", UI_Type.Profile),
 		("UI Root/Camera/TopArea/TOP_Setting", UI_Type.Setting),
+		("UI Root/Camera_InGame/UnderArea/Lobby_Chat", UI_Type.Chatting),
 	};
 
 	// The window prefabs that LobbyUIManager.MakeList loads, by path, and the script each one holds.
@@ -126,6 +179,8 @@ static class Lobby
 		("UI/Costume/window(costume)", typeof(WindowCostume)),
 		("UI/Gacha/char1", typeof(GachaViewerChar1)),
 		("UI/Gacha/item1", typeof(GachaViewerItem1)),
+		("UI/Gacha/charMix", typeof(GachaViewerCharGet)),
+		("UI/Gacha/charEvol", typeof(GachaViewerCharGet)),
 	};
 
 	// The settings window's options: the option, its toggle group, how many values (on/off options: 0 off, 1 on).
@@ -151,11 +206,27 @@ static class Lobby
 	{
 		foreach ((string path, Type script) in s_windows)
 			EngineHost.Prefabs[path] = prefab => prefab.AddComponent(script);
+		RegisterWindowContent();
 		// Prefab content the windows' code reads without looking it up: the hero list's filter choices, the
 		// stone list's sort choices, the friend list's first row (the template of the others), the stage and
 		// present lists' scroll bars.
+		// The hero list's filter: its choices, a row to pick for each, and the list re-sorted on a change.
 		EngineHost.Prefabs["UI/Common/CharInvenScrollUI"] = prefab =>
-			prefab.transform.FindChild("UnderPanel/Btn_Filter").GetComponent<UIPopupList>().items.AddRange(Enum.GetNames(typeof(CharInvenFilter)));
+		{
+			UIPopupList filter = prefab.transform.FindChild("UnderPanel/Btn_Filter").GetComponent<UIPopupList>();
+			filter.items.AddRange(Enum.GetNames(typeof(CharInvenFilter)));
+			foreach (string item in filter.items)
+			{
+				GameObject row = filter.transform.FindChild("List/" + item).gameObject;
+				UILabel label = row.AddComponent<UILabel>();
+				label.text = item;
+				EventDelegate pick = new EventDelegate(filter, "set_value");
+				pick.parameters[0].obj = label;
+				pick.parameters[0].field = "text";
+				row.AddComponent<UIButton>().onClick.Add(pick);
+			}
+			filter.onChange.Add(new EventDelegate(prefab.AddComponent<SetCharScrollView>(), "CharacterInvenFilter"));
+		};
 		EngineHost.Prefabs["UI/Character/window(character)"] = prefab =>
 		{
 			prefab.AddComponent<EventLobbyCharacter>();
@@ -215,6 +286,10 @@ static class Lobby
 			prefab.AddComponent<EventLobbyGarmun>();
 			Tabs(prefab, "NonRegisterUI/Toggle_NonRegister/", "toggle_create", "toggle_register");
 			Tabs(prefab, "RegisterUI/Toggle_Register/", "toggle_garmunBattle", "toggle_raid", "toggle_ranking", "toggle_approve", "toggle_manager", "toggle_member", "toggle_info");
+			// The raid ranking's tabs: the ranks' first (the members) and the ranks start last.
+			StartOrder(prefab, "RegisterUI/GarmunRaid/RaidRewardInfo/RewardInfo/btnTab (2)", "RegisterUI/GarmunRaid/RaidRewardInfo/RewardInfo/btnTab (1)",
+				"RegisterUI/GarmunRaid/RaidRewardInfo/toggle_reward", "RegisterUI/GarmunRaid/RaidRewardInfo/RankInfo/btnTab (3)",
+				"RegisterUI/GarmunRaid/RaidRewardInfo/RankInfo/btnTab (2)", "RegisterUI/GarmunRaid/RaidRewardInfo/RankInfo/btnTab (1)", "RegisterUI/GarmunRaid/RaidRewardInfo/toggle_rank");
 		};
 		EngineHost.Prefabs["UI/Dungeon/window(StoryStageInfo)"] = prefab =>
 		{
@@ -238,6 +313,9 @@ static class Lobby
 					setting.m_value = value;
 				}
 			prefab.transform.FindChild("InfoPanel/Btn_license/Btn").gameObject.AddComponent<OnLicenseViewer>();
+			// The intro popup's buttons, one a movie.
+			for (int i = 1; i <= 4; i++)
+				Button(prefab.transform.FindChild("InfoPanel").gameObject, prefab.transform.FindChild("InfoPanel/IntroPopup/Btn_Intro" + i), "OnClickIntro" + i);
 		};
 		// The codex: two season tabs (the first on) and the hero list's first item, the template of the others.
 		EngineHost.Prefabs["UI/Codex/Panel(CharCodex)"] = prefab =>
@@ -290,8 +368,83 @@ static class Lobby
 		EngineHost.Prefabs["UI/Present/window(present)"] = prefab =>
 		{
 			prefab.AddComponent<EventLobbyPresent>();
+			StartOrder(prefab, "Menu/Toggle_BuffItem", "Menu/Toggle_Goods", "Menu/Toggle_Ticket", "Menu/Toggle_SocialPoint", "Menu/Toggle_Items");
 			prefab.transform.FindChild("ScrollView").GetComponent<UIScrollView>().verticalScrollBar = prefab.transform.FindChild("ScrollBar").GetComponent<UIScrollBar>();
 		};
+	}
+
+	// More content for a prefab whose script the list above gives.
+	static void Also(string path, Action<GameObject> more)
+	{
+		Action<GameObject> first = EngineHost.Prefabs[path];
+		EngineHost.Prefabs[path] = prefab => { first(prefab); more(prefab); };
+	}
+
+	// Toggles in the order they start: each toggle's Start runs its onChange, so the last to start (the
+	// window's first tab) shows its tab.
+	static void StartOrder(GameObject prefab, params string[] toggles)
+	{
+		foreach (string toggle in toggles)
+			prefab.transform.FindChild(toggle).gameObject.AddComponent<NoblessToggle>();
+	}
+
+	static void Button(GameObject target, Transform button, string method)
+	{
+		button.gameObject.AddComponent<NoblessButton>().setMethod(target, method);
+	}
+
+	// Content of the windows of the list above.
+	static void RegisterWindowContent()
+	{
+		// The chat tabs; the shop's tabs, the contract tab first.
+		Also("UI/Chatting/window(chat)", prefab => StartOrder(prefab, "Toggle_Garmun", "Toggle_System", "Toggle_Normal", "Toggle_All"));
+		Also("UI/Shop/window(shop)", prefab => StartOrder(prefab, "Menu/Tap_CostumeShop", "Menu/Tap_HotDeal", "Menu/Tap_Event", "Menu/Tap_GuildRaid",
+			"Menu/Tap_Package", "Menu/Tap_Honor", "Menu/Tap_ActionPoint", "Menu/Tap_Gold", "Menu/Tap_Cash", "Menu/Tap_Contract"));
+		// The recipe tabs, one a reward type, and the help button.
+		Also("UI/Combination/window(combination)", prefab =>
+		{
+			for (int i = 0; i < (int)WindowCombination.COMBINATION_REWARD_TYPE.MAX; i++)
+				Button(prefab, prefab.transform.FindChild("Menu/Toggle_" + i), "OnClickToggle");
+			Button(prefab, prefab.transform.FindChild("Btn_Help"), "ShowHelpUI");
+		});
+		// The ten-draw's cards.
+		EngineHost.Prefabs["UI/Gacha/char10"] = prefab =>
+		{
+			prefab.AddComponent<GachaViewerChar10>();
+			for (int i = 0; i < 10; i++)
+				prefab.transform.FindChild("Result/Item (" + i + ")").gameObject.AddComponent<GachaItemRenderer>();
+		};
+		// The battle result's statistics tabs: damage dealt, taken, healed.
+		EngineHost.Prefabs["UI/Dungeon/StatisticsWindow"] = prefab =>
+		{
+			prefab.AddComponent<UIStatisticsWindow>();
+			string[] sorts = { "OnClickAtk", "OnClickHit", "OnClickHeal" };
+			for (int i = 0; i < sorts.Length; i++)
+				Button(prefab, prefab.transform.FindChild("Btn" + i), sorts[i]);
+		};
+		// The guild battle's team tabs, each for its deck, the first starting last.
+		Also("UI/Garmun/window(GarmunBattleParty)", prefab =>
+		{
+			StartOrder(prefab, "Tab_GarmunDeck_2", "Tab_GarmunDeck_1");
+			prefab.transform.FindChild("Tab_GarmunDeck_1").gameObject.AddComponent<DeckNumData>().m_deckNum = DECK_NUM.GARMUN_DECK_1;
+			prefab.transform.FindChild("Tab_GarmunDeck_2").gameObject.AddComponent<DeckNumData>().m_deckNum = DECK_NUM.GARMUN_DECK_2;
+		});
+		// The wave's past seasons window: its two tabs (the seasons first), the seasons' rows, the reward rows.
+		Also("UI/Dungeon/window(WaveDungeonAddInfo)", prefab =>
+		{
+			for (int i = 2; i >= 1; i--)
+			{
+				GameObject tab = prefab.transform.FindChild("btnTab (" + i + ")").gameObject;
+				UIToggle toggle = tab.AddComponent<UIToggle>();
+				toggle.group = (int)UI_TOGGLE_GROUP.Wave_AddInfo_Tab;
+				toggle.startsActive = i == 1;
+				tab.AddComponent<UIToggleAddOn>().m_Index = i;
+			}
+			for (int i = 0; i < 3; i++)
+				prefab.transform.FindChild("beforeInfo/Item" + i).gameObject.AddComponent<WaveBeforeInfoItem>();
+			for (int i = 0; i < 5; i++)
+				prefab.transform.FindChild("rewardInfo/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
+		});
 	}
 
 	static void Tabs(GameObject prefab, string path, params string[] names)

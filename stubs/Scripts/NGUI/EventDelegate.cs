@@ -1,11 +1,14 @@
-// Stands in for NGUI's EventDelegate: a method of a target found by name, with its parameters.
+// Stands in for NGUI's EventDelegate: a method of a target found by name, with its parameters; serialized
+// as NGUI's (target, method name, parameters' object and field), so a prefab's delegates reach its copies.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[Serializable]
 public class EventDelegate
 {
+	[Serializable]
 	public class Parameter
 	{
 		public UnityEngine.Object obj;
@@ -32,11 +35,12 @@ public class EventDelegate
 		}
 	}
 
-	MonoBehaviour mTarget;
-	string mMethodName;
+	[SerializeField] MonoBehaviour mTarget;
+	[SerializeField] string mMethodName;
 	MethodInfo mMethod;
-	Parameter[] mParameters;
+	[SerializeField] Parameter[] mParameters;
 
+	public EventDelegate() { }
 	public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
 
 	// One entry per parameter of the method, filled by the caller before the delegate runs.
@@ -44,11 +48,12 @@ public class EventDelegate
 
 	void Cache()
 	{
-		if (mParameters != null || mTarget == null || string.IsNullOrEmpty(mMethodName)) return;
+		if (mMethod != null || mTarget == null || string.IsNullOrEmpty(mMethodName)) return;
 		for (Type t = mTarget.GetType(); t != null && mMethod == null; t = t.BaseType)
 			foreach (MethodInfo mi in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				if (mi.Name == mMethodName) { mMethod = mi; break; }
 		int count = mMethod == null ? 0 : mMethod.GetParameters().Length;
+		if (mParameters != null && mParameters.Length == count) return;	// kept by the serializer
 		mParameters = new Parameter[count];
 		for (int i = 0; i < count; i++) mParameters[i] = new Parameter();
 	}
