@@ -46,7 +46,7 @@ static class Lobby
 		growUpButton.AddComponent<NoblessButton>().setMethod(growUpButton, "OnClickBtn");
 		growUpButton.SetActive(true);
 		// The other packages' views, each with its shop row: the daily shop's day pack (a mark a day), the
-		// banners' packages, the CRM offers, the first purchase, the seasonal set the shop offers.
+		// banners' packages, the CRM offers, the seasonal set the shop offers.
 		Package<SpecialPackageViewDayPack>(views, WindowSpecialPackage.type.DayPack_1, 3411);
 		for (int i = 0; i < 7; i++)
 			views.FindChild("DayPack_1/Group/" + i).gameObject.AddComponent<UISprite>();
@@ -54,7 +54,6 @@ static class Lobby
 		Package<SpecialPackageViewRefShopTable>(views, WindowSpecialPackage.type.StoryPack, 3431);
 		Package<SpecialPackageViewRefShopTable>(views, WindowSpecialPackage.type.ChallengePack, 3432);
 		Package<SpecialPackageViewCrm>(views, WindowSpecialPackage.type.crm, 0).m_packageIdList.AddRange(new[] { 3441, 3442 });
-		Package<SpecialPackageViewFirst>(views, WindowSpecialPackage.type.BeginnerPack, 3451);
 		Package<SpecialPackageViewRefShopTableMultyData>(views, WindowSpecialPackage.type.Seasonal_3_2, 0).m_tableids = new System.Collections.Generic.List<int> { 3461, 3462 };
 		// The lobby's package buttons: the daily package, the CRM offer, growth 2 to 5.
 		LobbyButton<SpecialPackageLobbyButtonDaily>("(1)", WindowSpecialPackage.type.Daily, 3421);
