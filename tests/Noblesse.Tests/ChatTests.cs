@@ -124,6 +124,47 @@ public class ChatTests
 		}
 	}
 
+	// The lobby's chat button opens the chat window: the player's line reaches another client of the chat
+	// server, and that client's answer shows in the player's window.
+	[Fact]
+	public void WorldChatRunsFromTheLobby()
+	{
+		const string Window = "UI Root/Camera_InGame/window(chat)(Clone)";
+		EngineHost.PersistentDataPath = GameRun.NewDataDir();
+		Singleton<WorldData>.Instance.m_playerData.NickName = "Alpha";
+		Singleton<WorldData>.Instance.m_playerData.m_guildData.RemoveGarmunData();
+		TCPNetwork net = Singleton<TCPNetwork>.Instance;
+		_ = Singleton<ChattingManager>.Instance;	// drains the chat queue each frame
+		Func<bool> heard = () => WorldData.dic_Chat.Values.Any(c => c.chatSendUser == "Tester" && c.chatMsg.TrimEnd('\0') == "hello lobby");
+		Task other = Task.Run(() =>
+		{
+			// Joins once the servers listen; answers the player's line.
+			for (bool up = false; !up; Thread.Sleep(50))
+				try { using (new TcpClient("127.0.0.1", 38302)) up = true; } catch (SocketException) { }
+			net.start_network();
+			for (int i = 0; i < 3000 && !heard(); i++)
+			{
+				EngineHost.Run(0.05f);
+				Thread.Sleep(10);
+			}
+			if (heard())
+				Singleton<SendHandler>.Instance.CS_CHAT_MSG((int)CHAT_TYPE.NormalChat, 0, 0, 0, "Alpha", "hi tester");
+		});
+		try
+		{
+			string output = GameRun.Lobby("tap UI Root/Camera_InGame/UnderArea/Lobby_Chat", "wait 2", "type " + Window + "/InputField hello lobby", "wait 60", "show");
+			other.Wait();
+
+			Assert.True(heard());
+			Assert.Contains(Window + "/scrollView/Grid/ChatMsg(Clone)/sendMsg\tlabel: [FFFFFF]hello lobby[-]", output);
+			Assert.Contains(Window + "/scrollView/Grid/ChatMsg(Clone)/sendMsg\tlabel: [FFFFFF]hi tester", output);
+		}
+		finally
+		{
+			net.Disconnect();
+		}
+	}
+
 	static byte[] ReadFrame(NetworkStream stream)
 	{
 		byte[] head = new byte[4];
