@@ -66,9 +66,10 @@ public class GuildFightTests
 	public void GuildBattleIsFoughtToItsResult()
 	{
 		const string Map = "UI Root/Camera_InGame/window(battleMap)(Clone)/ScrollView/BattleMap/Obj_Rotation";
-		// Deck 1 also the guild battle's team, a guild battle ticket; Bruno's defence at position 27 (the front line).
-		string output = Lobby("{" + MyGuild + @", ""ticket_list"": [ { ""ticket_type"": 19, ""ticket_cnt"": 3, ""ticket_time"": 0 } ],
-			""TeamInfo"": [ { ""team_idx"": 1, ""leader_uid"": 1, ""hero_list"": [ 1, 2, 3, 0 ] }, { ""team_idx"": 7, ""leader_uid"": 1, ""hero_list"": [ 1, 2, 3, 0 ] } ],
+		const string Play = "UI Root/Camera_InGame/window(garmunBattlePlay)(Clone)", Party = "UI Root/Camera_InGame/window(GarmunBattleParty)(Clone)";
+		const string Back = "tap UI Root/Camera/TopArea/TOP_Title/btnClose";
+		// No guild battle team yet, a guild battle ticket; Bruno's defence at position 27 (the front line).
+		(string output, JsonObject account) = GameRun.LobbyWith("{" + MyGuild + @", ""ticket_list"": [ { ""ticket_type"": 19, ""ticket_cnt"": 3, ""ticket_time"": 0 } ],
 			""guild_battle_info.user_guild_info"": { ""guild_uid"": 601, ""guild_name"": ""Wolves"" },
 			""guild_battle_info.target_guild_info"": { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""master_nick"": ""Bruno"" },
 			""guild_battle_enter.user_guild_member_info"": [ { ""user_id"": 1000, ""user_name"": ""Tester"", ""leader_info"": { ""item_id"": 300 }, ""user_hp"": 5, ""user_pos"": 1 } ],
@@ -77,8 +78,17 @@ public class GuildFightTests
 			""guild_battle_member_combat_start.target_hp"": 5 }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_garmunBattle", "wait 2",
 			"tap " + Guild + "/RegisterUI/GarmunBattle/GarmunBattleInfo/Btn_BattleStart", "wait 2", "tap " + Map + "/Target_0", "wait 2",
-			"tap UI Root/Camera_InGame/window(garmunBattlePlay)(Clone)/btn_play", "wait 60", Show);
+			// The first team is set: the three heroes in its first places (the first back closes the guild's last battle result).
+			"tap " + Play + "/MyInfoData/OffenceStat_1/btn_Party", "wait 2",
+			"tap " + Party + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)#1", "wait 1", "tap " + Party + "/DeckInfo/deckPanel/slot_deck0", "wait 1",
+			"tap " + Party + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)#2", "wait 1", "tap " + Party + "/DeckInfo/deckPanel/slot_deck1", "wait 1",
+			"tap " + Party + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)#3", "wait 1", "tap " + Party + "/DeckInfo/deckPanel/slot_deck2", "wait 1",
+			Back, "wait 1", Back, "wait 2",
+			"tap " + Play + "/btn_play", "wait 60", Show);
 		string shown = output.Split(Mark).Last();
+
+		Assert.Equal("[1,2,3,0]", account["TeamInfo"][1]["hero_list"].ToJsonString());
+		Assert.Equal(7, (int)account["TeamInfo"][1]["team_idx"]);
 
 		// Fought against Bruno's team and won: the end is sent, the result names the opponent.
 		Assert.Contains(noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBAT_END + " recv success", output);
