@@ -55,11 +55,16 @@ public class HeroTests
 	[Fact]
 	public void HeroListShowsTheHeroAndLocksItAndSetsTheDecks()
 	{
-		// Hero 2 leads the list as the main deck's first member; hero 1 is the deck's leader.
-		var (output, account) = Play(acc => acc["TeamInfo"][0]["hero_list"] = new JsonArray(2, 1, 3, 0),
+		// Hero 2 leads the list as the main deck's first member; hero 1 is the deck's leader; hero 3 is level 20.
+		var (output, account) = Play(acc =>
+		{
+			acc["TeamInfo"][0]["hero_list"] = new JsonArray(2, 1, 3, 0);
+			acc["data_hero.hero_list"][2]["level"] = 20;
+		},
 			"show", "tap " + Info + "/ButtonGroup/LockButton", "wait 1", "tap " + Info + "/ButtonGroup/DeckClearButton", "wait 1",
 			"tap " + Window + "/CharInvenScrollUI(Clone)/UnderPanel/Btn_Party", "tap " + Window + "/Menu/OnTeamSetting/Button_Deck1", "wait 1",
-			"tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1", "show");
+			"tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1", "show",
+			"tap " + Window + "/CharInvenScrollUI(Clone)/UnderPanel/Btn_Filter/List/Level", "wait 1", "mark", "show");
 
 		Assert.Contains(Info + "/name\tlabel: Wooikhan", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]10 / 30[-]", output);
@@ -69,6 +74,10 @@ public class HeroTests
 		Assert.Equal("[0,1,0,0]", account["TeamInfo"][0]["hero_list"].ToJsonString());
 		Assert.Contains("deckPanel/slot_deck1/Icon\tsprite: Hansinwoo_01", output);
 		Assert.Contains("TeamStatus/Attack/value\tlabel: 100", output);
+		// The list's filter: by level, hero 3 comes first.
+		string[] shows = Shows(output);
+		Assert.StartsWith("Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[0].Substring(shows[0].IndexOf("Slot(Clone)/Icon\t")));
+		Assert.StartsWith("Slot(Clone)/Icon\tsprite: Fedor_01", shows[2].Substring(shows[2].IndexOf("Slot(Clone)/Icon\t")));
 	}
 
 	[Fact]
@@ -99,9 +108,10 @@ public class HeroTests
 		var (output, _) = Play(Heroes("{ \"uid\": 1, \"hero_index\": 300, \"level\": 30, \"enchant_lv\": 5 }, { \"uid\": 2, \"hero_index\": 300, \"level\": 30, \"enchant_lv\": 5 }, { \"uid\": 3, \"hero_index\": 680, \"level\": 10 }",
 			"{ \"attack_stone\": 2, \"hero_compose.new_hero\": { \"item_uid\": 5, \"item_id\": 302, \"level\": 1 }, \"hero_compose.use_money\": 1000, \"hero_compose.use_main_cnt\": 1, \"hero_compose.use_sub_cnt\": 1 }"),
 			"tap " + Info + "/ButtonGroup/Btn_Function_2", "wait 2", DialogueNext, DialogueNext, DialogueNext, DialogueNext, "wait 1",
-			"tap " + List, "wait 1", "tap " + Window + "/Menu/OnCharacterCombine/Button_Combine", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show");
+			"tap " + List, "wait 1", "tap " + Window + "/Menu/OnCharacterCombine/Button_Combine", "wait 1", PopupOk, "wait 3", "show", GachaClose, "wait 2", "show");
 
-		// HERO_COMPOSE: two heroes, their stones and gold make hero 5, of the next grade, shown now.
+		// HERO_COMPOSE: two heroes, their stones and gold make hero 5, of the next grade, shown in the result and now.
+		Assert.Contains("Window(PopupGacha)(Clone)/List/charMix(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 2/100", output);
 		Assert.Contains(List + "/Icon\tsprite: Hansinwoo_02", output);
 		Assert.Contains(Info + "/Rank/Star1\tsprite: Star_Full", output);
@@ -115,10 +125,11 @@ public class HeroTests
 			"{ \"attack_stone\": 1, \"hero_evolution.new_hero_id\": 302, \"hero_evolution.use_money\": 1000, \"hero_evolution.use_stone\": 1 }"),
 			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 2", DialogueNext, DialogueNext, DialogueNext, "wait 1",
 			"tap " + List + "#1", "tap " + List + "#2", "tap " + List + "#3", "wait 1",
-			"tap " + Window + "/Menu/OnCharacterEvolution/Button_Evolution", "wait 1", PopupOk, "wait 3",
+			"tap " + Window + "/Menu/OnCharacterEvolution/Button_Evolution", "wait 1", PopupOk, "wait 3", "show",
 			"tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose", "wait 2", "show");
 
-		// HERO_EVOLUTION: the hero is the table's next grade, at level 1; the three materials are gone.
+		// HERO_EVOLUTION: the hero is the table's next grade, at level 1, shown in the result; the three materials are gone.
+		Assert.Contains("Window(PopupGacha)(Clone)/List/charEvol(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
 		Assert.Contains(Info + "/Rank/Star1\tsprite: Star_Full", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]1 / 30[-]", output);
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 1/100", output);
@@ -222,13 +233,15 @@ public class HeroTests
 	public void CombinationRecipeUsesTheHeroesItNames()
 	{
 		string recipe = "UI Root/Camera_InGame/window(combination)(Clone)/ScrollView/Grid/CombinationSlot(Clone)";
+		string tabs = "UI Root/Camera_InGame/window(combination)(Clone)/Menu/Toggle_";
 		// Hero 3 is in the main deck, so the list holds it first.
 		var (output, _) = Play(acc =>
 		{
 			acc["data_hero.hero_list"] = JsonNode.Parse("[{ \"uid\": 1, \"hero_index\": 300, \"level\": 30 }, { \"uid\": 2, \"hero_index\": 680, \"level\": 10 }, { \"uid\": 3, \"hero_index\": 670, \"level\": 10 }]");
 			acc["TeamInfo"] = JsonNode.Parse("[{ \"team_idx\": 1, \"leader_uid\": 3, \"hero_list\": [3, 0, 0, 0] }]");
 			acc["combination_hero.use_item"] = JsonNode.Parse("[{ \"item_id\": 2, \"item_cnt\": 10000 }]");
-		}, "tap " + Info + "/ButtonGroup/Btn_Combination", "wait 2", "show", "tap " + recipe + "/ButtonCombination", "wait 2",
+		}, "tap " + Info + "/ButtonGroup/Btn_Combination", "wait 2", "show", "tap " + tabs + "3", "wait 1", "show", "tap " + tabs + "2", "wait 1", "show",
+			"tap " + recipe + "/ButtonCombination", "wait 2",
 			"tap " + List + "#1", "tap " + List + "#2", "tap " + List + "#3", "wait 1", "show",
 			"tap " + Window + "/Menu/OnCharacterCombination/Btn_Select", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 5", "show");
 
@@ -236,6 +249,10 @@ public class HeroTests
 		Assert.Contains(recipe + "/Reward/Face\tsprite: Hansinwoo_06", output);
 		Assert.Contains(recipe + "/Char0/Level\tlabel: LV.30", output);
 		Assert.Contains(recipe + "/Goods0/Amount\tlabel: x10,000", output);
+		// The defence tab holds no recipe, the attack tab this one.
+		string[] shows = Shows(output);
+		Assert.DoesNotContain(recipe, shows[1]);
+		Assert.Contains(recipe + "/Reward/Face\tsprite: Hansinwoo_06", shows[2]);
 		// A deck hero is refused; the other two fill the recipe.
 		Assert.Contains("text : " + LanguageManager.GetText("UiText_270"), output);
 		Assert.Contains("OnCharacterCombination/SlotWidget/Slot_Mat1/Face\tsprite: Fedor_01", output);
