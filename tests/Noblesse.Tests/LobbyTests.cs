@@ -39,10 +39,11 @@ public class LobbyTests
 		string last = null;
 		foreach (string line in output.Split('\n').Where(l => l.Contains('\t')))
 		{
-			if (last == null || string.CompareOrdinal(line, last) < 0)
+			string path = line.Substring(0, line.IndexOf('\t'));	// rows of a list share a path
+			if (last == null || string.CompareOrdinal(path, last) < 0)
 				shows.Add("");
 			shows[shows.Count - 1] += line + "\n";
-			last = line;
+			last = path;
 		}
 		return shows.ToArray();
 	}
@@ -111,7 +112,8 @@ public class LobbyTests
 
 		const string Back = "tap UI Root/Camera/TopArea/TOP_Title/btnClose";
 		shows = Shows(Lobby(NewLobby(), "tap UI Root/Camera_InGame/UnderArea/Lobby_Friend", "wait 2", "tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "show",
-			Back, "wait 1", "show", Back, "wait 1", "tap UI Root/Camera/TopArea/TOP_Cash/btnPlus", "wait 2", "show", Back, "wait 1", "show"));
+			Back, "wait 1", "show", Back, "wait 1", "tap UI Root/Camera/TopArea/TOP_Cash/btnPlus", "wait 2", "show", Back, "wait 1", Back, "wait 1", "show",
+			"tap UI Root/Camera/TopArea/TOP_Goods", "wait 1", "show", "tap UI Root/Camera/TopArea/TOP_Goods/Object/Point_Social", "wait 1", "show"));
 
 		// The quest window over the friend list; back returns to the friend list, back again to the lobby.
 		Assert.Contains("window(quest)(Clone)/btnClose", shows[0]);
@@ -120,11 +122,17 @@ public class LobbyTests
 		Assert.Contains("window(FriendList)(Clone)/btnClose", shows[1]);
 		Assert.Contains("TOP_Title/Label\tlabel: " + LanguageManager.GetText("UiText_722"), shows[1]);
 		Assert.DoesNotContain("window(quest)(Clone)/btnClose", shows[1]);
-		// The ruby's plus button opens the shop; back returns to the lobby.
+		// The ruby's plus button opens the shop, the seasonal offer over it; back closes the offer, back again returns to the lobby.
 		Assert.Contains("window(shop)(Clone)/btnClose", shows[2]);
+		Assert.Contains("window(SpecialPackage)/using/Seasonal_3_2/btnClose", shows[2]);
 		Assert.DoesNotContain("window(shop)(Clone)/btnClose", shows[3]);
 		Assert.DoesNotContain("TOP_Title/btnClose", shows[3]);
 		Assert.Contains("TOP_Profile/nickName\tlabel: Tester", shows[3]);
+		// The currency drop-down lists the goods; the one picked shows in the top bar.
+		Assert.Contains("TOP_Goods/Object/Point_Social/Sprite\tsprite: Icon_Point_Social", shows[4]);
+		Assert.Contains("TOP_Goods/Object/Gold/Label\tlabel: 50,000", shows[4]);
+		Assert.DoesNotContain("TOP_Goods/Object/", shows[5]);
+		Assert.Contains("TOP_Goods/Sprite\tsprite: Icon_Point_Social", shows[5]);
 	}
 
 	[Fact]
@@ -132,8 +140,9 @@ public class LobbyTests
 	{
 		const string Menu = "tap UI Root/Camera/LeftPanel/Group/LeftMenu/";
 		string output = Lobby(NewLobby(), "tap UI Root/Camera/LeftPanel/Group/Btn_Left", "wait 1", "show",
-			Menu + "Btn_Notice", Menu + "Btn_Event", Menu + "Btn_Cafe", Menu + "Btn_Help", Menu + "Btn_Achievement", Menu + "Btn_MoreGames", "wait 1");
-		string taps = output.Substring(output.LastIndexOf("LeftMenu/Btn_Notice\tbutton"));
+			Menu + "Btn_Notice", Menu + "Btn_Event", Menu + "Btn_Cafe", Menu + "Btn_Help", Menu + "Btn_Achievement", Menu + "Btn_MoreGames", "wait 1",
+			Menu + "Btn_DailyShop", "wait 1", "show");
+		string taps = output.Substring(output.IndexOf("LeftMenu/Btn_Notice\tbutton"));
 
 		Assert.Contains("GLink: notice", taps);
 		Assert.Contains("GLink: event", taps);
@@ -141,6 +150,8 @@ public class LobbyTests
 		Assert.Contains("GLink: article 100", taps);	// the help table's first page
 		Assert.Contains("GooglePlayManager: achievements UI", taps);
 		Assert.Contains("OpenURL https://store.example/android/developer", taps);
+		// The daily shop is the day package's window.
+		Assert.Contains("UI Root/Camera/window(SpecialPackage)/using/DayPack_1/btnPurchase\tbutton", taps);
 	}
 
 	[Fact]
@@ -168,7 +179,8 @@ public class LobbyTests
 		string output = Lobby(dir, "tap UI Root/Camera/TopArea/TOP_Setting", "wait 1", "show",
 			"tap " + Setting + "/SystemPanel/GraphicQuality/2", "tap " + Setting + "/SystemPanel/Sound_BGM/0",
 			"tap " + Setting + "/TabBtnGroup/Btn_GameAlram", "wait 1", "tap " + Setting + "/AlramPanel/AllToggle/Btn_ON",
-			"tap " + Setting + "/TabBtnGroup/Btn_GameInfo", "wait 1", "tap " + Setting + "/InfoPanel/Btn_Notice/Btn",
+			"tap " + Setting + "/TabBtnGroup/Btn_GameInfo", "wait 1", "tap " + Setting + "/InfoPanel/Btn_intro/Btn", "wait 1",
+			"tap " + Setting + "/InfoPanel/IntroPopup/Btn_Intro2", "wait 2", "tap " + Setting + "/InfoPanel/Btn_Notice/Btn",
 			"tap " + Setting + "/InfoPanel/Btn_policy/Btn", "tap " + Setting + "/InfoPanel/Btn_license/Btn", "tap " + Setting + "/btnClose", "wait 1");
 
 		// The window opens on the system tab.
@@ -186,5 +198,7 @@ public class LobbyTests
 		Assert.Contains("GLink: notice", output);
 		Assert.Contains("PmangPlus: terms and policy", output);
 		Assert.Contains("GLink: article 5388", output);
+		// The second intro movie replays (the first time it played with the patch).
+		Assert.Equal(2, output.Split("MediaPlayerCtrl: playing Intro2.mp4").Length - 1);
 	}
 }

@@ -98,9 +98,9 @@ public class ShopTests
 			acc["buy_shop.use_value"] = 300;
 			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_uid\": 101, \"item_id\": 670, \"item_cnt\": 1, \"is_character\": true, \"level\": 1 } ]");
 		},
-			"tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2", "tap " + Shop + "/Menu/Tap_Gold", "tap " + Shop + "/Menu/Tap_Contract", "wait 1",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2",
 			"tap " + Shop + "/List/Grid/child(Clone)", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 3", "show",
-			"tap " + Result + "/BtnRetry", "wait 3", "tap " + Result + "/BtnOk", "wait 1", "show");
+			"tap " + Result + "/BtnRetry", "wait 3", "tap " + Result + "/BtnOk", "wait 1", "show", "tap " + Shop + "/RollingBanner", "wait 1", "show");
 		string[] shows = Shows(output);
 
 		// The drawn hero's card after the movie, with OK and draw-again; the top bar hidden under the popup.
@@ -110,6 +110,30 @@ public class ShopTests
 		// Drawn twice at 300 rubies; OK closes the result and the top bar returns.
 		Assert.DoesNotContain("Window(PopupGacha)", shows[1]);
 		Assert.Contains("TOP_Cash/Text\tlabel: 400", shows[1]);
+		// The banner opens its package.
+		Assert.Matches("window\\(SpecialPackage\\)/using/(Daily|StoryPack|ChallengePack)/btnPurchase\t", shows[2]);
+	}
+
+	[Fact]
+	public void TenContractDrawShowsTheTenHeroes()
+	{
+		const string Result = "UI Root/Camera_InGame/Window(PopupGacha)(Clone)/List/char10(Clone)/Result";
+		int[] heroes = { 670, 680, 300 };
+		string output = Lobby(GameRun.NewDataDir(), acc =>
+		{
+			acc["cash"] = 5000;
+			acc["buy_shop.use_value"] = 2700;
+			acc["buy_shop.reward_list"] = JsonNode.Parse("[" + string.Join(", ", Enumerable.Range(0, 10).Select(i =>
+				"{ \"item_uid\": " + (101 + i) + ", \"item_id\": " + heroes[i % 3] + ", \"item_cnt\": 1, \"is_character\": true, \"level\": 1 }")) + "]");
+		},
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2", "tap " + Shop + "/List/Grid/child(Clone)#2", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 3",
+			"tap " + Result + "/highUI/BtnOpenAll", "wait 2", "show");
+
+		// The ten cards, all opened, each with its hero.
+		Assert.Contains(Shop + "/List/Grid/child(Clone)/ItemName\tlabel: Hero contract x10", output);
+		Assert.Contains(Result + "/Item (0)/InfoChar/LabelName\tlabel: Wooikhan", output);
+		Assert.Contains(Result + "/Item (9)/InfoChar/LabelName\tlabel: Wooikhan", output);
+		Assert.Equal(10, output.Split('\n').Count(l => l.StartsWith(Result + "/Item (") && l.Contains("/InfoChar/LabelName\t")));
 	}
 
 	[Fact]
