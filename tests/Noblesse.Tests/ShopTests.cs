@@ -221,24 +221,27 @@ public class ShopTests
 			acc["get_post_item.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");
 			acc["get_post_choice_item.item_info"] = JsonNode.Parse("{ \"item_uid\": 102, \"item_id\": 306, \"item_cnt\": 1, \"is_character\": true, \"level\": 1 }");
 		},
-			"tap UI Root/Camera/TopArea/TOP_Present", "wait 1", "tap " + Mail + "/Menu/Toggle_Goods", "wait 1", "show", "tap " + Post + "/ButtonReceive", "wait 1",
+			"tap UI Root/Camera/TopArea/TOP_Present", "wait 1", "show", "tap " + Mail + "/Menu/Toggle_Goods", "wait 1", "show", "tap " + Post + "/ButtonReceive", "wait 1",
 			"tap " + Mail + "/Menu/Toggle_Items", "wait 1", "show", "tap " + Post + "/ButtonReceive", "wait 2", "show",
 			"tap " + Select + "/Btn_Select", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3",
 			"tap UI Root/Camera/TopArea/TOP_Present", "wait 2", "show", "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 2", "show");
 		string[] shows = Shows(output);
 
-		Assert.Contains(Post + "/Name\tlabel: Gold", shows[0]);
-		Assert.Contains(Post + "/Message\tlabel: Welcome", shows[0]);
+		// The mailbox opens on its first tab holding mail, the heroes' and items'.
+		Assert.Contains(Post + "/Name\tlabel: Hero choice box", shows[0]);
+		Assert.DoesNotContain(Post + "/Name\tlabel: Gold", shows[0]);
+		Assert.Contains(Post + "/Name\tlabel: Gold", shows[1]);
+		Assert.Contains(Post + "/Message\tlabel: Welcome", shows[1]);
 		// The gold taken; the hero tab holds the choice box, which opens the heroes it offers, the first picked.
-		Assert.Contains("TOP_Goods/Text\tlabel: 51,000", shows[1]);
-		Assert.Contains(Post + "/Name\tlabel: Hero choice box", shows[1]);
-		Assert.Contains(Select + "/name\tlabel: Hansinwoo", shows[2]);
-		Assert.Contains("Slot(Clone)/Icon\tsprite: Wooikhan_06", shows[2]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 51,000", shows[2]);
+		Assert.Contains(Post + "/Name\tlabel: Hero choice box", shows[2]);
+		Assert.Contains(Select + "/name\tlabel: Hansinwoo", shows[3]);
+		Assert.Contains("Slot(Clone)/Icon\tsprite: Wooikhan_06", shows[3]);
 		// Both posts are gone from the mailbox (and from the server's); the chosen hero joined the four.
-		Assert.Contains(Mail + "/BG_Count/PresentCount\tlabel: 0/100", shows[3]);
+		Assert.Contains(Mail + "/BG_Count/PresentCount\tlabel: 0/100", shows[4]);
 		Assert.Empty(Account(dir)["get_post_list.post_info"].AsArray());
-		Assert.Contains("Btn_Extend/value\tlabel: 4/100", shows[4]);
-		Assert.Contains("Slot(Clone)/Icon\tsprite: Hansinwoo_06", shows[4]);
+		Assert.Contains("Btn_Extend/value\tlabel: 4/100", shows[5]);
+		Assert.Contains("Slot(Clone)/Icon\tsprite: Hansinwoo_06", shows[5]);
 	}
 
 	[Fact]

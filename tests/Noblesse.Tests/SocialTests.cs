@@ -254,6 +254,7 @@ public class SocialTests
 		(string output, _) = Lobby("{" + MyGuild + @", ""guild_raid_info.guild_damage"": 250000, ""guild_raid_info.guild_raid_rank"": 2,
 			""guild_raid_rank.guild_list"": [ { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""rank"": 1, ""total_damage"": 500000 } ] }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_raid", "wait 2", Show,
+			"tap " + Raid + "/RaidBackground/Btn_RaidRank", "wait 2", Show, "tap " + Raid + "/RaidRewardInfo/btnClose", "wait 1",
 			// A hero lent as the guild's mercenary; back, then the raid team and its start.
 			"tap " + Raid + "/RaidCharInfo/Btn_RaidChar", "wait 2", "tap " + Hero, "wait 1", "tap " + Ready + "/RaidMercenary/Btn_Mercenary", "wait 1", Show,
 			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap " + Raid + "/Btn_MoveRaid", "wait 2", "tap " + Hero, "wait 1", Show,
@@ -261,11 +262,14 @@ public class SocialTests
 		string[] shows = output.Split(Mark);
 
 		Assert.Contains(Raid + "/RaidBackground/1Phase/Slider/Label\tlabel: 75%", shows[1]);
-		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[2]);
-		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[2]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[3]);
+		// The raid ranking opens on its first tab, the ranks (not the rewards).
+		Assert.Contains(Raid + "/RaidRewardInfo/RankInfo/btnTab (1)\tbutton", shows[2]);
+		Assert.DoesNotContain(Raid + "/RaidRewardInfo/RewardInfo/", shows[2]);
+		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[3]);
+		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[3]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[4]);
 		// The start's reply loads the raid, the lobby gone.
-		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[4]);
-		Assert.DoesNotContain(Ready, shows[4]);
+		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[5]);
+		Assert.DoesNotContain(Ready, shows[5]);
 	}
 }
