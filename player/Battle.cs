@@ -3,7 +3,8 @@
 // arena's position prefabs, the stage picker's first tile, the star chests, the monster list's scroll bar,
 // the helper list's first card, the deck buttons, the result's hero slots, the skill text's background, the
 // battle's message box, the extra modes, the daily dungeon's toggles, the wave ranking's tabs, the secret
-// list's first row and party window, the expedition windows' rows and icons, the fierce battle's spots and start button).
+// list's first row and party window, the expedition windows' rows and icons, the fierce battle's spots and
+// buttons).
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,6 +1,7 @@
 // The lobby scene and the lobby windows' prefabs, as the host holds them: what the code finds by component
 // type rather than by path (the left menu's slide, the menu buttons' window types, the window scripts, the
-// growth package views of the scene's package window).
+// package views of the scene's package window and their lobby buttons, the top bar's drop-down rows), the
+// buttons bound to handlers by name, and the tabs' start order.
 using System;
 using System.Linq;
 using NobDefine;
