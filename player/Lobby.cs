@@ -3,6 +3,7 @@
 // package views of the scene's package window and their lobby buttons, the top bar's drop-down rows), the
 // buttons bound to handlers by name, and the tabs' start order.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using NobDefine;
 using UnityEngine;
@@ -55,7 +56,7 @@ static class Lobby
 		Package<SpecialPackageViewRefShopTable>(views, WindowSpecialPackage.type.StoryPack, 3431);
 		Package<SpecialPackageViewRefShopTable>(views, WindowSpecialPackage.type.ChallengePack, 3432);
 		Package<SpecialPackageViewCrm>(views, WindowSpecialPackage.type.crm, 0).m_packageIdList.AddRange(new[] { 3441, 3442 });
-		Package<SpecialPackageViewRefShopTableMultyData>(views, WindowSpecialPackage.type.Seasonal_3_2, 0).m_tableids = new System.Collections.Generic.List<int> { 3461, 3462 };
+		Package<SpecialPackageViewRefShopTableMultyData>(views, WindowSpecialPackage.type.Seasonal_3_2, 0).m_tableids = new List<int> { 3461, 3462 };
 		// The lobby's package buttons: the daily package, the CRM offer, growth 2 to 5.
 		LobbyButton<SpecialPackageLobbyButtonDaily>("(1)", WindowSpecialPackage.type.Daily, 3421);
 		LobbyButton<SpecialPackageLobbyButtonCRM>("(3)", WindowSpecialPackage.type.crm, 3441);
@@ -83,13 +84,13 @@ static class Lobby
 			button.AddComponent<LeftMenuButtonType>().type = page;
 		}
 		// The stamina and currency drop-downs' rows, one a kind.
-		for (NobDefine.ITEM_TYPE type = NobDefine.ITEM_TYPE.Stamina_Story; type <= NobDefine.ITEM_TYPE.Stamina_PowerWarfare; type++)
+		for (ITEM_TYPE type = ITEM_TYPE.Stamina_Story; type <= ITEM_TYPE.Stamina_PowerWarfare; type++)
 		{
 			GameObject row = GameObject.Find("UI Root/Camera/TopArea/TOP_AP/Object/" + type);
 			row.AddComponent<NoblessButton>();
 			row.AddComponent<TopMenuBtnItemActionPoint>().m_type = type;
 		}
-		foreach (NobDefine.ITEM_TYPE type in new[] { NobDefine.ITEM_TYPE.Gold, NobDefine.ITEM_TYPE.Point_PVP, NobDefine.ITEM_TYPE.Point_Social, NobDefine.ITEM_TYPE.Point_Guild, NobDefine.ITEM_TYPE.Special_Event_Coin })
+		foreach (ITEM_TYPE type in new[] { ITEM_TYPE.Gold, ITEM_TYPE.Point_PVP, ITEM_TYPE.Point_Social, ITEM_TYPE.Point_Guild, ITEM_TYPE.Special_Event_Coin })
 		{
 			GameObject row = GameObject.Find("UI Root/Camera/TopArea/TOP_Goods/Object/" + type);
 			row.AddComponent<NoblessButton>();
@@ -98,6 +99,7 @@ static class Lobby
 		manager.AddComponent<LobbyUIManager>();
 	}
 
+	// A view of the scene's package window, for its package type and shop row.
 	static T Package<T>(Transform views, WindowSpecialPackage.type type, int tableId) where T : SpecialPackageViewBase
 	{
 		GameObject view = new GameObject(type.ToString());
@@ -212,7 +214,7 @@ static class Lobby
 		// Prefab content the windows' code reads without looking it up: the hero list's filter choices, the
 		// stone list's sort choices, the friend list's first row (the template of the others), the stage and
 		// present lists' scroll bars.
-		// The hero list's filter: its choices, a row to pick for each, and the list re-sorted on a change.
+		// (The hero list's filter: a row to pick for each choice, the list re-sorted on a change.)
 		EngineHost.Prefabs["UI/Common/CharInvenScrollUI"] = prefab =>
 		{
 			UIPopupList filter = prefab.transform.FindChild("UnderPanel/Btn_Filter").GetComponent<UIPopupList>();
