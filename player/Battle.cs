@@ -3,7 +3,8 @@
 // arena's position prefabs, the stage picker's first tile, the star chests, the monster list's scroll bar,
 // the helper list's first card, the deck buttons, the result's hero slots, the skill text's background, the
 // battle's message box, the extra modes, the daily dungeon's toggles, the wave ranking's tabs, the secret
-// list's first row and party window, the expedition windows' rows and icons, the fierce battle's spots and start button).
+// list's first row and party window, the expedition windows' rows and icons, the fierce battle's spots and
+// buttons).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -177,6 +178,10 @@ static class Battle
 				button.target = spot;
 				button.functionName = "OnClickSpot";
 			}
+			// The party, ranking and reward buttons; the opponent popup's close button.
+			foreach ((string name, string method) in new[] { ("btnParty", "OnClickPartyView"), ("btnRanking", "OnClickRankingInfo"),
+				("btnReward", "OnClickRewardInfo"), ("TargetInfoPopup/btnClose", "OnClickTargetInfoClose") })
+				prefab.transform.FindChild(name).gameObject.AddComponent<NoblessButton>().setMethod(prefab, method);
 		};
 		// --- The fierce battle's fight (job 59) ---
 		// The matching window's start button, calling the window's OnClickStart.
@@ -187,6 +192,13 @@ static class Battle
 			NoblessButton start = Child(prefab, "btnStart").AddComponent<NoblessButton>();
 			start.target = prefab;
 			start.functionName = "OnClickStart";
+			// Each side's refresh button: the own deck's party, a new opponent.
+			foreach (string side in new[] { "MyInfo", "EnemyInfo" })
+			{
+				GameObject deck = prefab.transform.FindChild(side).gameObject;
+				deck.AddComponent<FierceBattleMatchingDeck>();
+				Child(deck, "btnRefresh").AddComponent<NoblessButton>().setMethod(deck, "OnClickRefresh");
+			}
 		};
 		// --- end of the fierce battle's fight ---
 		// The helper list's first card, the template of the others; the deck buttons' deck numbers, their

@@ -259,6 +259,7 @@ public class SocialTests
 				{ ""member_uid"": 2002, ""nick_name"": ""Beta"", ""level"": 8, ""raid_team"": { }, ""raid_hero"": { ""item_uid"": 22, ""item_id"": 300, ""is_character"": true } } ],
 			""guild_raid_start.hero_uids"": [], ""guild_raid_start.help_member_uids"": [], ""guild_raid_start.add_group_id"": [] }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_raid", "wait 2", Show,
+			"tap " + Raid + "/RaidBackground/Btn_RaidRank", "wait 2", Show, "tap " + Raid + "/RaidRewardInfo/btnClose", "wait 1",
 			// A hero lent as the guild's mercenary; back, then the raid team (Fedor and Beta's Hansinwoo refused) and its start.
 			"tap " + Raid + "/RaidCharInfo/Btn_RaidChar", "wait 2", "tap " + Hero, "wait 1", "tap " + Ready + "/RaidMercenary/Btn_Mercenary", "wait 1", Show,
 			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap " + Raid + "/Btn_MoveRaid", "wait 2", "tap " + Hero, "wait 1", "tap " + Hero + "#3", "wait 1",
@@ -267,16 +268,19 @@ public class SocialTests
 		string[] shows = output.Split(Mark);
 
 		Assert.Contains(Raid + "/RaidBackground/1Phase/Slider/Label\tlabel: 75%", shows[1]);
-		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[2]);
-		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[2]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[3]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/2/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[3]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/3/Slot(Clone)/Icon\tsprite: \n", shows[3]);
+		// The raid ranking opens on its first tab, the ranks (not the rewards).
+		Assert.Contains(Raid + "/RaidRewardInfo/RankInfo/btnTab (1)\tbutton", shows[2]);
+		Assert.DoesNotContain(Raid + "/RaidRewardInfo/RewardInfo/", shows[2]);
+		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[3]);
+		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[3]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[4]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/2/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[4]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/3/Slot(Clone)/Icon\tsprite: \n", shows[4]);
 		Assert.Equal(2, output.Split("text : " + LanguageManager.GetText("ToastMsg.0020")).Length - 1);
 		// GUILD_RAID_START: the own hero, the lender, the groups used.
 		Assert.Equal("[1] [2001] [300,670]", account["guild_raid_start.hero_uids"].ToJsonString() + " " + account["guild_raid_start.help_member_uids"].ToJsonString() + " " + account["guild_raid_start.add_group_id"].ToJsonString());
 		// The start's reply loads the raid, the lobby gone.
-		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[4]);
-		Assert.DoesNotContain(Ready, shows[4]);
+		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[5]);
+		Assert.DoesNotContain(Ready, shows[5]);
 	}
 }
