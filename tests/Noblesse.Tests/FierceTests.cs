@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Noblesse.Tests;
 
-/// <summary>Job 59 from the program's start: the ranking asked for, a deck set, the fierce battle's next opponent
+/// <summary>Job 59 from the program's start: the ranking asked for, a deck set, the fierce battle's next opponent (after one fight logged)
 /// matched and rematched, the fight played on the frame clock, its end reported, the result and its statistics shown.</summary>
 public class FierceTests
 {
@@ -34,7 +34,7 @@ public class FierceTests
 		GameRun.SignInLobbyMember(dir);
 		string output = GameRun.Play(dir, "server-state.json", GameRun.ToLogin.Concat(new[] { "tap Login/SdkLoginPanel/Button", "wait 8",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap UI Root/Camera_InGame/window(SelectExtraMode)(Clone)/ChaosDungeon/icon", "wait 3",
-			"tap " + Fierce + "/btnRanking", "wait 2", "tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 1", "tap " + Fierce + "/Spot0", "wait 3",
+			"tap " + Fierce + "/btnRanking", "wait 2", "tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 1", "tap " + Fierce + "/Spot1", "wait 3",
 			// The own deck's refresh opens the party: the third hero joins deck 9; then a new opponent, for rubies.
 			"tap " + Matching + "/MyInfo/btnRefresh", "wait 2", "tap " + Party + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)#3", "wait 1",
 			"tap " + Party + "/DeckInfo/deckPanel/Deck1/Slot(Clone)#3", "wait 2", "tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 1",
