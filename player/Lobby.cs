@@ -454,6 +454,24 @@ static class Lobby
 			for (int i = 0; i < 5; i++)
 				prefab.transform.FindChild("rewardInfo/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
 		});
+		// The arena's seasons, rewards and leagues window: its three tabs (the seasons first) and the reward tab's two
+		// (the ranks first), each with its number; the rank reward rows and a league reward row a league.
+		Also("UI/PVP/Window(PVPAddInfo)", prefab =>
+		{
+			foreach (string tabs in new[] { "", "TabRewardInfo/" })
+			{
+				for (int i = tabs == "" ? 3 : 2; i >= 1; i--)
+				{
+					GameObject tab = prefab.transform.FindChild(tabs + "btnTab (" + i + ")").gameObject;
+					tab.AddComponent<UIToggle>().startsActive = i == 1;
+					tab.AddComponent<UIToggleAddOn>().m_Index = i;
+				}
+			}
+			for (int i = 0; i < 5; i++)
+				prefab.transform.FindChild("TabRewardInfo/RankReward/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
+			for (int i = 0; i < 15; i++)
+				prefab.transform.FindChild("TabRewardInfo/LeagueReward/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
+		});
 	}
 
 	static void Tabs(GameObject prefab, string path, params string[] names)
