@@ -134,17 +134,20 @@ public class ModeTests
 	public void ArenaShowsTheLeagueAndAMatchIsWon()
 	{
 		const string Arena = "UI Root/Camera_InGame/Window(PVPInfo)(Clone)";
+		const string AddInfo = "UI Root/Camera_InGame/Window(PVPAddInfo)(Clone)";
 		// Story cleared past 2-20 (map 40), which opens the arena; five arena tickets; the account's record (3 of 5 plays
-		// toward the gauge reward, the 5-play reward taken); the opponent the start's reply names, with one hero.
+		// toward the gauge reward, the 5-play reward taken), a past season; the opponent the start's reply names, with one hero.
 		(string output, _) = Lobby(@"{ ""last_stage_id"": 50, ""ticket_list"": [ { ""ticket_type"": 12, ""ticket_cnt"": 5, ""ticket_time"": 600 } ],
 			""get_pvp_info.win_cnt"": 3, ""get_pvp_info.lose_cnt"": 1, ""get_pvp_info.total_rank"": 12, ""get_pvp_info.pvp_score"": 1500,
 			""get_pvp_info.successive_win"": 2, ""get_pvp_info.reward_point"": 3, ""get_pvp_info.last_reward"": 5, ""get_pvp_info.total_count"": 200,
+			""pvp_record.record"": [ { ""pvp_inning"": 3, ""pvp_score"": 2100, ""total_rank"": 40 } ],
 			""start_pvp.target_nick"": ""Beta"", ""start_pvp.level"": 12, ""start_pvp.total_ticket"": 4, ""start_pvp.ticket_time"": 600,
 			""start_pvp.target_info"": { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
 			// The menu's touch area picks the mode by its colour map's pixel: blank art is white, the arena.
 			new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap " + Extra + "/touchArea", "wait 3" }
 			.Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
-			"tap " + Arena + "/playreward/btnBeforeInfo", "wait 2", Show, "tap UI Root/Camera_InGame/Window(PVPAddInfo)(Clone)/btnClose", "wait 1",
+			"tap " + Arena + "/playreward/btnBeforeInfo", "wait 2", Show, "tap " + AddInfo + "/btnTab (2)", "wait 1", Show,
+			"tap " + AddInfo + "/btnTab (3)", "wait 1", Show, "tap " + AddInfo + "/btnClose", "wait 1",
 			"tap " + Arena + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show }).ToArray());
 		string[] shows = output.Split(Mark);
@@ -155,9 +158,12 @@ public class ModeTests
 		Assert.Contains(Arena + "/playreward/Slider/value\tlabel: 3/5", shows[1]);
 		Assert.Contains(Arena + "/playreward/icon\tsprite: Icon_Point_PVP", shows[1]);
 		Assert.Contains(Arena + "/playreward/value\tlabel: 100", shows[1]);
-		// The seasons, rewards and leagues window opens over the league table.
-		Assert.Contains("UI Root/Camera_InGame/Window(PVPAddInfo)(Clone)/btnTab (3)\tbutton", shows[2]);
-		shows = shows.Skip(1).ToArray();
+		// The seasons, rewards and leagues window opens over the league table, on the past season; its tabs show the
+		// rank rewards and the leagues' scores.
+		Assert.Contains(AddInfo + "/TabBefore/Grid/item (1)/LabelLeague\tlabel: Diamond B", shows[2]);
+		Assert.Contains(AddInfo + "/TabRewardInfo/RankReward/Grid/item_1/LabelRank\tlabel: 2 ~ 10", shows[3]);
+		Assert.Contains(AddInfo + "/TabLeagueInfo/Grid/Child_4/score\tlabel: 2400~", shows[4]);
+		shows = shows.Skip(3).ToArray();
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_PVP", shows[2]);
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Label\tlabel: -1", shows[2]);
 		// The match against the named opponent, won; the end reported.
