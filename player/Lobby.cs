@@ -472,6 +472,23 @@ static class Lobby
 			for (int i = 0; i < 15; i++)
 				prefab.transform.FindChild("TabRewardInfo/LeagueReward/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
 		});
+		// The fierce battle's reward window: its two tabs (the clear rewards first), the ten clear reward rows, the
+		// weekly reward rows.
+		Also("UI/Dungeon/window(FierceBattleRewardInfo)", prefab =>
+		{
+			for (int i = 2; i >= 1; i--)
+			{
+				GameObject tab = prefab.transform.FindChild("btnTab (" + i + ")").gameObject;
+				UIToggle toggle = tab.AddComponent<UIToggle>();
+				toggle.group = 42;
+				toggle.startsActive = i == 1;
+				tab.AddComponent<UIToggleAddOn>().m_Index = i;
+			}
+			for (int i = 0; i < 10; i++)
+				prefab.transform.FindChild("clearRewardInfo/Grid/item_" + i);
+			for (int i = 0; i < 5; i++)
+				prefab.transform.FindChild("rewardInfo/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
+		});
 	}
 
 	static void Tabs(GameObject prefab, string path, params string[] names)
