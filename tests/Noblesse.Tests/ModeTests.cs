@@ -243,13 +243,15 @@ public class ModeTests
 	{
 		const string Fierce = "UI Root/Camera_InGame/window(FierceBattle)(Clone)";
 		const string Matching = "UI Root/Camera_InGame/window(FierceBattleMatching)(Clone)";
+		const string Rewards = "UI Root/Camera_InGame/window(FierceBattleRewardInfo)(Clone)";
 		// One fight already logged (Gamma); the next opponent Delta, led by Wooikhan.
 		(string output, _) = Lobby(@"{ ""ticket_list"": [ { ""ticket_type"": 18, ""ticket_cnt"": 5, ""ticket_time"": 0 } ],
 			""stamina_battle_info.battle_log"": [ { ""nick_name"": ""Gamma"", ""level"": 8 } ],
 			""stamina_battle_info.target_nick_name"": ""Delta"", ""stamina_battle_info.target_level"": 11,
 			""stamina_battle_info.target_leader_info"": { ""item_id"": 670, ""is_character"": true },
 			""stamina_battle_info.target_team"": { ""reader_uid"": 41, ""hero_info"": [ { ""item_uid"": 41, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
-			OpenMode("ChaosDungeon").Concat(new[] { Show, "tap " + Fierce + "/Spot1", "wait 3", Show }).ToArray());
+			OpenMode("ChaosDungeon").Concat(new[] { Show, "tap " + Fierce + "/btnReward", "wait 2", "tap " + Rewards + "/btnTab (2)", "wait 1", Show,
+			"tap " + Rewards + "/btnClose", "wait 1", "tap " + Fierce + "/Spot1", "wait 3", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
 		// The logged fight on the first spot, the next opponent on the second, the rest empty.
@@ -258,9 +260,11 @@ public class ModeTests
 		Assert.Contains(Fierce + "/Spot1/Name\tlabel: Delta", shows[1]);
 		Assert.Contains(Fierce + "/Spot1/Level\tlabel: Lv.11", shows[1]);
 		Assert.Contains(Fierce + "/Spot2/Name\tlabel: \n", shows[1]);
+		// The reward window's weekly tab lists the mode's ranking rewards.
+		Assert.Contains(Rewards + "/rewardInfo/Grid/item_1/LabelRank\tlabel: 2 ~ 10", shows[2]);
 		// The next opponent's spot opens the matching window with the opponent's leader.
-		Assert.Contains(Matching + "/EnemyInfo/NameTag/Name\tlabel: Delta", shows[2]);
-		Assert.Contains(Matching + "/EnemyInfo/MainChar\tsprite: Wooikhan_01", shows[2]);
+		Assert.Contains(Matching + "/EnemyInfo/NameTag/Name\tlabel: Delta", shows[3]);
+		Assert.Contains(Matching + "/EnemyInfo/MainChar\tsprite: Wooikhan_01", shows[3]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
