@@ -54,12 +54,12 @@ public class UIToggleAddOn : MonoBehaviour
 	}
 
 	/// <summary>
-	/// m_Index of the toggle that is on in the group, or -1 when none is.
+	/// m_Index of the toggle that is on in the group, or 0 when none is.
 	/// </summary>
 	public static int GetSelectIdx(int group)
 	{
 		UIToggleAddOn addOn = GetSelect(group);
-		return addOn == null ? -1 : addOn.m_Index;
+		return addOn == null ? 0 : addOn.m_Index;
 	}
 
 	static UIToggleAddOn GetSelect(int group)
