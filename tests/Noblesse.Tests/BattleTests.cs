@@ -126,6 +126,10 @@ public class BattleTests
 		// Followed on: the party of Fedor in front and Wooikhan left, stages 2 and 3 started and ended, the hero
 		// window's steps; the tutorial ends in the lobby, saved on the server.
 		Assert.Equal(3, output.Split(noblesse.Request.Command.TUTORIAL_STAGE_END + " recv success").Length - 1);
+		// The enchant with the EvilBlade as material; the free summon bought, its effect played.
+		foreach (var command in new[] { noblesse.Request.Command.HERO_ENCHANT, noblesse.Request.Command.BUY_SHOP })
+			Assert.Contains(command + " recv success", output);
+		Assert.Contains("MovieAsset/EffectGacha0.mp4", output);
 		Assert.Contains("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode\tbutton", shows[3]);
 		Assert.DoesNotContain("TutorialUI(Clone)", shows[3]);
 		JsonObject account = JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "server-state.json")))["accounts"][0].AsObject();
