@@ -57,14 +57,18 @@ public class ItemTests
 			// What the server grants for the purchase (it computes no rewards).
 			account["buy_shop.use_value"] = 100;
 			account["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_id\": 3002, \"item_cnt\": 1, \"costume_index\": 3002 } ]");
-		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2", "tap " + shop + "Menu/Tap_CostumeShop", "wait 1",
-			"tap " + shop + "CostumeShop/CostumeInvenScrollUI/ScrollView/Grid/Child_CostumeShop(Clone)", "wait 1",
-			"tap UI Root/Camera/LobbyPopupBox/BG_Round_100/Btn_Right", "wait 2", "tap " + shop + "btnClose", "wait 2",
-			"tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 2",
+		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 2",
 			"tap UI Root/Camera_InGame/window(character)(Clone)/Menu/OnCharacterInfo/HighUI/costume", "wait 2",
+			// The unowned limited costume's button leads to the shop (its first opening shows the contract tab).
+			"tap " + costume + "CostumeList/ScrollView/Grid/Child(Clone)", "wait 1", "tap " + costume + "CostumeList/Btn_Equip", "wait 2",
+			"tap " + shop + "Menu/Tap_CostumeShop", "wait 1", "tap " + shop + "CostumeShop/CostumeInvenScrollUI/ScrollView/Grid/Child_CostumeShop(Clone)", "wait 1",
+			"tap UI Root/Camera/LobbyPopupBox/BG_Round_100/Btn_Right", "wait 2",
+			// Back closes the package offer the shop shows, then the shop, back to the costume window.
+			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2",
 			"tap " + costume + "CostumeList/ScrollView/Grid/Child(Clone)", "wait 1", "tap " + costume + "CostumeList/Btn_Equip", "wait 2", "show");
 
-		// Bought for 100 rubies, the limited costume is owned after COSTUME_INFO (no lock) and worn after COSTUME_WEAR.
+		// Bought for 100 rubies from the costume window's way to the shop, the limited costume is owned after
+		// COSTUME_INFO (no lock) and worn after COSTUME_WEAR.
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 900", output);
 		Assert.Contains(costume + "CostumeList/ScrollView/Grid/Child(Clone)/Name\tlabel: Hansinwoo Limited", output);
 		Assert.Contains(costume + "CostumeList/ScrollView/Grid/Child(Clone)/Ribon\tsprite: Ribon_Equip", output);
