@@ -785,6 +785,12 @@ public class LobbyUIManager : MonoBehaviour
 			current.Value.m_windowBase = this.CreateWindowBase(current.Value.m_path);
 			WorldData.addTimeLog(current.Key);
 		}
+		this.m_uiDic.Add(NobDefine.UI_Type.StepEvent, new newUIStruct
+		{
+			type = NobDefine.UI_Type.StepEvent,
+			m_path = "UI/Lobby/window(StepEvent)",
+			m_title = LanguageManager.GetText("EventText_08")
+		});
 		this.m_uiDic.Add(NobDefine.UI_Type.Guild, new newUIStruct
 		{
 			type = NobDefine.UI_Type.Guild,
