@@ -330,4 +330,35 @@ public class ShopTests
 		Assert.Contains(Rows + "/1/Slider/ActionCount\tlabel: 0/5", shows[3]);
 		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[3]);
 	}
+
+	[Fact]
+	public void StepEventShowsItsStepsAndTakesTheRewards()
+	{
+		const string Window = "UI Root/Camera_InGame/window(StepEvent)(Clone)/mainBG";
+		const string Quest = Window + "/ListBG/ChildList/Grid/EventQuestChild";
+		string dir = GameRun.NewDataDir();
+		string output = Lobby(dir, acc =>
+		{
+			acc["step_event.quest_type"] = 3;
+			acc["get_quest_list.action_list"] = JsonNode.Parse("[ { \"action_id\": 11, \"action_count\": 1, \"last_reward\": 0 }, { \"action_id\": 143, \"action_count\": 7, \"last_reward\": 0 } ]");
+			acc["quest_reward.quest_id"] = 0;
+		},
+			"tap UI Root/Camera_InGame/UnderArea/StepEvent", "wait 1", "tap " + Window + "/ListBG/Toggle/Tap_3", "wait 1", "show",
+			"tap " + Window + "/EventAchieve/BG_Top/TopChild/btn_receive", "wait 1", "tap " + Quest + "/Btn_Complete", "wait 1",
+			"tap " + Window + "/ListBG/Toggle/Tap_2", "wait 1", "show", "tap " + Window + "/ListBG/Toggle/Tap_4", "wait 1", "show");
+		string[] shows = Shows(output);
+
+		// The current step (3): its quest (a story stage cleared) done, not yet taken; the step clear's 7 of 7.
+		Assert.Contains(Quest + "/lb_Title\tlabel: Story stages", shows[0]);
+		Assert.Contains(Quest + "/slider/lb_IngCount\tlabel: 100% (1/1)", shows[0]);
+		Assert.DoesNotContain(Quest + "/sp_IsClear", shows[0]);
+		Assert.Contains(Window + "/EventAchieve/BG_Top/TopChild/lb_text\tlabel: 7/7", shows[0]);
+		// The step clear's reward taken, then the step quest's.
+		Assert.Contains(Toast("UiText_607"), output);
+		Assert.Equal(3913, (int)Account(dir)["quest_reward.quest_id"]);
+		// An earlier step shows cleared; a later one stays locked (the earlier one still shown).
+		Assert.Contains(Quest + "/lb_Title\tlabel: Hero contract", shows[1]);
+		Assert.Contains(Quest + "/sp_IsClear\tsprite: ", shows[1]);
+		Assert.Contains(Quest + "/lb_Title\tlabel: Hero contract", shows[2]);
+	}
 }
