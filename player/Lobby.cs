@@ -454,16 +454,17 @@ static class Lobby
 			for (int i = 0; i < 5; i++)
 				prefab.transform.FindChild("rewardInfo/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
 		});
-		// The arena's seasons, rewards and leagues window: its three tabs (the seasons first) and the reward tab's two
-		// (the ranks first), each with its number; the rank reward rows and a league reward row a league.
+		// The arena's seasons, rewards and leagues window: its three tabs (the seasons first, starting last) and the
+		// reward tab's two, both off (opening the reward tab turns its first, the ranks, on before they start, so that
+		// one starts first), each with its number; the rank reward rows and a league reward row a league.
 		Also("UI/PVP/Window(PVPAddInfo)", prefab =>
 		{
-			foreach (string tabs in new[] { "", "TabRewardInfo/" })
+			foreach ((string tabs, int[] order) in new[] { ("", new[] { 3, 2, 1 }), ("TabRewardInfo/", new[] { 1, 2 }) })
 			{
-				for (int i = tabs == "" ? 3 : 2; i >= 1; i--)
+				foreach (int i in order)
 				{
 					GameObject tab = prefab.transform.FindChild(tabs + "btnTab (" + i + ")").gameObject;
-					tab.AddComponent<UIToggle>().startsActive = i == 1;
+					tab.AddComponent<UIToggle>().startsActive = tabs == "" && i == 1;
 					tab.AddComponent<UIToggleAddOn>().m_Index = i;
 				}
 			}

@@ -13,6 +13,7 @@ public class UIToggleAddOn : MonoBehaviour
 	public bool isChangeAlpha = true;
 
 	UIToggle m_toggle;
+	bool m_wasOn;
 
 	public void Init()
 	{
@@ -54,12 +55,16 @@ public class UIToggleAddOn : MonoBehaviour
 	}
 
 	/// <summary>
-	/// m_Index of the toggle that is on in the group, or 0 when none is.
+	/// m_Index of the toggle that is on in the group; -1 while none of the group has been found on
+	/// yet, 0 while none is on after one was (NGUI turns the others off, each running its onChange,
+	/// before the new one is on).
 	/// </summary>
 	public static int GetSelectIdx(int group)
 	{
 		UIToggleAddOn addOn = GetSelect(group);
-		return addOn == null ? 0 : addOn.m_Index;
+		if (addOn != null)
+			return addOn.m_Index;
+		return s_list.Exists(a => a != null && a.m_toggle.group == group && a.m_wasOn) ? 0 : -1;
 	}
 
 	static UIToggleAddOn GetSelect(int group)
@@ -67,7 +72,10 @@ public class UIToggleAddOn : MonoBehaviour
 		foreach (UIToggleAddOn addOn in s_list)
 		{
 			if (addOn != null && addOn.m_toggle.group == group && addOn.m_toggle.value)
+			{
+				addOn.m_wasOn = true;
 				return addOn;
+			}
 		}
 		return null;
 	}
