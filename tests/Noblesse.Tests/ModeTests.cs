@@ -146,8 +146,8 @@ public class ModeTests
 			// The menu's touch area picks the mode by its colour map's pixel: blank art is white, the arena.
 			new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap " + Extra + "/touchArea", "wait 3" }
 			.Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
-			"tap " + Arena + "/playreward/btnBeforeInfo", "wait 2", Show, "tap " + AddInfo + "/btnTab (2)", "wait 1",
-			"tap " + AddInfo + "/TabRewardInfo/btnTab (1)", "wait 1", Show,
+			"tap " + Arena + "/playreward/btnBeforeInfo", "wait 2", Show, "tap " + AddInfo + "/btnTab (2)", "wait 1", Show,
+			"tap " + AddInfo + "/TabRewardInfo/btnTab (2)", "wait 1", Show,
 			"tap " + AddInfo + "/btnTab (3)", "wait 1", Show, "tap " + AddInfo + "/btnClose", "wait 1",
 			"tap " + Arena + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show }).ToArray());
@@ -160,11 +160,12 @@ public class ModeTests
 		Assert.Contains(Arena + "/playreward/icon\tsprite: Icon_Point_PVP", shows[1]);
 		Assert.Contains(Arena + "/playreward/value\tlabel: 100", shows[1]);
 		// The seasons, rewards and leagues window opens over the league table, on the past season; its tabs show the
-		// rank rewards (the reward tab's first list, once picked) and the leagues' scores.
+		// rank rewards (the reward tab's first list, on opening), the league rewards (its second) and the leagues' scores.
 		Assert.Contains(AddInfo + "/TabBefore/Grid/item (1)/LabelLeague\tlabel: Diamond B", shows[2]);
 		Assert.Contains(AddInfo + "/TabRewardInfo/RankReward/Grid/item_1/LabelRank\tlabel: 2 ~ 10", shows[3]);
-		Assert.Contains(AddInfo + "/TabLeagueInfo/Grid/Child_4/score\tlabel: 2400~", shows[4]);
-		shows = shows.Skip(3).ToArray();
+		Assert.Contains(AddInfo + "/TabRewardInfo/LeagueReward/Grid/item_1/LabelRank\tlabel: 2", shows[4]);
+		Assert.Contains(AddInfo + "/TabLeagueInfo/Grid/Child_4/score\tlabel: 2400~", shows[5]);
+		shows = shows.Skip(4).ToArray();
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_PVP", shows[2]);
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Label\tlabel: -1", shows[2]);
 		// The match against the named opponent, won; the end reported.
