@@ -44,16 +44,14 @@ static class Battle
 			}
 			carousel.AddComponent<Carousel.AbstractCarousel>();
 		};
-		Action<GameObject> stageInfo = EngineHost.Prefabs["UI/Dungeon/window(StoryStageInfo)"];
-		EngineHost.Prefabs["UI/Dungeon/window(StoryStageInfo)"] = prefab =>
+		Lobby.Also("UI/Dungeon/window(StoryStageInfo)", prefab =>
 		{
-			stageInfo(prefab);
 			prefab.transform.FindChild("Scroll View/Grid/Item").gameObject.AddComponent<StoryStageItemRenderer>();
 			for (int i = 0; i < 4; i++)
 				prefab.transform.FindChild("StarRewardWidget/SliderGroup/Box" + i).gameObject.AddComponent<NoblessButton>();
 			prefab.transform.FindChild("MonsterWidget/Scroll View").GetComponent<UIScrollView>().horizontalScrollBar =
 				prefab.transform.FindChild("MonsterWidget/ScrollBar").GetComponent<UIScrollBar>();
-		};
+		});
 		// Stage 1-1's positions: the team's way in, the boss's spawn point ahead, the ground.
 		EngineHost.Prefabs["Map/Theme1_1_Pos"] = prefab =>
 		{
@@ -88,20 +86,16 @@ static class Battle
 		// The message box the battle's UI places under itself (leaving a battle asks first).
 		EngineHost.Prefabs["UI/Common/window(CommonBox)"] = prefab => prefab.AddComponent<CommonMsgBox>();
 		// The extra modes' items, one a mode.
-		Action<GameObject> extra = EngineHost.Prefabs["UI/ExtraMode/window(SelectExtraMode)"];
-		EngineHost.Prefabs["UI/ExtraMode/window(SelectExtraMode)"] = prefab =>
+		Lobby.Also("UI/ExtraMode/window(SelectExtraMode)", prefab =>
 		{
-			extra(prefab);
 			for (NobDefine.EXTRA_STAGE_TYPE type = NobDefine.EXTRA_STAGE_TYPE.PVP; type < NobDefine.EXTRA_STAGE_TYPE.Max; type++)
 				prefab.transform.FindChild(type.ToString()).gameObject.AddComponent<ExtraStageItem>().m_Type = type;
-		};
+		});
 		// The monster list's scroll bar; the daily widget's toggles: the types (attack, defence, support) and
 		// the difficulties, the first of each on and started last (each toggle's Start runs its onChange, so
 		// the last to start is picked).
-		Action<GameObject> modes = EngineHost.Prefabs["UI/Dungeon/window(StageInfo)"];
-		EngineHost.Prefabs["UI/Dungeon/window(StageInfo)"] = prefab =>
+		Lobby.Also("UI/Dungeon/window(StageInfo)", prefab =>
 		{
-			modes(prefab);
 			prefab.transform.FindChild("Widget/MonsterWidget/Scroll View").GetComponent<UIScrollView>().horizontalScrollBar =
 				prefab.transform.FindChild("Widget/MonsterWidget/ScrollBar").GetComponent<UIScrollBar>();
 			Transform widget = prefab.transform.FindChild("Widget/DailyModeWidget");
@@ -129,12 +123,10 @@ static class Battle
 			secret.AddComponent<SecretListItemRenderer>();
 			secret.AddComponent<UIToggle>().group = 13;
 			secret.AddComponent<UIToggleAddOn>();
-		};
+		});
 		// The expedition list's first row: its reward slots' backs, its condition and party icons.
-		Action<GameObject> adventure = EngineHost.Prefabs["UI/Adventure/window(AdventureMap)"];
-		EngineHost.Prefabs["UI/Adventure/window(AdventureMap)"] = prefab =>
+		Lobby.Also("UI/Adventure/window(AdventureMap)", prefab =>
 		{
-			adventure(prefab);
 			prefab.transform.FindChild("Scroll View/Grid").gameObject.AddComponent<UIGrid>();
 			Transform row = prefab.transform.FindChild("Scroll View/Grid/Item");
 			row.gameObject.AddComponent<AdventureMapItemRenderer>();
@@ -146,30 +138,24 @@ static class Battle
 			}
 			for (int i = 0; i < 2; i++)
 				row.FindChild("RewardGroup/Grid/Back" + i).gameObject.AddComponent<UISprite>();
-		};
+		});
 		// The expedition party window's duration button (the first, difficulty 1) and condition icons.
-		Action<GameObject> party = EngineHost.Prefabs["UI/Adventure/window(AdventureDeck)"];
-		EngineHost.Prefabs["UI/Adventure/window(AdventureDeck)"] = prefab =>
+		Lobby.Also("UI/Adventure/window(AdventureDeck)", prefab =>
 		{
-			party(prefab);
 			prefab.transform.FindChild("TimeGrid/Btn (0)").gameObject.AddComponent<NoblessButton>();
 			for (int i = 0; i < 3; i++)
 				prefab.transform.FindChild("ConditionGroup/Grid/Item" + i).gameObject.AddComponent<AdventureConditionTypeItem>();
-		};
+		});
 		// The secret dungeon party window: the helper list's first card, the deck buttons' deck numbers.
-		Action<GameObject> secretParty = EngineHost.Prefabs["UI/Dungeon/Window(SecretParty)"];
-		EngineHost.Prefabs["UI/Dungeon/Window(SecretParty)"] = prefab =>
+		Lobby.Also("UI/Dungeon/Window(SecretParty)", prefab =>
 		{
-			secretParty(prefab);
 			prefab.transform.FindChild("Friend/FriendList/Grid/Item").gameObject.AddComponent<FriendSelectItemRenderer>();
 			for (int i = 1; i <= NobDefine.Constant.USE_DECK_KIND; i++)
 				prefab.transform.FindChild("Deck/Button_Deck" + i).GetComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
-		};
+		});
 		// The fierce battle's ten spots, each a button calling its own OnClickSpot.
-		Action<GameObject> fierce = EngineHost.Prefabs["UI/Dungeon/window(FierceBattle)"];
-		EngineHost.Prefabs["UI/Dungeon/window(FierceBattle)"] = prefab =>
+		Lobby.Also("UI/Dungeon/window(FierceBattle)", prefab =>
 		{
-			fierce(prefab);
 			for (int i = 0; i < 10; i++)
 			{
 				GameObject spot = prefab.transform.FindChild("Spot" + i).gameObject;
@@ -182,13 +168,11 @@ static class Battle
 			foreach ((string name, string method) in new[] { ("btnParty", "OnClickPartyView"), ("btnRanking", "OnClickRankingInfo"),
 				("btnReward", "OnClickRewardInfo"), ("TargetInfoPopup/btnClose", "OnClickTargetInfoClose") })
 				prefab.transform.FindChild(name).gameObject.AddComponent<NoblessButton>().setMethod(prefab, method);
-		};
+		});
 		// --- The fierce battle's fight (job 59) ---
 		// The matching window's start button, calling the window's OnClickStart.
-		Action<GameObject> matching = EngineHost.Prefabs["UI/Dungeon/window(FierceBattleMatching)"];
-		EngineHost.Prefabs["UI/Dungeon/window(FierceBattleMatching)"] = prefab =>
+		Lobby.Also("UI/Dungeon/window(FierceBattleMatching)", prefab =>
 		{
-			matching(prefab);
 			NoblessButton start = Child(prefab, "btnStart").AddComponent<NoblessButton>();
 			start.target = prefab;
 			start.functionName = "OnClickStart";
@@ -199,14 +183,12 @@ static class Battle
 				deck.AddComponent<FierceBattleMatchingDeck>();
 				Child(deck, "btnRefresh").AddComponent<NoblessButton>().setMethod(deck, "OnClickRefresh");
 			}
-		};
+		});
 		// --- end of the fierce battle's fight ---
 		// The helper list's first card, the template of the others; the deck buttons' deck numbers, their
 		// toggles started in reverse, so that the first deck, started last, is the one picked.
-		Action<GameObject> deck = EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"];
-		EngineHost.Prefabs["UI/Dungeon/window(DeckAndFrendSelect)"] = prefab =>
+		Lobby.Also("UI/Dungeon/window(DeckAndFrendSelect)", prefab =>
 		{
-			deck(prefab);
 			prefab.transform.FindChild("Friend/FriendList/Grid/Item").gameObject.AddComponent<FriendSelectItemRenderer>();
 			for (int i = NobDefine.Constant.USE_DECK_KIND; i >= 1; i--)
 			{
@@ -214,6 +196,6 @@ static class Battle
 				button.AddComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
 				button.AddComponent<NoblessToggle>();
 			}
-		};
+		});
 	}
 }

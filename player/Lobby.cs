@@ -384,8 +384,8 @@ static class Lobby
 		};
 	}
 
-	// More content for a prefab whose script the list above gives.
-	static void Also(string path, Action<GameObject> more)
+	// More content for a prefab that a table (the list above, Battle.cs) already gives.
+	internal static void Also(string path, Action<GameObject> more)
 	{
 		Action<GameObject> first = EngineHost.Prefabs[path];
 		EngineHost.Prefabs[path] = prefab => { first(prefab); more(prefab); };
