@@ -185,8 +185,7 @@ static class Lobby
 		("UI/Costume/window(costume)", typeof(WindowCostume)),
 		("UI/Gacha/char1", typeof(GachaViewerChar1)),
 		("UI/Gacha/item1", typeof(GachaViewerItem1)),
-		("UI/Gacha/charMix", typeof(GachaViewerCharGet)),
-		("UI/Gacha/charEvol", typeof(GachaViewerCharGet)),
+		("UI/Gacha/itemGet", typeof(GachaViewerItem1)),
 	};
 
 	// The settings window's options: the option, its toggle group, how many values (on/off options: 0 off, 1 on).
@@ -418,13 +417,20 @@ static class Lobby
 				Button(prefab, prefab.transform.FindChild("Menu/Toggle_" + i), "OnClickToggle");
 			Button(prefab, prefab.transform.FindChild("Btn_Help"), "ShowHelpUI");
 		});
-		// The ten-draw's cards.
+		// The ten-draw's cards, each opened by a tap.
 		EngineHost.Prefabs["UI/Gacha/char10"] = prefab =>
 		{
 			prefab.AddComponent<GachaViewerChar10>();
 			for (int i = 0; i < 10; i++)
-				prefab.transform.FindChild("Result/Item (" + i + ")").gameObject.AddComponent<GachaItemRenderer>();
+			{
+				GachaItemRenderer card = prefab.transform.FindChild("Result/Item (" + i + ")").gameObject.AddComponent<GachaItemRenderer>();
+				card.gameObject.AddComponent<UIButton>().onClick.Add(new EventDelegate(card, "OpenCover"));
+			}
 		};
+		// The hero results of a growth (or a hero got), each prefab with its mode.
+		foreach (PopupGacha.curMode mode in new[] { PopupGacha.curMode.charGet, PopupGacha.curMode.charMix, PopupGacha.curMode.charEvol, PopupGacha.curMode.charArousal,
+			PopupGacha.curMode.charArousalChange, PopupGacha.curMode.charTranscend, PopupGacha.curMode.charLimitTranscend, PopupGacha.curMode.CharConvert })
+			EngineHost.Prefabs["UI/Gacha/" + mode] = prefab => prefab.AddComponent<GachaViewerCharGet>().m_curmode = mode;
 		// The battle result's statistics tabs: damage dealt, taken, healed.
 		EngineHost.Prefabs["UI/Dungeon/StatisticsWindow"] = prefab =>
 		{

@@ -155,18 +155,20 @@ public class HeroTests
 			"{ \"wake_stone\": 301, \"hero_wake.use_money\": 10000, \"hero_wake.use_stone\": 1, \"wake_change.change_info\": { \"item_uid\": 1, \"item_id\": 2501 } }"),
 			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "tap " + awaken + "/SelectAwakenCharacter/BtnInfoPVP", "wait 1", "show",
 			"tap UI Root/Camera/InfoPopup/CharInfoPopup/btnClose", "tap " + awaken + "/SelectAwakenCharacter/Slot(Clone)#2",
-			"tap " + awaken + "/Button_Awaken", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show",
+			"tap " + awaken + "/Button_Awaken", "wait 1", PopupOk, "wait 3", "show", GachaClose, "wait 2", "show",
 			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "show", "tap " + Window + "/Menu/OnCharacterAwakenChange/Button_AwakenChange", "wait 1",
-			PopupOk, "wait 3", GachaClose, "wait 2", "show");
+			PopupOk, "wait 3", "show", GachaClose, "wait 2", "show");
 
 		// The PvP awakening's info popup (CharInfoPopup) shows the hero as it would be.
 		Assert.Contains("UI Root/Camera/InfoPopup/CharInfoPopup/HighUI/Rank/Star0\tsprite: PVP_Star_Full", output);
 		Assert.Contains("UI Root/Camera/InfoPopup/CharInfoPopup/HighUI/lb_level\tlabel: Lv.40", output);
-		// HERO_WAKE: the grade-6 hero takes the chosen (PvP) awakening, its skills from the new row.
+		// HERO_WAKE: the grade-6 hero takes the chosen (PvP) awakening, its skills from the new row, shown in the result.
+		Assert.Contains("List/charArousal(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
 		Assert.Contains(Info + "/Rank/Star0\tsprite: PVP_Star_Full", output);
 		Assert.Contains(Info + "/SkillObject/Slot(Clone)(Clone)/Icon\tsprite: Sk_3001", output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 40,000", output);
 		// WAKE_CHANGE: then the other (PvE) one, whose skills the change window shows beforehand.
+		Assert.Contains("List/charArousalChange(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
 		Assert.Contains(Window + "/Menu/OnCharacterAwakenChange/SelectAwakenCharacter/Post/Slot(Clone)/Icon\tsprite: Sk_3001", output);
 		Assert.Contains(Info + "/Rank/Star0\tsprite: PVE_Star_Full", output);
 	}
@@ -179,17 +181,19 @@ public class HeroTests
 			"{ \"money\": 1100000, \"soul_fragment\": 200, \"transcending_limits.transcend_level\": 6, \"transcending_limits.used_money\": 100000, " +
 			"\"hero_transcend.transcend_lv\": 1, \"hero_transcend.use_money\": 10000 }"),
 			// Hero 2 (transcended 5 times) leads the list: its next step is a limit transcend.
-			"tap " + Info + "/ButtonGroup/Btn_Function_2", "wait 1", "show", "tap " + transcend + "/Button_Transcend", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show",
+			"tap " + Info + "/ButtonGroup/Btn_Function_2", "wait 1", "show", "tap " + transcend + "/Button_Transcend", "wait 1", PopupOk, "wait 3", "show", GachaClose, "wait 2", "show",
 			// Hero 1 transcends with hero 3.
 			"tap " + List + "#2", "wait 1", "tap " + Info + "/ButtonGroup/Btn_Function_2", "wait 1", "tap " + List + "#2", "wait 1",
-			"tap " + transcend + "/Button_Transcend", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show");
+			"tap " + transcend + "/Button_Transcend", "wait 1", PopupOk, "wait 3", "show", GachaClose, "wait 2", "show");
 
-		// The limit step's price: 1,000,000 gold and 200 soul fragments; TRANSCENDING_LIMITS leaves the gold it reports.
+		// The limit step's price: 1,000,000 gold and 200 soul fragments; TRANSCENDING_LIMITS shows the hero and leaves the gold it reports.
+		Assert.Contains("List/charLimitTranscend(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
 		Assert.Contains(transcend + "/BG_NeedGold/value\tlabel: 1,000,000", output);
 		Assert.Contains(transcend + "/BG_NeedSoulStone/value\tlabel: 200", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FF2B2F]40 / 42[-]", output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 100,000", output);
-		// HERO_TRANSCEND: hero 1 may grow 2 levels more, hero 3 is gone.
+		// HERO_TRANSCEND: hero 1, shown in the result, may grow 2 levels more, hero 3 is gone.
+		Assert.Contains("List/charTranscend(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FF00E4]30 / 32[-]", output);
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 2/100", output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 90,000", output);
@@ -203,14 +207,15 @@ public class HeroTests
 			"{ \"money\": 900000, \"attack_stone\": 100, \"convert_hero_stone.delete_uid\": 1, \"convert_hero_stone.new_hero\": { \"item_uid\": 4, \"item_id\": 676, \"level\": 1 }, " +
 			"\"convert_hero_stone.use_money\": 800000, \"convert_hero_stone.use_stone\": 100 }"),
 			"tap " + Info + "/ButtonGroup/Btn_Convert", "wait 1", "show", "tap " + convert + "/Btn_Convert", "wait 1", "show",
-			"tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3", GachaClose, "wait 2", "show");
+			"tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3", "show", GachaClose, "wait 2", "show");
 		string[] shows = Shows(output);
 
 		// A grade-6 hero costs 100 stones of its type and 800,000 gold, after a warning.
 		Assert.Contains(convert + "/BG_2/Slot(Clone)/Slot_Item/amount\tlabel: 100", shows[0]);
 		Assert.Contains(convert + "/BG_NeedGold/value\tlabel: 800,000", shows[0]);
 		Assert.Contains("MessagingArea/Text\tlabel: " + LanguageManager.GetText("UiText_293"), shows[1]);
-		// CONVERT_HERO_STONE: hero 1 became hero 4, another grade-6 hero.
+		// CONVERT_HERO_STONE: hero 1 became hero 4, another grade-6 hero, shown in the result.
+		Assert.Contains("List/CharConvert(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Wooikhan", output);
 		Assert.Contains(List + "/Icon\tsprite: Wooikhan_06", shows[2]);
 		Assert.DoesNotContain(List + "/Icon\tsprite: Hansinwoo_06", shows[2]);
 		Assert.Contains(convert + "/BG_StoneInven/Stone_Attack/value\tlabel: 0", shows[2]);

@@ -213,6 +213,7 @@ public class ItemTests
 		Assert.DoesNotContain(Stones + "ScrollView/Grid/1/", shows[0]);
 		// EVOLUTION_EQUIP_ITEM: it becomes the star stone.
 		Assert.Contains(evolution + "Button_Evolution/Label\tlabel: " + LanguageManager.GetText("DefaultLocal_34"), shows[1]);
+		Assert.Contains("List/itemGet(Clone)/Result/highUI/Item/InfoItem/LabelName\tlabel: Star Stone", shows[1]);
 		Assert.Contains(Stones + "ScrollView/Grid/0/Icon\tsprite: Stone_3004", shows[2]);
 		// EQUIP_OPTION_CHANGE: new sub options (3004: defence 8, 3005: health 80) for 200,000 gold.
 		Assert.Contains(craft + "tr_afterOption/lb_subOption_1\tlabel: [BCFF00]" + LanguageManager.GetText("Stat.103") + "[-] : [E6DFB9]8[-]", shows[2]);
@@ -242,7 +243,7 @@ public class ItemTests
 		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 3", "tap " + Hero + "SoulWeapon/t (1)/Slot(Clone)(Clone)", "wait 3",
 			grid + "0", "wait 1", "tap " + window + "Tab/Btn (1)", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3", "show",
 			"tap " + window + "Tab/Btn (2)", "wait 2", grid + "1", "wait 2", "tap " + window + "TabPanel/Strengthen/Btn", "wait 6", "show",
-			grid + "3", "wait 1", "tap " + window + "Tab/Btn (2)", "wait 2", grid + "2", "wait 2", "tap " + window + "TabPanel/upgrade/Btn", "wait 3",
+			grid + "3", "wait 1", "tap " + window + "Tab/Btn (2)", "wait 2", grid + "2", "wait 2", "tap " + window + "TabPanel/upgrade/Btn", "wait 3", "show",
 			"tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose", "wait 2", "show",
 			"tap " + window + "Tab/Btn (4)", "wait 2", grid + "0", "wait 1", "tap " + window + "TabPanel/Sell/Button_Sell", "wait 3", "show"));
 
@@ -254,10 +255,11 @@ public class ItemTests
 		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 2/100", shows[1]);
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 19,900", shows[1]);
 		// UPGRADE_SOUL_WEAPON: the +5 blade in the bag, with the third as material, becomes a steel blade.
-		Assert.Contains(window + "Background_StoneScroll/ScrollView/Grid/0/Icon\tsprite: Weapon_3102", shows[2]);
-		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 1/100", shows[2]);
-		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 18,900", shows[2]);
+		Assert.Contains("List/itemGet(Clone)/Result/highUI/Item/InfoItem/LabelName\tlabel: Steel Blade", shows[2]);
+		Assert.Contains(window + "Background_StoneScroll/ScrollView/Grid/0/Icon\tsprite: Weapon_3102", shows[3]);
+		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 1/100", shows[3]);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 18,900", shows[3]);
 		// SELL_ITEM: the steel blade is sold.
-		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 0/100", shows[3]);
+		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 0/100", shows[4]);
 	}
 }

@@ -127,13 +127,16 @@ public class ShopTests
 				"{ \"item_uid\": " + (101 + i) + ", \"item_id\": " + heroes[i % 3] + ", \"item_cnt\": 1, \"is_character\": true, \"level\": 1 }")) + "]");
 		},
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2", "tap " + Shop + "/List/Grid/child(Clone)#2", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 3",
-			"tap " + Result + "/highUI/BtnOpenAll", "wait 2", "show");
+			"tap " + Result + "/Item (3)", "wait 1", "show", "tap " + Result + "/highUI/BtnOpenAll", "wait 2", "show");
+		string[] shows = Shows(output);
 
-		// The ten cards, all opened, each with its hero.
+		// A tapped card turns, the others stay covered; then the ten cards, all opened, each with its hero.
 		Assert.Contains(Shop + "/List/Grid/child(Clone)/ItemName\tlabel: Hero contract x10", output);
-		Assert.Contains(Result + "/Item (0)/InfoChar/LabelName\tlabel: Wooikhan", output);
-		Assert.Contains(Result + "/Item (9)/InfoChar/LabelName\tlabel: Wooikhan", output);
-		Assert.Equal(10, output.Split('\n').Count(l => l.StartsWith(Result + "/Item (") && l.Contains("/InfoChar/LabelName\t")));
+		Assert.Contains(Result + "/Item (3)/InfoChar/LabelName\tlabel: Wooikhan", shows[0]);
+		Assert.Contains(Result + "/Item (4)/Cover\tsprite", shows[0]);
+		Assert.Contains(Result + "/Item (0)/InfoChar/LabelName\tlabel: Wooikhan", shows[1]);
+		Assert.Contains(Result + "/Item (9)/InfoChar/LabelName\tlabel: Wooikhan", shows[1]);
+		Assert.Equal(10, shows[1].Split('\n').Count(l => l.StartsWith(Result + "/Item (") && l.Contains("/InfoChar/LabelName\t")));
 	}
 
 	[Fact]
