@@ -196,6 +196,9 @@ static class Battle
 				button.AddComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;
 				button.AddComponent<NoblessToggle>();
 			}
+			// The repeat options, each calling its own OnClickContinueToggle.
+			for (int i = 1; i <= 3; i++)
+				prefab.transform.FindChild("ContiWindow/Toggle" + i).GetComponent<NoblessButton>().setMethod(prefab, "OnClickContinueToggle" + i);
 		});
 	}
 }
