@@ -185,12 +185,11 @@ static class Battle
 			}
 		});
 		// --- end of the fierce battle's fight ---
-		// The helper list's first card, the template of the others; the deck buttons' deck numbers, their
-		// toggles started in reverse, so that the first deck, started last, is the one picked.
+		// The helper list's first card, the template of the others; the deck buttons' deck numbers and toggles.
 		Lobby.Also("UI/Dungeon/window(DeckAndFrendSelect)", prefab =>
 		{
 			prefab.transform.FindChild("Friend/FriendList/Grid/Item").gameObject.AddComponent<FriendSelectItemRenderer>();
-			for (int i = NobDefine.Constant.USE_DECK_KIND; i >= 1; i--)
+			for (int i = 1; i <= NobDefine.Constant.USE_DECK_KIND; i++)
 			{
 				GameObject button = prefab.transform.FindChild("Deck/DeckWidget/Button_Deck" + i).gameObject;
 				button.AddComponent<DeckNumData>().m_deckNum = (NobDefine.DECK_NUM)i;

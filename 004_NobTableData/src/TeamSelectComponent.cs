@@ -174,6 +174,9 @@ public class TeamSelectComponent : MonoBehaviour
 
 	void OnClickBtn(GameObject obj)
 	{
+		// A toggle turned off (as each other deck's is when it starts) picks no deck.
+		if (!obj.GetComponent<NoblessToggle>().value)
+			return;
 		if (isToggleSound)
 		{
 			// Skipped once after SetMode so opening doesn't sound like a tap; later clicks play

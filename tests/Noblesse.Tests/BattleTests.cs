@@ -4,8 +4,8 @@ using Xunit;
 namespace Noblesse.Tests;
 
 /// <summary>Jobs 51-53 from the program's start: the story act, stage and party (with a helper) picked in the
-/// lobby, the stage played on the frame clock until the boss falls, the result and its statistics, the act's
-/// star chest.</summary>
+/// lobby, the stage played on the frame clock until the boss falls, the result and its statistics, a repeat,
+/// the act's star chest.</summary>
 public class BattleTests
 {
 	const string Act = "UI Root/Camera_InGame/window(SelectAct)(Clone)";
@@ -68,7 +68,7 @@ public class BattleTests
 			"tap " + Hud + "/CharacterSkillUI(Clone)/Btn_Skill0", "wait 2", Show,
 			"wait 15", Show,
 			"tap " + Result + "/BtnStatistics", "wait 1", Show,
-			"tap " + Result + "/BtnMain", "wait 15", Show }).ToArray());
+			"tap " + Result + "/BtnNext", "wait 15", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
 		// In the fight: the stage's labels, the boss's gauge wearing down, the party's skill panels.
@@ -92,8 +92,34 @@ public class BattleTests
 		foreach (string hero in new[] { "Hansinwoo", "Wooikhan", "Fedor" })
 			Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0(\\(Clone\\))?/LabelName\tlabel: " + hero, shows[7]);
 		Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0/LabelValue\tlabel: [1-9]", shows[7]);
-		// Back in the lobby the story goes on at act 2's first stage.
+		// Next: back in the lobby the story goes on at act 2's first stage, its party window open.
 		Assert.Matches("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode/sp_IngStory/Label\tlabel: .*2-1", shows[8]);
+		Assert.Contains(Party + "/Story/lbTitle\tlabel: 2-1", shows[8]);
+		Assert.DoesNotContain("Exception: System.", output);
+	}
+
+	[Fact]
+	public void RepeatWithTheLoseStopOffKeepsItsDeckAndTheDefeatShows()
+	{
+		const string Tower = "UI Root/Camera_InGame/window(TowerDungeon)(Clone)";
+		// The tower cleared to its top floor (100, picked on opening); deck 2 holds Fedor alone.
+		(string output, _) = Lobby(@"{ ""ticket_list"": [ { ""ticket_type"": 17, ""ticket_cnt"": 5, ""ticket_time"": 0 } ], ""last_tower_id"": 4100,
+			""TeamInfo"": [ { ""team_idx"": 1, ""leader_uid"": 1, ""hero_list"": [ 1, 2, 3, 0 ] }, { ""team_idx"": 2, ""leader_uid"": 3, ""hero_list"": [ 3, 0, 0, 0 ] } ] }",
+			new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap UI Root/Camera_InGame/window(SelectExtraMode)(Clone)/cleanDungeon/icon", "wait 3" }
+			.Concat(Enumerable.Repeat("tap UI Root/window(Dialogue)(Clone)/Collider\nwait 1", 4)).Concat(new[] {
+			"tap " + Tower + "/btnEnter", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck2", "wait 1",
+			"tap " + Party + "/Deck/btnContiStart", "wait 1", "tap " + Party + "/ContiWindow/Toggle2", "wait 1",
+			"tap " + Party + "/Deck/btnEnterStage", "wait 30", Show,
+			"tap ContinueUI(Clone)/ContinueCamera/Panel_Continue/Background", "wait 15", Show }).ToArray());
+		string[] shows = output.Split(Mark);
+
+		// The first run lost, the repeat goes on (the lose stop switched off) with deck 2 on the cleared floor.
+		Assert.Equal(2, output.Split(noblesse.Request.Command.START_TOWER_DUNGEON + " recv success").Length - 1);
+		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 20-5", shows[1]);
+		Assert.Contains(Hud + "/CharacterSkillUI(Clone)/Face\tsprite: Fedor_01", shows[1]);
+		Assert.DoesNotContain(Hud + "/CharacterSkillUI(Clone)/Face\tsprite: Hansinwoo_01", shows[1]);
+		// Stopped: the second run's defeat stays on screen.
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Lose", shows[2]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 

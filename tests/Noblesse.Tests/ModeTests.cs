@@ -68,7 +68,7 @@ public class ModeTests
 			OpenMode("cleanDungeon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
 			"tap " + Tower + "/Stage2", "wait 1", "tap " + Tower + "/btnEnter", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show,
-			"tap " + Result + "/BtnMain", "wait 15" }).Concat(OpenMode("cleanDungeon")).Concat(new[] { Show, "tap " + Tower + "/btnNext", "wait 1", Show }).ToArray());
+			"tap " + Result + "/BtnNext", "wait 15", Show }).Concat(OpenMode("cleanDungeon")).Concat(new[] { Show, "tap " + Tower + "/btnNext", "wait 1", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
 		// Floor 1 cleared, floor 2 open, the floors above locked.
@@ -83,10 +83,12 @@ public class ModeTests
 		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
 		Assert.Contains(Result + "/Reward/TowerInfo/Slot(Clone)/Icon\tsprite: Icon_Gold", shows[3]);
 		Assert.Contains(Result + "/Reward/TowerInfo/Slot(Clone)/Slot_Item/amount\tlabel: 300", shows[3]);
-		Assert.Contains(Tower + "/Stage2/Clear\t", shows[4]);
-		Assert.DoesNotContain(Tower + "/Stage3/Lock\t", shows[4]);
+		// Next opens the party window on the floor above.
+		Assert.Contains(Party + "/Story/lbTitle\tlabel: Tower 3", shows[4]);
+		Assert.Contains(Tower + "/Stage2/Clear\t", shows[5]);
+		Assert.DoesNotContain(Tower + "/Stage3/Lock\t", shows[5]);
 		// The next page: floors 6 to 10, locked.
-		Assert.Contains(Tower + "/Stage1/Lock\t", shows[5]);
+		Assert.Contains(Tower + "/Stage1/Lock\t", shows[6]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
