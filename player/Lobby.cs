@@ -301,6 +301,18 @@ static class Lobby
 			StartOrder(prefab, "RegisterUI/GarmunRaid/RaidRewardInfo/RewardInfo/btnTab (2)", "RegisterUI/GarmunRaid/RaidRewardInfo/RewardInfo/btnTab (1)",
 				"RegisterUI/GarmunRaid/RaidRewardInfo/toggle_reward", "RegisterUI/GarmunRaid/RaidRewardInfo/RankInfo/btnTab (3)",
 				"RegisterUI/GarmunRaid/RaidRewardInfo/RankInfo/btnTab (2)", "RegisterUI/GarmunRaid/RaidRewardInfo/RankInfo/btnTab (1)", "RegisterUI/GarmunRaid/RaidRewardInfo/toggle_rank");
+			// The guild battle's reward tabs, the season's starting last.
+			StartOrder(prefab, "RegisterUI/GarmunBattle/GarmunBattleInfo/RewardInfo/btnTab (2)", "RegisterUI/GarmunBattle/GarmunBattleInfo/RewardInfo/btnTab (1)");
+			// The reward rows: the attendance tiers (a row a tier of the table), the guild battle's season ranks,
+			// the raid ranking's damage and rank rewards.
+			for (int i = 0; i < 3; i++)
+				prefab.transform.FindChild("RegisterUI/GarmunInfo/AttendRewardList/grid/" + i).gameObject.AddComponent<OnAttendRewardObject>();
+			for (int i = 0; i < 5; i++)
+			{
+				prefab.transform.FindChild("RegisterUI/GarmunBattle/GarmunBattleInfo/RewardInfo/SeasonReward/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
+				prefab.transform.FindChild("RegisterUI/GarmunRaid/RaidRewardInfo/RewardInfo/ScoreReward/Grid/item_" + i).gameObject.AddComponent<RaidRewardRender>();
+				prefab.transform.FindChild("RegisterUI/GarmunRaid/RaidRewardInfo/RewardInfo/RankReward/Grid/item_" + i).gameObject.AddComponent<RaidRewardRender>();
+			}
 		};
 		EngineHost.Prefabs["UI/Dungeon/window(StoryStageInfo)"] = prefab =>
 		{
