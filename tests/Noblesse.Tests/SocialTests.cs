@@ -176,7 +176,8 @@ public class SocialTests
 				{ ""member_uid"": 2001, ""member_nick"": ""Alpha"", ""grade"": 4, ""level"": 12, ""msg"": ""hi"", ""last_login"": 3600, ""point"": 40, ""leader_info"": { ""item_id"": 670 } },
 				{ ""member_uid"": 2002, ""member_nick"": ""Beta"", ""grade"": 10, ""level"": 8, ""msg"": ""let me in"", ""last_login"": 60, ""leader_info"": { ""item_id"": 680 } } ] }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Info + "/GarmunAttend/Btn_Attending", "wait 1",
-			"type " + Info + "/NoticeBorder/Input_Notice Raid at nine", "wait 1", "tap " + Info + "/Btn_GarmunLog", "wait 1", Show,
+			"type " + Info + "/NoticeBorder/Input_Notice Raid at nine", "wait 1", "tap " + Info + "/Btn_GarmunLog", "wait 1",
+			"tap " + Info + "/GarmunAttend/Btn_AttendReward", "wait 1", Show,
 			// The members latest seen first (Alpha), Alpha made elite, then sent away.
 			"tap " + Reg + "/Toggle_Register/toggle_manager", "wait 2", "tap " + Manager + "/Btn_SortTime", "tap " + Member + "/btn_gradeChange", "wait 1",
 			"tap " + Manager + "/ChangeGrade/ChangeTarget/btn_2", "tap " + Manager + "/ChangeGrade/BG_Round_100/btn_ok", "wait 2", Show,
@@ -190,6 +191,7 @@ public class SocialTests
 		Assert.DoesNotContain(Info + "/GarmunAttend/Btn_Attending/check", shows[1]);
 		Assert.Contains(Info + "/NoticeBorder/NoticeBox/Label\tlabel: Raid at nine", shows[1]);
 		Assert.Contains(Info + "/GarmunLog/ScrollView/Grid/LogMsg/LogMsg\tlabel: Alpha " + LanguageManager.GetText("LogType.1"), shows[1]);
+		Assert.Contains(Info + "/AttendRewardList/grid/1/lb_gold\tlabel: 2,000", shows[1]);
 		Assert.Contains(Member + "/lb_nickname\tlabel: Alpha", shows[2]);
 		Assert.Contains(Member + "/sp_garmunGradeMark\tsprite: GuildGrade_3", shows[2]);
 		Assert.DoesNotContain("label: Alpha", shows[3]);
@@ -224,7 +226,8 @@ public class SocialTests
 			""guild_battle_member_combat_info.target_team_list"": { ""guild_battle_hero_list"": [ { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 680, ""level"": 20, ""is_character"": true } ] } ] },
 			""guild_battle_rank.guild_list"": [ { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""rank"": 1, ""exp"": 150 }, { ""guild_uid"": 601, ""guild_name"": ""Wolves"", ""rank"": 2, ""exp"": 50 } ],
 			""guild_battle_log.battle_log"": [ { ""guild_point"": 30, ""target_guild_uid"": 701, ""target_guild_name"": ""Bears"", ""target_point"": 10, ""win_status"": 1 } ] }",
-			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_garmunBattle", "wait 2", Show,
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_garmunBattle", "wait 2",
+			"tap " + Battle + "/GarmunBattleInfo/Btn_Reward", "wait 1", Show, "tap " + Battle + "/GarmunBattleInfo/RewardInfo/btnClose",
 			"tap " + Battle + "/Toggles/toggle_3", "wait 2", Show, "tap " + Battle + "/Toggles/toggle_4", "wait 2", Show,
 			"tap " + Battle + "/Toggles/toggle_1", "wait 2", "tap " + Battle + "/GarmunBattleInfo/Btn_BattleStart", "wait 2", Show,
 			"tap " + Map + "/Target_0", "wait 2", Show);
@@ -234,6 +237,7 @@ public class SocialTests
 		Assert.Contains(Battle + "/GarmunBattleInfo/EnemyGarmun/lb_name\tlabel: Bears", shows[1]);
 		Assert.Contains(Battle + "/GarmunBattleInfo/MyGarmun/lb_name\tlabel: Wolves", shows[1]);
 		Assert.Contains(Battle + "/GarmunBattleInfo/Slider/My_Slider/Label\tlabel: 75%", shows[1]);
+		Assert.Contains(Battle + "/GarmunBattleInfo/RewardInfo/SeasonReward/Grid/item_1/LabelRank\tlabel: 2 ~ 10", shows[1]);
 		Assert.Contains(Battle + "/GarmunBattleRank/ScrollView/grid/child/lb_garmunName\tlabel: Bears", shows[2]);
 		Assert.Contains(Battle + "/GarmunBattleRank/ScrollView/grid/child(Clone)/lb_garmunName\tlabel: Wolves", shows[2]);
 		Assert.Contains(Battle + "/GarmunBattleRecord/ScrollView/grid/child/lb_enemyName\tlabel: Bears", shows[3]);
@@ -259,7 +263,8 @@ public class SocialTests
 				{ ""member_uid"": 2002, ""nick_name"": ""Beta"", ""level"": 8, ""raid_team"": { }, ""raid_hero"": { ""item_uid"": 22, ""item_id"": 300, ""is_character"": true } } ],
 			""guild_raid_start.hero_uids"": [], ""guild_raid_start.help_member_uids"": [], ""guild_raid_start.add_group_id"": [] }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_raid", "wait 2", Show,
-			"tap " + Raid + "/RaidBackground/Btn_RaidRank", "wait 2", Show, "tap " + Raid + "/RaidRewardInfo/btnClose", "wait 1",
+			"tap " + Raid + "/RaidBackground/Btn_RaidRank", "wait 2", Show, "tap " + Raid + "/RaidRewardInfo/toggle_reward", "wait 1", Show,
+			"tap " + Raid + "/RaidRewardInfo/RewardInfo/btnTab (2)", "wait 1", Show, "tap " + Raid + "/RaidRewardInfo/btnClose", "wait 1",
 			// A hero lent as the guild's mercenary; back, then the raid team (Fedor and Beta's Hansinwoo refused) and its start.
 			"tap " + Raid + "/RaidCharInfo/Btn_RaidChar", "wait 2", "tap " + Hero, "wait 1", "tap " + Ready + "/RaidMercenary/Btn_Mercenary", "wait 1", Show,
 			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap " + Raid + "/Btn_MoveRaid", "wait 2", "tap " + Hero, "wait 1", "tap " + Hero + "#3", "wait 1",
@@ -271,16 +276,20 @@ public class SocialTests
 		// The raid ranking opens on its first tab, the ranks (not the rewards).
 		Assert.Contains(Raid + "/RaidRewardInfo/RankInfo/btnTab (1)\tbutton", shows[2]);
 		Assert.DoesNotContain(Raid + "/RaidRewardInfo/RewardInfo/", shows[2]);
-		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[3]);
-		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[3]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[4]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/2/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[4]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/3/Slot(Clone)/Icon\tsprite: \n", shows[4]);
+		// Its reward tab: the damage rewards, then the rank rewards.
+		Assert.Contains(Raid + "/RaidRewardInfo/RewardInfo/ScoreReward/Grid/item_2/LabelReward\tlabel: 300", shows[3]);
+		Assert.Contains(Raid + "/RaidRewardInfo/RewardInfo/RankReward/Grid/item_1/LabelReward\tlabel: 300", shows[4]);
+		Assert.DoesNotContain("ScoreReward/Grid", shows[4]);
+		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[5]);
+		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[5]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[6]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/2/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[6]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/3/Slot(Clone)/Icon\tsprite: \n", shows[6]);
 		Assert.Equal(2, output.Split("text : " + LanguageManager.GetText("ToastMsg.0020")).Length - 1);
 		// GUILD_RAID_START: the own hero, the lender, the groups used.
 		Assert.Equal("[1] [2001] [300,670]", account["guild_raid_start.hero_uids"].ToJsonString() + " " + account["guild_raid_start.help_member_uids"].ToJsonString() + " " + account["guild_raid_start.add_group_id"].ToJsonString());
 		// The start's reply loads the raid, the lobby gone.
-		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[5]);
-		Assert.DoesNotContain(Ready, shows[5]);
+		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[7]);
+		Assert.DoesNotContain(Ready, shows[7]);
 	}
 }
