@@ -24,6 +24,7 @@ static class Lobby
 			growUp.m_type = growUps[i];
 			growUp.m_MinLv = i * 10;
 			growUp.m_MaxLv = i * 10 + 20;
+			view.transform.FindChild("btnPurchase/Label").gameObject.AddComponent<UILabel>();	// the price, or bought
 		}
 		// The seven-day event attendance, shown at the lobby's entry.
 		SpecialAttend attend = new GameObject("SpecialAttend").AddComponent<SpecialAttend>();
@@ -32,13 +33,19 @@ static class Lobby
 		attend.m_isShowLobby = true;
 		for (int i = 0; i < 7; i++)
 			attend.transform.FindChild("Mark/" + i).gameObject.AddComponent<UISprite>();	// a day's mark
-		// The growth packages' shop rows; the first one's reward rows (free, level 5) and its lobby button.
+		// The daily attendance board's day stamps.
+		for (int i = 1; i <= Constant.MAX_ATTEND_COUNT; i++)
+			GameObject.Find("UI Root/Camera/Popup(AttendReward)/AttendCheck/" + i).AddComponent<UISprite>();
+		// The growth packages' shop rows and reward rows (the free one, then one level's); the first one's lobby button.
 		for (int i = 0; i < growUps.Length; i++)
-			views.FindChild(growUps[i].ToString()).GetComponent<SpecialPackageViewGrowUp>().m_TableId = 3401 + i;
-		for (int i = 1; i <= 2; i++)
 		{
-			views.FindChild("GrowUp/Scroll View/Grid/Item" + i).gameObject.AddComponent<GrowUpItemRenderer>();
-			views.FindChild("GrowUp/Scroll View/Grid/Item" + i + "/btnGet/Label").gameObject.AddComponent<UILabel>();
+			Transform growUp = views.FindChild(growUps[i].ToString());
+			growUp.GetComponent<SpecialPackageViewGrowUp>().m_TableId = 3401 + i;
+			for (int j = 1; j <= 2; j++)
+			{
+				growUp.FindChild("Scroll View/Grid/Item" + j).gameObject.AddComponent<GrowUpItemRenderer>();
+				growUp.FindChild("Scroll View/Grid/Item" + j + "/btnGet/Label").gameObject.AddComponent<UILabel>();
+			}
 		}
 		GameObject growUpButton = GameObject.Find("UI Root/Camera_InGame/UnderArea/btnSpecialPackage (2)");
 		growUpButton.SetActive(false);
@@ -107,6 +114,7 @@ static class Lobby
 		T script = view.AddComponent<T>();
 		script.m_type = type;
 		script.m_TableId = tableId;
+		view.transform.FindChild("btnPurchase/Label").gameObject.AddComponent<UILabel>();	// the price, days left, or bought
 		return script;
 	}
 

@@ -102,13 +102,17 @@ public class LobbyTests
 			acc["energy"] = 58;
 			acc["energy_time"] = 20;
 			acc["attend_reward"] = false;
+			acc["get_event_list.event_list"] = JsonNode.Parse("[ { \"event_id\": 9903, \"remain_time\": 3600, \"value\": 10 } ]");
 		});
-		string[] shows = Shows(Lobby(dir, "show", "wait 15", "show"));
+		string[] shows = Shows(Lobby(dir, "show", "wait 15", "tap UI Root/Camera/TopArea/TOP_Profile/AccountBuff/AccountBuffBtn(Clone)", "show"));
 
-		// The update check (CHECK_UPDATE) brings up the attendance board; the timer charges the point.
+		// The update check (CHECK_UPDATE) brings up the attendance board; the timer charges the point; the
+		// event list's buff shows in the top menu, its tooltip on a tap.
 		Assert.Contains("UI Root/Camera/Popup(AttendReward)/btnClose\tbutton", shows[0]);
 		Assert.Contains("TOP_AP/Text\tlabel: 58 / 60", shows[0]);
 		Assert.Contains("TOP_AP/Text\tlabel: 59 / 60", shows[1]);
+		Assert.Contains("TOP_Profile/AccountBuff/AccountBuffBtn(Clone)\tbutton", shows[0]);
+		Assert.Contains("AccountBuffBtn(Clone)/Tooltip/Desc\tlabel: Event buff 9903(+10%)", shows[1]);
 
 		const string Back = "tap UI Root/Camera/TopArea/TOP_Title/btnClose";
 		shows = Shows(Lobby(NewLobby(), "tap UI Root/Camera_InGame/UnderArea/Lobby_Friend", "wait 2", "tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "show",

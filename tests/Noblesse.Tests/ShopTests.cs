@@ -111,7 +111,7 @@ public class ShopTests
 		Assert.DoesNotContain("Window(PopupGacha)", shows[1]);
 		Assert.Contains("TOP_Cash/Text\tlabel: 400", shows[1]);
 		// The banner opens its package.
-		Assert.Matches("window\\(SpecialPackage\\)/using/(Daily|StoryPack|ChallengePack)/btnPurchase\t", shows[2]);
+		Assert.Matches("window\\(SpecialPackage\\)/using/(Daily|StoryPack|ChallengePack)/btnPurchase/Label\tlabel: ￦[0-9,]+\n", shows[2]);
 	}
 
 	[Fact]
@@ -141,9 +141,15 @@ public class ShopTests
 	{
 		const string View = "UI Root/Camera/window(SpecialPackage)/using/GrowUp";
 		const string Button = "UI Root/Camera_InGame/UnderArea/btnSpecialPackage (2)";
-		string output = Lobby(GameRun.NewDataDir(), acc => acc["get_buy_package_item.package_list"] =
-			JsonNode.Parse("[ { \"package_item\": 3401, \"remain_day\": 0, \"buy_cnt\": 1, \"daily_buff\": 0, \"daily_cnt\": 0, \"reward_list\": [] } ]"),
-			"tap " + Button, "wait 1", "show", "tap " + View + "/Scroll View/Grid/Item2/btnGet", "wait 1", "show", "tap " + View + "/btnClose", "wait 1", "show");
+		string output = Lobby(GameRun.NewDataDir(), acc =>
+		{
+			acc["level"] = 15;
+			acc["get_buy_package_item.package_list"] = JsonNode.Parse("[" + string.Join(", ", new[] { (3401, 0), (3402, 0), (801, 2) }.Select(p =>
+				"{ \"package_item\": " + p.Item1 + ", \"remain_day\": " + p.Item2 + ", \"buy_cnt\": 1, \"daily_buff\": 0, \"daily_cnt\": 0, \"reward_list\": [] }")) + "]");
+		},
+			"tap " + Button, "wait 1", "show", "tap " + View + "/Scroll View/Grid/Item2/btnGet", "wait 1", "show", "tap " + View + "/btnClose", "wait 1", "show",
+			"tap UI Root/Camera_InGame/UnderArea/btnSpecialPackage (5)", "wait 1", "show", "tap " + View + "2/Scroll View/Grid/Item2/btnGet", "wait 1", "show",
+			"tap " + View + "2/btnClose", "wait 1", "tap UI Root/Camera_InGame/UnderArea/btnSpecialPackage (1)", "wait 1", "show");
 		string[] shows = Shows(output);
 
 		// The package is bought (the account holds it): the free row counts as taken, the level 5 row (Lv.10) can be taken.
@@ -156,6 +162,12 @@ public class ShopTests
 		Assert.Contains(View + "/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_784"), shows[1]);
 		Assert.DoesNotContain(View + "/btnClose", shows[2]);
 		Assert.DoesNotContain(Button + "/noti", shows[2]);
+		// Growth 2, bought: its level 15 row is taken; the daily package shows its days left.
+		Assert.Contains(View + "2/btnPurchase/Label\tlabel: " + LanguageManager.GetText("UiText_776"), shows[3]);
+		Assert.Contains(View + "2/Scroll View/Grid/Item2/LabelAmount\tlabel: Ruby X100", shows[3]);
+		Assert.Contains(View + "2/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_783"), shows[3]);
+		Assert.Contains(View + "2/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_784"), shows[4]);
+		Assert.Contains("using/Daily/btnPurchase/Label\tlabel: 3일후", shows[5]);
 	}
 
 	[Fact]
@@ -260,9 +272,12 @@ public class ShopTests
 			"tap " + Event + "/btnAttend", "wait 1", "show", "tap " + Event + "/btnClose", "wait 1", "show");
 		string[] shows = Shows(output);
 
-		// Not yet taken today: the board opens on day 2; taken, day 3 and its reward.
+		// Not yet taken today: the board opens on day 2, two days stamped; taken, day 3 stamped and its reward.
 		Assert.Contains(Board + "/Label\tlabel: 2", shows[0]);
+		Assert.Contains(Board + "/AttendCheck/2\tsprite: ", shows[0]);
+		Assert.DoesNotContain(Board + "/AttendCheck/3", shows[0]);
 		Assert.Contains(Board + "/Label\tlabel: 3", shows[1]);
+		Assert.Contains(Board + "/AttendCheck/3\tsprite: ", shows[1]);
 		Assert.Contains("text : Gold 500", output);
 		// Closed, the seven-day event (same period, two days marked) follows; taken, the third day is marked.
 		Assert.DoesNotContain(Board, shows[2]);
