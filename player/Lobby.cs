@@ -407,8 +407,9 @@ static class Lobby
 	// Content of the windows of the list above.
 	static void RegisterWindowContent()
 	{
-		// The chat tabs; the shop's tabs, the contract tab first.
+		// The chat tabs; the quest tabs, the daily tab first; the shop's tabs, the contract tab first.
 		Also("UI/Chatting/window(chat)", prefab => StartOrder(prefab, "Toggle_Garmun", "Toggle_System", "Toggle_Normal", "Toggle_All"));
+		Also("UI/Quest/window(quest)", prefab => StartOrder(prefab, "Toggle/Toggle_Achieve", "Toggle/Toggle_Monthly", "Toggle/Toggle_Weekly", "Toggle/Toggle_Daily"));
 		Also("UI/Shop/window(shop)", prefab => StartOrder(prefab, "Menu/Tap_CostumeShop", "Menu/Tap_HotDeal", "Menu/Tap_Event", "Menu/Tap_GuildRaid",
 			"Menu/Tap_Package", "Menu/Tap_Honor", "Menu/Tap_ActionPoint", "Menu/Tap_Gold", "Menu/Tap_Cash", "Menu/Tap_Contract"));
 		// The recipe tabs, one a reward type, and the help button.
@@ -474,6 +475,12 @@ static class Lobby
 				prefab.transform.FindChild("TabRewardInfo/RankReward/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
 			for (int i = 0; i < 15; i++)
 				prefab.transform.FindChild("TabRewardInfo/LeagueReward/Grid/item_" + i).gameObject.AddComponent<WaveRankRewardItem>();
+		});
+		// The arena ranking's tabs (defence, friend, total), one group, the total list (turned on by the window) starting last.
+		Also("UI/PVP/Window(PVPInfo)", prefab =>
+		{
+			for (int i = 4; i >= 2; i--)
+				prefab.transform.FindChild("rankInfo/Btn (" + i + ")").gameObject.AddComponent<NoblessToggle>().group = (int)UI_TOGGLE_GROUP.PVP_Tab;
 		});
 		// The fierce battle's reward window: its two tabs (the clear rewards first), the ten clear reward rows, the
 		// weekly reward rows.

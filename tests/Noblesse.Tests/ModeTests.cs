@@ -141,6 +141,8 @@ public class ModeTests
 			""get_pvp_info.win_cnt"": 3, ""get_pvp_info.lose_cnt"": 1, ""get_pvp_info.total_rank"": 12, ""get_pvp_info.pvp_score"": 1500,
 			""get_pvp_info.successive_win"": 2, ""get_pvp_info.reward_point"": 3, ""get_pvp_info.last_reward"": 5, ""get_pvp_info.total_count"": 200,
 			""pvp_record.record"": [ { ""pvp_inning"": 3, ""pvp_score"": 2100, ""total_rank"": 40 } ],
+			""get_pvp_list.pvp_info"": [ { ""user_id"": 21, ""nick_name"": ""Alpha"", ""pvp_point"": 1800, ""rank"": 3, ""win_flag"": true, ""leader_info"": { ""item_id"": 670 } },
+				{ ""user_id"": 22, ""nick_name"": ""Beta"", ""pvp_point"": 2100, ""rank"": 1, ""leader_info"": { ""item_id"": 670 } } ],
 			""start_pvp.target_nick"": ""Beta"", ""start_pvp.level"": 12, ""start_pvp.total_ticket"": 4, ""start_pvp.ticket_time"": 600,
 			""start_pvp.target_info"": { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
 			// The menu's touch area picks the mode by its colour map's pixel: blank art is white, the arena.
@@ -149,6 +151,7 @@ public class ModeTests
 			"tap " + Arena + "/playreward/btnBeforeInfo", "wait 2", Show, "tap " + AddInfo + "/btnTab (2)", "wait 1", Show,
 			"tap " + AddInfo + "/TabRewardInfo/btnTab (2)", "wait 1", Show,
 			"tap " + AddInfo + "/btnTab (3)", "wait 1", Show, "tap " + AddInfo + "/btnClose", "wait 1",
+			"tap " + Arena + "/rankInfo/Btn (3)", "wait 2", Show, "tap " + Arena + "/rankInfo/Btn (4)", "wait 2", Show,
 			"tap " + Arena + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 31", Show }).ToArray());
 		string[] shows = output.Split(Mark);
@@ -159,13 +162,18 @@ public class ModeTests
 		Assert.Contains(Arena + "/playreward/Slider/value\tlabel: 3/5", shows[1]);
 		Assert.Contains(Arena + "/playreward/icon\tsprite: Icon_Point_PVP", shows[1]);
 		Assert.Contains(Arena + "/playreward/value\tlabel: 100", shows[1]);
+		// The ranking opens on the total list (the server's ranks); the friend list is ranked by points, the defence list tells wins.
+		const string Slot = Arena + "/rankInfo/Scroll View/Grid/PvpRankSlot/";
+		Assert.Contains(Slot + "SpriteRank/LabelRank\tlabel: 3", shows[1]);
+		Assert.Contains(Slot + "LabelName\tlabel: Beta", shows[6]);
+		Assert.Contains(Slot + "SpriteRank/LabelRank\tlabel: " + LanguageManager.GetText("UiText_749"), shows[7]);
 		// The seasons, rewards and leagues window opens over the league table, on the past season; its tabs show the
 		// rank rewards (the reward tab's first list, on opening), the league rewards (its second) and the leagues' scores.
 		Assert.Contains(AddInfo + "/TabBefore/Grid/item (1)/LabelLeague\tlabel: Diamond B", shows[2]);
 		Assert.Contains(AddInfo + "/TabRewardInfo/RankReward/Grid/item_1/LabelRank\tlabel: 2 ~ 10", shows[3]);
 		Assert.Contains(AddInfo + "/TabRewardInfo/LeagueReward/Grid/item_1/LabelRank\tlabel: 2", shows[4]);
 		Assert.Contains(AddInfo + "/TabLeagueInfo/Grid/Child_4/score\tlabel: 2400~", shows[5]);
-		shows = shows.Skip(4).ToArray();
+		shows = shows.Skip(6).ToArray();
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Sprite\tsprite: Icon_Stamina_PVP", shows[2]);
 		Assert.Contains(Party + "/Deck/btnEnterStage/usePoint/Label\tlabel: -1", shows[2]);
 		// The match against the named opponent, won; the end reported.

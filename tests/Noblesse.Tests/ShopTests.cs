@@ -281,13 +281,13 @@ public class ShopTests
 		string output = Lobby(GameRun.NewDataDir(), acc => acc["get_quest_list.action_list"] =
 			JsonNode.Parse("[ { \"action_id\": 31, \"action_count\": 1, \"last_reward\": 0 }, { \"action_id\": 101, \"action_count\": 1, \"last_reward\": 0 }, "
 				+ "{ \"action_id\": 11, \"action_count\": 1, \"last_reward\": 0 } ]"),
-			"tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "tap " + Quest + "/Toggle/Toggle_Weekly", "tap " + Quest + "/Toggle/Toggle_Daily", "wait 1", "show",
+			"tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "show",
 			"tap " + Quest + "/ScrollView_Term/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show", "tap " + Summary + "/Btn_Complete", "wait 1", "show",
 			"tap " + Quest + "/Toggle/Toggle_Weekly", "wait 1", "show", "tap " + Quest + "/Toggle/Toggle_Achieve", "wait 1",
 			"tap " + Quest + "/ScrollView/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show");
 		string[] shows = Shows(output);
 
-		// The server's counts: the hero draw done (1/1), one of two daily missions.
+		// The window opens on the daily list. The server's counts: the hero draw done (1/1), one of two daily missions.
 		Assert.Contains("QuestChild(Clone)/lb_Title\tlabel: Hero contract", shows[0]);
 		Assert.Contains("QuestChild(Clone)/slider/lb_IngCount\tlabel: 100% (1/1)", shows[0]);
 		Assert.Contains(Summary + "/slider/lb_Percentage\tlabel: 50% (1/2)", shows[0]);
