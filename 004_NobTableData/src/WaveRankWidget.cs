@@ -74,6 +74,9 @@ public class WaveRankWidget : MonoBehaviour {
 	/// from which toggle fired.
 	/// </summary>
 	void OnClickRank() {
+		// The tab turned off reports too, before the tapped one is on: only the tab turned on picks the list.
+		if (!UIToggle.current.value)
+			return;
 		Singleton<SoundManager>.Instance.PlayUISound("ui_tap", 0f, 1f);
 		GameObject obj = UIToggleAddOn.GetSelectToggle(UI_TOGGLE_GROUP.Wave_Rank_Tab);
 		if (obj == m_btnRankTop.gameObject) {			m_curType = WaveListType.Top;		} 

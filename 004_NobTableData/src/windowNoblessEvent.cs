@@ -80,6 +80,9 @@ public class windowNoblessEvent : WindowBase
 
     private void onClickToggle(GameObject obj)
     {
+        // A tab turned off (as each other tab is when it starts) opens no page.
+        if (!obj.GetComponent<NoblessToggle>().value)
+            return;
         for (int i = 0; i < toggles.Count; i++)
         {
             toggles[i].GetComponent<UIToggleChangeLabelColor>().invalidate();

@@ -103,7 +103,8 @@ public class ModeTests
 			""wave_dungeon_info.total_cnt"": 100, ""wave_dungeon_info.guage_score"": 2,
 			""wave_rank"": [ { ""rank"": 1, ""user_id"": 2001, ""nick_name"": ""Alpha"", ""level"": 12,
 				""wave_info"": { ""wave_score"": 5000, ""wave_stage"": 9 }, ""leader_info"": { ""item_id"": 670, ""is_character"": true } } ] }",
-			OpenMode("WaveDungon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
+			OpenMode("WaveDungon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] {
+			"tap " + Wave + "/btnRankFriend", "wait 1", "tap " + Wave + "/btnRankTop", "wait 1", Show,
 			"tap " + StageInfo + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 25", Show,
 			"tap " + Hud + "/Btn_Pause", "wait 1", "tap UI Root/Camera/Panel_Pause/window(pauseMenu)/btnLobby", "wait 1",
@@ -112,6 +113,7 @@ public class ModeTests
 			"tap " + Party + "/Deck/btnEnterStage", "wait 500", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
+		// The friend tab and back: the top list again.
 		Assert.Contains(StageInfo + "/LabelailyIntoCnt\tlabel: 3 / 5", shows[1]);
 		Assert.Contains(Wave + "/Scroll View/Grid/Item/LabelName\tlabel: Alpha", shows[1]);
 		Assert.Contains(Wave + "/Scroll View/Grid/Item/SpriteCharIcon\tsprite: Wooikhan_01", shows[1]);

@@ -331,12 +331,12 @@ public class ShopTests
 		const string Rows = Hub + "/EventAchieve/ChildList/Grid/Group";
 		string output = Lobby(GameRun.NewDataDir(), acc => acc["event_quest_list.quest_info_list"] = JsonNode.Parse(
 			"[ { \"event_type\": 1, \"last_index\": 0, \"total_second\": 1300 }, { \"event_type\": 2, \"last_index\": 20000, \"action_id\": 31, \"action_cnt\": 1 } ]"),
-			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "tap " + Hub + "/Menu/Toggle_1", "wait 1", "show",
+			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show",
 			"tap " + Hub + "/EventPlayingGame/1/Btn_Receive", "wait 1", "show",
 			"tap " + Hub + "/Menu/Toggle_2", "wait 1", "show", "tap " + Rows + "/0/Btn_Receive", "wait 1", "show");
 		string[] shows = Shows(output);
 
-		// Play time: 1300 s played reaches the first reward (10 min); taken, it is stamped.
+		// Opened on its first tab, play time: 1300 s played reaches the first reward (10 min); taken, it is stamped.
 		Assert.Contains(Hub + "/EventPlayingGame/1/lbRewardAmount\tlabel: Gold 1,000", shows[0]);
 		Assert.DoesNotContain("/Complete\t", shows[0]);
 		Assert.Contains(Hub + "/EventPlayingGame/1/Complete\tsprite: ", shows[1]);
