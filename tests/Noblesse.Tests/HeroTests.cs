@@ -55,33 +55,36 @@ public class HeroTests
 	[Fact]
 	public void HeroListShowsTheHeroAndLocksItAndSetsTheDecks()
 	{
-		// Hero 2 leads the list as the main deck's first member; hero 1 is the deck's leader; hero 3 is level 20.
+		// Hero 2 leads the list as the main deck's first member; hero 1 is the deck's leader; hero 3 is level 20;
+		// hero 4, a season hero, stands in the lobby as the deck's last member.
 		var (output, account) = Play(acc =>
 		{
-			acc["TeamInfo"][0]["hero_list"] = new JsonArray(2, 1, 3, 0);
+			acc["data_hero.hero_list"].AsArray().Add(JsonNode.Parse("{ \"uid\": 4, \"hero_index\": 2701, \"level\": 1 }"));
+			acc["TeamInfo"][0]["hero_list"] = new JsonArray(2, 1, 3, 4);
 			acc["data_hero.hero_list"][2]["level"] = 20;
 		},
 			"show", "tap " + Info + "/ButtonGroup/LockButton", "wait 1", "tap " + Info + "/ButtonGroup/DeckClearButton", "wait 1",
 			"tap " + Window + "/CharInvenScrollUI(Clone)/UnderPanel/Btn_Party", "tap " + Window + "/Menu/OnTeamSetting/Button_Deck1", "wait 1",
 			"tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1", "show",
-			"tap " + List + "#3", "wait 1", "tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1",
+			"tap " + List + "#4", "wait 1", "tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck2", "wait 1",
 			"tap " + Window + "/Menu/OnTeamSetting/Button_LeaderChange", "wait 1", "tap " + Window + "/Menu/OnTeamSetting/DeckInfo/deckPanel/slot_deck1", "wait 1",
 			"press " + List + "#1 2", "wait 1", "show",
-			"tap " + Window + "/CharInvenScrollUI(Clone)/UnderPanel/Btn_Filter/List/Level", "wait 1", "mark", "show");
+			"tap " + Window + "/CharInvenScrollUI(Clone)/UnderPanel/Btn_Filter/List/Level", "wait 1", "mark", "show",
+			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2");
 
 		Assert.Contains(Info + "/name\tlabel: Wooikhan", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]10 / 30[-]", output);
 		Assert.Contains("Grid/Slot(Clone)/Slot_Character/lock\tsprite", output);	// ITEM_LOCK
 		Assert.Contains("text : " + LanguageManager.GetText("UiText_837"), output);	// DELETE_TEAM_ALL: out of every deck
 		// DELETE_TEAM_ALL took hero 2 out of every team, TEAM_SETTING hero 3 out of the main deck; then hero 2,
-		// tapped in the list (third now), was put in the slot tapped next, beside the leader.
-		Assert.Equal("[0,1,2,0]", account["TeamInfo"][0]["hero_list"].ToJsonString());
+		// tapped in the list (fourth now), was put in the slot tapped next, beside the leader.
+		Assert.Equal("[0,1,2,4]", account["TeamInfo"][0]["hero_list"].ToJsonString());
 		Assert.Equal(1, (int)account["TeamInfo"][0]["leader_uid"]);	// TEAM_SETTING: the leader chosen again, at slot 2
 		Assert.Contains("deckPanel/slot_deck1/Icon\tsprite: Hansinwoo_01", output);
 		Assert.Contains("deckPanel/slot_deck2/Icon\tsprite: Wooikhan_01", output);
 		// A long press on the list's first hero opens its info popup.
 		Assert.Contains("UI Root/Camera/InfoPopup/CharInfoPopup/HighUI/LabelCharName\tlabel: Hansinwoo", output);
-		Assert.Contains("TeamStatus/Attack/value\tlabel: 100", output);
+		Assert.Contains("TeamStatus/Attack/value\tlabel: 150", output);	// the deck of heroes 1 and 4
 		// The list's filter: by level, hero 3 comes first.
 		string[] shows = Shows(output);
 		Assert.StartsWith(List + "/Icon\tsprite: Wooikhan_01", shows[0].Substring(shows[0].IndexOf(List + "/Icon\t")));
@@ -98,7 +101,7 @@ public class HeroTests
 			acc["hero_enchant.enchant_lv"] = 1;
 			acc["hero_enchant.use_money"] = 500;
 		}, "tap " + Info + "/ButtonGroup/Btn_Function_1", "wait 1", "tap " + List, "wait 1", "show",
-			"tap " + Window + "/Menu/OnCharacterStrengthen/Button_Strengthen", "wait 1", PopupOk, "wait 8", "show");
+			"tap " + Window + "/Menu/OnCharacterStrengthen/Button_Strengthen", "wait 1", PopupOk, "wait 8", "show", "tap " + Window + "/Menu/OnCharacterStrengthen/btnHelp");
 
 		string strengthen = Window + "/Menu/OnCharacterStrengthen";
 		// Before: one material, +1 expected for the price of one material.
@@ -108,15 +111,16 @@ public class HeroTests
 		Assert.Contains(strengthen + "/BG_1/Slot(Clone)/Slot_Character/str\tlabel: +1", output);
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 3/100", output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 49,500", output);
+		Assert.Contains("GLink: article 132", output);	// the help button's page
 	}
 
 	[Fact]
 	public void CombineMakesANewHeroOfTwo()
 	{
-		var (output, _) = Play(Heroes("{ \"uid\": 1, \"hero_index\": 300, \"level\": 30, \"enchant_lv\": 5 }, { \"uid\": 2, \"hero_index\": 300, \"level\": 30, \"enchant_lv\": 5 }, { \"uid\": 3, \"hero_index\": 680, \"level\": 10 }",
-			"{ \"attack_stone\": 2, \"hero_compose.new_hero\": { \"item_uid\": 5, \"item_id\": 302, \"level\": 1 }, \"hero_compose.use_money\": 1000, \"hero_compose.use_main_cnt\": 1, \"hero_compose.use_sub_cnt\": 1 }"),
+		var (output, _) = Play(Heroes("{ \"uid\": 1, \"hero_index\": 670, \"level\": 30, \"enchant_lv\": 5 }, { \"uid\": 2, \"hero_index\": 670, \"level\": 30, \"enchant_lv\": 5 }, { \"uid\": 3, \"hero_index\": 680, \"level\": 10 }",
+			"{ \"attack_stone\": 2, \"support_stone\": 2, \"hero_compose.new_hero\": { \"item_uid\": 5, \"item_id\": 302, \"level\": 1 }, \"hero_compose.use_money\": 1000, \"hero_compose.use_main_cnt\": 1, \"hero_compose.use_sub_cnt\": 1 }"),
 			"tap " + Info + "/ButtonGroup/Btn_Function_2", "wait 2", DialogueNext, DialogueNext, DialogueNext, DialogueNext, "wait 1",
-			"tap " + List, "wait 1", "tap " + Window + "/Menu/OnCharacterCombine/Button_Combine", "wait 1", PopupOk, "wait 3", "show", GachaClose, "wait 2", "show");
+			"tap " + List, "wait 1", "tap " + Window + "/Menu/OnCharacterCombine/btnHelp", "tap " + Window + "/Menu/OnCharacterCombine/Button_Combine", "wait 1", PopupOk, "wait 3", "show", GachaClose, "wait 2", "show");
 
 		// HERO_COMPOSE: two heroes, their stones and gold make hero 5, of the next grade, shown in the result and now.
 		Assert.Contains("Window(PopupGacha)(Clone)/List/charMix(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
@@ -124,6 +128,10 @@ public class HeroTests
 		Assert.Contains(List + "/Icon\tsprite: Hansinwoo_02", output);
 		Assert.Contains(Info + "/Rank/Star1\tsprite: Star_Full", output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 49,000", output);
+		// The attack stones that the panel shows for each were spent, the support stones kept.
+		Assert.Contains("OnCharacterCombine/BG_2/Slot(Clone)/Icon\tsprite: Icon_Item_EvolveATK", output);
+		Assert.Contains("Stone_Attack/value\tlabel: 0\n" + Window + "/Menu/OnCharacterCombine/BG_StoneInven/Stone_Defence/value\tlabel: 0\n" + Window + "/Menu/OnCharacterCombine/BG_StoneInven/Stone_Health/value\tlabel: 2", output);
+		Assert.Contains("GLink: article 133", output);
 	}
 
 	[Fact]
@@ -132,7 +140,7 @@ public class HeroTests
 		var (output, _) = Play(Heroes("{ \"uid\": 1, \"hero_index\": 300, \"level\": 30, \"enchant_lv\": 5 }, { \"uid\": 2, \"hero_index\": 300, \"level\": 1 }, { \"uid\": 3, \"hero_index\": 300, \"level\": 1 }, { \"uid\": 4, \"hero_index\": 300, \"level\": 1 }",
 			"{ \"attack_stone\": 1, \"hero_evolution.new_hero_id\": 302, \"hero_evolution.use_money\": 1000, \"hero_evolution.use_stone\": 1 }"),
 			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 2", DialogueNext, DialogueNext, DialogueNext, "wait 1",
-			"tap " + List + "#1", "tap " + List + "#2", "tap " + List + "#3", "wait 1",
+			"tap " + List + "#1", "tap " + List + "#2", "tap " + List + "#3", "wait 1", "tap " + Window + "/Menu/OnCharacterEvolution/btnHelp",
 			"tap " + Window + "/Menu/OnCharacterEvolution/Button_Evolution", "wait 1", PopupOk, "wait 3", "show",
 			"tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose", "wait 2", "show");
 
@@ -142,6 +150,7 @@ public class HeroTests
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]1 / 30[-]", output);
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 1/100", output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 49,000", output);
+		Assert.Contains("GLink: article 134", output);
 	}
 
 	const string GachaClose = "tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose";
@@ -153,10 +162,10 @@ public class HeroTests
 		string awaken = Window + "/Menu/OnCharacterAwaken";
 		var (output, _) = Play(Heroes("{ \"uid\": 1, \"hero_index\": 306, \"level\": 40, \"trans_lv\": 5, \"enchant_lv\": 5, \"skill_list\": " + skills + " }",
 			"{ \"wake_stone\": 301, \"hero_wake.use_money\": 10000, \"hero_wake.use_stone\": 1, \"wake_change.change_info\": { \"item_uid\": 1, \"item_id\": 2501 } }"),
-			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "tap " + awaken + "/SelectAwakenCharacter/BtnInfoPVP", "wait 1", "show",
+			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "tap " + awaken + "/IC_Help", "tap " + awaken + "/SelectAwakenCharacter/BtnInfoPVP", "wait 1", "show",
 			"tap UI Root/Camera/InfoPopup/CharInfoPopup/btnClose", "tap " + awaken + "/SelectAwakenCharacter/Slot(Clone)#2",
 			"tap " + awaken + "/Button_Awaken", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show",
-			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "show", "tap " + Window + "/Menu/OnCharacterAwakenChange/Button_AwakenChange", "wait 1",
+			"tap " + Info + "/ButtonGroup/Btn_Function_3", "wait 1", "show", "tap " + Window + "/Menu/OnCharacterAwakenChange/IC_Help", "tap " + Window + "/Menu/OnCharacterAwakenChange/Button_AwakenChange", "wait 1",
 			PopupOk, "wait 3", GachaClose, "wait 2", "show");
 
 		// The PvP awakening's info popup (CharInfoPopup) shows the hero as it would be.
@@ -169,6 +178,7 @@ public class HeroTests
 		// WAKE_CHANGE: then the other (PvE) one, whose skills the change window shows beforehand.
 		Assert.Contains(Window + "/Menu/OnCharacterAwakenChange/SelectAwakenCharacter/Post/Slot(Clone)/Icon\tsprite: Sk_3001", output);
 		Assert.Contains(Info + "/Rank/Star0\tsprite: PVE_Star_Full", output);
+		Assert.Equal(3, output.Split("GLink: article 138").Length);	// both windows' help page
 	}
 
 	[Fact]
@@ -179,7 +189,7 @@ public class HeroTests
 			"{ \"money\": 1100000, \"soul_fragment\": 200, \"transcending_limits.transcend_level\": 6, \"transcending_limits.used_money\": 100000, " +
 			"\"hero_transcend.transcend_lv\": 1, \"hero_transcend.use_money\": 10000 }"),
 			// Hero 2 (transcended 5 times) leads the list: its next step is a limit transcend.
-			"tap " + Info + "/ButtonGroup/Btn_Function_2", "wait 1", "show", "tap " + transcend + "/Button_Transcend", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show",
+			"tap " + Info + "/ButtonGroup/Btn_Function_2", "wait 1", "show", "tap " + transcend + "/btnHelp", "tap " + transcend + "/Button_Transcend", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show",
 			// Hero 1 transcends with hero 3.
 			"tap " + List + "#2", "wait 1", "tap " + Info + "/ButtonGroup/Btn_Function_2", "wait 1", "tap " + List + "#2", "wait 1",
 			"tap " + transcend + "/Button_Transcend", "wait 1", PopupOk, "wait 3", GachaClose, "wait 2", "show");
@@ -193,6 +203,7 @@ public class HeroTests
 		Assert.Contains(Info + "/LevelValue\tlabel: [FF00E4]30 / 32[-]", output);
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 2/100", output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 90,000", output);
+		Assert.Contains("GLink: article 135", output);
 	}
 
 	[Fact]
@@ -202,7 +213,7 @@ public class HeroTests
 		var (output, _) = Play(Heroes("{ \"uid\": 1, \"hero_index\": 306, \"level\": 30 }, { \"uid\": 2, \"hero_index\": 680, \"level\": 10 }",
 			"{ \"money\": 900000, \"attack_stone\": 100, \"convert_hero_stone.delete_uid\": 1, \"convert_hero_stone.new_hero\": { \"item_uid\": 4, \"item_id\": 676, \"level\": 1 }, " +
 			"\"convert_hero_stone.use_money\": 800000, \"convert_hero_stone.use_stone\": 100 }"),
-			"tap " + Info + "/ButtonGroup/Btn_Convert", "wait 1", "show", "tap " + convert + "/Btn_Convert", "wait 1", "show",
+			"tap " + Info + "/ButtonGroup/Btn_Convert", "wait 1", "tap " + convert + "/btnHelp", "show", "tap " + convert + "/Btn_Convert", "wait 1", "show",
 			"tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3", GachaClose, "wait 2", "show");
 		string[] shows = Shows(output);
 
@@ -215,6 +226,7 @@ public class HeroTests
 		Assert.DoesNotContain(List + "/Icon\tsprite: Hansinwoo_06", shows[2]);
 		Assert.Contains(convert + "/BG_StoneInven/Stone_Attack/value\tlabel: 0", shows[2]);
 		Assert.Contains("TOP_Goods/Text\tlabel: 100,000", shows[2]);
+		Assert.Contains("GLink: article 136", output);
 	}
 
 	[Fact]
@@ -249,7 +261,7 @@ public class HeroTests
 			acc["data_hero.hero_list"] = JsonNode.Parse("[{ \"uid\": 1, \"hero_index\": 300, \"level\": 30 }, { \"uid\": 2, \"hero_index\": 680, \"level\": 10 }, { \"uid\": 3, \"hero_index\": 670, \"level\": 10 }]");
 			acc["TeamInfo"] = JsonNode.Parse("[{ \"team_idx\": 1, \"leader_uid\": 3, \"hero_list\": [3, 0, 0, 0] }]");
 			acc["combination_hero.use_item"] = JsonNode.Parse("[{ \"item_id\": 2, \"item_cnt\": 10000 }]");
-		}, "tap " + Info + "/ButtonGroup/Btn_Combination", "wait 2", "show", "tap " + tabs + "3", "wait 1", "show", "tap " + tabs + "2", "wait 1", "show",
+		}, "tap " + Info + "/ButtonGroup/Btn_Combination", "wait 2", "tap UI Root/Camera_InGame/window(combination)(Clone)/Btn_Help", "show", "tap " + tabs + "3", "wait 1", "show", "tap " + tabs + "2", "wait 1", "show",
 			"tap " + recipe + "/ButtonCombination", "wait 2",
 			"tap " + List + "#1", "tap " + List + "#2", "tap " + List + "#3", "wait 1", "show",
 			"tap " + Window + "/Menu/OnCharacterCombination/Btn_Select", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 5", "show");
@@ -268,6 +280,7 @@ public class HeroTests
 		// COMBINATION_HERO: the gold is spent and the hero comes by mail.
 		Assert.Contains("MessagingArea/Text\tlabel: " + LanguageManager.GetText("UiText_282"), output);
 		Assert.Contains("TOP_Goods/Text\tlabel: 40,000", output);
+		Assert.Contains("GLink: article 139", output);
 	}
 
 	[Fact]
@@ -281,7 +294,7 @@ public class HeroTests
 			"\"remodeling_change.use_item\": [{ \"item_id\": 2, \"item_cnt\": 5000 }, { \"item_id\": 1, \"item_cnt\": 5 }], " +
 			"\"get_post_list.post_info\": [{ \"post_uid\": 7, \"send_nick\": \"GM\", \"item_id\": 4001, \"category\": 401, \"count\": 1, \"mail_type\": 0, \"remain_time\": 86400, \"msg\": \"\" }] }"),
 			// Learn the first study with hero 2 as material, then swap it for the second.
-			"tap " + Info + "/ButtonGroup/Btn_IMPROVE", "wait 2", "tap " + Study + "#1", "tap " + Lab + "/BG_Right/ScrollView/grid/Slot(Clone)#1", "show",
+			"tap " + Info + "/ButtonGroup/Btn_IMPROVE", "wait 2", "tap " + Lab + "/BG_Left/btn_help", "tap " + Study + "#1", "tap " + Lab + "/BG_Right/ScrollView/grid/Slot(Clone)#1", "show",
 			"tap " + Lab + "/Btn_Improve", "wait 1", PopupOk, "wait 2", "show",
 			"tap " + Study + "#1", "tap " + Lab + "/Btn_ImproveChange", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 1",
 			"tap " + Study + "#2", "tap " + Lab + "/Btn_Improve", "wait 1", PopupOk, "wait 2", "show",
@@ -301,6 +314,7 @@ public class HeroTests
 		// GET_POST_IMPROVE_ITEM: the voucher is spent, its post gone.
 		Assert.Contains("text : " + LanguageManager.GetText("ToastMsg.0021"), output.Substring(output.IndexOf("GET_POST_IMPROVE_ITEM")));
 		Assert.Empty(account["get_post_list.post_info"].AsArray());
+		Assert.Contains("GLink: article 140", output);
 	}
 
 	[Fact]
