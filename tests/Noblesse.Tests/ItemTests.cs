@@ -90,7 +90,7 @@ public class ItemTests
 			account["attack_skill"] = JsonNode.Parse("[ 2602 ]");
 			account["skill_scroll"] = 5;
 			account["add_player_skill.use_list"] = JsonNode.Parse("[ { \"goods_id\": 2, \"goods_value\": 100 }, { \"goods_id\": 1201, \"goods_value\": 1 } ]");
-		}, "tap UI Root/Camera/TopArea/TOP_Profile/AccountSkillButton", "wait 2",
+		}, "tap UI Root/Camera/TopArea/TOP_Profile/AccountSkillButton", "wait 2", "tap " + window + "btnHelp",
 			firstSlot, "wait 1", confirm, "wait 2", firstSlot, "wait 1", "show",
 			"tap " + window + "Toggle_Defence", "wait 1", firstSlot, "wait 1", confirm, "wait 2", "show");
 
@@ -102,6 +102,7 @@ public class ItemTests
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 49,900", output);
 		Assert.Contains(window + "Material_Background/Material_Count\tlabel: 4", output);
 		Assert.Contains("\"PVE_Defence_1\":\"2603\"", File.ReadAllText(Path.Combine(dir, "PlayerPrefs.json")));
+		Assert.Contains("GLink: article 112", output);	// the help button's page
 	}
 
 	[Fact]
@@ -187,7 +188,7 @@ public class ItemTests
 		string[] stone = { "tap " + Stones + "ScrollView/Grid/0", "wait 2" };
 		string[] talk = Enumerable.Repeat("tap UI Root/window(Dialogue)(Clone)/Collider", 3).ToArray();	// a first-time introduction
 		string[] strengthen = { "wait 3", "tap " + enchant + "Button_Strengthen", "wait 1", Confirm, "wait 8", "show" };
-		List<string> shows = Shows(Lobby(GameRun.NewDataDir(), account =>
+		string output = Lobby(GameRun.NewDataDir(), account =>
 		{
 			// Gold stone 3003 (grade S, +4) and star stone 3004 (SS, +5) with three options each, and two
 			// blue stones as material; what the server answers to each step (it computes no results).
@@ -203,10 +204,11 @@ public class ItemTests
 			.Concat(stone).Concat(new[] { "tap " + Hero + "SelectStoneBox/Button (1)", "wait 2" }).Concat(talk)
 			.Concat(new[] { "tap " + Stones + "ScrollView/Grid/1" }).Concat(strengthen)
 			.Concat(stone).Concat(new[] { "tap " + Hero + "SelectStoneBox/Button (1)", "wait 2" }).Concat(talk)
-			.Concat(new[] { "tap " + evolution + "Button_Evolution", "wait 1", Confirm, "wait 3", "show", "tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose", "wait 2" })
+			.Concat(new[] { "tap " + evolution + "Background/help", "tap " + evolution + "Button_Evolution", "wait 1", Confirm, "wait 3", "show", "tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose", "wait 2" })
 			.Concat(stone).Concat(new[] { "tap " + Hero + "SelectStoneBox/Button (2)", "wait 2", "tap " + craft + "sp_stoneInfo/btn_ChangeBasicKind", "tap " + craft + "btn_craft", "wait 1",
 				"tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3", "show", "tap " + craft + "Btn_Close", "wait 2",
-				"tap " + Stones + "ScrollView/Grid/2", "wait 2", "tap " + Hero + "SelectStoneBox/Button (1)", "wait 2", "tap " + Stones + "ScrollView/Grid/3" }).Concat(strengthen).ToArray()));
+				"tap " + Stones + "ScrollView/Grid/2", "wait 2", "tap " + Hero + "SelectStoneBox/Button (1)", "wait 2", "tap " + Stones + "ScrollView/Grid/3" }).Concat(strengthen).ToArray());
+		List<string> shows = Shows(output);
 
 		// ENCHANT_EQUIP_ITEM: the gold stone reaches +5 and its material is used up.
 		Assert.Contains(Stones + "ScrollView/Grid/0/Slot_Item/str\tlabel: +5", shows[0]);
@@ -221,6 +223,7 @@ public class ItemTests
 		// EQUIP_ENCHANT_MAIN: the other star stone (+5) gets special enchantment +1; all for 400 + 5,000 + 500 honour.
 		Assert.Contains(enchant + "BG_1/Slot(Clone)/Slot_Item/SpecialStr/str\tlabel: +1", shows[3]);
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 14,100", shows[3]);
+		Assert.Contains("GLink: article 143", output);	// the evolution's help page
 	}
 
 	[Fact]
@@ -228,7 +231,7 @@ public class ItemTests
 	{
 		string window = "UI Root/Camera_InGame/window(SubWeaponEquip)(Clone)/";
 		string grid = "tap " + window + "Background_StoneScroll/ScrollView/Grid/";
-		List<string> shows = Shows(Lobby(GameRun.NewDataDir(), account =>
+		string output = Lobby(GameRun.NewDataDir(), account =>
 		{
 			// The leader, awakened, +5 and level 40, may hold a soul weapon; four iron blades (3101, grade D),
 			// the last at +5. What the server answers to each step (it computes no results).
@@ -239,12 +242,13 @@ public class ItemTests
 			foreach ((string key, int value) in new[] { ("enchant_equip_item.enchant_lv", 5), ("enchant_equip_item.use_honor", 100),
 				("upgrade_soul_weapon.data_index", 405), ("upgrade_soul_weapon.use_honor", 1000), ("sell_item.money", 1000) })
 				account[key] = value;
-		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 3", "tap " + Hero + "SoulWeapon/t (1)/Slot(Clone)(Clone)", "wait 3",
+		}, "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 3", "tap " + Hero + "SoulWeapon/t (1)/Slot(Clone)(Clone)", "wait 3", "tap " + window + "HelpBtn",
 			grid + "0", "wait 1", "tap " + window + "Tab/Btn (1)", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3", "show",
 			"tap " + window + "Tab/Btn (2)", "wait 2", grid + "1", "wait 2", "tap " + window + "TabPanel/Strengthen/Btn", "wait 6", "show",
 			grid + "3", "wait 1", "tap " + window + "Tab/Btn (2)", "wait 2", grid + "2", "wait 2", "tap " + window + "TabPanel/upgrade/Btn", "wait 3",
 			"tap UI Root/Camera_InGame/Window(PopupGacha)(Clone)/btnClose", "wait 2", "show",
-			"tap " + window + "Tab/Btn (4)", "wait 2", grid + "0", "wait 1", "tap " + window + "TabPanel/Sell/Button_Sell", "wait 3", "show"));
+			"tap " + window + "Tab/Btn (4)", "wait 2", grid + "0", "wait 1", "tap " + window + "TabPanel/Sell/Button_Sell", "wait 3", "show");
+		List<string> shows = Shows(output);
 
 		// EQUIP_ITEM: the first blade goes to the hero's slot.
 		Assert.Contains(window + "PanelSlots/slotPos (1)/Slot(Clone)/Icon\tsprite: Weapon_3101", shows[0]);
@@ -259,5 +263,6 @@ public class ItemTests
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 18,900", shows[2]);
 		// SELL_ITEM: the steel blade is sold.
 		Assert.Contains(window + "Background_StoneScroll/Panel/underButton/value\tlabel: 0/100", shows[3]);
+		Assert.Contains("GLink: article 191", output);	// the help page
 	}
 }
