@@ -20,10 +20,10 @@ public class ModeTests
 	// The sample account with the test's additions, played into the lobby; the server state after the run.
 	static (string output, JsonObject account) Lobby(string accountJson, params string[] script) { return GameRun.LobbyWith(accountJson, script); }
 
-	// The challenge menu, then a mode's item once its opening effect has played.
+	// The challenge menu, then a mode's item once its opening effect has played (its help button first).
 	static string[] OpenMode(string item)
 	{
-		return new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap " + Extra + "/" + item + "/icon", "wait 3" };
+		return new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap " + Extra + "/" + item + "/question", "tap " + Extra + "/" + item + "/icon", "wait 3" };
 	}
 
 	[Fact]
@@ -55,6 +55,7 @@ public class ModeTests
 		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1", shows[4]);
 		Assert.Contains(noblesse.Request.Command.END_DAILY_DUNGEON + " recv success", output);
 		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[5]);
+		Assert.Contains("GLink: article 156", output);	// the mode's help page
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -87,6 +88,7 @@ public class ModeTests
 		Assert.DoesNotContain(Tower + "/Stage3/Lock\t", shows[4]);
 		// The next page: floors 6 to 10, locked.
 		Assert.Contains(Tower + "/Stage1/Lock\t", shows[5]);
+		Assert.Contains("GLink: article 154", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -101,7 +103,7 @@ public class ModeTests
 			""wave_dungeon_info.total_cnt"": 100, ""wave_dungeon_info.guage_score"": 2,
 			""wave_rank"": [ { ""rank"": 1, ""user_id"": 2001, ""nick_name"": ""Alpha"", ""level"": 12,
 				""wave_info"": { ""wave_score"": 5000, ""wave_stage"": 9 }, ""leader_info"": { ""item_id"": 670, ""is_character"": true } } ] }",
-			OpenMode("WaveDungon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
+			OpenMode("WaveDungon").Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show, "tap " + Wave + "/btnHelp",
 			"tap " + StageInfo + "/btnInto", "wait 3", "tap " + Party + "/Deck/DeckWidget/Button_Deck1", "wait 1", Show,
 			"tap " + Party + "/Deck/btnEnterStage", "wait 25", Show,
 			"tap " + Hud + "/Btn_Pause", "wait 1", "tap UI Root/Camera/Panel_Pause/window(pauseMenu)/btnLobby", "wait 1",
@@ -127,6 +129,7 @@ public class ModeTests
 		Assert.Equal(2, output.Split(noblesse.Request.Command.END_WAVE_DUNGEON + " recv success").Length - 1);
 		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[5]);
 		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 30WAVE", shows[5]);
+		Assert.Equal(4, output.Split("GLink: article 153").Length);	// the mode's and the ranking's help page
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -144,7 +147,7 @@ public class ModeTests
 			""start_pvp.target_nick"": ""Beta"", ""start_pvp.level"": 12, ""start_pvp.total_ticket"": 4, ""start_pvp.ticket_time"": 600,
 			""start_pvp.target_info"": { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 670, ""level"": 5, ""is_character"": true } ] } }",
 			// The menu's touch area picks the mode by its colour map's pixel: blank art is white, the arena.
-			new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap " + Extra + "/touchArea", "wait 3" }
+			new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap " + Extra + "/PVP/question", "tap " + Extra + "/touchArea", "wait 3" }
 			.Concat(Enumerable.Repeat("tap " + Dialogue + "\nwait 1", 4)).Concat(new[] { Show,
 			"tap " + Arena + "/playreward/btnBeforeInfo", "wait 2", Show, "tap " + AddInfo + "/btnTab (2)", "wait 1", Show,
 			"tap " + AddInfo + "/TabRewardInfo/btnTab (2)", "wait 1", Show,
@@ -174,6 +177,7 @@ public class ModeTests
 		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
 		Assert.Contains(Result + "/Reward/PvpInfo/EnemyName\tlabel: Lv.12  Beta", shows[3]);
 		Assert.Matches("Slot0(\\(Clone\\))?/LabelLevel\tlabel: Lv.5", shows[3]);
+		Assert.Contains("GLink: article 152", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -189,7 +193,7 @@ public class ModeTests
 			{ ""adventure_index"": 1, ""character_list"": [], ""adventure_flag"": 0, ""success_rate"": 0, ""remain_time"": 0, ""adventure_difficulty"": 1 },
 			{ ""adventure_index"": 2, ""character_list"": [ 2 ], ""adventure_flag"": 2, ""success_rate"": 8000, ""remain_time"": 0, ""adventure_difficulty"": 1 } ],
 			""adventure_end.adventure_difficulty"": 1, ""adventure_end.adventure_success"": 1 }",
-			"tap UI Root/Camera_InGame/UnderArea/Lobby_Adventure", "wait 4", Show,
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Adventure", "wait 4", Show, "tap UI Root/Camera_InGame/window(AdventureMap)(Clone)/Panel/btnHelp",
 			"tap " + Map + "/Item/Back", "wait 1", Confirm, "wait 3",
 			"tap " + Deck + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)", "wait 1", Show,
 			"tap " + Deck + "/btnEnter", "wait 3", Show,
@@ -209,6 +213,7 @@ public class ModeTests
 		Assert.Contains(noblesse.Request.Command.ADVENTURE_END + " recv success", output);
 		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods/lbGoodsValue\tlabel: Gold 700", shows[4]);
 		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods(Clone)/lbGoodsValue\tlabel: Ruby 20", shows[4]);
+		Assert.Contains("GLink: article 181", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -237,6 +242,7 @@ public class ModeTests
 		Assert.Contains(noblesse.Request.Command.START_SECRET_DUNGEON + " recv success", output);
 		Assert.Contains(noblesse.Request.Command.END_SECRET_DUNGEON + " recv success", output);
 		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
+		Assert.Contains("GLink: article 155", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -267,6 +273,7 @@ public class ModeTests
 		// The next opponent's spot opens the matching window with the opponent's leader.
 		Assert.Contains(Matching + "/EnemyInfo/NameTag/Name\tlabel: Delta", shows[3]);
 		Assert.Contains(Matching + "/EnemyInfo/MainChar\tsprite: Wooikhan_01", shows[3]);
+		Assert.Contains("GLink: article 157", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
@@ -305,6 +312,7 @@ public class ModeTests
 		// Back in the mode, the reward window lists the battle rewards by map (label 3: map 10003, hard).
 		Assert.Contains("Window(PowerWarfareReward)(Clone)/BattleReward/3\tlabel: x3", shows[4]);
 		Assert.Contains("Window(PowerWarfareReward)(Clone)/BattleReward/3/icon\tsprite: Icon_Ruby", shows[4]);
+		Assert.Contains("GLink: article 125", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 }
