@@ -31,7 +31,7 @@ public class SocialTests
 	public void FriendsGetAHeartARequestAcceptedAndANameFound()
 	{
 		(string output, JsonObject account) = Lobby(FriendState,
-			"tap UI Root/Camera_InGame/UnderArea/Lobby_Friend", "wait 2", Show,
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Friend", "wait 2", Show, "tap " + Friends + "/btnHelp",
 			"tap " + Friends + "/Scroll View/Grid/Item/btn (1)", "wait 1", Show,
 			"tap " + Friends + "/btn (2)", "wait 1", "tap " + Friends + "/Scroll View/Grid/Item/btn (1)", "wait 1", "tap " + Popup, "wait 2",
 			"tap " + Friends + "/btn (1)", "wait 2", Show,
@@ -52,6 +52,7 @@ public class SocialTests
 		Assert.Contains(Friends + "/Scroll View/Grid/Item/LabelName\tlabel: Gamma", shows[4]);
 		Assert.Contains(Friends + "/Title/LabelCnt\tlabel: 1[FFBB00]/20", shows[4]);
 		Assert.Equal("Tester", (string)account["nickname"]);	// a search keeps nothing
+		Assert.Contains("GLink: article 173", output);	// the help button's page
 	}
 
 	[Fact]
@@ -130,7 +131,7 @@ public class SocialTests
 			"tap " + Row + "/Btn_Register", "wait 1", "tap " + Popup, "wait 2", Show,
 			"tap " + Row + "/Btn_Register", "wait 3",
 			"tap " + Search + "/Btn_GarmunSearch", "type " + Search + "/SearchGarmun/InputGarmunName Tigers", "tap " + Search + "/SearchGarmun/Btn_ok", "wait 2", Show,
-			"tap " + Guild + "/NonRegisterUI/Toggle_NonRegister/toggle_create", "wait 1", "tap " + Create + "/Btn_GarmunName",
+			"tap " + Guild + "/NonRegisterUI/Toggle_NonRegister/toggle_create", "wait 1", "tap " + Create + "/btnHelp", "tap " + Create + "/Btn_GarmunName",
 			"type " + Create + "/OverLapCheck/InputGarmunName Wolves", "tap " + Create + "/OverLapCheck/Btn_overLap", "wait 1", "tap " + Create + "/OverLapCheck/Btn_ok",
 			"type " + Create + "/InputIntroduce Howl together", "tap " + Create + "/Btn_Create", "wait 1", "tap " + Popup, "wait 4", Show,
 			"tap " + Guild + "/RegisterUI/Toggle_Register/toggle_ranking", "wait 2", Show);
@@ -160,6 +161,7 @@ public class SocialTests
 		Assert.True((int)account["guild_uid"] > 0);
 		// The roster holds its maker as master.
 		Assert.Equal("Tester:1", string.Join(" ", account["get_guild_member.guild_member"].AsArray().Select(m => m["member_nick"] + ":" + m["grade"])));
+		Assert.Contains("GLink: article 161", output);	// the creation's help page
 	}
 
 	[Fact]
@@ -175,7 +177,7 @@ public class SocialTests
 				{ ""member_uid"": 1000, ""member_nick"": ""Tester"", ""grade"": 1, ""level"": 10, ""msg"": """", ""point"": 120, ""leader_info"": { ""item_id"": 300 } },
 				{ ""member_uid"": 2001, ""member_nick"": ""Alpha"", ""grade"": 4, ""level"": 12, ""msg"": ""hi"", ""last_login"": 3600, ""point"": 40, ""leader_info"": { ""item_id"": 670 } },
 				{ ""member_uid"": 2002, ""member_nick"": ""Beta"", ""grade"": 10, ""level"": 8, ""msg"": ""let me in"", ""last_login"": 60, ""leader_info"": { ""item_id"": 680 } } ] }",
-			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Info + "/GarmunAttend/Btn_Attending", "wait 1",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Info + "/btnHelp", "tap " + Info + "/GarmunAttend/Btn_Attending", "wait 1",
 			"type " + Info + "/NoticeBorder/Input_Notice Raid at nine", "wait 1", "tap " + Info + "/Btn_GarmunLog", "wait 1", Show,
 			// The members latest seen first (Alpha), Alpha made elite, then sent away.
 			"tap " + Reg + "/Toggle_Register/toggle_manager", "wait 2", "tap " + Manager + "/Btn_SortTime", "tap " + Member + "/btn_gradeChange", "wait 1",
@@ -202,6 +204,7 @@ public class SocialTests
 		Assert.Equal("Raid at nine", (string)account["guild_info.notify"]);
 		// The roster keeps the kick and the approval.
 		Assert.Equal("Tester:1 Beta:4", string.Join(" ", account["get_guild_member.guild_member"].AsArray().Select(m => m["member_nick"] + ":" + m["grade"])));
+		Assert.Contains("GLink: article 161", output);	// the guild page's help page
 	}
 
 	// The master of Wolves (state of the guild test above, shortened).
@@ -213,7 +216,8 @@ public class SocialTests
 	[Fact]
 	public void GuildBattleRecordsRankMapAndTarget()
 	{
-		const string Battle = Guild + "/RegisterUI/GarmunBattle", Map = "UI Root/Camera_InGame/window(battleMap)(Clone)/ScrollView/BattleMap/Obj_Rotation";
+		const string Battle = Guild + "/RegisterUI/GarmunBattle", MapWindow = "UI Root/Camera_InGame/window(battleMap)(Clone)", Map = MapWindow + "/ScrollView/BattleMap/Obj_Rotation";
+		const string Back = "tap UI Root/Camera/TopArea/TOP_Title/btnClose";
 		// Today's opponent Bears, both guilds' members on the map, Bruno's defence, the season ranking and a past battle.
 		(string output, _) = Lobby("{" + MyGuild + @",
 			""guild_battle_info.user_guild_info"": { ""guild_uid"": 601, ""guild_name"": ""Wolves"", ""guild_win"": 3, ""guild_lose"": 1, ""guild_rank"": 5, ""guild_daily_point"": 30 },
@@ -224,7 +228,9 @@ public class SocialTests
 			""guild_battle_member_combat_info.target_team_list"": { ""guild_battle_hero_list"": [ { ""reader_uid"": 31, ""hero_info"": [ { ""item_uid"": 31, ""item_id"": 680, ""level"": 20, ""is_character"": true } ] } ] },
 			""guild_battle_rank.guild_list"": [ { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""rank"": 1, ""exp"": 150 }, { ""guild_uid"": 601, ""guild_name"": ""Wolves"", ""rank"": 2, ""exp"": 50 } ],
 			""guild_battle_log.battle_log"": [ { ""guild_point"": 30, ""target_guild_uid"": 701, ""target_guild_name"": ""Bears"", ""target_point"": 10, ""win_status"": 1 } ] }",
-			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_garmunBattle", "wait 2", Show,
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_garmunBattle", "wait 2", Show, "tap " + Battle + "/GarmunBattleInfo/Btn_Help",
+			// The positions' map and its help page; back from its position panel, then from the map.
+			"tap " + Battle + "/GarmunBattleInfo/Btn_BattlePosition", "wait 2", "tap " + MapWindow + "/UnderMenu/trBattlePosition/sp_back/btn_help", Back, "wait 1", Back, "wait 1",
 			"tap " + Battle + "/Toggles/toggle_3", "wait 2", Show, "tap " + Battle + "/Toggles/toggle_4", "wait 2", Show,
 			"tap " + Battle + "/Toggles/toggle_1", "wait 2", "tap " + Battle + "/GarmunBattleInfo/Btn_BattleStart", "wait 2", Show,
 			"tap " + Map + "/Target_0", "wait 2", Show);
@@ -243,6 +249,7 @@ public class SocialTests
 		const string Play = "UI Root/Camera_InGame/window(garmunBattlePlay)(Clone)";
 		Assert.Contains(Play + "/EnemyData/lb_name\tlabel: Bruno", shows[5]);
 		Assert.Contains(Play + "/EnemyData/DefenseDeck_1/slot0/Slot(Clone)/Slot_Character/level\tlabel: [FFFFFF]Lv.20[-]", shows[5]);
+		Assert.Equal(3, output.Split("GLink: article 163").Length);	// the battle's and the map's help page
 	}
 
 	[Fact]
@@ -258,7 +265,7 @@ public class SocialTests
 			""guild_member_raid_info.raid_member_list"": [ { ""member_uid"": 2001, ""nick_name"": ""Alpha"", ""level"": 12, ""raid_team"": { }, ""raid_hero"": { ""item_uid"": 21, ""item_id"": 670, ""is_character"": true } },
 				{ ""member_uid"": 2002, ""nick_name"": ""Beta"", ""level"": 8, ""raid_team"": { }, ""raid_hero"": { ""item_uid"": 22, ""item_id"": 300, ""is_character"": true } } ],
 			""guild_raid_start.hero_uids"": [], ""guild_raid_start.help_member_uids"": [], ""guild_raid_start.add_group_id"": [] }",
-			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_raid", "wait 2", Show,
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_raid", "wait 2", Show, "tap " + Raid + "/RaidBackground/IC_Help",
 			"tap " + Raid + "/RaidBackground/Btn_RaidRank", "wait 2", Show, "tap " + Raid + "/RaidRewardInfo/btnClose", "wait 1",
 			// A hero lent as the guild's mercenary; back, then the raid team (Fedor and Beta's Hansinwoo refused) and its start.
 			"tap " + Raid + "/RaidCharInfo/Btn_RaidChar", "wait 2", "tap " + Hero, "wait 1", "tap " + Ready + "/RaidMercenary/Btn_Mercenary", "wait 1", Show,
@@ -282,5 +289,6 @@ public class SocialTests
 		// The start's reply loads the raid, the lobby gone.
 		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[5]);
 		Assert.DoesNotContain(Ready, shows[5]);
+		Assert.Contains("GLink: article 162", output);	// the raid's help page
 	}
 }
