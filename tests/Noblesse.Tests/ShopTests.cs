@@ -221,7 +221,7 @@ public class ShopTests
 			acc["get_post_item.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");
 			acc["get_post_choice_item.item_info"] = JsonNode.Parse("{ \"item_uid\": 102, \"item_id\": 306, \"item_cnt\": 1, \"is_character\": true, \"level\": 1 }");
 		},
-			"tap UI Root/Camera/TopArea/TOP_Present", "wait 1", "show", "tap " + Mail + "/Menu/Toggle_Goods", "wait 1", "show", "tap " + Post + "/ButtonReceive", "wait 1",
+			"tap UI Root/Camera/TopArea/TOP_Present", "wait 1", "tap " + Mail + "/btnHelp", "show", "tap " + Mail + "/Menu/Toggle_Goods", "wait 1", "show", "tap " + Post + "/ButtonReceive", "wait 1",
 			"tap " + Mail + "/Menu/Toggle_Items", "wait 1", "show", "tap " + Post + "/ButtonReceive", "wait 2", "show",
 			"tap " + Select + "/Btn_Select", "wait 1", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 3",
 			"tap UI Root/Camera/TopArea/TOP_Present", "wait 2", "show", "tap UI Root/Camera_InGame/UnderArea/Lobby_Character", "wait 2", "show");
@@ -242,6 +242,7 @@ public class ShopTests
 		Assert.Empty(Account(dir)["get_post_list.post_info"].AsArray());
 		Assert.Contains("Btn_Extend/value\tlabel: 4/100", shows[5]);
 		Assert.Contains("Slot(Clone)/Icon\tsprite: Hansinwoo_06", shows[5]);
+		Assert.Contains("GLink: article 175", output);	// the help button's page
 	}
 
 	[Fact]
@@ -281,7 +282,7 @@ public class ShopTests
 		string output = Lobby(GameRun.NewDataDir(), acc => acc["get_quest_list.action_list"] =
 			JsonNode.Parse("[ { \"action_id\": 31, \"action_count\": 1, \"last_reward\": 0 }, { \"action_id\": 101, \"action_count\": 1, \"last_reward\": 0 }, "
 				+ "{ \"action_id\": 11, \"action_count\": 1, \"last_reward\": 0 } ]"),
-			"tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "tap " + Quest + "/Toggle/Toggle_Weekly", "tap " + Quest + "/Toggle/Toggle_Daily", "wait 1", "show",
+			"tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "tap " + Quest + "/btnHelp", "tap " + Quest + "/Toggle/Toggle_Weekly", "tap " + Quest + "/Toggle/Toggle_Daily", "wait 1", "show",
 			"tap " + Quest + "/ScrollView_Term/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show", "tap " + Summary + "/Btn_Complete", "wait 1", "show",
 			"tap " + Quest + "/Toggle/Toggle_Weekly", "wait 1", "show", "tap " + Quest + "/Toggle/Toggle_Achieve", "wait 1",
 			"tap " + Quest + "/ScrollView/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show");
@@ -304,6 +305,7 @@ public class ShopTests
 		Assert.Contains("QuestChild(Clone)/slider/lb_IngCount\tlabel: 20% (1/5)", shows[3]);
 		// The achievement (a story stage cleared) taken: the chain's next step follows.
 		Assert.Contains("ScrollView/Grid/QuestChild(Clone)/lb_Text\tlabel: Clear 10 story stages", shows[4]);
+		Assert.Contains("GLink: article 172", output);	// the help button's page
 	}
 
 	[Fact]
