@@ -72,6 +72,7 @@ public class HeroTests
 		Assert.Contains(Info + "/name\tlabel: Wooikhan", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]10 / 30[-]", output);
 		Assert.Contains("Grid/Slot(Clone)/Slot_Character/lock\tsprite", output);	// ITEM_LOCK
+		Assert.True((bool)account["data_hero.hero_list"][1]["is_lock"]);	// kept for the next login
 		Assert.Contains("text : " + LanguageManager.GetText("UiText_837"), output);	// DELETE_TEAM_ALL: out of every deck
 		// DELETE_TEAM_ALL took hero 2 out of every team, TEAM_SETTING hero 3 out of the main deck; then hero 2,
 		// tapped in the list (third now), was put in the slot tapped next, beside the leader.

@@ -253,7 +253,6 @@ public class ShopTests
 		{
 			acc["attend_list"] = JsonNode.Parse("[ { \"attend_type\": 0, \"attend_cnt\": 2, \"attend_reward\": false }, "
 				+ "{ \"attend_type\": 2, \"attend_cnt\": 2, \"attend_reward\": false, \"attend_start\": 2017040309 } ]");
-			acc["attend_reward.attend_cnt"] = 3;
 			acc["event_login_attend.attend_cnt"] = 3;
 		},
 			"show", "tap " + Board + "/Dark", "wait 1", "show", "tap " + Board + "/btnClose", "wait 1", "show",

@@ -176,14 +176,19 @@ public class SocialTests
 				{ ""member_uid"": 2001, ""member_nick"": ""Alpha"", ""grade"": 4, ""level"": 12, ""msg"": ""hi"", ""last_login"": 3600, ""point"": 40, ""leader_info"": { ""item_id"": 670 } },
 				{ ""member_uid"": 2002, ""member_nick"": ""Beta"", ""grade"": 10, ""level"": 8, ""msg"": ""let me in"", ""last_login"": 60, ""leader_info"": { ""item_id"": 680 } } ] }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Info + "/GarmunAttend/Btn_Attending", "wait 1",
-			"type " + Info + "/NoticeBorder/Input_Notice Raid at nine", "wait 1", "tap " + Info + "/Btn_GarmunLog", "wait 1", Show,
+			"type " + Info + "/NoticeBorder/Input_Notice Raid at nine", "type " + Info + "/IntroduceBorder/Input_Introduce Hunt by night", "wait 1",
+			"tap " + Info + "/Btn_GarmunLog", "wait 1", Show, "tap " + Reg + "/Toggle_Register/toggle_member", "wait 2",
+			"type " + Reg + "/GarmunMember/ScrollView/Grid/GarmunMember(Clone)/Introduce Lone wolf", "wait 1",
 			// The members latest seen first (Alpha), Alpha made elite, then sent away.
 			"tap " + Reg + "/Toggle_Register/toggle_manager", "wait 2", "tap " + Manager + "/Btn_SortTime", "tap " + Member + "/btn_gradeChange", "wait 1",
 			"tap " + Manager + "/ChangeGrade/ChangeTarget/btn_2", "tap " + Manager + "/ChangeGrade/BG_Round_100/btn_ok", "wait 2", Show,
 			"tap " + Member + "/btn_garmunout", "wait 1", "tap " + Popup, "wait 2", Show,
 			"tap " + Manager + "/GarmunInfo/Btn_GarmunNameEdit", "type " + Manager + "/ChangeBox/GarmunNameChange/InputGarmunName Wolfpack",
 			"tap " + Manager + "/ChangeBox/GarmunNameChange/Btn_overLap", "wait 1", "tap " + Manager + "/ChangeBox/BG_Round_100/Btn_Right", "wait 2", Show,
-			"tap " + Reg + "/Toggle_Register/toggle_approve", "wait 2", Show, "tap " + Reg + "/GarmunApprove/ScrollView/Grid/StandByMember(Clone)/Btn_Approve", "wait 2", Show);
+			"tap " + Reg + "/Toggle_Register/toggle_approve", "wait 2", Show, "tap " + Reg + "/GarmunApprove/ScrollView/Grid/StandByMember(Clone)/Btn_Approve", "wait 2", Show,
+			// Beta made master; the info page, loaded again, names him.
+			"tap " + Reg + "/Toggle_Register/toggle_manager", "wait 2", "tap " + Member + "/btn_gradeChange", "wait 1", "tap " + Manager + "/ChangeGrade/ChangeTarget/btn_0",
+			"tap " + Manager + "/ChangeGrade/BG_Round_100/btn_ok", "wait 1", "tap " + Popup, "wait 2", "tap " + Reg + "/Toggle_Register/toggle_info", "wait 2", Show);
 		string[] shows = output.Split(Mark);
 
 		Assert.Contains(Info + "/GarmunAttend/curValue\tlabel: 1 / 3", shows[1]);
@@ -200,8 +205,10 @@ public class SocialTests
 		Assert.DoesNotContain("StandByMember(Clone)/NickName", shows[6]);
 		Assert.Equal("Wolfpack", (string)account["guild_name"]);
 		Assert.Equal("Raid at nine", (string)account["guild_info.notify"]);
-		// The roster keeps the kick and the approval.
-		Assert.Equal("Tester:1 Beta:4", string.Join(" ", account["get_guild_member.guild_member"].AsArray().Select(m => m["member_nick"] + ":" + m["grade"])));
+		Assert.Equal("Hunt by night", (string)account["guild_info.msg"]);
+		Assert.Contains(Info + "/BG_GarmunMaster/value\tlabel: Beta", shows[7]);
+		// The roster keeps the kick, the approval, the new master and the player's introduction.
+		Assert.Equal("Tester:2:Lone wolf Beta:1:let me in", string.Join(" ", account["get_guild_member.guild_member"].AsArray().Select(m => m["member_nick"] + ":" + m["grade"] + ":" + m["msg"])));
 	}
 
 	// The master of Wolves (state of the guild test above, shortened).
@@ -273,6 +280,7 @@ public class SocialTests
 		Assert.DoesNotContain(Raid + "/RaidRewardInfo/RewardInfo/", shows[2]);
 		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[3]);
 		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[3]);
+		Assert.Equal(300, (int)account["guild_raid_info.raid_hero"]["item_id"]);	// GUILD_RAID_HERO_ADD, for the next raid tab
 		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[4]);
 		Assert.Contains(Ready + "/RaidReady/DeckSlot/2/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[4]);
 		Assert.Contains(Ready + "/RaidReady/DeckSlot/3/Slot(Clone)/Icon\tsprite: \n", shows[4]);
