@@ -64,6 +64,8 @@ static class Lobby
 		Package<SpecialPackageViewRefShopTable>(views, WindowSpecialPackage.type.ChallengePack, 3432);
 		Package<SpecialPackageViewCrm>(views, WindowSpecialPackage.type.crm, 0).m_packageIdList.AddRange(new[] { 3441, 3442 });
 		Package<SpecialPackageViewRefShopTableMultyData>(views, WindowSpecialPackage.type.Seasonal_3_2, 0).m_tableids = new List<int> { 3461, 3462 };
+		for (int i = 0; i < 2; i++)	// the seasonal set's buy buttons, a shop row each: the price, or bought
+			views.FindChild("Seasonal_3_2/btnPurchase (" + i + ")/Label").gameObject.AddComponent<UILabel>();
 		// The lobby's package buttons: the daily package, the CRM offer, growth 2 to 5.
 		LobbyButton<SpecialPackageLobbyButtonDaily>("(1)", WindowSpecialPackage.type.Daily, 3421);
 		LobbyButton<SpecialPackageLobbyButtonCRM>("(3)", WindowSpecialPackage.type.crm, 3441);

@@ -129,6 +129,7 @@ public class LobbyTests
 		// The ruby's plus button opens the shop, the seasonal offer over it; back closes the offer, back again returns to the lobby.
 		Assert.Contains("window(shop)(Clone)/btnClose", shows[2]);
 		Assert.Contains("window(SpecialPackage)/using/Seasonal_3_2/btnClose", shows[2]);
+		Assert.Contains("window(SpecialPackage)/using/Seasonal_3_2/btnPurchase (1)/Label\tlabel: ￦", shows[2]);
 		Assert.DoesNotContain("window(shop)(Clone)/btnClose", shows[3]);
 		Assert.DoesNotContain("TOP_Title/btnClose", shows[3]);
 		Assert.Contains("TOP_Profile/nickName\tlabel: Tester", shows[3]);
