@@ -18,13 +18,14 @@ static class Lobby
 			WindowSpecialPackage.type.GrowUp3, WindowSpecialPackage.type.GrowUp4, WindowSpecialPackage.type.GrowUp5 };
 		for (int i = 0; i < growUps.Length; i++)
 		{
-			GameObject view = new GameObject(growUps[i].ToString());
-			view.transform.parent = views;
-			SpecialPackageViewGrowUp growUp = view.AddComponent<SpecialPackageViewGrowUp>();
-			growUp.m_type = growUps[i];
+			SpecialPackageViewGrowUp growUp = Package<SpecialPackageViewGrowUp>(views, growUps[i], 3401 + i);
 			growUp.m_MinLv = i * 10;
 			growUp.m_MaxLv = i * 10 + 20;
-			view.transform.FindChild("btnPurchase/Label").gameObject.AddComponent<UILabel>();	// the price, or bought
+			for (int j = 1; j <= 2; j++)	// the reward rows: the free one, then one level's
+			{
+				growUp.transform.FindChild("Scroll View/Grid/Item" + j).gameObject.AddComponent<GrowUpItemRenderer>();
+				growUp.transform.FindChild("Scroll View/Grid/Item" + j + "/btnGet/Label").gameObject.AddComponent<UILabel>();
+			}
 		}
 		// The seven-day event attendance, shown at the lobby's entry.
 		SpecialAttend attend = new GameObject("SpecialAttend").AddComponent<SpecialAttend>();
@@ -36,17 +37,7 @@ static class Lobby
 		// The daily attendance board's day stamps.
 		for (int i = 1; i <= Constant.MAX_ATTEND_COUNT; i++)
 			GameObject.Find("UI Root/Camera/Popup(AttendReward)/AttendCheck/" + i).AddComponent<UISprite>();
-		// The growth packages' shop rows and reward rows (the free one, then one level's); the first one's lobby button.
-		for (int i = 0; i < growUps.Length; i++)
-		{
-			Transform growUp = views.FindChild(growUps[i].ToString());
-			growUp.GetComponent<SpecialPackageViewGrowUp>().m_TableId = 3401 + i;
-			for (int j = 1; j <= 2; j++)
-			{
-				growUp.FindChild("Scroll View/Grid/Item" + j).gameObject.AddComponent<GrowUpItemRenderer>();
-				growUp.FindChild("Scroll View/Grid/Item" + j + "/btnGet/Label").gameObject.AddComponent<UILabel>();
-			}
-		}
+		// The first growth package's lobby button.
 		GameObject growUpButton = GameObject.Find("UI Root/Camera_InGame/UnderArea/btnSpecialPackage (2)");
 		growUpButton.SetActive(false);
 		SpecialPackageLobbyButtonGrowUp lobbyButton = growUpButton.AddComponent<SpecialPackageLobbyButtonGrowUp>();
