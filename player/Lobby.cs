@@ -377,9 +377,14 @@ static class Lobby
 		EngineHost.Prefabs["UI/Lobby/window(EventUI)"] = prefab =>
 		{
 			prefab.AddComponent<windowNoblessEvent>();
-			// The tabs, told apart by their index; the play time rewards' and the quest rows' (a group of six) taken stamps.
+			// The tabs, one group of their own (a number no other window takes), told apart by their index; the play
+			// time rewards' and the quest rows' (a group of six) taken stamps.
 			for (int i = 1; i <= 4; i++)
-				prefab.transform.FindChild("Menu/Toggle_" + i).gameObject.AddComponent<UIToggleAddOn>().m_Index = i;
+			{
+				GameObject tab = prefab.transform.FindChild("Menu/Toggle_" + i).gameObject;
+				tab.AddComponent<NoblessToggle>().group = 60;
+				tab.AddComponent<UIToggleAddOn>().m_Index = i;
+			}
 			for (int i = 1; i <= 6; i++)
 			{
 				prefab.transform.FindChild("EventPlayingGame/" + i + "/Complete").gameObject.AddComponent<UISprite>();

@@ -334,7 +334,9 @@ public class ShopTests
 			"[ { \"event_type\": 1, \"last_index\": 0, \"total_second\": 1300 }, { \"event_type\": 2, \"last_index\": 20000, \"action_id\": 31, \"action_cnt\": 1 } ]"),
 			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show",
 			"tap " + Hub + "/EventPlayingGame/1/Btn_Receive", "wait 1", "show",
-			"tap " + Hub + "/Menu/Toggle_2", "wait 1", "show", "tap " + Rows + "/0/Btn_Receive", "wait 1", "show");
+			"tap " + Hub + "/Menu/Toggle_2", "wait 1", "show", "tap " + Rows + "/0/Btn_Receive", "wait 1", "show",
+			"tap " + Hub + "/Menu/Toggle_1", "wait 1", "show", "tap " + Hub + "/Menu/Toggle_2", "wait 1", "tap " + Hub + "/btnClose", "wait 1",
+			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show");
 		string[] shows = Shows(output);
 
 		// Opened on its first tab, play time: 1300 s played reaches the first reward (10 min); taken, it is stamped.
@@ -348,6 +350,12 @@ public class ShopTests
 		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[3]);
 		Assert.Contains(Rows + "/1/Slider/ActionCount\tlabel: 0/5", shows[3]);
 		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[3]);
+		// One tap goes back to a visited tab; the hub, closed on its second tab, opens again on its first.
+		foreach (string show in shows[4..6])
+		{
+			Assert.Contains(Hub + "/EventPlayingGame/1/lbTime", show);
+			Assert.DoesNotContain(Hub + "/EventAchieve/", show);
+		}
 	}
 
 	[Fact]
