@@ -73,6 +73,7 @@ public class HeroTests
 			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2");
 
 		Assert.Contains(Info + "/name\tlabel: Wooikhan", output);
+		Assert.Contains(Info + "/capaName\tlabel: " + LanguageManager.GetText("CHAR_SUB_TYPE.6"), output);	// its sub-type
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]10 / 30[-]", output);
 		Assert.Contains("Grid/Slot(Clone)/Slot_Character/lock\tsprite", output);	// ITEM_LOCK
 		Assert.True((bool)account["data_hero.hero_list"][1]["is_lock"]);	// kept for the next login

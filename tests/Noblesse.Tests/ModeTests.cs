@@ -207,6 +207,7 @@ public class ModeTests
 			""adventure_end.adventure_difficulty"": 1, ""adventure_end.adventure_success"": 1 }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Adventure", "wait 4", Show, "tap UI Root/Camera_InGame/window(AdventureMap)(Clone)/Panel/btnHelp",
 			"tap " + Map + "/Item/Back", "wait 1", Confirm, "wait 3",
+			"tap " + Deck + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)#3", "wait 1", Show, "tap " + Deck + "/PartyScrollView/Back (0)/Slot(Clone)",
 			"tap " + Deck + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)", "wait 1", Show,
 			"tap " + Deck + "/btnEnter", "wait 3", Show,
 			"tap " + Map + "/Item(Clone)/Back", "wait 1", Confirm, "wait 3", Show);
@@ -215,16 +216,20 @@ public class ModeTests
 		Assert.Contains(Map + "/Item/LabelTitle\tlabel: Forest", shows[1]);
 		Assert.Contains(Map + "/Item/LabelDesc\tlabel: A quiet forest", shows[1]);
 		Assert.Contains(Map + "/Item(Clone)/LabelTitle\tlabel: Cave", shows[1]);
-		// Hansinwoo put in the party; the difficulty's success rate; the expedition costs five story stamina.
-		Assert.Contains(Deck + "/PartyScrollView/Back (0)/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[2]);
-		Assert.Contains(Deck + "/SucessGroup/LabelSuccessRate\tlabel: 80%", shows[2]);
-		Assert.Contains(Deck + "/btnEnter/LabelCnt\tlabel: -5", shows[2]);
+		// Fedor alone misses the forest's sub-type condition (Condition_101): the difficulty's rate, 80%.
+		Assert.Contains(Deck + "/ConditionGroup/Grid/Item0/Icon\tsprite: Condition_101", shows[2]);
+		Assert.Contains(Deck + "/SucessGroup/LabelSuccessSumRate\tlabel: 80%", shows[2]);
+		// Hansinwoo put in the party instead meets it: its bonus; the expedition costs five story stamina.
+		Assert.Contains(Deck + "/PartyScrollView/Back (0)/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[3]);
+		Assert.Contains(Deck + "/SucessGroup/LabelSuccessRate\tlabel: 80%", shows[3]);
+		Assert.Contains(Deck + "/SucessGroup/LabelSuccessSumRate\tlabel: 81%", shows[3]);
+		Assert.Contains(Deck + "/btnEnter/LabelCnt\tlabel: -5", shows[3]);
 		Assert.Contains(noblesse.Request.Command.ADVENTURE_START + " recv success", output);
-		Assert.Contains("UI Root/Camera/TopArea/TOP_AP/Text\tlabel: 55 / 60", shows[3]);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_AP/Text\tlabel: 55 / 60", shows[4]);
 		// The finished cave claimed: the difficulty's reward and the success reward listed.
 		Assert.Contains(noblesse.Request.Command.ADVENTURE_END + " recv success", output);
-		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods/lbGoodsValue\tlabel: Gold 700", shows[4]);
-		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods(Clone)/lbGoodsValue\tlabel: Ruby 20", shows[4]);
+		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods/lbGoodsValue\tlabel: Gold 700", shows[5]);
+		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods(Clone)/lbGoodsValue\tlabel: Ruby 20", shows[5]);
 		Assert.Contains("GLink: article 181", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}

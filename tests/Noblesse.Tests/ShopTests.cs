@@ -105,6 +105,7 @@ public class ShopTests
 
 		// The drawn hero's card after the movie, with OK and draw-again; the top bar hidden under the popup.
 		Assert.Contains(Result + "/Item/InfoChar/LabelName\tlabel: Wooikhan", shows[0]);
+		Assert.Contains(Result + "/Item/InfoChar/LabelType\tlabel: " + LanguageManager.GetText("CHAR_SUB_TYPE.6"), shows[0]);	// its sub-type
 		Assert.Contains(Result + "/BtnRetry\tbutton", shows[0]);
 		Assert.DoesNotContain("TOP_Cash", shows[0]);
 		// Drawn twice at 300 rubies; OK closes the result and the top bar returns.
