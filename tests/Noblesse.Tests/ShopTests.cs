@@ -296,13 +296,19 @@ public class ShopTests
 	{
 		const string Quest = "UI Root/Camera_InGame/window(quest)(Clone)";
 		const string Summary = Quest + "/Background/TermChild";
-		string output = Lobby(GameRun.NewDataDir(), acc => acc["get_quest_list.action_list"] =
-			JsonNode.Parse("[ { \"action_id\": 31, \"action_count\": 1, \"last_reward\": 0 }, { \"action_id\": 101, \"action_count\": 1, \"last_reward\": 0 }, "
-				+ "{ \"action_id\": 11, \"action_count\": 1, \"last_reward\": 0 } ]"),
+		string dir = GameRun.NewDataDir();
+		string output = Lobby(dir, acc =>
+		{
+			acc["get_quest_list.action_list"] = JsonNode.Parse("[ { \"action_id\": 31, \"action_count\": 1, \"last_reward\": 0 }, { \"action_id\": 101, \"action_count\": 1, \"last_reward\": 0 }, "
+				+ "{ \"action_id\": 11, \"action_count\": 1, \"last_reward\": 0 } ]");
+			acc["quest_reward.quest_id"] = 0;
+		},
 			"tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "tap " + Quest + "/btnHelp", "show",
 			"tap " + Quest + "/ScrollView_Term/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show", "tap " + Summary + "/Btn_Complete", "wait 1", "show",
 			"tap " + Quest + "/Toggle/Toggle_Weekly", "wait 1", "show", "tap " + Quest + "/Toggle/Toggle_Achieve", "wait 1",
-			"tap " + Quest + "/ScrollView/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show");
+			"tap " + Quest + "/ScrollView/Grid/QuestChild(Clone)/Btn_Complete", "wait 1", "show", "tap " + Quest + "/btnClose", "wait 1",
+			"tap UI Root/Camera/TopArea/TOP_Quest", "wait 2", "show", "tap " + Quest + "/Toggle/Toggle_Achieve", "wait 1",
+			"tap " + Quest + "/ScrollView/Grid/QuestChild(Clone)/Btn_Complete", "wait 1");
 		string[] shows = Shows(output);
 
 		// The window opens on the daily list. The server's counts: the hero draw done (1/1), one of two daily missions.
@@ -322,6 +328,9 @@ public class ShopTests
 		Assert.Contains("QuestChild(Clone)/slider/lb_IngCount\tlabel: 20% (1/5)", shows[3]);
 		// The achievement (a story stage cleared) taken: the chain's next step follows.
 		Assert.Contains("ScrollView/Grid/QuestChild(Clone)/lb_Text\tlabel: Clear 10 story stages", shows[4]);
+		// Reopened, the daily rewards stay taken, and the next step (1 of 10) is not complete: its tap takes nothing.
+		Assert.Equal(2, shows[5].Split("QuestChild(Clone)/sp_IsClear").Length - 1);
+		Assert.Equal(3905, (int)Account(dir)["quest_reward.quest_id"]);
 		Assert.Contains("GLink: article 172", output);	// the help button's page
 	}
 
