@@ -267,20 +267,22 @@ public class ShopTests
 		const string Event = "UI Root/Camera/window(SpecialPackage)/using/SpecialAttend";
 		string output = Lobby(GameRun.NewDataDir(), acc =>
 		{
-			acc["attend_list"] = JsonNode.Parse("[ { \"attend_type\": 0, \"attend_cnt\": 2, \"attend_reward\": false }, "
+			acc["attend_list"] = JsonNode.Parse("[ { \"attend_type\": 0, \"attend_cnt\": 21, \"attend_reward\": true }, "
 				+ "{ \"attend_type\": 2, \"attend_cnt\": 2, \"attend_reward\": false, \"attend_start\": 2017040309 } ]");
+			acc["attend_day"] = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400 - 1;
 			acc["event_login_attend.attend_cnt"] = 3;
 		},
-			"show", "tap " + Board + "/Dark", "wait 1", "show", "tap " + Board + "/btnClose", "wait 1", "show",
+			"show", "tap " + Board + "/Dark", "wait 1", "tap " + Board + "/Dark", "wait 1", "show", "tap " + Board + "/btnClose", "wait 1", "show",
 			"tap " + Event + "/btnAttend", "wait 1", "show", "tap " + Event + "/btnClose", "wait 1", "show");
 		string[] shows = Shows(output);
 
-		// Not yet taken today: the board opens on day 2, two days stamped; taken, day 3 stamped and its reward.
-		Assert.Contains(Board + "/Label\tlabel: 2", shows[0]);
-		Assert.Contains(Board + "/AttendCheck/2\tsprite: ", shows[0]);
-		Assert.DoesNotContain(Board + "/AttendCheck/3", shows[0]);
-		Assert.Contains(Board + "/Label\tlabel: 3", shows[1]);
-		Assert.Contains(Board + "/AttendCheck/3\tsprite: ", shows[1]);
+		// The last day (21) taken yesterday: the board opens on a new round, no day stamped; taken twice, day 1
+		// stamped and its reward.
+		Assert.Contains(Board + "/Label\tlabel: 0", shows[0]);
+		Assert.DoesNotContain(Board + "/AttendCheck/1", shows[0]);
+		Assert.Contains(Board + "/Label\tlabel: 1", shows[1]);
+		Assert.Contains(Board + "/AttendCheck/1\tsprite: ", shows[1]);
+		Assert.DoesNotContain(Board + "/AttendCheck/2", shows[1]);
 		Assert.Contains("text : Gold 500", output);
 		// Closed, the seven-day event (same period, two days marked) follows; taken, the third day is marked.
 		Assert.DoesNotContain(Board, shows[2]);
