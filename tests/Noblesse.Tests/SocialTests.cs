@@ -278,8 +278,11 @@ public class SocialTests
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_raid", "wait 2", Show, "tap " + Raid + "/RaidBackground/IC_Help",
 			"tap " + Raid + "/RaidBackground/Btn_RaidRank", "wait 2", Show, "tap " + Raid + "/RaidRewardInfo/toggle_reward", "wait 1", Show,
 			"tap " + Raid + "/RaidRewardInfo/RewardInfo/btnTab (2)", "wait 1", Show, "tap " + Raid + "/RaidRewardInfo/btnClose", "wait 1",
-			// A hero lent as the guild's mercenary; back, then the raid team (Fedor and Beta's Hansinwoo refused) and its start.
+			// A hero lent as the guild's mercenary, its reward taken, the raid tab again and another hero lent; back,
+			// then the raid team (Fedor and Beta's Hansinwoo refused) and its start.
 			"tap " + Raid + "/RaidCharInfo/Btn_RaidChar", "wait 2", "tap " + Hero, "wait 1", "tap " + Ready + "/RaidMercenary/Btn_Mercenary", "wait 1", Show,
+			"tap " + Ready + "/RaidMercenary/Btn_AcceptReward", "wait 1", "tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", Show,
+			"tap " + Raid + "/RaidCharInfo/Btn_RaidChar", "wait 2", "tap " + Hero + "#2", "wait 1", "tap " + Ready + "/RaidMercenary/Btn_Mercenary", "wait 1",
 			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap " + Raid + "/Btn_MoveRaid", "wait 2", "tap " + Hero, "wait 1", "tap " + Hero + "#3", "wait 1",
 			"tap " + Ready + "/RaidReady/Btn_Mercenary", "wait 1", "tap " + Lent, "wait 1", "tap " + Lent + "(Clone)", "wait 1", Show,
 			"tap " + Ready + "/RaidReady/Btn_Start", "wait 3", Show);
@@ -295,16 +298,17 @@ public class SocialTests
 		Assert.DoesNotContain("ScoreReward/Grid", shows[4]);
 		Assert.Contains(Ready + "/RaidMercenary/Background/BG_MercenaryName/Label\tlabel: Hansinwoo", shows[5]);
 		Assert.Contains(Toast + LanguageManager.GetText("UiText_479"), shows[5]);
-		Assert.Equal(300, (int)account["guild_raid_info.raid_hero"]["item_id"]);	// GUILD_RAID_HERO_ADD, for the next raid tab
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[6]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/2/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[6]);
-		Assert.Contains(Ready + "/RaidReady/DeckSlot/3/Slot(Clone)/Icon\tsprite: \n", shows[6]);
+		Assert.Contains(Raid + "/RaidCharInfo/Slot(Clone)/Icon\tsprite: \n", shows[6]);	// the reward ended the lending
+		Assert.Equal(670, (int)account["guild_raid_info.raid_hero"]["item_id"]);	// the next GUILD_RAID_HERO_ADD, for the next raid tab
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[7]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/2/Slot(Clone)/Icon\tsprite: Wooikhan_01", shows[7]);
+		Assert.Contains(Ready + "/RaidReady/DeckSlot/3/Slot(Clone)/Icon\tsprite: \n", shows[7]);
 		Assert.Equal(2, output.Split("text : " + LanguageManager.GetText("ToastMsg.0020")).Length - 1);
 		// GUILD_RAID_START: the own hero, the lender, the groups used.
 		Assert.Equal("[1] [2001] [300,670]", account["guild_raid_start.hero_uids"].ToJsonString() + " " + account["guild_raid_start.help_member_uids"].ToJsonString() + " " + account["guild_raid_start.add_group_id"].ToJsonString());
 		// The start's reply loads the raid, the lobby gone.
-		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[7]);
-		Assert.DoesNotContain(Ready, shows[7]);
+		Assert.Contains("UI Root/Camera/Panel_Base/CommonUI/Timer/StageMain\tlabel: Guild raid", shows[8]);
+		Assert.DoesNotContain(Ready, shows[8]);
 		Assert.Contains("GLink: article 162", output);	// the raid's help page
 	}
 }
