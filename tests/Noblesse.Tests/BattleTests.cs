@@ -13,6 +13,7 @@ public class BattleTests
 	const string Party = "UI Root/Camera_InGame/window(DeckAndFrendSelect)(Clone)";
 	const string Hud = "UI Root/Camera/Panel_Base/CommonUI";
 	const string Result = "UI Root/Camera/Panel_Result/ResultWindow/Window";
+	const string Talk = "UI Root/window(Dialogue)(Clone)/TalkObject/Background/Talk\tlabel: ", NextLine = "tap UI Root/window(Dialogue)(Clone)/Collider\nwait 1";
 
 	// An unknown command prints the player's help line: it marks where each screen listing starts.
 	const string Show = "mark\nshow", Mark = "commands: show |";
@@ -44,10 +45,12 @@ public class BattleTests
 		string[] shows = output.Split(Mark);
 
 		Assert.Contains(Act + "/LabelAct\tlabel: ACT.1", shows[1]);
-		// Act 1's twenty stages, the first (the next to play) selected; no stars yet.
+		// Act 1's twenty stages, the first (the next to play) selected with its exp and gold; no stars yet.
 		Assert.Contains(Stages + "/LabelAct\tlabel: Act.1", shows[2]);
 		Assert.Equal(20, shows[2].Split('\n').Count(l => l.Contains("/TweenGroup/Label\tlabel: 1 - ")));
 		Assert.Contains(Stages + "/StarRewardWidget/Label\tlabel: 0/60", shows[2]);
+		Assert.Contains(Stages + "/RewardWidget/Bubble/LabelExpValue\tlabel: 10\n", shows[2]);
+		Assert.Contains(Stages + "/RewardWidget/Bubble/LabelGoldValue\tlabel: 100", shows[2]);
 		// The party: the stage and its cost, deck 1's heroes, the guest and the friend offered as helpers,
 		// the friend's hero picked.
 		Assert.Contains(Party + "/Story/lbTitle\tlabel: 1-1", shows[3]);
@@ -64,37 +67,43 @@ public class BattleTests
 	{
 		// Act 1's last stage (1-19 cleared), which offers no guest: the friend's row comes first.
 		(string output, _) = Lobby(@"{ ""last_stage_id"": 19, " + FriendState.Substring(1), ToParty.Concat(PickParty.Select(l => l.Replace("Item(Clone)/Slot", "Item/Slot"))).Concat(new[] {
-			"tap " + Party + "/Deck/btnEnterStage", "wait 11", Show,
+			"tap " + Party + "/Deck/btnEnterStage", "wait 8", Show, NextLine, NextLine, "wait 9", Show,
 			"tap " + Hud + "/CharacterSkillUI(Clone)/Btn_Skill0", "wait 2", Show,
-			"wait 15", Show,
+			"wait 15", Show, NextLine, NextLine, "wait 5", Show,
 			"tap " + Result + "/BtnStatistics", "wait 1", Show,
 			"tap " + Result + "/BtnNext", "wait 15", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
-		// In the fight: the stage's labels, the boss's gauge wearing down, the party's skill panels.
+		// The stage's own dialogue first (a tap a line), then in the fight: the stage's labels, the boss's gauge
+		// wearing down, the party's skill panels.
 		Assert.Contains("START_STORY_STAGE recv success", output);
-		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1-20", shows[4]);
-		Assert.Contains(Hud + "/Timer/Sector\tlabel: 1/1", shows[4]);
-		Assert.Matches(Hud + "/BossGauge/HPLabel\tlabel: [0-9,]+ / 2,000", shows[4]);
-		Assert.DoesNotContain(Hud + "/BossGauge/HPLabel\tlabel: 2,000 / 2,000", shows[4]);
-		Assert.Contains(Hud + "/CharacterSkillUI(Clone)/Face\tsprite: Wooikhan_01", shows[4]);
+		Assert.Contains(Talk + "1-20 start 1", shows[4]);
+		Assert.DoesNotContain(Talk, shows[5]);
+		Assert.Contains(Hud + "/Timer/StageSub\tlabel: 1-20", shows[5]);
+		Assert.Contains(Hud + "/Timer/Sector\tlabel: 1/1", shows[5]);
+		Assert.Matches(Hud + "/BossGauge/HPLabel\tlabel: [0-9,]+ / 2,000", shows[5]);
+		Assert.DoesNotContain(Hud + "/BossGauge/HPLabel\tlabel: 2,000 / 2,000", shows[5]);
+		Assert.Contains(Hud + "/CharacterSkillUI(Clone)/Face\tsprite: Wooikhan_01", shows[5]);
 		// Hansinwoo's skill, tapped, is cast and cools down.
-		Assert.Contains(Hud + "/SkillName/Name\tlabel: Slash", shows[5]);
-		Assert.Matches(Hud + "/CharacterSkillUI\\(Clone\\)/Btn_Skill0/CoolTime\tlabel: [12]", shows[5]);
-		// Won with all four standing: the end is sent, the friend's help reported, three stars.
+		Assert.Contains(Hud + "/SkillName/Name\tlabel: Slash", shows[6]);
+		Assert.Matches(Hud + "/CharacterSkillUI\\(Clone\\)/Btn_Skill0/CoolTime\tlabel: [12]", shows[6]);
+		// Won with all four standing: the end dialogue, then the end is sent, the friend's help reported, three
+		// stars, the heroes given the stage's exp.
+		Assert.Contains(Talk + "1-20 end 1", shows[7]);
 		Assert.Contains("END_STORY_STAGE recv success", output);
 		Assert.Contains(noblesse.Request.Command.USE_FRIEND_SUMMON + " recv success", output);
-		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[6]);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[8]);
 		foreach (int star in new[] { 0, 1, 2 })
-			Assert.Contains(Result + "/Star/Back" + star + "/Star\t", shows[6]);
-		Assert.Contains(Result + "/Exp/Hero0/Slot/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[6]);
+			Assert.Contains(Result + "/Star/Back" + star + "/Star\t", shows[8]);
+		Assert.Contains(Result + "/Exp/Hero0/Slot/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[8]);
+		Assert.Contains(Result + "/Exp/Hero0/Exp\tlabel: +200", shows[8]);
 		// The statistics list each of the party with the damage dealt.
 		foreach (string hero in new[] { "Hansinwoo", "Wooikhan", "Fedor" })
-			Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0(\\(Clone\\))?/LabelName\tlabel: " + hero, shows[7]);
-		Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0/LabelValue\tlabel: [1-9]", shows[7]);
+			Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0(\\(Clone\\))?/LabelName\tlabel: " + hero, shows[9]);
+		Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0/LabelValue\tlabel: [1-9]", shows[9]);
 		// Next: back in the lobby the story goes on at act 2's first stage, its party window open.
-		Assert.Matches("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode/sp_IngStory/Label\tlabel: .*2-1", shows[8]);
-		Assert.Contains(Party + "/Story/lbTitle\tlabel: 2-1", shows[8]);
+		Assert.Matches("UI Root/Camera_InGame/UnderArea/Lobby_StoryMode/sp_IngStory/Label\tlabel: .*2-1", shows[10]);
+		Assert.Contains(Party + "/Story/lbTitle\tlabel: 2-1", shows[10]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
