@@ -12,10 +12,11 @@ public class ShopTests
 	const string Shop = "UI Root/Camera_InGame/window(shop)(Clone)";
 	const string PopupBox = "UI Root/Camera/LobbyPopupBox/BG_Round_100";
 
-	// Plays into the lobby as state-lobby.json's account, changed by edit, then runs the lines; returns the output.
+	// Plays into the lobby as state-lobby.json's account (or the one dir's server kept), changed by edit, then runs the lines; returns the output.
 	static string Lobby(string dir, System.Action<JsonObject> edit, params string[] lines)
 	{
-		JsonNode state = JsonNode.Parse(File.ReadAllText(Path.Combine(GameRun.Root, "stubs", "Servers", "state-lobby.json")));
+		string kept = Path.Combine(dir, "server-state.json");
+		JsonNode state = JsonNode.Parse(File.ReadAllText(File.Exists(kept) ? kept : Path.Combine(GameRun.Root, "stubs", "Servers", "state-lobby.json")));
 		edit(state["accounts"][0].AsObject());
 		File.WriteAllText(Path.Combine(dir, "server-state.json"), state.ToJsonString());
 		GameRun.SignInLobbyMember(dir);
@@ -144,10 +145,11 @@ public class ShopTests
 	{
 		const string View = "UI Root/Camera/window(SpecialPackage)/using/GrowUp";
 		const string Button = "UI Root/Camera_InGame/UnderArea/btnSpecialPackage (2)";
-		string output = Lobby(GameRun.NewDataDir(), acc =>
+		string dir = GameRun.NewDataDir();
+		string output = Lobby(dir, acc =>
 		{
 			acc["level"] = 15;
-			acc["get_buy_package_item.package_list"] = JsonNode.Parse("[" + string.Join(", ", new[] { (3401, 0), (3402, 0), (801, 2) }.Select(p =>
+			acc["get_buy_package_item.package_list"] = JsonNode.Parse("[" + string.Join(", ", new[] { (3401, 0), (3402, 0), (3403, 0), (801, 2) }.Select(p =>
 				"{ \"package_item\": " + p.Item1 + ", \"remain_day\": " + p.Item2 + ", \"buy_cnt\": 1, \"daily_buff\": 0, \"daily_cnt\": 0, \"reward_list\": [] }")) + "]");
 		},
 			"tap " + Button, "wait 1", "show", "tap " + View + "/Scroll View/Grid/Item2/btnGet", "wait 1", "show", "tap " + View + "/btnClose", "wait 1", "show",
@@ -171,6 +173,14 @@ public class ShopTests
 		Assert.Contains(View + "2/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_783"), shows[3]);
 		Assert.Contains(View + "2/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_784"), shows[4]);
 		Assert.Contains("using/Daily/btnPurchase/Label\tlabel: 3일후", shows[5]);
+
+		// A new login at level 25: growth 2's row stays taken; growth 3's level 25 row is taken.
+		shows = Shows(output = Lobby(dir, acc => acc["level"] = 25, "tap UI Root/Camera_InGame/UnderArea/btnSpecialPackage (5)", "wait 1", "show", "tap " + View + "2/btnClose", "wait 1",
+			"tap UI Root/Camera_InGame/UnderArea/btnSpecialPackage (6)", "wait 1", "tap " + View + "3/Scroll View/Grid/Item2/btnGet", "wait 1", "show"));
+		Assert.Contains(View + "2/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_784"), shows[0]);
+		Assert.Contains(Toast("UiText_786"), output);
+		Assert.Contains(View + "3/Scroll View/Grid/Item2/LabelLv\tlabel: 25", shows[1]);
+		Assert.Contains(View + "3/Scroll View/Grid/Item2/btnGet/Label\tlabel: " + LanguageManager.GetText("UiText_784"), shows[1]);
 	}
 
 	[Fact]
