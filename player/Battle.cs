@@ -198,6 +198,8 @@ static class Battle
 			// The repeat options, each calling its own OnClickContinueToggle.
 			for (int i = 1; i <= 3; i++)
 				prefab.transform.FindChild("ContiWindow/Toggle" + i).GetComponent<NoblessButton>().setMethod(prefab, "OnClickContinueToggle" + i);
+			// A cleared stage's option to see its dialogues again.
+			prefab.transform.FindChild("Story/ShowDialogue/Toggle").GetComponent<NoblessButton>().setMethod(prefab, "OnClickShowDialogue");
 		});
 	}
 }
