@@ -276,12 +276,12 @@ public class ShopTests
 	{
 		const string Board = "UI Root/Camera/Popup(AttendReward)";
 		const string Event = "UI Root/Camera/window(SpecialPackage)/using/SpecialAttend";
-		string output = Lobby(GameRun.NewDataDir(), acc =>
+		string dir = GameRun.NewDataDir();
+		string output = Lobby(dir, acc =>
 		{
 			acc["attend_list"] = JsonNode.Parse("[ { \"attend_type\": 0, \"attend_cnt\": 21, \"attend_reward\": true }, "
 				+ "{ \"attend_type\": 2, \"attend_cnt\": 2, \"attend_reward\": false, \"attend_start\": 2017040309 } ]");
 			acc["attend_day"] = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400 - 1;
-			acc["event_login_attend.attend_cnt"] = 3;
 		},
 			"show", "tap " + Board + "/Dark", "wait 1", "tap " + Board + "/Dark", "wait 1", "show", "tap " + Board + "/btnClose", "wait 1", "show",
 			"tap " + Event + "/btnAttend", "wait 1", "show", "tap " + Event + "/btnClose", "wait 1", "show");
@@ -302,6 +302,9 @@ public class ShopTests
 		Assert.Contains("text : 접속 보상을 수령하였습니다.", output);
 		Assert.Contains(Event + "/Mark/2\tsprite: ", shows[3]);
 		Assert.DoesNotContain(Event, shows[4]);
+		// The third day kept: a new login the same day neither shows the event nor claims it again.
+		Assert.DoesNotContain(Event, Lobby(dir, acc => { }, "show"));
+		Assert.Equal(3, (int)Account(dir)["attend_list"][1]["attend_cnt"]);
 	}
 
 	[Fact]
