@@ -199,12 +199,12 @@ public class ModeTests
 		const string Map = "UI Root/Camera_InGame/window(AdventureMap)(Clone)/Scroll View/Grid";
 		const string Deck = "UI Root/Camera_InGame/window(AdventureDeck)(Clone)";
 		const string Confirm = "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk";
-		// Two expeditions: the forest open to send a party, the cave (Wooikhan sent) finished; the end's
-		// reply: difficulty 1, succeeded.
+		// Two expeditions: the forest open to send a party, the cave (Wooikhan sent) past its end time; the
+		// end's reply: succeeded.
 		(string output, _) = Lobby(@"{ ""adventure_info.adventure_data"": [
 			{ ""adventure_index"": 1, ""character_list"": [], ""adventure_flag"": 0, ""success_rate"": 0, ""remain_time"": 0, ""adventure_difficulty"": 1 },
-			{ ""adventure_index"": 2, ""character_list"": [ 2 ], ""adventure_flag"": 2, ""success_rate"": 8000, ""remain_time"": 0, ""adventure_difficulty"": 1 } ],
-			""adventure_end.adventure_difficulty"": 1, ""adventure_end.adventure_success"": 1 }",
+			{ ""adventure_index"": 2, ""character_list"": [ 2 ], ""adventure_flag"": 1, ""success_rate"": 8000, ""remain_time"": 0, ""adventure_difficulty"": 1, ""end_time"": 1 } ],
+			""adventure_end.adventure_success"": 1 }",
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Adventure", "wait 4", Show, "tap UI Root/Camera_InGame/window(AdventureMap)(Clone)/Panel/btnHelp",
 			"tap " + Map + "/Item/Back", "wait 1", Confirm, "wait 3",
 			"tap " + Deck + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)#3", "wait 1", Show, "tap " + Deck + "/PartyScrollView/Back (0)/Slot(Clone)",
@@ -216,6 +216,7 @@ public class ModeTests
 		Assert.Contains(Map + "/Item/LabelTitle\tlabel: Forest", shows[1]);
 		Assert.Contains(Map + "/Item/LabelDesc\tlabel: A quiet forest", shows[1]);
 		Assert.Contains(Map + "/Item(Clone)/LabelTitle\tlabel: Cave", shows[1]);
+		Assert.Contains(Map + "/Item(Clone)/LabelClickInfo\tlabel: **UiText_5581**", shows[1]);	// finished
 		// Fedor alone misses the forest's sub-type condition (Condition_101): the difficulty's rate, 80%.
 		Assert.Contains(Deck + "/ConditionGroup/Grid/Item0/Icon\tsprite: Condition_101", shows[2]);
 		Assert.Contains(Deck + "/SucessGroup/LabelSuccessSumRate\tlabel: 80%", shows[2]);
@@ -226,10 +227,14 @@ public class ModeTests
 		Assert.Contains(Deck + "/btnEnter/LabelCnt\tlabel: -5", shows[3]);
 		Assert.Contains(noblesse.Request.Command.ADVENTURE_START + " recv success", output);
 		Assert.Contains("UI Root/Camera/TopArea/TOP_AP/Text\tlabel: 55 / 60", shows[4]);
+		// The forest sent shows running with its hour left.
+		Assert.Contains(Map + "/Item/UseGroup/Grid/Item0/Icon\tsprite: Hansinwoo_01", shows[4]);
+		Assert.Matches("Grid/Item/playingGroup/LabelTitle\tlabel: 00:59:[0-5][0-9]", shows[4]);
 		// The finished cave claimed: the difficulty's reward and the success reward listed.
 		Assert.Contains(noblesse.Request.Command.ADVENTURE_END + " recv success", output);
 		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods/lbGoodsValue\tlabel: Gold 700", shows[5]);
 		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type11/ScrollView/Grid/Goods(Clone)/lbGoodsValue\tlabel: Ruby 20", shows[5]);
+		Assert.Contains(Map + "/Item/LabelDesc\tlabel: A dark cave", shows[5]);	// open again
 		Assert.Contains("GLink: article 181", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
