@@ -352,12 +352,15 @@ public class ShopTests
 	{
 		const string Hub = "UI Root/Camera_InGame/window(EventUI)(Clone)";
 		const string Rows = Hub + "/EventAchieve/ChildList/Grid/Group";
-		string output = Lobby(GameRun.NewDataDir(), acc => acc["event_quest_list.quest_info_list"] = JsonNode.Parse(
-			"[ { \"event_type\": 1, \"last_index\": 0, \"total_second\": 1300 }, { \"event_type\": 2, \"last_index\": 20000, \"action_id\": 31, \"action_cnt\": 1 } ]"),
+		string dir = GameRun.NewDataDir();
+		string output = Lobby(dir, acc => acc["event_quest_list.quest_info_list"] = JsonNode.Parse(
+			"[ { \"event_type\": 1, \"last_index\": 0, \"total_second\": 1300 }, { \"event_type\": 2, \"last_index\": 20000, \"action_id\": 31, \"action_cnt\": 1 }, { \"event_type\": 3, \"last_index\": 10000, \"action_id\": 1, \"action_cnt\": 1 } ]"),
 			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show",
 			"tap " + Hub + "/EventPlayingGame/1/Btn_Receive", "wait 1", "show",
 			"tap " + Hub + "/Menu/Toggle_2", "wait 1", "show", "tap " + Rows + "/0/Btn_Receive", "wait 1", "show",
-			"tap " + Hub + "/Menu/Toggle_1", "wait 1", "show", "tap " + Hub + "/Menu/Toggle_2", "wait 1", "tap " + Hub + "/btnClose", "wait 1",
+			"tap " + Hub + "/Menu/Toggle_3", "wait 1", "tap " + Rows + "/0/Btn_Receive", "wait 1",
+			"tap " + Hub + "/Menu/Toggle_1", "wait 1", "show", "tap " + Hub + "/Menu/Toggle_2", "wait 1", "show",
+			"tap " + Rows + "/0/Btn_Receive", "wait 1", "tap " + Hub + "/btnClose", "wait 1",
 			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show");
 		string[] shows = Shows(output);
 
@@ -373,11 +376,24 @@ public class ShopTests
 		Assert.Contains(Rows + "/1/Slider/ActionCount\tlabel: 0/5", shows[3]);
 		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[3]);
 		// One tap goes back to a visited tab; the hub, closed on its second tab, opens again on its first.
-		foreach (string show in shows[4..6])
+		foreach (string show in new[] { shows[4], shows[6] })
 		{
 			Assert.Contains(Hub + "/EventPlayingGame/1/lbTime", show);
 			Assert.DoesNotContain(Hub + "/EventAchieve/", show);
 		}
+		// The achievements tab revisited asks the list again: the first shows taken and is not sent again.
+		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[5]);
+		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[5]);
+
+		// A new login: the play-time reward, the achievement and the guide step show taken; the guide's final reward taken.
+		shows = Shows(Lobby(dir, acc => { }, "tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show",
+			"tap " + Hub + "/Menu/Toggle_2", "wait 1", "show", "tap " + Rows + "/0/Btn_Receive", "wait 1",
+			"tap " + Hub + "/Menu/Toggle_3", "wait 1", "show", "tap " + Hub + "/EventAchieve/BG_Top/Btn_Receive", "wait 1"));
+		Assert.Contains(Hub + "/EventPlayingGame/1/Complete\tsprite: ", shows[0]);
+		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[1]);
+		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[2]);
+		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 100%(1/1)", shows[2]);
+		Assert.Equal(new[] { 1, 20001, 100000 }, Account(dir)["event_quest_list.quest_info_list"].AsArray().Select(e => (int)e["last_index"]));
 	}
 
 	[Fact]
