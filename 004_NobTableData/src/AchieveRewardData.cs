@@ -198,7 +198,7 @@ public class AchieveRewardData : MonoBehaviour {
 
                 windowNoblessEvent.Instance.m_EventAchieveQuest.UpdateUI(2);
             }
-            else if (m_eventQuestInfo.event_type == 1)
+            else
             {
                 Singleton<WorldData>.Instance.m_playerData.GuideInfo.SetData(m_eventQuestInfo.last_index + 1);
                 windowNoblessEvent.Instance.m_EventAchieveQuest.UpdateUI(1);

@@ -361,7 +361,7 @@ public class ShopTests
 			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show",
 			"tap " + Hub + "/EventPlayingGame/1/Btn_Receive", "wait 1", "show",
 			"tap " + Hub + "/Menu/Toggle_2", "wait 1", "show", "tap " + Rows + "/0/Btn_Receive", "wait 1", "show",
-			"tap " + Hub + "/Menu/Toggle_3", "wait 1", "tap " + Rows + "/0/Btn_Receive", "wait 1",
+			"tap " + Hub + "/Menu/Toggle_3", "wait 1", "tap " + Rows + "/0/Btn_Receive", "wait 1", "show",
 			"tap " + Hub + "/Menu/Toggle_1", "wait 1", "show", "tap " + Hub + "/Menu/Toggle_2", "wait 1", "show",
 			"tap " + Rows + "/0/Btn_Receive", "wait 1", "tap " + Hub + "/btnClose", "wait 1",
 			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show");
@@ -378,15 +378,17 @@ public class ShopTests
 		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[3]);
 		Assert.Contains(Rows + "/1/Slider/ActionCount\tlabel: 0/5", shows[3]);
 		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[3]);
+		// The guide step (kept by the server as type 3) taken: shows taken at once.
+		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[4]);
 		// One tap goes back to a visited tab; the hub, closed on its second tab, opens again on its first.
-		foreach (string show in new[] { shows[4], shows[6] })
+		foreach (string show in new[] { shows[5], shows[7] })
 		{
 			Assert.Contains(Hub + "/EventPlayingGame/1/lbTime", show);
 			Assert.DoesNotContain(Hub + "/EventAchieve/", show);
 		}
 		// The achievements tab revisited asks the list again: the first shows taken and is not sent again.
-		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[5]);
-		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[5]);
+		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[6]);
+		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[6]);
 
 		// A new login: the play-time reward, the achievement and the guide step show taken; the guide's final reward taken.
 		shows = Shows(Lobby(dir, acc => { }, "tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show",
