@@ -65,11 +65,12 @@ public class BattleTests
 	[Fact]
 	public void StoryStageIsFoughtToTheBossAndTheResultShows()
 	{
-		// Act 1's last stage (1-19 cleared), which offers no guest: the friend's row comes first.
-		(string output, _) = Lobby(@"{ ""last_stage_id"": 19, " + FriendState.Substring(1), ToParty.Concat(PickParty.Select(l => l.Replace("Item(Clone)/Slot", "Item/Slot"))).Concat(new[] {
+		// Act 1's last stage (1-19 cleared), which offers no guest: the friend's row comes first. The account
+		// 10 exp short of level 11, which the end's reply gives.
+		(string output, _) = Lobby(@"{ ""last_stage_id"": 19, ""exp"": 5490, ""end_story_stage.level"": 11, ""end_story_stage.exp"": 5510, " + FriendState.Substring(1), ToParty.Concat(PickParty.Select(l => l.Replace("Item(Clone)/Slot", "Item/Slot"))).Concat(new[] {
 			"tap " + Party + "/Deck/btnEnterStage", "wait 8", Show, NextLine, NextLine, "wait 9", Show,
 			"tap " + Hud + "/CharacterSkillUI(Clone)/Btn_Skill0", "wait 2", Show,
-			"wait 15", Show, NextLine, NextLine, "wait 5", Show,
+			"wait 15", Show, NextLine, NextLine, "wait 18", Show,
 			"tap " + Result + "/BtnStatistics", "wait 1", Show,
 			"tap " + Result + "/BtnNext", "wait 15", Show }).ToArray());
 		string[] shows = output.Split(Mark);
@@ -88,7 +89,8 @@ public class BattleTests
 		Assert.Contains(Hud + "/SkillName/Name\tlabel: Slash", shows[6]);
 		Assert.Matches(Hud + "/CharacterSkillUI\\(Clone\\)/Btn_Skill0/CoolTime\tlabel: [12]", shows[6]);
 		// Won with all four standing: the end dialogue, then the end is sent, the friend's help reported, three
-		// stars, the heroes given the stage's exp.
+		// stars, the heroes given the stage's exp; the account's level-up banner (level, energy cap gain, cap) after
+		// the quests' banners.
 		Assert.Contains(Talk + "1-20 end 1", shows[7]);
 		Assert.Contains("END_STORY_STAGE recv success", output);
 		Assert.Contains(noblesse.Request.Command.USE_FRIEND_SUMMON + " recv success", output);
@@ -97,6 +99,8 @@ public class BattleTests
 			Assert.Contains(Result + "/Star/Back" + star + "/Star\t", shows[8]);
 		Assert.Contains(Result + "/Exp/Hero0/Slot/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[8]);
 		Assert.Contains(Result + "/Exp/Hero0/Exp\tlabel: +200", shows[8]);
+		Assert.Contains(Result + "/Exp/UserExp/Level\tlabel: Lv.11", shows[8]);
+		Assert.Contains("NavigationUI(Clone)/NaviCamera/Navi_Quest/msg\tlabel: 11 3 63", shows[8]);
 		// The statistics list each of the party with the damage dealt.
 		foreach (string hero in new[] { "Hansinwoo", "Wooikhan", "Fedor" })
 			Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0(\\(Clone\\))?/LabelName\tlabel: " + hero, shows[9]);
