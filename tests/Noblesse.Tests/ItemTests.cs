@@ -130,11 +130,11 @@ public class ItemTests
 	public void CollectedHeroesEarnTheCollectionReward()
 	{
 		string window = "UI Root/Camera_InGame/window(collection)(Clone)/";
-		string output = Lobby(GameRun.NewDataDir(), account => account["collection_reward.reward_item"] = JsonNode.Parse("{ \"item_id\": 1, \"item_cnt\": 50 }"),
+		string output = GameRun.Lobby(
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Collection", "wait 3", "tap " + window + "Btns/btn_reward_collection", "wait 3", "show");
 
 		// The login reported the heroes' groups (SET_COLLECTION); collection 2801 (groups 300 and 670) is
-		// complete, and its reward (COLLECTION_REWARD, 50 rubies) is shown and added.
+		// complete, and its reward (COLLECTION_REWARD: its table row's 50 rubies) is shown and added.
 		Assert.Contains(window + "ScrollView_Menu/Grid/MenuChild/lb_collectionRate\tlabel: 100%(2/2)", output);
 		Assert.Contains(window + "Reward/CollectSlots/Slider/Label\tlabel: 100%", output);
 		Assert.Contains("UI Root/Camera/LobbyPopupBox/Widget/Widget_Type9/lbName\tlabel: Rubyx50", output);
