@@ -25,9 +25,7 @@ public class FierceTests
 			""stamina_battle_info.target_leader_info"": { ""item_id"": 670, ""is_character"": true },
 			""stamina_battle_info.target_team"": { ""guild_battle_hero_list"": [ " + string.Join(", ", new[] { 41, 42, 43 }.Select(uid => @"{ ""reader_uid"": " + uid + @", ""hero_info"": [ { ""item_uid"": " + uid + @", ""item_id"": 670, ""level"": 5, ""is_character"": true } ] }")) + @" ] } }").AsObject().ToList())
 			account[kv.Key] = kv.Value.DeepClone();
-		// The three fierce battle decks (9 to 11) hold two of the account's heroes; a new opponent is as strong.
-		foreach (int deck in new[] { 9, 10, 11 })
-			account["TeamInfo"].AsArray().Add(JsonNode.Parse(@"{ ""team_idx"": " + deck + @", ""leader_uid"": 1, ""hero_list"": [1, 2, 0, 0] }"));
+		// The sample's three fierce battle decks (9 to 11) hold two of the account's heroes; a new opponent is as strong.
 		foreach (string field in new[] { "target_nick_name", "target_level", "target_leader_info", "target_team" })
 			account["stamina_battle_rematch." + field] = account["stamina_battle_info." + field].DeepClone();
 		File.WriteAllText(Path.Combine(dir, "server-state.json"), state.ToJsonString());

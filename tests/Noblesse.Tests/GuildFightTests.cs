@@ -86,8 +86,7 @@ public class GuildFightTests
 			"tap " + Play + "/btn_play", "wait 60", Show);
 		string shown = output.Split(Mark).Last();
 
-		Assert.Equal("[1,2,3,0]", account["TeamInfo"][1]["hero_list"].ToJsonString());
-		Assert.Equal(7, (int)account["TeamInfo"][1]["team_idx"]);
+		Assert.Equal("[1,2,3,0]", account["TeamInfo"].AsArray().Single(t => (int)t["team_idx"] == 7)["hero_list"].ToJsonString());
 
 		// Fought against Bruno's team and won: the end is sent, the result names the opponent.
 		Assert.Contains(noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBAT_END + " recv success", output);

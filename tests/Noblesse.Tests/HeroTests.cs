@@ -112,7 +112,7 @@ public class HeroTests
 		// After HERO_ENCHANT: the hero is +1, the material is gone, the gold paid.
 		Assert.Contains(strengthen + "/BG_1/Slot(Clone)/Slot_Character/str\tlabel: +1", output);
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 3/100", output);
-		Assert.Contains("TOP_Goods/Text\tlabel: 49,500", output);
+		Assert.Contains("TOP_Goods/Text\tlabel: 399,500", output);
 		Assert.Contains("GLink: article 132", output);	// the help button's page
 	}
 
@@ -129,7 +129,7 @@ public class HeroTests
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 2/100", output);
 		Assert.Contains(List + "/Icon\tsprite: Hansinwoo_02", output);
 		Assert.Contains(Info + "/Rank/Star1\tsprite: Star_Full", output);
-		Assert.Contains("TOP_Goods/Text\tlabel: 49,000", output);
+		Assert.Contains("TOP_Goods/Text\tlabel: 399,000", output);
 		// The attack stones that the panel shows for each were spent, the support stones kept.
 		Assert.Contains("OnCharacterCombine/BG_2/Slot(Clone)/Icon\tsprite: Icon_Item_EvolveATK", output);
 		Assert.Contains("Stone_Attack/value\tlabel: 0\n" + Window + "/Menu/OnCharacterCombine/BG_StoneInven/Stone_Defence/value\tlabel: 0\n" + Window + "/Menu/OnCharacterCombine/BG_StoneInven/Stone_Health/value\tlabel: 2", output);
@@ -151,7 +151,7 @@ public class HeroTests
 		Assert.Contains(Info + "/Rank/Star1\tsprite: Star_Full", output);
 		Assert.Contains(Info + "/LevelValue\tlabel: [FFFFFF]1 / 30[-]", output);
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 1/100", output);
-		Assert.Contains("TOP_Goods/Text\tlabel: 49,000", output);
+		Assert.Contains("TOP_Goods/Text\tlabel: 399,000", output);
 		Assert.Contains("GLink: article 134", output);
 	}
 
@@ -177,7 +177,7 @@ public class HeroTests
 		Assert.Contains("List/charArousal(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
 		Assert.Contains(Info + "/Rank/Star0\tsprite: PVP_Star_Full", output);
 		Assert.Contains(Info + "/SkillObject/Slot(Clone)(Clone)/Icon\tsprite: Sk_3001", output);
-		Assert.Contains("TOP_Goods/Text\tlabel: 40,000", output);
+		Assert.Contains("TOP_Goods/Text\tlabel: 390,000", output);
 		// WAKE_CHANGE: then the other (PvE) one, whose skills the change window shows beforehand.
 		Assert.Contains("List/charArousalChange(Clone)/Result/highUI/Item/InfoChar/LabelName\tlabel: Hansinwoo", output);
 		Assert.Contains(Window + "/Menu/OnCharacterAwakenChange/SelectAwakenCharacter/Post/Slot(Clone)/Icon\tsprite: Sk_3001", output);
@@ -286,7 +286,7 @@ public class HeroTests
 		Assert.Contains("OnCharacterCombination/SlotWidget/Slot_Mat1/Face\tsprite: Fedor_01", output);
 		// COMBINATION_HERO: the gold is spent and the hero comes by mail.
 		Assert.Contains("MessagingArea/Text\tlabel: " + LanguageManager.GetText("UiText_282"), output);
-		Assert.Contains("TOP_Goods/Text\tlabel: 40,000", output);
+		Assert.Contains("TOP_Goods/Text\tlabel: 390,000", output);
 		Assert.Contains("GLink: article 139", output);
 	}
 
@@ -314,10 +314,10 @@ public class HeroTests
 		// HERO_REMODELING: the study learnt; the material hero and the goods spent.
 		Assert.Contains(Study + "/Level\tlabel: Lv.1", shows[1]);
 		Assert.DoesNotContain(Lab + "/BG_Right/ScrollView/grid/Slot(Clone)/Icon\tsprite: Hansinwoo_06", shows[1]);
-		Assert.Contains("TOP_Goods/Text\tlabel: 40,000", shows[1]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 390,000", shows[1]);
 		// REMODELING_CHANGE: the second study holds the level now, for the exchange price.
 		Assert.Contains(Study + "/Level\tlabel: \n" + Study + "/Level\tlabel: Lv.1", shows[2]);
-		Assert.Contains("TOP_Goods/Text\tlabel: 35,000", shows[2]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 385,000", shows[2]);
 		// GET_POST_IMPROVE_ITEM: the voucher is spent, its post gone.
 		Assert.Contains("text : " + LanguageManager.GetText("ToastMsg.0021"), output.Substring(output.IndexOf("GET_POST_IMPROVE_ITEM")));
 		Assert.Empty(account["get_post_list.post_info"].AsArray());
@@ -345,7 +345,7 @@ public class HeroTests
 		// CHARACTER_DECOMPOSITION: they are gone, their price paid.
 		Assert.Contains("UnderPanel/Btn_Extend/value\tlabel: 4/100", shows[1]);
 		Assert.DoesNotContain(List + "/Icon\t", shows[1]);
-		Assert.Contains("TOP_Goods/Text\tlabel: 50,200", shows[1]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 400,200", shows[1]);
 		Assert.Contains(Window + "/Menu/OnSell/LabelCount\tlabel: 0/10", shows[1]);
 	}
 }

@@ -99,7 +99,7 @@ public class ItemTests
 		int changed = output.IndexOf("REQUEST_UPGRADE_PLAYER_SKILL recv success");
 		Assert.True(changed > 0);
 		Assert.DoesNotContain("LobbyPopupBox/Widget", output.Substring(changed, output.IndexOf("Exception: ADD_PLAYER_SKILL") - changed));
-		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 49,900", output);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 399,900", output);
 		Assert.Contains(window + "Material_Background/Material_Count\tlabel: 4", output);
 		Assert.Contains("\"PVE_Defence_1\":\"2603\"", File.ReadAllText(Path.Combine(dir, "PlayerPrefs.json")));
 		Assert.Contains("GLink: article 112", output);	// the help button's page

@@ -73,7 +73,7 @@ public class LobbyTests
 		// both are offered; the Google one is kept and linked (ACCOUNT_LINK), then the game asks for a restart.
 		Assert.Contains("AccountPanel/spCurType\tsprite: login_icon_guest", shows[0]);
 		Assert.DoesNotContain("AccountPanel/Btn_withdraw", shows[0]);
-		Assert.Contains("group (1)/LabelGold\tlabel: 50,000", shows[1]);
+		Assert.Contains("group (1)/LabelGold\tlabel: 400,000", shows[1]);
 		Assert.Contains("group (2)/LabelGold\tlabel: 300", shows[1]);
 		Assert.Contains("group (2)/LabelName\tlabel: LV. 20", shows[1]);
 		Assert.Contains(Popup + "/Message\tlabel: " + LanguageManager.GetText("UiText_758"), shows[2]);
@@ -135,7 +135,7 @@ public class LobbyTests
 		Assert.Contains("TOP_Profile/nickName\tlabel: Tester", shows[3]);
 		// The currency drop-down lists the goods; the one picked shows in the top bar.
 		Assert.Contains("TOP_Goods/Object/Point_Social/Sprite\tsprite: Icon_Point_Social", shows[4]);
-		Assert.Contains("TOP_Goods/Object/Gold/Label\tlabel: 50,000", shows[4]);
+		Assert.Contains("TOP_Goods/Object/Gold/Label\tlabel: 400,000", shows[4]);
 		Assert.DoesNotContain("TOP_Goods/Object/", shows[5]);
 		Assert.Contains("TOP_Goods/Sprite\tsprite: Icon_Point_Social", shows[5]);
 	}

@@ -67,7 +67,7 @@ public class LoginTests
 
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Profile/nickName\tlabel: Tester", output);
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Profile/level\tlabel: Lv.10", output);
-		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 50,000", output);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 400,000", output);
 		foreach (string menu in new[] { "Lobby_StoryMode", "Lobby_Character", "Lobby_Shop", "Lobby_Friend", "Lobby_Guild" })
 			Assert.Contains("UI Root/Camera_InGame/UnderArea/" + menu + "\tbutton", output);
 		Assert.DoesNotContain("Exception: System.", output);

@@ -75,7 +75,7 @@ public class ShopTests
 		Assert.Contains("Widget/Widget_Type6/lbTitle\tlabel: Gold", shows[0]);
 		Assert.Contains("Widget/Widget_Type6/lbGoodsValue\tlabel: 100", shows[0]);
 		Assert.Contains("TOP_Cash/Text\tlabel: 900", shows[1]);
-		Assert.Contains("TOP_Goods/Text\tlabel: 51,000", shows[1]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 401,000", shows[1]);
 		// Today's hot deal (buy once) is bought once, then refused.
 		Assert.Contains(Toast("UiText_879"), output);
 		// Rubies for money: the guest is first offered to link the account, declines, confirms the buy.
@@ -84,7 +84,7 @@ public class ShopTests
 		Assert.Contains("window(CommonBox)/MessagingPanel/MessagingArea/Text\tlabel: (1)" + LanguageManager.GetText("UiText_792") + "response_code : 900", shows[3]);
 		Assert.Contains("store_product_id : \"ruby_100\"", shows[3]);
 		Assert.Contains("TOP_Cash/Text\tlabel: 800", shows[3]);
-		Assert.Contains("TOP_Goods/Text\tlabel: 52,000", shows[3]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 402,000", shows[3]);
 		// The action point tab: stamina for rubies.
 		Assert.Contains("child(Clone)/ItemName\tlabel: Stamina", shows[4]);
 		Assert.Contains("child(Clone)/PriceBG/PriceIcon\tsprite: Icon_Ruby", shows[4]);
@@ -259,7 +259,7 @@ public class ShopTests
 		Assert.Contains(Post + "/Name\tlabel: Gold", shows[1]);
 		Assert.Contains(Post + "/Message\tlabel: Welcome", shows[1]);
 		// The gold taken; the hero tab holds the choice box, which opens the heroes it offers, the first picked.
-		Assert.Contains("TOP_Goods/Text\tlabel: 51,000", shows[2]);
+		Assert.Contains("TOP_Goods/Text\tlabel: 401,000", shows[2]);
 		Assert.Contains(Post + "/Name\tlabel: Hero choice box", shows[2]);
 		Assert.Contains(Select + "/name\tlabel: Hansinwoo", shows[3]);
 		Assert.Contains("Slot(Clone)/Icon\tsprite: Wooikhan_06", shows[3]);

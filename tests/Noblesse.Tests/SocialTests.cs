@@ -115,8 +115,8 @@ public class SocialTests
 
 	const string Guild = "UI Root/Camera_InGame/window(garmun)(Clone)";
 
-	// Two guilds to join, the one a name search finds, gold for the price of the guild the player makes.
-	const string GuildState = @"{ ""money"": 400000, ""create_guild.use_money"": 300000,
+	// Two guilds to join that take a member only on approval (the sample's takes one at once), the one a name search finds.
+	const string GuildState = @"{ ""guild_join.join_flag"": false,
 		""guild_list.guild_info"": [
 			{ ""guild_uid"": 501, ""guild_name"": ""Lions"", ""symbol_id"": 2, ""mark_id"": 3, ""member_cnt"": 12, ""join_option"": 2, ""exp"": 150, ""master_nick"": ""Leo"" },
 			{ ""guild_uid"": 502, ""guild_name"": ""Tigers"", ""symbol_id"": 1, ""mark_id"": 1, ""member_cnt"": 5, ""join_option"": 1, ""exp"": 50, ""master_nick"": ""Tia"" } ],
