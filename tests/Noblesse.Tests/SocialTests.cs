@@ -115,7 +115,7 @@ public class SocialTests
 
 	const string Guild = "UI Root/Camera_InGame/window(garmun)(Clone)";
 
-	// Two guilds to join that take a member only on approval (the sample's takes one at once), the one a name search finds.
+	// Two guilds to join that take a member only on approval (the sample's guilds take one at once), the one a name search finds.
 	const string GuildState = @"{ ""guild_join.join_flag"": false,
 		""guild_list.guild_info"": [
 			{ ""guild_uid"": 501, ""guild_name"": ""Lions"", ""symbol_id"": 2, ""mark_id"": 3, ""member_cnt"": 12, ""join_option"": 2, ""exp"": 150, ""master_nick"": ""Leo"" },
