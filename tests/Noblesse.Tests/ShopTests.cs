@@ -58,8 +58,7 @@ public class ShopTests
 		string output = Lobby(GameRun.NewDataDir(), acc =>
 		{
 			acc["hot_deal_shop_list.shop_id"] = new JsonArray(3203);
-			acc["buy_shop.use_value"] = 100;
-			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");
+			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");	// the hot deal's (its row names no reward)
 		},
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2",
 			"tap " + Shop + "/Menu/Tap_Gold", "wait 1", "tap " + Shop + "/List/Grid/child(Clone)", "wait 1", "show",
@@ -94,11 +93,7 @@ public class ShopTests
 	public void ContractDrawShowsTheHeroAndDrawsAgain()
 	{
 		const string Result = "UI Root/Camera_InGame/Window(PopupGacha)(Clone)/List/char1(Clone)/Result/highUI";
-		string output = Lobby(GameRun.NewDataDir(), acc =>
-		{
-			acc["buy_shop.use_value"] = 300;
-			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_uid\": 101, \"item_id\": 670, \"item_cnt\": 1, \"is_character\": true, \"level\": 1 } ]");
-		},
+		string output = Lobby(GameRun.NewDataDir(), acc => acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_uid\": 101, \"item_id\": 670, \"item_cnt\": 1, \"is_character\": true, \"level\": 1 } ]"),
 			"tap UI Root/Camera_InGame/UnderArea/Lobby_Shop", "wait 2",
 			"tap " + Shop + "/List/Grid/child(Clone)", "wait 1", "tap " + PopupBox + "/Btn_Right", "wait 3", "show",
 			"tap " + Result + "/BtnRetry", "wait 3", "tap " + Result + "/BtnOk", "wait 1", "show", "tap " + Shop + "/RollingBanner", "wait 1", "show");
@@ -124,7 +119,6 @@ public class ShopTests
 		string output = Lobby(GameRun.NewDataDir(), acc =>
 		{
 			acc["cash"] = 5000;
-			acc["buy_shop.use_value"] = 2700;
 			acc["buy_shop.reward_list"] = JsonNode.Parse("[" + string.Join(", ", Enumerable.Range(0, 10).Select(i =>
 				"{ \"item_uid\": " + (101 + i) + ", \"item_id\": " + heroes[i % 3] + ", \"item_cnt\": 1, \"is_character\": true, \"level\": 1 }")) + "]");
 		},
@@ -193,8 +187,6 @@ public class ShopTests
 		{
 			acc["event_coin"] = 500;
 			acc["event_point"] = 300;
-			acc["buy_shop.use_value"] = 50;
-			acc["buy_shop.reward_list"] = JsonNode.Parse("[ { \"item_id\": 2, \"item_cnt\": 1000 } ]");
 			acc["get_quest_list.action_list"] = JsonNode.Parse("[ { \"action_id\": 11, \"action_count\": 1, \"last_reward\": 0 } ]");
 		},
 			"tap UI Root/Camera_InGame/UnderArea/SpecialEvent", "wait 1", "show", "tap " + Quests + "/Btn_Complete", "wait 1", "tap " + Window + "/EventAchieve/BG_Top/Btn_Receive0", "wait 1",
