@@ -53,9 +53,10 @@ public class AchieveRewardData : MonoBehaviour {
         noblesse.Common.EventQuestInfo eventQuestInfo = isAchieve ? Singleton<WorldData>.Instance.m_playerData.AchieveInfo.EventInfo : Singleton<WorldData>.Instance.m_playerData.GuideInfo.EventInfo;
         m_eventQuestInfo = eventQuestInfo;
 
-        // Event type 1 maps to new icon 2, and any other type to icon 1. The icon is hidden here
-        // and shown again only when the row is claimable.
-        windowNoblessEvent.Instance.GetNewIcon(m_eventQuestInfo.event_type == 1 ? 2 : 1).SetActive(false);
+        // Event type 1 maps to new icon 2, and any other type to icon 1. The icon is hidden here by
+        // rows up to the claimable one and shown again only when the row is claimable.
+        if (table_id <= m_eventQuestInfo.last_index + 1)
+            windowNoblessEvent.Instance.GetNewIcon(m_eventQuestInfo.event_type == 1 ? 2 : 1).SetActive(false);
 
         NobTableData.AchieveEventTableData achieveEventTableData = Singleton<WorldData>.Instance.m_tableLoader.GetAchieveEventTableData(table_id);
         m_lbText.text = achieveEventTableData.TextMsg;
