@@ -555,7 +555,7 @@ public class CharData
 			for(int i = 1; i <= 3; ++i)
 			{
 				NobDefine.CHAR_STAT_TYPE stat = (NobDefine.CHAR_STAT_TYPE)(costumeTable.costumeAbilityDic[i] == null ? 0 : costumeTable.costumeAbilityDic[i].statType);
-				float value = costumeTable.costumeAbilityDic[i].value;
+				float value = costumeTable.costumeAbilityDic[i] == null ? 0 : costumeTable.costumeAbilityDic[i].value;
 				
 				if(stat != CHAR_STAT_TYPE.None)
 				{
