@@ -346,7 +346,7 @@ public class CharInfoPopup : MonoBehaviour {
 			Transform effectObj = SubItemEffctList[i];
 			// The glow is hidden first and turned on again only when the weapon's unique target is
 			// this exact character, so a reused popup never keeps the previous character's glow.
-			effectObj.gameObject.SetActive(false);
+			if (effectObj != null) effectObj.gameObject.SetActive(false);
 			NobTableData.SubItemTableData subitemTableData = null;
 			if (Singleton<WorldData>.Instance.m_tableLoader.SubItemTableDataDic.TryGetValue(item.tableIndex, out subitemTableData)) {
 				NobTableData.CharTableData charTableData = Singleton<WorldData>.Instance.m_tableLoader.GetCharData(m_data.tableIndex);
@@ -395,7 +395,7 @@ public class CharInfoPopup : MonoBehaviour {
 		statLabelDic[NobDefine.CHAR_STAT_TYPE.Defence].text = Mathf.Round(baseDic[NobDefine.CHAR_STAT_TYPE.Defence] * MonsterData.statRateList[NobDefine.CHAR_STAT_TYPE.Defence]).ToString();
 		statLabelDic[NobDefine.CHAR_STAT_TYPE.HealthPoint].text = Mathf.Round(baseDic[NobDefine.CHAR_STAT_TYPE.HealthPoint] * MonsterData.statRateList[NobDefine.CHAR_STAT_TYPE.HealthPoint]).ToString();
 		statLabelDic[NobDefine.CHAR_STAT_TYPE.AttackSpeed].text = Mathf.Round(baseDic[NobDefine.CHAR_STAT_TYPE.AttackSpeed] * MonsterData.statRateList[NobDefine.CHAR_STAT_TYPE.AttackSpeed] * 1000f).ToString();
-		statLabelDic[NobDefine.CHAR_STAT_TYPE.MoveSpeed].text = Mathf.Round(baseDic[NobDefine.CHAR_STAT_TYPE.MoveSpeed] * MonsterData.statRateList[NobDefine.CHAR_STAT_TYPE.MoveSpeed] * -1000f).ToString();
+		statLabelDic[NobDefine.CHAR_STAT_TYPE.MoveSpeed].text = Mathf.Round(baseDic[NobDefine.CHAR_STAT_TYPE.MoveSpeed] * MonsterData.statRateList[NobDefine.CHAR_STAT_TYPE.MoveSpeed] * 1000f).ToString();
 		statLabelDic[NobDefine.CHAR_STAT_TYPE.Critical].text = Util.Round(baseDic[NobDefine.CHAR_STAT_TYPE.Critical] * MonsterData.statRateList[NobDefine.CHAR_STAT_TYPE.Critical] * 100f, 2).ToString();
 		statLabelDic[NobDefine.CHAR_STAT_TYPE.IncreaseCriticalDamage].text = Util.Round(baseDic[NobDefine.CHAR_STAT_TYPE.IncreaseCriticalDamage] * MonsterData.statRateList[NobDefine.CHAR_STAT_TYPE.IncreaseCriticalDamage] * 100f, 2).ToString();
 		statLabelDic[NobDefine.CHAR_STAT_TYPE.Dodge].text = Util.Round(baseDic[NobDefine.CHAR_STAT_TYPE.Dodge] * MonsterData.statRateList[NobDefine.CHAR_STAT_TYPE.Dodge] * 100f, 2).ToString();
