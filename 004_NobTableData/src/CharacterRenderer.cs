@@ -5,15 +5,15 @@ using UnityEngine;
 using StringBuilder = System.Text.StringBuilder;
 
 /// <summary>
-/// Drives the hit flash and the death dissolve by editing the shared materials of the character's
-/// renderers.
+/// Drives the hit flash and the death dissolve by editing the per-instance materials of the
+/// character's renderers.
 /// </summary>
 public class CharacterRenderer : MonoBehaviour {
     const float DISAPPEAR_SPEED = -0.3f;
     Transform m_transform;
     CharacterBase m_charBase;
     /// <summary>
-    /// Shared materials, so changes here reach every renderer using the same material asset.
+    /// Per-instance materials, so changes here reach only this character's renderers.
     /// </summary>
     List<Material> m_materialList;
     float m_height;
@@ -49,10 +49,10 @@ public class CharacterRenderer : MonoBehaviour {
         }
 
         for (int i = 0; i < renderers.Length; i++) {
-            if (renderers[i].sharedMaterials != null) {
-                for (int j = 0; j < renderers[i].sharedMaterials.Length; j++) {
-                    if (!m_materialList.Contains(renderers[i].sharedMaterials[j])) {
-                        m_materialList.Add(renderers[i].sharedMaterials[j]);
+            if (renderers[i].materials != null) {
+                for (int j = 0; j < renderers[i].materials.Length; j++) {
+                    if (!m_materialList.Contains(renderers[i].materials[j])) {
+                        m_materialList.Add(renderers[i].materials[j]);
                     }
                 }
             }
@@ -148,10 +148,11 @@ public class CharacterRenderer : MonoBehaviour {
     }
 
     void OnDestroy() {
-        // Materials are shared, so the dissolve shader is swapped back before this object goes
-        // away.
+        // The dissolve shader is swapped back and the material instances are released before
+        // this object goes away.
         ChangeShader("Noblesse/Character");
         for (int i = 0; i < m_materialList.Count; i++) {
+            Destroy(m_materialList[i]);
             m_materialList[i] = null;
         }
         m_materialList.Clear();
