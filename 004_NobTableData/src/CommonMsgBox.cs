@@ -361,7 +361,7 @@ public class CommonMsgBox : MonoBehaviour
 		m_messagingImageArea.GetComponent<UISprite>().height = m_messagingImageLabel.height + m_messagingImageLabel.fontSize/2;
 		m_messagingImagePanel.FindChild ("MessagingBackground").GetComponent<UISprite> ().height = m_messagingImageArea.GetComponent<UISprite> ().height + (m_messagingImageButtonOk.GetComponent<UISprite>().height) * 2;
 		// The pattern sprite's height is 45 less than the background height.
-		m_messagingImagePanel.FindChild ("MessagingBackground/SpritePatten").GetComponent<UISprite> ().height = m_messagingPanel.FindChild ("MessagingBackground").GetComponent<UISprite> ().height - 45;
+		m_messagingImagePanel.FindChild ("MessagingBackground/SpritePatten").GetComponent<UISprite> ().height = m_messagingImagePanel.FindChild ("MessagingBackground").GetComponent<UISprite> ().height - 45;
 
 		m_messagingImageIcon.atlas = atlas;
 		m_messagingImageIcon.spriteName = iconName;
