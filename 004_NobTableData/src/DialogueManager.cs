@@ -887,13 +887,14 @@ public class DialogueManager : Singleton<DialogueManager>
 		{
 			CancelInvoke("ShowNextDialogue");
 
-			// For Talk, the first tap finishes the typewriter and the second advances. m_isLock is
-			// not checked for Talk.
+			// For Talk, the first tap finishes the typewriter and the second advances. m_isLock
+			// blocks only the advance for Talk.
 			if(m_curData.dialogueType.Equals(NobDefine.Dialogue_Type.Talk))
 			{
 				if(m_typeEffect.isActive.Equals(false))
 				{
-					ShowNextDialogue();
+					if(!m_isLock)
+						ShowNextDialogue();
 				}
 				else
 				{
