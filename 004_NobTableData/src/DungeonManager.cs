@@ -1736,7 +1736,7 @@ public class DungeonManager : MonoBehaviour
             {
                 // The run is lost only after no member of the team is left alive. A revive or the
                 // friend swap can prevent this.
-                bool bAlive = false;
+                bool bAlive = this.m_canUseFriend && null != this.m_friendChar;
                 for (int i = 0; i < this.m_myCharList.Count; ++i)
                 {
                     if (!this.m_myCharList[i].IsDead(false))

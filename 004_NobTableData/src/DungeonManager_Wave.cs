@@ -354,8 +354,8 @@ public class DungeonManager_Wave : DungeonManager
                 }
 
                 // Same check for the team: if the dying character is the only one still alive, the
-                // run ends as a loss.
-                if (remainMyCharCnt.Equals(1) && remainMyChar.Equals(cb))
+                // run ends as a loss, unless the friend swap can still replace it.
+                if (remainMyCharCnt.Equals(1) && remainMyChar.Equals(cb) && !(m_canUseFriend && null != m_friendChar))
                 {
                     m_isWin = false;
                     SetState(DUNGEON_STATE.END);
