@@ -93,10 +93,10 @@ public class DungeonManager_Daily : DungeonManager
 	{
 		MapInfoData mapData = MapManager.GetMapInfo();
 		// For a map name such as "3-2" the main label is "3" and the sub label "2". With no "-",
-		// LastIndexOf gives -1 and Substring(0, -1) throws.
+		// LastIndexOf gives -1 and the main label is empty.
 		int idx = mapData.mapName.LastIndexOf ("-");
 
-		return mapData.mapName.Substring (0, idx);
+		return mapData.mapName.Substring (0, Math.Max (idx, 0));
 	}
 	
 	protected override string GetStageSubStr()

@@ -371,10 +371,10 @@ public class DungeonManager_GuildRaid : DungeonManager
     {
         MapInfoData mapData = MapManager.GetMapInfo();
         // Map names follow the pattern "main-sub", split at the last dash, e.g. "3-2-5" gives main
-        // "3-2" and sub "5". A name with no dash makes LastIndexOf return -1, and Substring then
-        // throws.
+        // "3-2" and sub "5". A name with no dash makes LastIndexOf return -1, and the main label
+        // is empty.
         int splitIdx = mapData.mapName.LastIndexOf('-');
-        return mapData.mapName.Substring(0, splitIdx);
+        return mapData.mapName.Substring(0, Math.Max(splitIdx, 0));
     }
 
     protected override string GetStageSubStr()
