@@ -1807,7 +1807,10 @@ public class EventLobbyCharacter : WindowBase
                 m_EquipedSubWeaponList[i].SetItemData(charData.SubitemDataList[i], false, false, true);
 
                 SubItemTableData subItemTableData = null;
-                m_EquipedSubWeaponEffectList[i].gameObject.SetActive(false);
+                if (m_EquipedSubWeaponEffectList[i] != null)
+                {
+                    m_EquipedSubWeaponEffectList[i].gameObject.SetActive(false);
+                }
                 if (Singleton<WorldData>.Instance.m_tableLoader.SubItemTableDataDic.TryGetValue(m_EquipedSubWeaponList[i].GetItemData().tableIndex, out subItemTableData))
                 {
                     // 전용 대상 캐릭터면 이펙트 표시
@@ -2637,7 +2640,7 @@ public class EventLobbyCharacter : WindowBase
             SetScrollSetActive(false);
         }
 
-        SlotData slotData = obj.GetComponent<SlotData>();
+        SlotData slotData = obj != null ? obj.GetComponent<SlotData>() : null;
         if (slotData == null)
         {
             m_equip_stoneBox.gameObject.SetActive(false);
@@ -3866,7 +3869,7 @@ public class EventLobbyCharacter : WindowBase
         {
             // When trimming, the start index leaves room for the materials already chosen, which
             // are added back after.
-            baseData.RemoveRange(Constant.MAX_ENCHANT_MATERIAL_COUNT - m_onCharacterEnchant.GetEnchatMaterialDic().Count, baseData.Count - Constant.MAX_ENCHANT_MATERIAL_COUNT);
+            baseData.RemoveRange(Constant.MAX_ENCHANT_MATERIAL_COUNT - m_onCharacterEnchant.GetEnchatMaterialDic().Count, baseData.Count - (Constant.MAX_ENCHANT_MATERIAL_COUNT - m_onCharacterEnchant.GetEnchatMaterialDic().Count));
         }
         if (m_onCharacterEnchant.GetEnchatMaterialDic().Count != 0)
         {
