@@ -499,6 +499,7 @@ public class EventLobbyProfile : WindowBase
         if (res.result == noblesse.Response.Result.Success)
         {
             // Success
+            Singleton<WorldData>.Instance.m_playerData.Introduce = m_inputIntroduce.value;
             m_lbIntroduce.text = m_inputIntroduce.value;
             CloseChangeIntroduce();
         }

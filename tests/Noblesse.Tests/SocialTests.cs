@@ -94,6 +94,19 @@ public class SocialTests
 	}
 
 	[Fact]
+	public void ProfileMemoStaysWhenTheProfileOpensAgain()
+	{
+		const string Profile = "UI Root/Camera_InGame/window(profile)(Clone)";
+		(string output, _) = Lobby("{}",
+			"tap UI Root/Camera/TopArea/TOP_Profile", "wait 2", "tap " + Profile + "/IntroduceUI/Btn_Change",
+			"type " + Profile + "/IntroduceUI/Introduce_Mod/Input Nice to meet you", "tap " + Profile + "/IntroduceUI/Introduce_Mod/Btn_Ok", "wait 1",
+			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap UI Root/Camera/TopArea/TOP_Profile", "wait 2", Show);
+
+		// The changed memo, not the one the profile was loaded with.
+		Assert.Contains(Profile + "/IntroduceUI/Text\tlabel: Nice to meet you", output.Split(Mark)[1]);
+	}
+
+	[Fact]
 	public void HallOfFameListsByRankAndShowsTheTappedEntry()
 	{
 		const string Hof = "UI Root/Camera_InGame/Window(HallOfFame)(Clone)";
