@@ -133,7 +133,7 @@ public class ExtraStageItem : MonoBehaviour
 
         m_StageBtn.Init();
         // OnRender removes itself after running once, so the saturation and tint are applied a
-        // single time per Init.
+        // single time per Init or SetOpened call.
         m_SpIcon.onRender += OnRender;
     }
 
@@ -259,6 +259,8 @@ public class ExtraStageItem : MonoBehaviour
         m_bIsOpened = b;
         m_StageBtn.isEnabled = m_bIsOpened;
         m_lbLimitCover.gameObject.SetActive(!m_bIsOpened);
+        m_SpIcon.onRender -= OnRender;
+        m_SpIcon.onRender += OnRender;
         // The open-effect sprite is visible only while the stage is closed, since it covers the
         // locked icon.
         NGUITools.SetActive(m_openEffect.gameObject, !b);
