@@ -64,7 +64,7 @@ public class FadeINOUT : MonoBehaviour
         while(RealTime.time - startTime < m_FadeTime)
         {
             m_Panel.alpha = Mathf.Lerp(0.95f, 0.0f, (RealTime.time - startTime) / m_FadeTime);
-            yield return StartCoroutine("fadeCoroutine");
+            yield return null;
         }
 
         m_Panel.alpha = 0.0f;
