@@ -76,8 +76,9 @@ public class FierceRankSlot : MonoBehaviour
                 "%)"
             });
         }
-        // This icon has no null check for the table lookup, unlike the friends list row.
-        this.m_spIcon.spriteName = Singleton<WorldData>.Instance.m_tableLoader.GetCharData(info.leader_info.item_id).basePath;
+        // Uses the default icon when the leader's item id has no table entry, like the friends list row.
+        var charData = Singleton<WorldData>.Instance.m_tableLoader.GetCharData(info.leader_info.item_id);
+        this.m_spIcon.spriteName = charData != null ? charData.basePath : NobDefine.Constant.DEFAULT_LEADER_IMAGE;
         this.SetActive(true);
     }
 

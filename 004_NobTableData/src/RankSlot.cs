@@ -46,7 +46,8 @@ public class RankSlot : MonoBehaviour
 		});
 		this.m_lbName.text = info.nick_name;
 		this.m_lbScore.text = Util.NumToCommaStr(info.season_score);
-		// Guild entries carry no leader, so their face stays empty.
-		this.m_spIcon.spriteName = info.leader_info == null ? string.Empty : Singleton<WorldData>.Instance.m_tableLoader.GetCharData(info.leader_info.item_id).basePath;
+		// Guild entries carry no leader, so their face stays empty, as does one whose leader has no table entry.
+		NobTableData.CharTableData charData = info.leader_info == null ? null : Singleton<WorldData>.Instance.m_tableLoader.GetCharData(info.leader_info.item_id);
+		this.m_spIcon.spriteName = charData == null ? string.Empty : charData.basePath;
 	}
 }

@@ -59,4 +59,19 @@ public class FierceTests
 		Assert.Matches("StatisticsWindow\\(Clone\\)/Scroll View/Grid/Slot0/LabelValue\tlabel: 0\n", shows[4]);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
+
+	[Fact]
+	public void RankingShowsARowWhoseLeaderTheTableLacks()
+	{
+		const string Row = "UI Root/Camera_InGame/window(FierceBattleRank)(Clone)/ScrollView/grid/FierceRankSlot(Clone)";
+		// Beta's leader is a hero that the character table has no row for.
+		var (output, _) = GameRun.LobbyWith(@"{ ""stamina_battle_rank.rank_info"": [ { ""rank"": 2, ""user_id"": 2002, ""nick_name"": ""Beta"", ""level"": 12, ""pvp_point"": 2400,
+			""win_cnt"": 7, ""lose_cnt"": 2, ""leader_info"": { ""item_id"": 690, ""is_character"": true } } ] }",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_ChallengeMode", "wait 5", "tap UI Root/Camera_InGame/window(SelectExtraMode)(Clone)/ChaosDungeon/icon", "wait 3",
+			"tap " + Fierce + "/btnRanking", "wait 2", "show");
+
+		// The row is shown, with the default face.
+		Assert.Contains(Row + "/LabelName\tlabel: Beta", output);
+		Assert.Contains(Row + "/SpriteCharIcon\tsprite: " + NobDefine.Constant.DEFAULT_LEADER_IMAGE, output);
+	}
 }
