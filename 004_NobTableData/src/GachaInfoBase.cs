@@ -81,12 +81,12 @@ public class GachaInfoBase : MonoBehaviour
                     texName = type == NobDefine.AWAKE_TYPE.PVE_Awaken ? "UITexture/Lobby/PVE_Star_Full" : "UITexture/Lobby/PVP_Star_Full";
                 }
 
-                // Both materials are sharedMaterial, so the texture change applies to every
-                // renderer using them, not just this card.
-                var material = m_spStars[i].transform.FindChild("star").GetComponent<ParticleSystemRenderer>().sharedMaterial;
+                // Both materials are per-renderer instances, so the texture change applies only
+                // to this card's stars.
+                var material = m_spStars[i].transform.FindChild("star").GetComponent<ParticleSystemRenderer>().material;
                 material.mainTexture = ResourcesLoader.Load(texName) as Texture;
 
-                var material1 = m_spStars[i].transform.FindChild("star/star (1)").GetComponent<ParticleSystemRenderer>().sharedMaterial;
+                var material1 = m_spStars[i].transform.FindChild("star/star (1)").GetComponent<ParticleSystemRenderer>().material;
                 material1.mainTexture = ResourcesLoader.Load(texName) as Texture;
 
                 float dir = 1.0f;
