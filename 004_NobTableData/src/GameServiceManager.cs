@@ -105,11 +105,15 @@ public class GameServiceManager : Singleton<GameServiceManager>
 
         if (m_isAndroid)
         {
-            // If already connected, nothing is called here and m_connectHandle waits for the next
-            // connect or disconnect event.
+            // If already connected, the result is reported at once instead of waiting for the
+            // next connect or disconnect event.
             if (GooglePlayConnection.State != GPConnectionState.STATE_CONNECTED)
             {
                 SA.Common.Pattern.Singleton<GooglePlayConnection>.Instance.Connect();
+            }
+            else
+            {
+                OnConnect(true);
             }
         }
         else
