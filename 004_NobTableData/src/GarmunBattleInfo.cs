@@ -743,6 +743,7 @@ public class GarmunBattleInfo : MonoBehaviour
 				if (uid != 0)
 				{
 					WorldData.Instance.m_playerData.m_guildData.GarmunBattlePositionList.Remove(uid);
+					--i;
 				}
 			}
 		}
