@@ -165,6 +165,11 @@ public class GarmunBattlePosition : MonoBehaviour
 				}
 			}
 
+			for(int i=0; i<m_slotDatas.Count; i++)
+			{
+				m_slotDatas[i].Reset();
+			}
+
 			// Deck i, hero j maps to slot MY_DECK_COUNT * i + j; e.g. with 5 per deck, deck 1 hero
 			// 2 is slot 7. More decks or heroes than slots would index out of range.
 			for(int i=0; i<data.battle_hero_list.Count; i++)
