@@ -37,9 +37,9 @@ public class GarmunRecvHandle : Singleton<GarmunRecvHandle>
 				recv.m_body.ReadUTF8(out chatMsg, 256);
 
 				ItemData itemData = null;
-				// The four option indices are present only for equipment items, while the sender
-				// always writes them. Other categories therefore read the mail field from the
-				// option bytes.
+				// The sender always writes the four option indices. They are applied only for
+				// equipment items and are read past for other categories, so the mail field
+				// lines up.
 				if (itemCategory == (int)NobDefine.ITEM_CATEGORY.Equip)
 				{
 					itemData = new ItemData(itemID);
@@ -50,6 +50,13 @@ public class GarmunRecvHandle : Singleton<GarmunRecvHandle>
 						if (tmpData != null) {
 							itemData.optionList.Add(tmpData);
 						}
+					}
+				}
+				else
+				{
+					for (int i = 0; i < 4; i++) {
+						int optionIndex = 0;
+						recv.m_body.Read(out optionIndex);
 					}
 				}
 

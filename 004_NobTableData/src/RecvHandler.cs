@@ -87,9 +87,17 @@ public class RecvHandler : Singleton<RecvHandler>
 						}
 					}
 				}
+				else
+				{
+					// The sender writes the option slots for every category, so they are read past
+					// here to keep the mail info below at its offset.
+					for(int i=0; i < NobDefine.Constant.MAX_ITEM_OPTION_COUNT; i++)
+					{
+						int option_table_idx =0 ;
+						recv.m_body.Read(out option_table_idx);
+					}
+				}
 
-				// Read after the options, so non-equip packets must not carry option slots here or
-				// this field would be misread.
 				String mailInfo;
 				recv.m_body.ReadUTF8(out mailInfo, 64);
 
