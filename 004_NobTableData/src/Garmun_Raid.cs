@@ -179,12 +179,11 @@ public class Garmun_Raid : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only sends when a refresh is flagged. If Show calls this because the raid data is null while
-	/// the flag is false, nothing is sent and nothing is drawn.
+	/// Sends when a refresh is flagged or the cached raid data is still null.
 	/// </summary>
 	public void GetGuildRaidInfo()
 	{
-		if(Singleton<WorldData>.Instance.m_playerData.m_guildData.IsGarmunInfoRefresh) {
+		if(Singleton<WorldData>.Instance.m_playerData.m_guildData.IsGarmunInfoRefresh || Singleton<WorldData>.Instance.m_playerData.m_guildData.m_myGarmunRaidData == null) {
 			noblesse.Request req = new noblesse.Request();
 			req.command = Request.Command.GUILD_RAID_INFO;
 			// The same handler serves success and failure, so it must branch on res.result.
