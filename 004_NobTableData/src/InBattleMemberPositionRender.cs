@@ -54,6 +54,12 @@ public class InBattleMemberPositionRender : MonoBehaviour {
 		windowGarmunBattleMap.instance.isGarmunBattlePositionSave = false;
 
 		// 구역 설정
+		// A member already placed elsewhere leaves that area empty.
+		int oldIndex = Singleton<WorldData>.Instance.m_playerData.m_guildData.GarmunBattlePositionList.IndexOf(curData.user_id);
+		if(oldIndex >= 0)
+		{
+			Singleton<WorldData>.Instance.m_playerData.m_guildData.GarmunBattlePositionList[oldIndex] = 0;
+		}
 		this.curData.member_position = windowGarmunBattleMap.instance.m_garmunBattlePosition.AreaPositionNumber;
 		// The position list is zero-based while area numbers start at 1.
 		Singleton<WorldData>.Instance.m_playerData.m_guildData.GarmunBattlePositionList[windowGarmunBattleMap.instance.m_garmunBattlePosition.AreaPositionNumber - 1] = curData.user_id;
