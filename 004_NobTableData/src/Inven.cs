@@ -896,7 +896,7 @@ public class ItemInvenData
     /// </summary>
     public void Clear()
     {
-        GetRealInvenList().Clear();            
+        itemDic.Clear();
     }
 
     /// <summary>
