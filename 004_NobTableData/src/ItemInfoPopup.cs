@@ -68,15 +68,15 @@ public class ItemInfoPopup : MonoBehaviour
 
         m_lbItemCount.text = countStr;
 
-		// Items with no table option string show their description; otherwise the stat title is
-		// shown.
+		// Items with no table option string show their description; otherwise the stat title and
+		// its value are shown.
 		if(Util.GetTableOptionString(item_data) == null)
 		{
         	m_lbItemDesc.text = item_data.desc;
         }
         else
         {
-        	m_lbItemDesc.text = Util.CombineString(Util.GetStatTitleName(item_data.statType).ToString());
+        	m_lbItemDesc.text = Util.GetMakeStringBloodStone(new ItemData(data.itemIndex), 0);
         }
     }
 
