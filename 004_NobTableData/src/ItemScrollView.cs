@@ -258,9 +258,12 @@ public class ItemScrollView : EventDispatcher
             }
             else 
             {
-                // Dequeue throws if the queue is empty. CreateItemSlot above was asked for
-                // m_ItemDatas.Count slots, and its start index trails the pooled total, so the
-                // pool holds at least as many slots as there are items.
+                // Dequeue throws if the queue is empty. Stale used slots are only returned to the
+                // pool after this loop, so the pool is topped up here when it runs dry.
+                if (m_UnusedSlotQueue.Count == 0)
+                {
+                    CreateItemSlot(m_useSlotDic.Count + 1);
+                }
                 var slotData = m_UnusedSlotQueue.Dequeue();
                 slotData.SetItemData(itemData, false, itemData.isNew, true);
                 m_useSlotDic.Add(itemData.dataIndex, slotData);
@@ -489,6 +492,13 @@ public class ItemScrollView : EventDispatcher
                                 TF = GetSlotEmphasis().transform;
                                 TF.transform.parent = slot.transform;
                             }
+                            else if (!m_UsedSlotEmphasis.Contains(TF.gameObject))
+                            {
+                                var reused = TF.gameObject;
+                                m_UnusedSlotEmphasis = new Queue<GameObject>(m_UnusedSlotEmphasis.Where(g => g != reused));
+                                m_UsedSlotEmphasis.Add(reused);
+                                reused.SetActive(true);
+                            }
                             TF.localPosition = Vector3.zero;
                             TF.localScale = Vector3.one;
                             belongingSlots.Add(slot);
@@ -501,7 +511,7 @@ public class ItemScrollView : EventDispatcher
                     else
                     {
                         var toRemove = slot.transform.FindChild("SlotEmphasis");
-                        if (toRemove != null)
+                        if (toRemove != null && m_UsedSlotEmphasis.Contains(toRemove.gameObject))
                         {
                             RemoveSlotEmphasis(toRemove.gameObject);
                         }
