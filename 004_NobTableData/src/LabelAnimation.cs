@@ -52,7 +52,7 @@ public class LabelAnimation : MonoBehaviour
     }
 
     /// <summary>
-    /// An empty Text throws at Substring, because currentLength reaches 1 and never equals 0.
+    /// An empty Text finishes at once, as if it had been fully typed.
     /// </summary>
     private IEnumerator AnimateTextTayping()
     {
@@ -61,7 +61,7 @@ public class LabelAnimation : MonoBehaviour
 
         while (true)
         {
-            currentLength++;
+            if (currentLength < Text.Length) currentLength++;
             NGUILabel.text = Text.Substring(0, currentLength);
             
             if (currentLength == Text.Length)
