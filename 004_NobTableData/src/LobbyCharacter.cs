@@ -59,7 +59,7 @@ public class LobbyCharacter : MonoBehaviour
     public void SetTargetModel(CharData charData, Vector3 size)
     {
         // 이미만들어진 캐릭터이고, 코스튬이 동일한지 체크
-        if (null != m_charData &&
+        if (null != m_charData && null != m_targetModel &&
             m_targetModel.name.Equals(charData.tableData.modelPath) &&
             m_targetCostume.Equals(charData.costumeIndex))
         {
