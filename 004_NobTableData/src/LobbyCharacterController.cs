@@ -19,12 +19,15 @@ public class LobbyCharacterController : MonoBehaviour
     Vector3 m_downPos;
     Vector3 m_lastPos;
 
+    Transform m_targetModel;
+
     public void Init(Camera camera, bool canAction, bool canRotate, Transform targetModel)
     {
         m_downPos = Constant.NO_POS;
         m_camera = camera;
         m_canAction = canAction;
         m_canRotate = canRotate;
+        m_targetModel = targetModel;
 
         Renderer[] renderers = targetModel.GetComponentsInChildren<Renderer>(true);
         for (int i = 0; i < renderers.Length; i++)
@@ -75,8 +78,11 @@ public class LobbyCharacterController : MonoBehaviour
         if (m_downPos.Equals(Constant.NO_POS)
             && Physics.Raycast(m_camera.ScreenPointToRay(pos), out hit))
         {
-            if (null != hit.collider.GetComponent<LobbyCharacter>()
+            if ((null != hit.collider.GetComponent<LobbyCharacter>()
                 || null != hit.collider.GetComponent<InLobbyCharacter>())
+                && null != m_targetModel
+                && (hit.collider.transform.IsChildOf(m_targetModel)
+                    || m_targetModel.IsChildOf(hit.collider.transform)))
             {
                 m_downPos = pos;
                 m_lastPos = pos;

@@ -39,6 +39,7 @@ namespace UnityEngine
 			EngineHost.RefreshTree(gameObject);
 		}
 		internal void SetParentRaw(Transform p) { m_parent = p; p.children.Add(this); }
+		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_parent) if (t == p) return true; return false; }
 		public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.children.IndexOf(this); }
 		public void SetSiblingIndex(int index)
 		{
