@@ -1453,7 +1453,7 @@ public class LobbyUIManager : MonoBehaviour
 			this.openUIList.Add(newUIStruct);
 			this.topMenu.SetTitleLabel(newUIStruct.type, newUIStruct.m_title);
 			newUIStruct.m_windowBase.Show();
-			this.lobbyBackgroundManager.SetActive(newUIStruct.m_showModel);
+			this.characterObjectManager.SetActive(newUIStruct.m_showModel);
 			// A window off layer 10 hides the lobby background and the left button.
 			if (newUIStruct.m_windowBase.gameObject.layer != 10)
 			{
