@@ -91,6 +91,7 @@ public class MemberGradeChange : MonoBehaviour {
 		m_lbTargetNickName.text = m_memberData.NickName;
 		m_lbTargetGrade.text	= LanguageManager.GetText("GuildGrade." + (int)m_memberData.grade);
 		m_selectBtn.SetActive(false);
+		responseGrade = 0;
 
 		SetToogleLabel(myGrade);
 
@@ -203,12 +204,16 @@ public class MemberGradeChange : MonoBehaviour {
 
 	/// <summary>
 	/// Grade 1 goes through the leadership handover confirm instead of a plain grade change. When
-	/// no toggle is picked, responseGrade stays 0 and the request is still sent.
+	/// no toggle is picked, responseGrade stays 0 and nothing is sent.
 	/// </summary>
 	private void SendGarmunMemberChange() {
 
 		if (!isChange) {
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_513"));
+			return;
+		}
+
+		if (responseGrade == 0) {
 			return;
 		}
 

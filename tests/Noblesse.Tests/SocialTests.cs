@@ -235,6 +235,22 @@ public class SocialTests
 			{ ""member_uid"": 2001, ""member_nick"": ""Alpha"", ""grade"": 4, ""level"": 12, ""msg"": """", ""leader_info"": { ""item_id"": 670 } } ]";
 
 	[Fact]
+	public void GradeChangeWithNoGradePickedChangesNothing()
+	{
+		const string Manager = Guild + "/RegisterUI/GarmunManager", Member = Manager + "/ScrollView/Grid/GarmunMember(Manager)(Clone)";
+		// The master opens Alpha's grade change and presses OK before picking a grade.
+		(string output, JsonObject account) = Lobby("{" + MyGuild + " }",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_manager", "wait 2",
+			"tap " + Manager + "/Btn_SortTime", "tap " + Member + "/btn_gradeChange", "wait 1", "tap " + Manager + "/ChangeGrade/BG_Round_100/btn_ok", "wait 2", Show);
+		string[] shows = output.Split(Mark);
+
+		// Alpha stays a normal member, on the screen and on the server.
+		Assert.Contains(Member + "/lb_nickname\tlabel: Alpha", shows[1]);
+		Assert.Contains(Member + "/sp_garmunGradeMark\tsprite: GuildGrade_4", shows[1]);
+		Assert.Equal("Tester:1 Alpha:4", string.Join(" ", account["get_guild_member.guild_member"].AsArray().Select(m => m["member_nick"] + ":" + m["grade"])));
+	}
+
+	[Fact]
 	public void GuildBattleRecordsRankMapAndTarget()
 	{
 		const string Battle = Guild + "/RegisterUI/GarmunBattle", MapWindow = "UI Root/Camera_InGame/window(battleMap)(Clone)", Map = MapWindow + "/ScrollView/BattleMap/Obj_Rotation";
