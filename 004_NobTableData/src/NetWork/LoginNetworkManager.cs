@@ -24,6 +24,7 @@ namespace NetWork
 		private string url = "http://203.0.113.203/noblesse";
 		private Queue<LoginPacketInfo> m_packQueue = null;
 		private LoginPacketInfo m_curPacket = null;
+		private bool m_waitResend = false;
 
 		public byte[] sesion_id;
 
@@ -76,6 +77,7 @@ namespace NetWork
 		public IEnumerator Send()
 		{
 			Singleton<IndicatorManager>.Instance.show( true ,false);
+			m_waitResend = false;
 			
 			m_curPacket.req.session_id = sesion_id;
 			m_curPacket.bytes = serialize_request( m_curPacket.req );
@@ -117,7 +119,8 @@ namespace NetWork
 			}
 
 			CallResponse( www );
-			m_curPacket = null;
+			if( !m_waitResend )
+				m_curPacket = null;
 		}
 		
 		private void Update()
@@ -139,13 +142,19 @@ namespace NetWork
 				LanguageManager.GetText("DefaultLocal_2"),// button 1 text resend
 				reSend,
 				LanguageManager.GetText("DefaultLocal_3"),// button 2 text close
-				null );
+				closePacket );
 
 		}
 
 		private void reSend()
 		{
 			StartCoroutine(Send());
+		}
+
+		private void closePacket()
+		{
+			m_waitResend = false;
+			m_curPacket = null;
 		}
 
 		public void AppClose()
@@ -215,6 +224,7 @@ namespace NetWork
 			else
 			{
 				msgStr += LanguageManager.GetText("DefaultLocal_5");
+				m_waitResend = true;
 				
 				NativeManager.sharedInstance().ShowPopup(
 					LanguageManager.GetText("DefaultLocal_0")+"(3)",// title
@@ -222,7 +232,7 @@ namespace NetWork
 					LanguageManager.GetText("DefaultLocal_2"),// button 1 text resend 
 					reSend,
 					LanguageManager.GetText("DefaultLocal_3"),// button2 text close
-					null );
+					closePacket );
 			}
 			
 			return false;
@@ -253,7 +263,7 @@ namespace NetWork
 				LanguageManager.GetText("DefaultLocal_2"),// button 1 text resend 
 				reSend,
 				LanguageManager.GetText("DefaultLocal_3"),// button 2 text close
-				null );
+				closePacket );
 
 		}
 
