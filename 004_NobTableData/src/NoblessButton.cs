@@ -142,9 +142,10 @@ public class NoblessButton : MonoBehaviour
 	{
         if (!enabled) return;
 
-        // A new press or release clears the long-press flag. Because the release arrives before
-        // the click, a click after a long press is still suppressed.
-        m_isPressSend = false;
+        // A new press clears the long-press flag. The release leaves it set, so because the release
+        // arrives before the click, a click after a long press is still suppressed.
+        if (isPressed)
+            m_isPressSend = false;
 
 		if (isPressed)
 		{
