@@ -167,9 +167,9 @@ public class OnCharacterAwakenChange : MonoBehaviour
             //보여줄 새로운 캐릭터의 스킬에 강화도 넣어줬습니다
             if(postChar.skillDic.ContainsKey(kv.Key))
             {
-                // Assumes the original hero has every skill type the new form has; a type missing
-                // from TargetCharData.skillDic throws KeyNotFoundException here.
-                postChar.skillDic[kv.Key].enchant = TargetCharData.skillDic[kv.Key].enchant;
+                // Enchant is copied only for skill types the original hero also has.
+                if (TargetCharData.skillDic.ContainsKey(kv.Key))
+                    postChar.skillDic[kv.Key].enchant = TargetCharData.skillDic[kv.Key].enchant;
                 kv.Value.SetSkillData(postChar.skillDic[kv.Key], false, true, false);
             }                
         }
