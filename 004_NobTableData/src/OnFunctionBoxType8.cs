@@ -60,6 +60,11 @@ public class OnFunctionBoxType8 : MonoBehaviour
             }
         }
 
+        for(int i = 0; i < m_goodsDataList.Count; i++)
+        {
+            m_goodsDataList[i].SetActive(true);
+        }
+
         // The grid is repositioned and scrolled to the start before rows are filled.
         m_grid.Reposition();
         m_scrollView.ResetPosition();
