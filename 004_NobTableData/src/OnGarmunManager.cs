@@ -43,6 +43,7 @@ public class OnGarmunManager : MonoBehaviour
     private UILabel m_lbOverLapResult;
     private UIInput m_inputGarmunName;
     private bool isCheckOverlap = false;
+    private string m_checkedGarmunName = string.Empty;
 
     //가문 마크 재설정
     private SetGarmunMark m_setGarmunMark;
@@ -382,6 +383,7 @@ public class OnGarmunManager : MonoBehaviour
         req.command = Request.Command.COMMAND_GUILD_NAME_CHECK;
         req.guild_name_check = new Request.GuildNameCheck();
         req.guild_name_check.guild_name = m_inputGarmunName.value;
+        m_checkedGarmunName = m_inputGarmunName.value;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveCheckOverlap, OnReciveCheckOverlap, true);
     }
 
@@ -389,8 +391,7 @@ public class OnGarmunManager : MonoBehaviour
     {
         if (res.result.Equals(noblesse.Response.Result.SUCCESS))
         {
-            // Only a SUCCESS reply enables the name change; editing the input afterwards does not
-            // reset this flag.
+            // Only a SUCCESS reply enables the name change, and only for the name that was checked.
             isCheckOverlap = true;
             m_lbOverLapResult.text = LanguageManager.GetText("UiText_390");
         }
@@ -420,7 +421,7 @@ public class OnGarmunManager : MonoBehaviour
     void SendGarmunNameChange()
     {
         // Requires a successful duplicate check before spending currency.
-        if (!isCheckOverlap)
+        if (!isCheckOverlap || m_checkedGarmunName != m_inputGarmunName.value)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_397"));
             return;

@@ -228,6 +228,23 @@ public class SocialTests
 		Assert.Contains("GLink: article 161", output);	// the guild page's help page
 	}
 
+	[Fact]
+	public void GuildNameEditedAfterItsCheckIsNotSent()
+	{
+		const string Manager = Guild + "/RegisterUI/GarmunManager", Box = Manager + "/ChangeBox/GarmunNameChange";
+		// Wolfpack passes the duplicate check, then the input is changed to a name never checked.
+		(string output, JsonObject account) = Lobby("{" + MyGuild + "}",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_manager", "wait 2",
+			"tap " + Manager + "/GarmunInfo/Btn_GarmunNameEdit", "type " + Box + "/InputGarmunName Wolfpack", "tap " + Box + "/Btn_overLap", "wait 1",
+			"type " + Box + "/InputGarmunName Wolfden", "tap " + Manager + "/ChangeBox/BG_Round_100/Btn_Right", Show);
+
+		// The change asks for a new check; no name change is sent and no rubies are spent.
+		Assert.Contains(Toast + LanguageManager.GetText("UiText_397"), output);
+		Assert.Contains(Manager + "/GarmunInfo/lb_garmunName\tlabel: Wolves", output);
+		Assert.Contains("UI Root/Camera/TopArea/TOP_Cash/Text\tlabel: 1,000", output);
+		Assert.Equal("Wolves", (string)account["guild_name"]);
+	}
+
 	// The master of Wolves (state of the guild test above, shortened).
 	const string MyGuild = @"""guild_uid"": 601, ""guild_grade"": 1, ""guild_name"": ""Wolves"", ""symbol_id"": 2, ""mark_id"": 3, ""member_cnt"": 2,
 		""get_guild_member.guild_member"": [
