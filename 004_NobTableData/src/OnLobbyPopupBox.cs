@@ -337,17 +337,16 @@ public class OnLobbyPopupBox : MonoBehaviour
                     downMsg = LanguageManager.GetText("UiText_664");
 
                     // Builds a preview item from the upgrade target's table index and reuses the
-                    // current option list, then overwrites slot 0 with the target's own main stat
+                    // current option list as a copy, then overwrites slot 0 with the target's own main stat
                     // so the preview shows the post-evolution main option.
                     ItemData tempData = new ItemData(EventLobbyCharacter.Instance.m_StoneEvolution.EvolItemData.tableData.upgradeIndex);
-                    tempData.optionList = EventLobbyCharacter.Instance.m_StoneEvolution.EvolItemData.optionList;
+                    tempData.optionList = new List<ItemOptionTableData>(EventLobbyCharacter.Instance.m_StoneEvolution.EvolItemData.optionList);
                     ItemOptionTableData mainOption = new ItemOptionTableData();
                     mainOption.tableIndex = 0;
                     mainOption.statType = tempData.tableData.statType;
                     mainOption.statValue = tempData.tableData.statValue;
-                    // This writes into the option list shared with the source item, so the
-                    // evolving item's first option is replaced as well; optionList must hold at
-                    // least one entry or this throws.
+                    // This writes into the preview's own copy of the option list; optionList must
+                    // hold at least one entry or this throws.
                     tempData.optionList[0] = mainOption;
                     m_functionType_1.Set(tempData);
                 }
