@@ -57,7 +57,7 @@ public class PacketBody
 	{
 		bool result = true;
 		//버퍼 사이즈 체크 하십쇼 GGG
-		if ( src.Length + m_offset > m_buffer.Length )
+		if ( System.Math.Max( src.Length, size ) + m_offset > m_buffer.Length )
 		{
 			ExpandBuffer();
 			result = false;
