@@ -18,7 +18,7 @@ public class ParticaleAnimator : MonoBehaviour
         lastTime = Time.realtimeSinceStartup; 
     }
     
-    void FixedUpdate() 
+    void Update() 
     {
 		// Elapsed time comes from realtimeSinceStartup, so the particles run while the game is
 		// paused.
