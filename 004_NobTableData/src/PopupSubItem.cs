@@ -335,7 +335,8 @@ public class PopupSubItemStrengthen : PopupSubItemBase
 			// Auto-select only takes unselected items that have never been enchanted and are of
 			// strictly lower grade than the target, so every item that would need a confirmation
 			// box is skipped.
-			if(!m_selectedSlots.Contains(slot) && data.enchant_exp == 0 && data.enchant_lv == 0 && data.tableData.grade < m_data.tableData.grade)
+			if(!m_selectedSlots.Contains(slot) && data.enchant_exp == 0 && data.enchant_lv == 0 && data.tableData.grade < m_data.tableData.grade
+			   && (int)data.tableData.grade < (int)NobDefine.ITEM_GRADE.A)
 			{
 				removeDataList.Add(slot);
 			}
@@ -507,7 +508,7 @@ public class PopupSubItemStrengthen : PopupSubItemBase
 		Refresh();
 		// Run once after Refresh so the slider and slots redraw with the new level and an empty
 		// selection.
-		ChangeEvent();
+		drawSlider();
 	}
 	void OnDisable()
 	{
@@ -561,6 +562,7 @@ public class PopupSubItemUpgrade : PopupSubItemBase
 			m_ItemScrollList.RemoveSelectedSlot(m_ItemScrollList.LastSelectedSlot.GetItemData());
 
 			CommonMsgBox.ShowToastMessage("더 이상 선택 할 수 없습니다.");
+			_OK = false;
 
 		}else if(m_selectedSlots.Contains(m_ItemScrollList.LastSelectedSlot))
 		{
