@@ -80,7 +80,7 @@ public class PopupSubItemSell : PopupSubItemBase
 			Singleton<SoundManager>.Instance.PlayUISound("ui_itemrelease", 0f, 1f);
 			enableChange = false;
 		}
-		else if (m_ItemScrollList.GetSelectedSlots().Count > 10)
+		else if (m_ItemScrollList.GetSelectedSlots().Count > MAX_SLOT_COUNT)
 		{
 			m_ItemScrollList.RemoveSelectedSlot(m_ItemScrollList.LastSelectedSlot.GetItemData());
 
@@ -236,8 +236,13 @@ public class PopupSubItemSell : PopupSubItemBase
 	
 	private void OnReceveSellItem(noblesse.Response res)
     {
-		// The handler applies the sale without checking res.result.
+		// The same handler serves failure too, so the sale is applied only on SUCCESS.
 		CommonMsgBox.close();
+		if (res.result != noblesse.Response.Result.SUCCESS)
+		{
+			CommonMsgBox.ShowToastMessage(res.result.ToString());
+			return;
+		}
 
 		for (int i = 0; i < m_selectedSlots.Count; i++)
 		{
