@@ -70,10 +70,10 @@ public class RewardWidget : MonoBehaviour
             // Hero dungeons always show up to four boxes; a box id of 0 hides its slot, and
             // clicking a box opens the reward list named by its boxReward.
             AddSlot(4);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < m_items.Count; i++)
             {
                 SlotData slot = m_items[i];
-                ItemData data = new ItemData();
+                ItemData data = null;
                 int boxRewardIdx = 0;
                 switch (i)
                 {
