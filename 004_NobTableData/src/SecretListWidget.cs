@@ -157,7 +157,7 @@ public class SecretListWidget : MonoBehaviour {
         // The first row is selected so the stage info panel has content; with an empty list
         // items[0] is a hidden row whose mapinfo is stale or null, and the reward panel is
         // cleared.
-        if(items[0].mapinfo != null)
+        if(infoList.Count > 0 && items[0].mapinfo != null)
         {
             items[0].GetComponent<UIToggle>().Set(true);
             items[0].OnClickSercet();
