@@ -26,7 +26,7 @@ public class SecretRewardOpenPopup : WindowBase
         instance = this;
         m_lbMsg = transform.FindChild("lbMsg").GetComponent<UILabel>();
         m_spIcon = transform.FindChild("icon").GetComponent<UISprite>();
-        m_objLock = transform.FindChild("lock").GetComponent<GameObject>();
+        m_objLock = transform.FindChild("lock").gameObject;
         m_btnCancel = transform.FindChild("Btn_Cancel").GetComponent<NoblessButton>();
         m_btnCancel.setMethod(gameObject, "onClickCancel");
         m_btnOk = transform.FindChild("Btn_OK").GetComponent<NoblessButton>();
