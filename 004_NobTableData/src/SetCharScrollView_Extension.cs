@@ -93,8 +93,7 @@ public partial class SetCharScrollView : MonoBehaviour
             }
 
             // The player's own entry and entries with no character (tableIndex 0) are skipped, so
-            // rows are filled densely from index 0. Rows past raidCharCount keep whatever they
-            // held before.
+            // rows are filled densely from index 0. Rows past raidCharCount are hidden.
             int raidCharCount = 0;
             for (int i = 0; i < Singleton<WorldData>.Instance.m_playerData.m_guildData.GarmunMemberRaidData.Count; ++i)
             {
@@ -107,6 +106,11 @@ public partial class SetCharScrollView : MonoBehaviour
                         raidCharCount++;
                     }
                 }
+            }
+
+            for (int i = raidCharCount; i < m_raidMecrenaryChilds.Count; ++i)
+            {
+                m_raidMecrenaryChilds[i].gameObject.SetActive(false);
             }
 
             m_btnFilter.gameObject.SetActive(false);
