@@ -58,6 +58,7 @@ public class SettingLinkAccountPopup : MonoBehaviour
 	private System.Action m_acFinish;
 	
 	private bool isCallByThis;
+	private bool isMemberChoice;
 
 	//account type은 더 업데이트 될 수 있으므로, 일단 현재 작업한 것만 구분
 	private noblesse.Define.AccountType GetAccountTypeFromServiceProvider(ServiceProvider sp)
@@ -184,6 +185,7 @@ public class SettingLinkAccountPopup : MonoBehaviour
 		// isCallByThis makes sure only the first SDK callback for this login is handled, and only
 		// when this popup started it. Later calls return without action.
 		isCallByThis = true;
+		isMemberChoice = false;
 
 
 		Debuger.Log("curServiceProvider : "+provider);
@@ -249,8 +251,9 @@ public class SettingLinkAccountPopup : MonoBehaviour
 
 			WorldData.userToken = userNode["value"]["member"]["member_id"].ToString();
 
-			// The link request is sent with the new login's type and token.
-			SendLinkAccount(WorldData.curAccountType, WorldData.userToken);
+			// Outside member choice, the link request is sent with the new login's type and token.
+			if(!isMemberChoice)
+				SendLinkAccount(WorldData.curAccountType, WorldData.userToken);
 
 			gameObject.SetActive(false);
 			EventLobbySetting.instance.SetAccountPanel();
@@ -363,6 +366,7 @@ public class SettingLinkAccountPopup : MonoBehaviour
 			{
 				// With no save on the SNS account, login goes straight back to the guest's member
 				// id. Int64.Parse throws if the token is not numeric.
+				m_btnSelected = m_BtnGuest;
 				SendLoginByMemberChoice(Int64.Parse(m_BtnGuest.userToken));
 				break;
 			}
@@ -377,6 +381,7 @@ public class SettingLinkAccountPopup : MonoBehaviour
 	private void SendLoginByMemberChoice(Int64 ppid)
 	{
 		Debuger.Log("SendLoginByMemberChoice : "+ppid);
+		isMemberChoice = true;
 
 		PPPlugController.Instance.LoginByMemberChoice(ppid
 			, new PPEventHandler(

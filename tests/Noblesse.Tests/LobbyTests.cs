@@ -70,7 +70,7 @@ public class LobbyTests
 		string[] shows = Shows(output);
 
 		// A guest may link but not withdraw; the Google sign-in finds the other save (FIND_ACCOUNT_INFO) and
-		// both are offered; the Google one is kept and linked (ACCOUNT_LINK), then the game asks for a restart.
+		// both are offered; the Google one is kept (no ACCOUNT_LINK needed), then the game asks for a restart.
 		Assert.Contains("AccountPanel/spCurType\tsprite: login_icon_guest", shows[0]);
 		Assert.DoesNotContain("AccountPanel/Btn_withdraw", shows[0]);
 		Assert.Contains("group (1)/LabelGold\tlabel: 400,000", shows[1]);
