@@ -125,9 +125,9 @@ public class SettingTabAccount : SettingTabBase
 		m_spCurType.MakePixelPerfect();
 
 		// Link buttons are disabled once linked, so only a guest can start linking.
-		m_renlarenButton.enabled = !editorCheck;
-		m_googleButton.enabled = !editorCheck;
-		m_facebookButton.enabled = !editorCheck;
+		m_renlarenButton.enabled = editorCheck;
+		m_googleButton.enabled = editorCheck;
+		m_facebookButton.enabled = editorCheck;
 
 		// Logout and withdraw appear only after linking, matching the rule that a guest cannot
 		// leave or delete the account.
