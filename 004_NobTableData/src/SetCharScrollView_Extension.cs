@@ -58,12 +58,11 @@ public partial class SetCharScrollView : MonoBehaviour
 
             if (isBenChar)
             {
-                List<int> benCharacterList = Singleton<WorldData>.Instance.m_playerData.m_guildData.BenCharacterList;
+                List<int> benCharacterList = new List<int>(Singleton<WorldData>.Instance.m_playerData.m_guildData.BenCharacterList);
                 List<GarmunMemberRaidData> benCharacterInList = new List<GarmunMemberRaidData>();
 
                 // Group indexes 1 and 690 are banned together. If either is listed, the other is
-                // added to the guild's shared ban list itself, not to a copy. Each call can append
-                // another entry.
+                // added to a copy of the guild's ban list, so the guild's list is left as it is.
                 if (benCharacterList.Contains(1))
                 {
                     benCharacterList.Add(690);
@@ -218,18 +217,19 @@ public partial class SetCharScrollView : MonoBehaviour
         // combined list.
         if (isBenChar)
         {
-            if (Singleton<WorldData>.Instance.m_playerData.m_guildData.BenCharacterList.Contains(1))
+            List<int> benCharacterList = new List<int>(Singleton<WorldData>.Instance.m_playerData.m_guildData.BenCharacterList);
+            if (benCharacterList.Contains(1))
             {
-                Singleton<WorldData>.Instance.m_playerData.m_guildData.BenCharacterList.Add(690);
+                benCharacterList.Add(690);
             }
-            else if (Singleton<WorldData>.Instance.m_playerData.m_guildData.BenCharacterList.Contains(690))
+            else if (benCharacterList.Contains(690))
             {
-                Singleton<WorldData>.Instance.m_playerData.m_guildData.BenCharacterList.Add(1);
+                benCharacterList.Add(1);
             }
 
             for (int i = 0; i < CharDataList.Count; ++i)
             {
-                if (Singleton<WorldData>.Instance.m_playerData.m_guildData.BenCharacterList.Contains(CharDataList[i].tableData.groupIndex))
+                if (benCharacterList.Contains(CharDataList[i].tableData.groupIndex))
                 {
                     m_sortingList.Add(CharDataList[i]);
                 }

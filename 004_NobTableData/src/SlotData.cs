@@ -292,10 +292,9 @@ public class SlotData : MonoBehaviour {
         m_lbImprove.text = m_charData.GetImproveLevel().ToString();
 
         if(isBenChar) {
-            // The ban list is the shared list owned by the guild data, not a copy, so adding the
-            // paired index here changes it for every later reader and adds again on each call
-            // while the pair is incomplete.
-            List<int> guildBenIndex = playerdata.m_guildData.BenCharacterList;
+            // The ban list is a copy of the guild data list, so the paired index added here stays
+            // local to this call.
+            List<int> guildBenIndex = new List<int>(playerdata.m_guildData.BenCharacterList);
 
             // Group indices 1 and 690 are treated as one hero for bans: if either is banned, the
             // other is added so both slots show as unusable.
