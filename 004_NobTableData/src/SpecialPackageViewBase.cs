@@ -519,7 +519,7 @@ public class SpecialPackageViewBase : MonoBehaviour
     /// </summary>
     public virtual void OnClickClose()
     {
-        if(m_toggle.value)
+        if(m_toggle != null && m_toggle.value)
         {
             BetterPlayerPrefs.SetInt(PlayerPrefsDefine.prefixSpecialPackage + m_type, DateTime.Now.Day);
         }
