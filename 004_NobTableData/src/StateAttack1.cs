@@ -20,9 +20,9 @@ public class StateAttack1 : StateMachineBehaviour
             return;
         }
 
-        // Hit data is reset only on a fresh entry; a re-entry partway through keeps the previous
-        // counter.
-        if (stateInfo.normalizedTime.Equals(0f))
+        // Hit data is reset only on a fresh or first entry; a later re-entry partway through keeps
+        // the previous counter.
+        if (stateInfo.normalizedTime.Equals(0f) || null == m_eventTimeRate)
         {
             m_curShoot = 0;
             m_eventTimeRate = m_charBase.CharData.tableData.atk1Time;

@@ -20,8 +20,8 @@ public class StateAttack2 : StateMachineBehaviour
             return;
         }
 
-        // Only a fresh entry resets the hit counter and reloads the timings.
-        if (stateInfo.normalizedTime.Equals(0f))
+        // Only a fresh or first entry resets the hit counter and reloads the timings.
+        if (stateInfo.normalizedTime.Equals(0f) || null == m_eventTimeRate)
         {
             m_curShoot = 0;
             m_eventTimeRate = m_charBase.CharData.tableData.atk2Time;
