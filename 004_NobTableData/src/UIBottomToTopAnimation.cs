@@ -6,13 +6,15 @@ public class UIBottomToTopAnimation : MonoBehaviour {
 	float startDelay = 0.2f;
 
     /// <summary>
-    /// The panel starts one default screen height below its place and slides up to its current
-    /// world position.
+    /// The panel starts one default screen height below its place and slides up to the local
+    /// position it had when it woke.
     /// </summary>
     Vector3 positionFrom = new Vector3(0, -NobDefine.Constant.DEFAULT_SCREEN_HEIGHT, 0);
+    Vector3 positionTo;
 	// Use this for initialization
     void Awake()
     {
+        positionTo = transform.localPosition;
         setDisable();
     }
 	
@@ -35,9 +37,8 @@ public class UIBottomToTopAnimation : MonoBehaviour {
     void init()
     {
         TweenPosition tp;
-        // The end point is transform.position, which is a world position, while the start point is
-        // used as a local position.
-        tp = TweenPosition.Begin(gameObject, duration, positionFrom, transform.position);
+        // Both the start point and the end point are local positions.
+        tp = TweenPosition.Begin(gameObject, duration, positionFrom, positionTo);
         tp.duration = duration * Global.global_duration;
         tp.delay = startDelay;
         tp.method = UITweener.Method.EaseInOut;
