@@ -6,13 +6,15 @@ public class UILeftToRightAnimation : MonoBehaviour {
 	float startDelay = 0.2f;
 
 	/// <summary>
-	/// The panel starts one default screen width to the left and slides in to its current world
+	/// The panel starts one default screen width to the left and slides in to its laid-out
 	/// position.
 	/// </summary>
 	Vector3 positionFrom = new Vector3(-NobDefine.Constant.DEFAULT_SCREEN_WIDTH, 0, 0);
+	Vector3 positionTo;
 	// Use this for initialization
     void Awake()
     {
+        positionTo = transform.localPosition;
         setDisable();
     }
 	
@@ -37,7 +39,7 @@ public class UILeftToRightAnimation : MonoBehaviour {
         TweenPosition tp;
         // Duration and delay are both 0.2 seconds. The duration is also scaled by
         // Global.global_duration.
-        tp = TweenPosition.Begin(gameObject, duration, positionFrom, transform.position);
+        tp = TweenPosition.Begin(gameObject, duration, positionFrom, positionTo);
         tp.duration = duration * Global.global_duration;
         tp.delay = startDelay;
         tp.method = UITweener.Method.EaseInOut;
