@@ -9,9 +9,11 @@ public class UIRightToLeftAnimation : MonoBehaviour {
 	/// The panel starts one default screen width to the right and slides left into place.
 	/// </summary>
 	Vector3 positionFrom = new Vector3(NobDefine.Constant.DEFAULT_SCREEN_WIDTH, 0, 0);
+	Vector3 positionTo;
 	// Use this for initialization
     void Awake()
     {
+        positionTo = transform.localPosition;
         setDisable();
     }
 	
@@ -34,9 +36,9 @@ public class UIRightToLeftAnimation : MonoBehaviour {
     void init()
     {
         TweenPosition tp;
-        // The panel slides from its parked offset to its current world position with an ease in
+        // The panel slides from its parked offset to its original local position with an ease in
         // and out.
-        tp = TweenPosition.Begin(gameObject, duration, positionFrom, transform.position);
+        tp = TweenPosition.Begin(gameObject, duration, positionFrom, positionTo);
         tp.duration = duration * Global.global_duration;
         tp.delay = startDelay;
         tp.method = UITweener.Method.EaseInOut;
