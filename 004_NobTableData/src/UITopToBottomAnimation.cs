@@ -9,9 +9,11 @@ public class UITopToBottomAnimation : MonoBehaviour {
     /// The panel starts one default screen height above its place and slides down.
     /// </summary>
     Vector3 positionFrom = new Vector3(0, NobDefine.Constant.DEFAULT_SCREEN_HEIGHT, 0);
+    Vector3 positionTo;
 	// Use this for initialization
     void Awake()
     {
+        positionTo = transform.localPosition;
         setDisable();
     }
 	
@@ -35,9 +37,9 @@ public class UITopToBottomAnimation : MonoBehaviour {
     {
 
         TweenPosition tp;
-        // The panel slides from its parked offset to its current world position with an ease in
+        // The panel slides from its parked offset to its original local position with an ease in
         // and out.
-        tp = TweenPosition.Begin(gameObject, duration, positionFrom, transform.position);
+        tp = TweenPosition.Begin(gameObject, duration, positionFrom, positionTo);
         tp.duration = duration * Global.global_duration;
         tp.delay = startDelay;
         tp.method = UITweener.Method.EaseInOut;
