@@ -250,6 +250,7 @@ public class WindowAccountSkill : WindowBase
             m_btnChangePVP.gameObject.SetActive(true);
         }
 
+        isChangePVP = true;
         OnClickChangePVP();
         UpdateUI();
     }
