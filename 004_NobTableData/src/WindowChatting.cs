@@ -390,7 +390,7 @@ public class WindowChatting : WindowBase
 					// other type passes through unchanged.
 					if( data.chatType == NobDefine.CHAT_TYPE.GarmunChat ){					
 						string garmunName = ChattingManager.GetGarmunName( data.chatMsg );
-						if( WorldData.Instance.m_playerData.m_guildData.GetGarmunData().garmunName.Equals( garmunName ) ){
+						if( WorldData.Instance.m_playerData.m_guildData.GetGarmunData() != null && WorldData.Instance.m_playerData.m_guildData.GetGarmunData().garmunName.Equals( garmunName ) ){
 							
 							list.Add( data );
 						}
@@ -459,7 +459,7 @@ public class WindowChatting : WindowBase
 		// only when it belongs to the player's guild; otherwise the result is empty.
 		if( hyperLabelList[hyperLabelList.Count-1].m_cms.chatType == NobDefine.CHAT_TYPE.GarmunChat ){
 			string garmunName = ChattingManager.GetGarmunName( hyperLabelList[hyperLabelList.Count-1].m_cms.chatMsg );
-			if( WorldData.Instance.m_playerData.m_guildData.GetGarmunData().garmunName.Equals( garmunName ) ){
+			if( WorldData.Instance.m_playerData.m_guildData.GetGarmunData() != null && WorldData.Instance.m_playerData.m_guildData.GetGarmunData().garmunName.Equals( garmunName ) ){
 				msg = hyperLabelList[hyperLabelList.Count-1].GetMessage ();
 			}
 		}else{

@@ -124,6 +124,34 @@ public class ChatTests
 		}
 	}
 
+	// A guild line kept from a guild that the player has since left: the chat window still lists the chat.
+	[Fact]
+	public void GuildLineOfALeftGuildKeepsTheListShown()
+	{
+		string dir = GameRun.NewDataDir();
+		EngineHost.PersistentDataPath = dir;
+		using (GameRun.Servers(dir, null))
+		{
+			PlayerData player = Singleton<WorldData>.Instance.m_playerData;
+			player.NickName = "Alpha";
+			player.m_guildData.AddGarmunData(new GarmunData(new noblesse.Common.GuildInfo { guild_uid = 7, guild_name = "Lions" }));
+			Singleton<ChattingManager>.Instance.Add(new ChatMsgStruct(CHAT_TYPE.GarmunChat, "[Lions]bye", "Beta"), false);
+			Singleton<ChattingManager>.Instance.Add(new ChatMsgStruct(CHAT_TYPE.NormalChat, "hello", "Beta"), false);
+			player.m_guildData.SetGarmunOut();
+			try
+			{
+				WindowChatting window = OpenChatWindow();
+				Assert.Equal("Beta : hello", window.GetLastMessage().TrimEnd('\0'));
+				UnityEngine.Object.Destroy(window.gameObject);
+			}
+			finally
+			{
+				WorldData.dic_Chat.Clear();
+				Singleton<TCPNetwork>.Instance.Disconnect();
+			}
+		}
+	}
+
 	// The lobby's chat button opens the chat window: the player's line reaches another client of the chat
 	// server, and that client's answer shows in the player's window.
 	[Fact]
