@@ -247,6 +247,10 @@ public class windowGarmunBattleMap : WindowBase
 		// redrawn.
 		m_garmunBattlePosition.Init();
 		m_garmunBattlePosition.OnClose();
+		for (int i = 0; i < m_battleMemberList.Count; i++)
+		{
+			m_battleMemberList[i].gameObject.SetActive(true);
+		}
 		
 		DrawBattlePosition();
 		
@@ -316,8 +320,8 @@ public class windowGarmunBattleMap : WindowBase
 
 		for (int i = 0; i < m_battleMemberList.Count; i++)
 		{
-			// Slots beyond the member count keep whatever data they last held; only their rotation
-			// is reset.
+			// Slots beyond the member count are hidden; only their rotation is reset.
+			m_battleMemberList[i].gameObject.SetActive(i < WorldData.Instance.m_playerData.m_guildData.GarmunBattleMember.Count);
 			if(i < WorldData.Instance.m_playerData.m_guildData.GarmunBattleMember.Count)
 			{
 				m_battleMemberList[i].SetData(WorldData.Instance.m_playerData.m_guildData.GarmunBattleMember[i], false);
@@ -343,6 +347,7 @@ public class windowGarmunBattleMap : WindowBase
 
 		for (int i = 0; i < m_battleMemberList.Count; i++)
 		{
+			m_battleMemberList[i].gameObject.SetActive(i < WorldData.Instance.m_enemyData.m_guildData.GarmunBattleMember.Count);
 			if(i < WorldData.Instance.m_enemyData.m_guildData.GarmunBattleMember.Count)
 			{
 				m_battleMemberList[i].SetData(WorldData.Instance.m_enemyData.m_guildData.GarmunBattleMember[i], true);
