@@ -394,7 +394,8 @@ public class WindowImprove : WindowBase
 			// The first slot is auto-selected so the left list shows a hero at once. If no hero
 			// qualified, that slot was reset and OnClickImproveCharSlot returns on the missing
 			// char data.
-			OnClickImproveCharSlot(SlotChildPrefabs[0].gameObject);
+			if (SlotChildPrefabs.Count > 0)
+				OnClickImproveCharSlot(SlotChildPrefabs[0].gameObject);
 		}
 	}
 

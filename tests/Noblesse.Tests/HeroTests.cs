@@ -324,6 +324,22 @@ public class HeroTests
 		Assert.Contains("GLink: article 140", output);
 	}
 
+	// A mailed voucher while no hero can take it (none at the highest enchant): the lab opens for the
+	// voucher with nothing to pick.
+	[Fact]
+	public void MailedVoucherWithNoHeroToTakeItOpensAnEmptyLab()
+	{
+		const string Lab = "UI Root/Camera_InGame/window(improve)(Clone)";
+		const string Mail = "UI Root/Camera_InGame/window(present)(Clone)";
+		var (output, _) = Play(Heroes("{ \"uid\": 1, \"hero_index\": 306, \"level\": 1 }",
+			"{ \"get_post_list.post_info\": [{ \"post_uid\": 7, \"send_nick\": \"GM\", \"item_id\": 4001, \"category\": 401, \"count\": 1, \"mail_type\": 0, \"remain_time\": 86400, \"msg\": \"\" }] }"),
+			"tap UI Root/Camera/TopArea/TOP_Present", "wait 1", "tap " + Mail + "/Menu/Toggle_Items", "wait 1",
+			"tap " + Mail + "/ScrollView/Grid/PresentChild(Clone)/ButtonReceive", "wait 2", "show");
+
+		Assert.Contains(Lab + "/BG_Right/lb_title\tlabel: " + LanguageManager.GetText("Lab.sys.27"), output);
+		Assert.DoesNotContain(Lab + "/BG_Right/ScrollView/grid/Slot(Clone)/", output);
+	}
+
 	[Fact]
 	public void DecomposeTheFreeLowHeroes()
 	{
