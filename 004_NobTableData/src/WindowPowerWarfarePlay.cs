@@ -558,10 +558,12 @@ public class WindowPowerWarfarePlay : WindowBase
                 // A buff slot lights up when any deck member belongs to its character group.
                 if (charData.tableData.groupIndex == buffTableData.buffCharGroupIndexs[i])
                 {
-                    // Dictionary.Add throws if two buff entries that match the deck share a stat
-                    // type, or if one matched buff character is in the deck twice.
-                    Singleton<WorldData>.Instance.m_playerData.m_powerWarfareData.IncreaseStatus.Add(Util.GetStatTypeByCondition(buffTableData.buffCharStatTypes[i])
-                        , buffTableData.buffCharStatValues[i]);
+                    // Lit entries that share a stat type add up, as the battle adds the rates of
+                    // one stat.
+                    NobDefine.CHAR_STAT_TYPE statType = Util.GetStatTypeByCondition(buffTableData.buffCharStatTypes[i]);
+                    float statValue;
+                    Singleton<WorldData>.Instance.m_playerData.m_powerWarfareData.IncreaseStatus.TryGetValue(statType, out statValue);
+                    Singleton<WorldData>.Instance.m_playerData.m_powerWarfareData.IncreaseStatus[statType] = statValue + buffTableData.buffCharStatValues[i];
 
                     m_spBuffCharacter[i].color = UnityEngine.Color.white;
                     m_lbIncreaseStat[i].color = UnityEngine.Color.green;
