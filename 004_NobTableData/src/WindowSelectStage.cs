@@ -40,19 +40,22 @@ public class WindowSelectStage : WindowBase
 		request.clear_stage_list = new noblesse.Request.ClearStageList();
 		// stage_type 1 requests the story clear list.
 		request.clear_stage_list.stage_type = 1; // 기존 포맷 존재로 추가
-		request.clear_stage_list.act = Singleton<WorldData>.Instance.m_playerData.m_StageData.CurStoryActPage;
+		m_requestedAct = Singleton<WorldData>.Instance.m_playerData.m_StageData.CurStoryActPage;
+		request.clear_stage_list.act = m_requestedAct;
 		Singleton<NetWork.NetworkManager>.Instance.Send(request, OnReciveClearStageList);
 	}
 
 	public void OnReciveClearStageList(noblesse.Response res)
 	{
-		// The reply is stored under the page that is current when it arrives; if the page changed
-		// while waiting, it goes into the new page's slot.
-		Singleton<WorldData>.Instance.m_playerData.m_StageData.AddClearStoryList(Singleton<WorldData>.Instance.m_playerData.m_StageData.CurStoryActPage, new ClearStageList(res.clear_stage_list));
+		// The reply is stored under the page that was requested; if the page changed while
+		// waiting, Draw requests the current page's list.
+		Singleton<WorldData>.Instance.m_playerData.m_StageData.AddClearStoryList(m_requestedAct, new ClearStageList(res.clear_stage_list));
+		isWaitingServer = false;
 		Draw();
 	}
 
 	bool isWaitingServer = false;
+	int m_requestedAct = 0;
 
 	public override void UiInit()
 	{
