@@ -167,9 +167,9 @@ public class WindowStageInfo : WindowBase
             int typeIdx = m_DailyModeWidget.typeIdx;                        //절대값, 정의값
             int diffIdx = m_DailyModeWidget.diffIdx;                        //절대값, 정의값
 
-            // Entry is rejected only when both indices are negative; a single negative index still
-            // reaches the map lookup.
-            if (typeIdx < 0 && diffIdx < 0)
+            // Entry is rejected when either index is negative, so only a full selection reaches
+            // the map lookup.
+            if (typeIdx < 0 || diffIdx < 0)
             {
                 CommonMsgBox.ShowToastMessage("ERROR : must select difficult");
                 return;
