@@ -332,9 +332,9 @@ public class WindowStoryStageInfo : WindowBase
             return;
         }
 
-        // m_selectedItem can be null when no stage is selectable, and it is dereferenced here
-        // before the MapInfo null check.
-        NobTableData.MapInfoData select = m_selectedItem.MapInfo;
+        // m_selectedItem can be null when no stage is selectable, so it is checked before MapInfo
+        // is read.
+        NobTableData.MapInfoData select = m_selectedItem == null ? null : m_selectedItem.MapInfo;
         if (select != null)
         {
             Singleton<WorldData>.Instance.m_playerData.m_StageData.SetRecentInfo(Define.DungeonMode.STORY, select.tableIndex);
