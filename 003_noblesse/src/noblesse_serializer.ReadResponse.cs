@@ -21,19 +21,19 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         // at the end of the enclosing sub-item when this method runs inside a
         // StartSubItem/EndSubItem pair, so the loop stops at the message boundary and not at the
         // end of the stream.
-        int suggestedValueMap;
+        int fieldNumber;
         // Each pass consumes exactly one field. Every branch below must read or skip the field's
         // payload, or the next header is read from the middle of a value.
-        while ((suggestedValueMap = reader.ReadFieldHeader()) > 0)
+        while ((fieldNumber = reader.ReadFieldHeader()) > 0)
         {
             // Raw int32 read for fields 1, 2 and 3 before any validation or cast.
-            int suggestedValue;
+            int rawValue;
             // The field number picks the member. Fields 1 to 3 are the envelope: command, serial
             // and result. Every larger number equals a command code and carries the sub-reply for
             // that command. For example, field 11000002 holds check_update and field 16070001
             // holds start_pvp. Field numbers up to 536870911 fit in a protobuf tag, so the
             // eight-digit codes are valid field numbers.
-            switch (suggestedValueMap)
+            switch (fieldNumber)
             {
                 // Field 1 is the command code. It is read as an int32 varint and only the values
                 // listed below are accepted.
@@ -53,13 +53,13 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                     }
                     // A varint that does not fit an int32, or a truncated stream, fails inside the
                     // reader here. In that case command is left unchanged.
-                    suggestedValue = reader.ReadInt32();
+                    rawValue = reader.ReadInt32();
                     // Only the listed codes are accepted. Any other value, including zero, falls
                     // through to ThrowEnumException, so an unknown command aborts the whole
                     // message rather than being stored as an undefined enum value. When the enum
                     // gains a member, a case must be added here as well, or replies carrying the
                     // new code will throw.
-                    switch (suggestedValue)
+                    switch (rawValue)
                     {
                         // The codes fall into families by leading digits: 10, 11, 12, 13, 15, 16,
                         // 18 and 19 million. They are not in numeric order; for example, the 19
@@ -583,7 +583,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                         default:
                             // The exception names the enum type and the offending value, so the
                             // unknown code is visible in the error.
-                            reader.ThrowEnumException(typeof (noblesse.Request.Command), suggestedValue);
+                            reader.ThrowEnumException(typeof (noblesse.Request.Command), rawValue);
                             break;
                     }
                     // Assigned only after validation, so instance.command never holds a code
@@ -601,10 +601,10 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                     }
                     // A varint is decoded by ReadInt32. A ten-byte encoding of a negative number
                     // is also accepted and yields the negative int.
-                    suggestedValue = reader.ReadInt32();
+                    rawValue = reader.ReadInt32();
                     // A repeated field 2 replaces the earlier serial; only the last one on the
                     // wire remains.
-                    instance.serial = (int) suggestedValue;
+                    instance.serial = (int) rawValue;
                     break;
                 // Field 3 is the result code, validated against a fixed set, like the command.
                 case 3:
@@ -614,11 +614,11 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(resultResponse, reader);
                         instance = resultResponse;
                     }
-                    suggestedValue = reader.ReadInt32();
+                    rawValue = reader.ReadInt32();
                     // The accepted values are 0 to 95, 200 to 206 and 220 to 252. Values in the
                     // gaps, such as 96 to 199 and 207 to 219, or above 252, or negative, throw
                     // below. For example, 205 is stored and 210 throws.
-                    switch (suggestedValue)
+                    switch (rawValue)
                     {
                         // Zero is an explicit case, so a result of 0 on the wire is accepted, not
                         // rejected.
@@ -1035,7 +1035,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                         // Any result outside the three blocks throws, and the message is not
                         // returned.
                         default:
-                            reader.ThrowEnumException(typeof (noblesse.Response.Result), suggestedValue);
+                            reader.ThrowEnumException(typeof (noblesse.Response.Result), rawValue);
                             break;
                     }
                     // Stored only after validation. A repeated field 3 overwrites the earlier
