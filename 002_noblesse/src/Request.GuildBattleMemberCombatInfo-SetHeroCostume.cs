@@ -397,13 +397,13 @@ namespace noblesse
 			/// but never assigned a slot therefore reports the same value a reader assumes when the
 			/// field is absent.
 			/// </summary>
-			private int _slot = (int)0;
+			private int _slot = 0;
 			/// <summary>
 			/// IsRequired = false together with DefaultValue(0) means protobuf-net skips writing
 			/// slot when it equals 0. A reader that sees no field 3 gets 0 back. So 0 and an unset
 			/// slot are indistinguishable on the wire, unlike the required fields above.
 			/// </summary>
-			[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"slot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue((int)0)]
+			[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"slot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(0)]
 			public int slot
 			{
 				get { return _slot; }
@@ -713,8 +713,8 @@ namespace noblesse
 			/// Same optional slot rule as in EquipEnchantMain: a slot of 0 is not written and reads
 			/// back as 0.
 			/// </summary>
-			private int _slot = (int)0;
-			[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"slot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue((int)0)]
+			private int _slot = 0;
+			[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"slot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(0)]
 			public int slot
 			{
 				get { return _slot; }
@@ -764,8 +764,8 @@ namespace noblesse
 			/// <summary>
 			/// Same optional slot rule: 0 is the default and is left off the wire.
 			/// </summary>
-			private int _slot = (int)0;
-			[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"slot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue((int)0)]
+			private int _slot = 0;
+			[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"slot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(0)]
 			public int slot
 			{
 				get { return _slot; }

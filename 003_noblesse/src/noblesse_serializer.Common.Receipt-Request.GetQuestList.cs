@@ -341,21 +341,21 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.AccountType.NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.AccountType.GUEST: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.AccountType.FACEBOOK: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.AccountType.GOOGLE: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::noblesse.Define.AccountType.RENLAREN: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+            case global::noblesse.Define.AccountType.NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.AccountType.GUEST: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.AccountType.FACEBOOK: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.AccountType.GOOGLE: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::noblesse.Define.AccountType.RENLAREN: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.AccountType Read(global::noblesse.Define.AccountType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)0: return global::noblesse.Define.AccountType.NONE;
-            case (int)1: return global::noblesse.Define.AccountType.GUEST;
-            case (int)2: return global::noblesse.Define.AccountType.FACEBOOK;
-            case (int)3: return global::noblesse.Define.AccountType.GOOGLE;
-            case (int)4: return global::noblesse.Define.AccountType.RENLAREN;
+            case 0: return global::noblesse.Define.AccountType.NONE;
+            case 1: return global::noblesse.Define.AccountType.GUEST;
+            case 2: return global::noblesse.Define.AccountType.FACEBOOK;
+            case 3: return global::noblesse.Define.AccountType.GOOGLE;
+            case 4: return global::noblesse.Define.AccountType.RENLAREN;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.AccountType), enumValue); return value;
         }
     }
@@ -363,17 +363,17 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.AttendType.Common: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.AttendType.Tab: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.AttendType.Event: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::noblesse.Define.AttendType.Common: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.AttendType.Tab: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.AttendType.Event: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.AttendType Read(global::noblesse.Define.AttendType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)0: return global::noblesse.Define.AttendType.Common;
-            case (int)1: return global::noblesse.Define.AttendType.Tab;
-            case (int)2: return global::noblesse.Define.AttendType.Event;
+            case 0: return global::noblesse.Define.AttendType.Common;
+            case 1: return global::noblesse.Define.AttendType.Tab;
+            case 2: return global::noblesse.Define.AttendType.Event;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.AttendType), enumValue); return value;
         }
     }
@@ -381,35 +381,35 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.DungeonMode.STORY: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.DungeonMode.DAILY: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.DungeonMode.TOWER: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::noblesse.Define.DungeonMode.WAVE: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-            case global::noblesse.Define.DungeonMode.PVP: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-            case global::noblesse.Define.DungeonMode.SECRET: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
-            case global::noblesse.Define.DungeonMode.CHAOS: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
-            case global::noblesse.Define.DungeonMode.GUILD_RAID: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;
-            case global::noblesse.Define.DungeonMode.GUILD_PVP_MATCH: global::ProtoBuf.ProtoWriter.WriteInt32((int)10, writer); break;
-            case global::noblesse.Define.DungeonMode.WARFARE: global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer); break;
-            case global::noblesse.Define.DungeonMode.INTIMACY_RAID: global::ProtoBuf.ProtoWriter.WriteInt32((int)15, writer); break;
-            case global::noblesse.Define.DungeonMode.ARENA: global::ProtoBuf.ProtoWriter.WriteInt32((int)17, writer); break;
+            case global::noblesse.Define.DungeonMode.STORY: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.DungeonMode.DAILY: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.DungeonMode.TOWER: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::noblesse.Define.DungeonMode.WAVE: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+            case global::noblesse.Define.DungeonMode.PVP: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+            case global::noblesse.Define.DungeonMode.SECRET: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+            case global::noblesse.Define.DungeonMode.CHAOS: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
+            case global::noblesse.Define.DungeonMode.GUILD_RAID: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
+            case global::noblesse.Define.DungeonMode.GUILD_PVP_MATCH: global::ProtoBuf.ProtoWriter.WriteInt32(10, writer); break;
+            case global::noblesse.Define.DungeonMode.WARFARE: global::ProtoBuf.ProtoWriter.WriteInt32(11, writer); break;
+            case global::noblesse.Define.DungeonMode.INTIMACY_RAID: global::ProtoBuf.ProtoWriter.WriteInt32(15, writer); break;
+            case global::noblesse.Define.DungeonMode.ARENA: global::ProtoBuf.ProtoWriter.WriteInt32(17, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.DungeonMode Read(global::noblesse.Define.DungeonMode value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)1: return global::noblesse.Define.DungeonMode.STORY;
-            case (int)2: return global::noblesse.Define.DungeonMode.DAILY;
-            case (int)3: return global::noblesse.Define.DungeonMode.TOWER;
-            case (int)4: return global::noblesse.Define.DungeonMode.WAVE;
-            case (int)5: return global::noblesse.Define.DungeonMode.PVP;
-            case (int)6: return global::noblesse.Define.DungeonMode.SECRET;
-            case (int)7: return global::noblesse.Define.DungeonMode.CHAOS;
-            case (int)8: return global::noblesse.Define.DungeonMode.GUILD_RAID;
-            case (int)10: return global::noblesse.Define.DungeonMode.GUILD_PVP_MATCH;
-            case (int)11: return global::noblesse.Define.DungeonMode.WARFARE;
-            case (int)15: return global::noblesse.Define.DungeonMode.INTIMACY_RAID;
-            case (int)17: return global::noblesse.Define.DungeonMode.ARENA;
+            case 1: return global::noblesse.Define.DungeonMode.STORY;
+            case 2: return global::noblesse.Define.DungeonMode.DAILY;
+            case 3: return global::noblesse.Define.DungeonMode.TOWER;
+            case 4: return global::noblesse.Define.DungeonMode.WAVE;
+            case 5: return global::noblesse.Define.DungeonMode.PVP;
+            case 6: return global::noblesse.Define.DungeonMode.SECRET;
+            case 7: return global::noblesse.Define.DungeonMode.CHAOS;
+            case 8: return global::noblesse.Define.DungeonMode.GUILD_RAID;
+            case 10: return global::noblesse.Define.DungeonMode.GUILD_PVP_MATCH;
+            case 11: return global::noblesse.Define.DungeonMode.WARFARE;
+            case 15: return global::noblesse.Define.DungeonMode.INTIMACY_RAID;
+            case 17: return global::noblesse.Define.DungeonMode.ARENA;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.DungeonMode), enumValue); return value;
         }
     }
@@ -429,21 +429,21 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.FriendCommand.request: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.FriendCommand.accept: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.FriendCommand.reject: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.FriendCommand.request_del: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::noblesse.Define.FriendCommand.cancel_request: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+            case global::noblesse.Define.FriendCommand.request: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.FriendCommand.accept: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.FriendCommand.reject: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.FriendCommand.request_del: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::noblesse.Define.FriendCommand.cancel_request: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.FriendCommand Read(global::noblesse.Define.FriendCommand value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)0: return global::noblesse.Define.FriendCommand.request;
-            case (int)1: return global::noblesse.Define.FriendCommand.accept;
-            case (int)2: return global::noblesse.Define.FriendCommand.reject;
-            case (int)3: return global::noblesse.Define.FriendCommand.request_del;
-            case (int)4: return global::noblesse.Define.FriendCommand.cancel_request;
+            case 0: return global::noblesse.Define.FriendCommand.request;
+            case 1: return global::noblesse.Define.FriendCommand.accept;
+            case 2: return global::noblesse.Define.FriendCommand.reject;
+            case 3: return global::noblesse.Define.FriendCommand.request_del;
+            case 4: return global::noblesse.Define.FriendCommand.cancel_request;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.FriendCommand), enumValue); return value;
         }
     }
@@ -451,19 +451,19 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.GetFriendType.NormalList: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.GetFriendType.PureList: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.GetFriendType.BlackList: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.GetFriendType.FoF: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::noblesse.Define.GetFriendType.NormalList: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.GetFriendType.PureList: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.GetFriendType.BlackList: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.GetFriendType.FoF: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.GetFriendType Read(global::noblesse.Define.GetFriendType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)0: return global::noblesse.Define.GetFriendType.NormalList;
-            case (int)1: return global::noblesse.Define.GetFriendType.PureList;
-            case (int)2: return global::noblesse.Define.GetFriendType.BlackList;
-            case (int)3: return global::noblesse.Define.GetFriendType.FoF;
+            case 0: return global::noblesse.Define.GetFriendType.NormalList;
+            case 1: return global::noblesse.Define.GetFriendType.PureList;
+            case 2: return global::noblesse.Define.GetFriendType.BlackList;
+            case 3: return global::noblesse.Define.GetFriendType.FoF;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.GetFriendType), enumValue); return value;
         }
     }
@@ -471,19 +471,19 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.GetPostType.REGULAR: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.GetPostType.SOCIAL_POINT: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.GetPostType.ACTIVE_POINT: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.GetPostType.GOODS_POINT: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::noblesse.Define.GetPostType.REGULAR: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.GetPostType.SOCIAL_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.GetPostType.ACTIVE_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.GetPostType.GOODS_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.GetPostType Read(global::noblesse.Define.GetPostType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)0: return global::noblesse.Define.GetPostType.REGULAR;
-            case (int)1: return global::noblesse.Define.GetPostType.SOCIAL_POINT;
-            case (int)2: return global::noblesse.Define.GetPostType.ACTIVE_POINT;
-            case (int)3: return global::noblesse.Define.GetPostType.GOODS_POINT;
+            case 0: return global::noblesse.Define.GetPostType.REGULAR;
+            case 1: return global::noblesse.Define.GetPostType.SOCIAL_POINT;
+            case 2: return global::noblesse.Define.GetPostType.ACTIVE_POINT;
+            case 3: return global::noblesse.Define.GetPostType.GOODS_POINT;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.GetPostType), enumValue); return value;
         }
     }
@@ -527,21 +527,21 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.HallOfFameType.HALL_RATE: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.HallOfFameType.HALL_KILL: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.HallOfFameType.HALL_DAMAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::noblesse.Define.HallOfFameType.HALL_PVP: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-            case global::noblesse.Define.HallOfFameType.HALL_GUILD: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_RATE: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_KILL: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_DAMAGE: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_PVP: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_GUILD: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.HallOfFameType Read(global::noblesse.Define.HallOfFameType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)1: return global::noblesse.Define.HallOfFameType.HALL_RATE;
-            case (int)2: return global::noblesse.Define.HallOfFameType.HALL_KILL;
-            case (int)3: return global::noblesse.Define.HallOfFameType.HALL_DAMAGE;
-            case (int)4: return global::noblesse.Define.HallOfFameType.HALL_PVP;
-            case (int)5: return global::noblesse.Define.HallOfFameType.HALL_GUILD;
+            case 1: return global::noblesse.Define.HallOfFameType.HALL_RATE;
+            case 2: return global::noblesse.Define.HallOfFameType.HALL_KILL;
+            case 3: return global::noblesse.Define.HallOfFameType.HALL_DAMAGE;
+            case 4: return global::noblesse.Define.HallOfFameType.HALL_PVP;
+            case 5: return global::noblesse.Define.HallOfFameType.HALL_GUILD;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.HallOfFameType), enumValue); return value;
         }
     }
@@ -549,29 +549,29 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.OptionChangeType.None: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.OptionChangeType.first: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.OptionChangeType.second: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.OptionChangeType.third: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::noblesse.Define.OptionChangeType.forth: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-            case global::noblesse.Define.OptionChangeType.fifth: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-            case global::noblesse.Define.OptionChangeType.sixth: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
-            case global::noblesse.Define.OptionChangeType.seventh: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, writer); break;
-            case global::noblesse.Define.OptionChangeType.eighth: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, writer); break;
+            case global::noblesse.Define.OptionChangeType.None: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.OptionChangeType.first: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.OptionChangeType.second: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.OptionChangeType.third: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::noblesse.Define.OptionChangeType.forth: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+            case global::noblesse.Define.OptionChangeType.fifth: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
+            case global::noblesse.Define.OptionChangeType.sixth: global::ProtoBuf.ProtoWriter.WriteInt32(6, writer); break;
+            case global::noblesse.Define.OptionChangeType.seventh: global::ProtoBuf.ProtoWriter.WriteInt32(7, writer); break;
+            case global::noblesse.Define.OptionChangeType.eighth: global::ProtoBuf.ProtoWriter.WriteInt32(8, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.OptionChangeType Read(global::noblesse.Define.OptionChangeType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)0: return global::noblesse.Define.OptionChangeType.None;
-            case (int)1: return global::noblesse.Define.OptionChangeType.first;
-            case (int)2: return global::noblesse.Define.OptionChangeType.second;
-            case (int)3: return global::noblesse.Define.OptionChangeType.third;
-            case (int)4: return global::noblesse.Define.OptionChangeType.forth;
-            case (int)5: return global::noblesse.Define.OptionChangeType.fifth;
-            case (int)6: return global::noblesse.Define.OptionChangeType.sixth;
-            case (int)7: return global::noblesse.Define.OptionChangeType.seventh;
-            case (int)8: return global::noblesse.Define.OptionChangeType.eighth;
+            case 0: return global::noblesse.Define.OptionChangeType.None;
+            case 1: return global::noblesse.Define.OptionChangeType.first;
+            case 2: return global::noblesse.Define.OptionChangeType.second;
+            case 3: return global::noblesse.Define.OptionChangeType.third;
+            case 4: return global::noblesse.Define.OptionChangeType.forth;
+            case 5: return global::noblesse.Define.OptionChangeType.fifth;
+            case 6: return global::noblesse.Define.OptionChangeType.sixth;
+            case 7: return global::noblesse.Define.OptionChangeType.seventh;
+            case 8: return global::noblesse.Define.OptionChangeType.eighth;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.OptionChangeType), enumValue); return value;
         }
     }
@@ -579,19 +579,19 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.PowerWarfareType.NONE: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.PowerWarfareType.NOBLESS: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.PowerWarfareType.WEREWOLF: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.PowerWarfareType.UNION: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::noblesse.Define.PowerWarfareType.NONE: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.PowerWarfareType.NOBLESS: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.PowerWarfareType.WEREWOLF: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.PowerWarfareType.UNION: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.PowerWarfareType Read(global::noblesse.Define.PowerWarfareType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)0: return global::noblesse.Define.PowerWarfareType.NONE;
-            case (int)1: return global::noblesse.Define.PowerWarfareType.NOBLESS;
-            case (int)2: return global::noblesse.Define.PowerWarfareType.WEREWOLF;
-            case (int)3: return global::noblesse.Define.PowerWarfareType.UNION;
+            case 0: return global::noblesse.Define.PowerWarfareType.NONE;
+            case 1: return global::noblesse.Define.PowerWarfareType.NOBLESS;
+            case 2: return global::noblesse.Define.PowerWarfareType.WEREWOLF;
+            case 3: return global::noblesse.Define.PowerWarfareType.UNION;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.PowerWarfareType), enumValue); return value;
         }
     }
@@ -599,17 +599,17 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.PvpListType.PVP_A: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.PvpListType.PVP_B: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.PvpListType.FRIEND: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::noblesse.Define.PvpListType.PVP_A: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.PvpListType.PVP_B: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.PvpListType.FRIEND: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.PvpListType Read(global::noblesse.Define.PvpListType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)1: return global::noblesse.Define.PvpListType.PVP_A;
-            case (int)2: return global::noblesse.Define.PvpListType.PVP_B;
-            case (int)3: return global::noblesse.Define.PvpListType.FRIEND;
+            case 1: return global::noblesse.Define.PvpListType.PVP_A;
+            case 2: return global::noblesse.Define.PvpListType.PVP_B;
+            case 3: return global::noblesse.Define.PvpListType.FRIEND;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.PvpListType), enumValue); return value;
         }
     }
@@ -617,21 +617,21 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case global::noblesse.Define.TeamSettingType.DUNGEON: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.TeamSettingType.STORY: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.TeamSettingType.PVP: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.TeamSettingType.WORLD_BOSS: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::noblesse.Define.TeamSettingType.ARENA_OFFENCE: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+            case global::noblesse.Define.TeamSettingType.DUNGEON: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.TeamSettingType.STORY: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.TeamSettingType.PVP: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.TeamSettingType.WORLD_BOSS: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::noblesse.Define.TeamSettingType.ARENA_OFFENCE: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
     private static global::noblesse.Define.TeamSettingType Read(global::noblesse.Define.TeamSettingType value, global::ProtoBuf.ProtoReader reader) {
         int enumValue; switch(enumValue = reader.ReadInt32()) {
-            case (int)0: return global::noblesse.Define.TeamSettingType.DUNGEON;
-            case (int)1: return global::noblesse.Define.TeamSettingType.STORY;
-            case (int)2: return global::noblesse.Define.TeamSettingType.PVP;
-            case (int)3: return global::noblesse.Define.TeamSettingType.WORLD_BOSS;
-            case (int)4: return global::noblesse.Define.TeamSettingType.ARENA_OFFENCE;
+            case 0: return global::noblesse.Define.TeamSettingType.DUNGEON;
+            case 1: return global::noblesse.Define.TeamSettingType.STORY;
+            case 2: return global::noblesse.Define.TeamSettingType.PVP;
+            case 3: return global::noblesse.Define.TeamSettingType.WORLD_BOSS;
+            case 4: return global::noblesse.Define.TeamSettingType.ARENA_OFFENCE;
             default: reader.ThrowEnumException(typeof(global::noblesse.Define.TeamSettingType), enumValue); return value;
         }
     }
@@ -686,11 +686,11 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (tmp_command)
         {
-            case global::noblesse.Define.FriendCommand.request: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.FriendCommand.accept: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.FriendCommand.reject: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.FriendCommand.request_del: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::noblesse.Define.FriendCommand.cancel_request: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+            case global::noblesse.Define.FriendCommand.request: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.FriendCommand.accept: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.FriendCommand.reject: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.FriendCommand.request_del: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::noblesse.Define.FriendCommand.cancel_request: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp_command); break;
         }
         int tmp_target_uid = obj.target_uid;
@@ -710,11 +710,11 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
                     if(obj == null) { global::noblesse.Request.FriendCommand tmp = new global::noblesse.Request.FriendCommand(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
                     global::noblesse.Define.FriendCommand tmp_command = default(global::noblesse.Define.FriendCommand);
                     int enumValue_command; switch(enumValue_command = reader.ReadInt32()) {
-                        case (int)0: tmp_command = global::noblesse.Define.FriendCommand.request; break;
-                        case (int)1: tmp_command = global::noblesse.Define.FriendCommand.accept; break;
-                        case (int)2: tmp_command = global::noblesse.Define.FriendCommand.reject; break;
-                        case (int)3: tmp_command = global::noblesse.Define.FriendCommand.request_del; break;
-                        case (int)4: tmp_command = global::noblesse.Define.FriendCommand.cancel_request; break;
+                        case 0: tmp_command = global::noblesse.Define.FriendCommand.request; break;
+                        case 1: tmp_command = global::noblesse.Define.FriendCommand.accept; break;
+                        case 2: tmp_command = global::noblesse.Define.FriendCommand.reject; break;
+                        case 3: tmp_command = global::noblesse.Define.FriendCommand.request_del; break;
+                        case 4: tmp_command = global::noblesse.Define.FriendCommand.cancel_request; break;
                         default: reader.ThrowEnumException(typeof(global::noblesse.Define.FriendCommand), enumValue_command); break;
                     }
                     obj.command = tmp_command;
@@ -760,10 +760,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (tmp_type)
         {
-            case global::noblesse.Define.GetFriendType.NormalList: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.GetFriendType.PureList: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.GetFriendType.BlackList: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.GetFriendType.FoF: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::noblesse.Define.GetFriendType.NormalList: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.GetFriendType.PureList: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.GetFriendType.BlackList: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.GetFriendType.FoF: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp_type); break;
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -780,10 +780,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
                     if(obj == null) { global::noblesse.Request.GetFriendList tmp = new global::noblesse.Request.GetFriendList(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
                     global::noblesse.Define.GetFriendType tmp_type = default(global::noblesse.Define.GetFriendType);
                     int enumValue_type; switch(enumValue_type = reader.ReadInt32()) {
-                        case (int)0: tmp_type = global::noblesse.Define.GetFriendType.NormalList; break;
-                        case (int)1: tmp_type = global::noblesse.Define.GetFriendType.PureList; break;
-                        case (int)2: tmp_type = global::noblesse.Define.GetFriendType.BlackList; break;
-                        case (int)3: tmp_type = global::noblesse.Define.GetFriendType.FoF; break;
+                        case 0: tmp_type = global::noblesse.Define.GetFriendType.NormalList; break;
+                        case 1: tmp_type = global::noblesse.Define.GetFriendType.PureList; break;
+                        case 2: tmp_type = global::noblesse.Define.GetFriendType.BlackList; break;
+                        case 3: tmp_type = global::noblesse.Define.GetFriendType.FoF; break;
                         default: reader.ThrowEnumException(typeof(global::noblesse.Define.GetFriendType), enumValue_type); break;
                     }
                     obj.type = tmp_type;
@@ -941,10 +941,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (tmp_type)
         {
-            case global::noblesse.Define.GetPostType.REGULAR: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-            case global::noblesse.Define.GetPostType.SOCIAL_POINT: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.GetPostType.ACTIVE_POINT: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.GetPostType.GOODS_POINT: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::noblesse.Define.GetPostType.REGULAR: global::ProtoBuf.ProtoWriter.WriteInt32(0, writer); break;
+            case global::noblesse.Define.GetPostType.SOCIAL_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.GetPostType.ACTIVE_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.GetPostType.GOODS_POINT: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp_type); break;
         }
         global::System.Collections.Generic.List<int> tmp_get_uids = obj.get_uids;
@@ -968,10 +968,10 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
                     if(obj == null) { global::noblesse.Request.GetPostItem tmp = new global::noblesse.Request.GetPostItem(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
                     global::noblesse.Define.GetPostType tmp_type = default(global::noblesse.Define.GetPostType);
                     int enumValue_type; switch(enumValue_type = reader.ReadInt32()) {
-                        case (int)0: tmp_type = global::noblesse.Define.GetPostType.REGULAR; break;
-                        case (int)1: tmp_type = global::noblesse.Define.GetPostType.SOCIAL_POINT; break;
-                        case (int)2: tmp_type = global::noblesse.Define.GetPostType.ACTIVE_POINT; break;
-                        case (int)3: tmp_type = global::noblesse.Define.GetPostType.GOODS_POINT; break;
+                        case 0: tmp_type = global::noblesse.Define.GetPostType.REGULAR; break;
+                        case 1: tmp_type = global::noblesse.Define.GetPostType.SOCIAL_POINT; break;
+                        case 2: tmp_type = global::noblesse.Define.GetPostType.ACTIVE_POINT; break;
+                        case 3: tmp_type = global::noblesse.Define.GetPostType.GOODS_POINT; break;
                         default: reader.ThrowEnumException(typeof(global::noblesse.Define.GetPostType), enumValue_type); break;
                     }
                     obj.type = tmp_type;
@@ -1033,9 +1033,9 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (tmp_type)
         {
-            case global::noblesse.Define.PvpListType.PVP_A: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.PvpListType.PVP_B: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.PvpListType.FRIEND: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::noblesse.Define.PvpListType.PVP_A: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.PvpListType.PVP_B: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.PvpListType.FRIEND: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp_type); break;
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -1052,9 +1052,9 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
                     if(obj == null) { global::noblesse.Request.GetPvpList tmp = new global::noblesse.Request.GetPvpList(); global::ProtoBuf.ProtoReader.NoteObject(tmp, reader); obj = tmp; }
                     global::noblesse.Define.PvpListType tmp_type = default(global::noblesse.Define.PvpListType);
                     int enumValue_type; switch(enumValue_type = reader.ReadInt32()) {
-                        case (int)1: tmp_type = global::noblesse.Define.PvpListType.PVP_A; break;
-                        case (int)2: tmp_type = global::noblesse.Define.PvpListType.PVP_B; break;
-                        case (int)3: tmp_type = global::noblesse.Define.PvpListType.FRIEND; break;
+                        case 1: tmp_type = global::noblesse.Define.PvpListType.PVP_A; break;
+                        case 2: tmp_type = global::noblesse.Define.PvpListType.PVP_B; break;
+                        case 3: tmp_type = global::noblesse.Define.PvpListType.FRIEND; break;
                         default: reader.ThrowEnumException(typeof(global::noblesse.Define.PvpListType), enumValue_type); break;
                     }
                     obj.type = tmp_type;

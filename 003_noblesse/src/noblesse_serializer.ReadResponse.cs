@@ -604,7 +604,7 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
                     rawValue = reader.ReadInt32();
                     // A repeated field 2 replaces the earlier serial; only the last one on the
                     // wire remains.
-                    instance.serial = (int) rawValue;
+                    instance.serial = rawValue;
                     break;
                 // Field 3 is the result code, validated against a fixed set, like the command.
                 case 3:

@@ -357,11 +357,11 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
         // here and in Read, or writing it throws.
         switch (tmp_type)
         {
-            case global::noblesse.Define.HallOfFameType.HALL_RATE: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::noblesse.Define.HallOfFameType.HALL_KILL: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::noblesse.Define.HallOfFameType.HALL_DAMAGE: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::noblesse.Define.HallOfFameType.HALL_PVP: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-            case global::noblesse.Define.HallOfFameType.HALL_GUILD: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_RATE: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_KILL: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_DAMAGE: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_PVP: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+            case global::noblesse.Define.HallOfFameType.HALL_GUILD: global::ProtoBuf.ProtoWriter.WriteInt32(5, writer); break;
             // Any value outside the five listed members, such as a cast from an arbitrary int,
             // throws instead of sending an unknown number.
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, tmp_type); break;
@@ -384,11 +384,11 @@ public sealed partial class noblesse_serializer : global::ProtoBuf.Meta.TypeMode
                     // Only wire values 1 to 5 are accepted. Any other number throws, so a peer
                     // with a newer enum member cannot be read by this code.
                     int enumValue; switch(enumValue = reader.ReadInt32()) {
-                            case (int)1: tmp_type = global::noblesse.Define.HallOfFameType.HALL_RATE; break;
-                            case (int)2: tmp_type = global::noblesse.Define.HallOfFameType.HALL_KILL; break;
-                            case (int)3: tmp_type = global::noblesse.Define.HallOfFameType.HALL_DAMAGE; break;
-                            case (int)4: tmp_type = global::noblesse.Define.HallOfFameType.HALL_PVP; break;
-                            case (int)5: tmp_type = global::noblesse.Define.HallOfFameType.HALL_GUILD; break;
+                            case 1: tmp_type = global::noblesse.Define.HallOfFameType.HALL_RATE; break;
+                            case 2: tmp_type = global::noblesse.Define.HallOfFameType.HALL_KILL; break;
+                            case 3: tmp_type = global::noblesse.Define.HallOfFameType.HALL_DAMAGE; break;
+                            case 4: tmp_type = global::noblesse.Define.HallOfFameType.HALL_PVP; break;
+                            case 5: tmp_type = global::noblesse.Define.HallOfFameType.HALL_GUILD; break;
                             default: reader.ThrowEnumException(typeof(global::noblesse.Define.HallOfFameType), enumValue); break;
                         }
                     obj.type = tmp_type;

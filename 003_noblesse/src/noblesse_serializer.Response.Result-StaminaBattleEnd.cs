@@ -20,684 +20,684 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
         int fieldNumber = source.ReadInt32();
         switch (fieldNumber)
         {
-            case (int)0:
+            case 0:
             {
                 result = noblesse.Response.Result.SUCCESS;
                 return result;
             }
-            case (int)1:
+            case 1:
             {
                 result = noblesse.Response.Result.ERROR;
                 return result;
             }
-            case (int)2:
+            case 2:
             {
                 result = noblesse.Response.Result.ERROR_FORBIDDEN;
                 return result;
             }
-            case (int)3:
+            case 3:
             {
                 result = noblesse.Response.Result.ERROR_DB;
                 return result;
             }
-            case (int)4:
+            case 4:
             {
                 result = noblesse.Response.Result.ERROR_INVALID;
                 return result;
             }
-            case (int)5:
+            case 5:
             {
                 result = noblesse.Response.Result.ERROR_SERVER_MAINTENANCE;
                 return result;
             }
-            case (int)6:
+            case 6:
             {
                 result = noblesse.Response.Result.ERROR_SERVICE_CLOSED;
                 return result;
             }
-            case (int)7:
+            case 7:
             {
                 result = noblesse.Response.Result.ERROR_VERSION;
                 return result;
             }
-            case (int)8:
+            case 8:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_GAME_DATA_VERSION;
                 return result;
             }
-            case (int)9:
+            case 9:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_MASTER_DATA_VERSION;
                 return result;
             }
-            case (int)10:
+            case 10:
             {
                 result = noblesse.Response.Result.ERROR_NO_EXIST_GAME_DATA_VERSION;
                 return result;
             }
-            case (int)11:
+            case 11:
             {
                 result = noblesse.Response.Result.ERROR_NO_EXIST_MASTER_DATA_VERSION;
                 return result;
             }
-            case (int)12:
+            case 12:
             {
                 result = noblesse.Response.Result.ERROR_UNMATCH_MASTER_VERSION;
                 return result;
             }
-            case (int)13:
+            case 13:
             {
                 result = noblesse.Response.Result.ERROR_UNMATCH_SNS;
                 return result;
             }
-            case (int)14:
+            case 14:
             {
                 result = noblesse.Response.Result.ERROR_UNMATCH_PUBMASTER_VERSION;
                 return result;
             }
-            case (int)15:
+            case 15:
             {
                 result = noblesse.Response.Result.ERROR_CLOSED_INQUIRY;
                 return result;
             }
-            case (int)16:
+            case 16:
             {
                 result = noblesse.Response.Result.ERROR_APP_NO_MATCH;
                 return result;
             }
-            case (int)17:
+            case 17:
             {
                 result = noblesse.Response.Result.ERROR_NEW_VERSION;
                 return result;
             }
-            case (int)18:
+            case 18:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_APP;
                 return result;
             }
-            case (int)19:
+            case 19:
             {
                 result = noblesse.Response.Result.ERROR_NOT_FOUND_APP_EXTENSION_CODE;
                 return result;
             }
-            case (int)20:
+            case 20:
             {
                 result = noblesse.Response.Result.ERROR_END_EXTENSION_CODE;
                 return result;
             }
-            case (int)21:
+            case 21:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_APP_EXTENSION_CODE;
                 return result;
             }
-            case (int)22:
+            case 22:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_TOKEN;
                 return result;
             }
-            case (int)23:
+            case 23:
             {
                 result = noblesse.Response.Result.ERROR_MISS_PARAMETER;
                 return result;
             }
-            case (int)24:
+            case 24:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_PARAMETER;
                 return result;
             }
-            case (int)25:
+            case 25:
             {
                 result = noblesse.Response.Result.ERROR_NODATA;
                 return result;
             }
-            case (int)26:
+            case 26:
             {
                 result = noblesse.Response.Result.ERROR_TUTORIAL_NODATA;
                 return result;
             }
-            case (int)27:
+            case 27:
             {
                 result = noblesse.Response.Result.ERROR_MISS_UID;
                 return result;
             }
-            case (int)28:
+            case 28:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_UID;
                 return result;
             }
-            case (int)29:
+            case 29:
             {
                 result = noblesse.Response.Result.ERROR_TUTORIAL_INVALID;
                 return result;
             }
-            case (int)30:
+            case 30:
             {
                 result = noblesse.Response.Result.ERROR_NEW_USER_COMP;
                 return result;
             }
-            case (int)31:
+            case 31:
             {
                 result = noblesse.Response.Result.ERROR_USER_UPDATED;
                 return result;
             }
-            case (int)32:
+            case 32:
             {
                 result = noblesse.Response.Result.ERROR_SECRET_DUNGEON;
                 return result;
             }
-            case (int)33:
+            case 33:
             {
                 result = noblesse.Response.Result.ERROR_GAME_VERSION;
                 return result;
             }
-            case (int)34:
+            case 34:
             {
                 result = noblesse.Response.Result.ERROR_ABNORMAL_ACCESS;
                 return result;
             }
-            case (int)35:
+            case 35:
             {
                 result = noblesse.Response.Result.ERROR_DLC_INVALID_VERSION;
                 return result;
             }
-            case (int)36:
+            case 36:
             {
                 result = noblesse.Response.Result.LOGIN_BONUS_END;
                 return result;
             }
-            case (int)37:
+            case 37:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_UID_USER_ID;
                 return result;
             }
-            case (int)38:
+            case 38:
             {
                 result = noblesse.Response.Result.ERROR_BAN_USER;
                 return result;
             }
-            case (int)39:
+            case 39:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_NOT_YET_CONNECT;
                 return result;
             }
-            case (int)40:
+            case 40:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_ALREADY_CONNECT;
                 return result;
             }
-            case (int)41:
+            case 41:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_CONNECTED_ACCOUNT;
                 return result;
             }
-            case (int)42:
+            case 42:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_NOT_MATCH;
                 return result;
             }
-            case (int)43:
+            case 43:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN;
                 return result;
             }
-            case (int)44:
+            case 44:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_REWARD_TYPE;
                 return result;
             }
-            case (int)45:
+            case 45:
             {
                 result = noblesse.Response.Result.ERROR_FRIEND_MAX;
                 return result;
             }
-            case (int)46:
+            case 46:
             {
                 result = noblesse.Response.Result.ERROR_FRIEND_TARGET_MAX;
                 return result;
             }
-            case (int)47:
+            case 47:
             {
                 result = noblesse.Response.Result.ERROR_FRIEND_REQUEST_MAX;
                 return result;
             }
-            case (int)48:
+            case 48:
             {
                 result = noblesse.Response.Result.ERROR_FRIEND_POINT_MAX;
                 return result;
             }
-            case (int)49:
+            case 49:
             {
                 result = noblesse.Response.Result.ERROR_FRIEND_POINT_ALREADY_RECEIVED;
                 return result;
             }
-            case (int)50:
+            case 50:
             {
                 result = noblesse.Response.Result.ERROR_FRIEND_POINT_YET;
                 return result;
             }
-            case (int)51:
+            case 51:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_STAMINA_MONEY_MAX;
                 return result;
             }
-            case (int)52:
+            case 52:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_STAMINA_REST_NOMONEY;
                 return result;
             }
-            case (int)53:
+            case 53:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_OPEN_YET;
                 return result;
             }
-            case (int)54:
+            case 54:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_ALREADY_OPEN;
                 return result;
             }
-            case (int)55:
+            case 55:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_ALREADY_DONE;
                 return result;
             }
-            case (int)56:
+            case 56:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_FREE_COUNT;
                 return result;
             }
-            case (int)57:
+            case 57:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_COUPON;
                 return result;
             }
-            case (int)58:
+            case 58:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_DICE_CELL;
                 return result;
             }
-            case (int)59:
+            case 59:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_CLOSE;
                 return result;
             }
-            case (int)60:
+            case 60:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_FINISH_TOTAL;
                 return result;
             }
-            case (int)61:
+            case 61:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_NO_BUY;
                 return result;
             }
-            case (int)62:
+            case 62:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_SHOP_PURCHASE;
                 return result;
             }
-            case (int)63:
+            case 63:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_RESTORE_SHOP_PURCHASE;
                 return result;
             }
-            case (int)64:
+            case 64:
             {
                 result = noblesse.Response.Result.ERROR_ALREADY_RESTORED_SHOP_PURCHASE;
                 return result;
             }
-            case (int)65:
+            case 65:
             {
                 result = noblesse.Response.Result.ERROR_STAMINA_LESS;
                 return result;
             }
-            case (int)66:
+            case 66:
             {
                 result = noblesse.Response.Result.ERROR_ONESTORE_TIME_LINE;
                 return result;
             }
-            case (int)67:
+            case 67:
             {
                 result = noblesse.Response.Result.ERROR_MONEY_NOTHING;
                 return result;
             }
-            case (int)68:
+            case 68:
             {
                 result = noblesse.Response.Result.ERROR_RP_NOTHING;
                 return result;
             }
-            case (int)69:
+            case 69:
             {
                 result = noblesse.Response.Result.ERROR_SOLD_ITEM;
                 return result;
             }
-            case (int)70:
+            case 70:
             {
                 result = noblesse.Response.Result.ERROR_ITEM_NOTHING;
                 return result;
             }
-            case (int)71:
+            case 71:
             {
                 result = noblesse.Response.Result.ERROR_PERIOD_ITEM;
                 return result;
             }
-            case (int)72:
+            case 72:
             {
                 result = noblesse.Response.Result.ERROR_DRAW_MONEY_UNDER;
                 return result;
             }
-            case (int)73:
+            case 73:
             {
                 result = noblesse.Response.Result.ERROR_DRAW_MONEY_LESS;
                 return result;
             }
-            case (int)74:
+            case 74:
             {
                 result = noblesse.Response.Result.ERROR_DRAW_RP_UNDER;
                 return result;
             }
-            case (int)75:
+            case 75:
             {
                 result = noblesse.Response.Result.ERROR_DRAW_RP_LESS;
                 return result;
             }
-            case (int)76:
+            case 76:
             {
                 result = noblesse.Response.Result.ERROR_DRAW_MAX_LSN;
                 return result;
             }
-            case (int)77:
+            case 77:
             {
                 result = noblesse.Response.Result.ERROR_DRAW_COLO_SAVEAREA_LENGTH;
                 return result;
             }
-            case (int)78:
+            case 78:
             {
                 result = noblesse.Response.Result.ERROR_DRAW_STEP_EVENT;
                 return result;
             }
-            case (int)79:
+            case 79:
             {
                 result = noblesse.Response.Result.ERROR_CLOTH_EQUIPED;
                 return result;
             }
-            case (int)80:
+            case 80:
             {
                 result = noblesse.Response.Result.ERROR_CLOTH_EXTENDED;
                 return result;
             }
-            case (int)81:
+            case 81:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_CLOTH;
                 return result;
             }
-            case (int)82:
+            case 82:
             {
                 result = noblesse.Response.Result.ERROR_MONEY_LESS;
                 return result;
             }
-            case (int)83:
+            case 83:
             {
                 result = noblesse.Response.Result.ERROR_RP_LESS;
                 return result;
             }
-            case (int)84:
+            case 84:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_BUY_CLOTH;
                 return result;
             }
-            case (int)85:
+            case 85:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_EXTEND_CLOTH;
                 return result;
             }
-            case (int)86:
+            case 86:
             {
                 result = noblesse.Response.Result.ERROR_UPDATE_TICKET_FULL;
                 return result;
             }
-            case (int)87:
+            case 87:
             {
                 result = noblesse.Response.Result.ERROR_ITEM_TICKET_FULL;
                 return result;
             }
-            case (int)88:
+            case 88:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_FRIEND;
                 return result;
             }
-            case (int)89:
+            case 89:
             {
                 result = noblesse.Response.Result.ERROR_SELECT_WEARING_TICKET;
                 return result;
             }
-            case (int)90:
+            case 90:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_TICKET;
                 return result;
             }
-            case (int)91:
+            case 91:
             {
                 result = noblesse.Response.Result.ERROR_NOT_ENOUGH_TICKET;
                 return result;
             }
-            case (int)92:
+            case 92:
             {
                 result = noblesse.Response.Result.ERROR_TICKET_EXPIRED;
                 return result;
             }
-            case (int)93:
+            case 93:
             {
                 result = noblesse.Response.Result.ERROR_TICKET_ALREADY_USED;
                 return result;
             }
-            case (int)94:
+            case 94:
             {
                 result = noblesse.Response.Result.ERROR_TICKET_MAX;
                 return result;
             }
-            case (int)95:
+            case 95:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_TICKET_TYPE;
                 return result;
             }
             // Numbers jump from 95 to 200. Nothing in 96–199 has a case, so those values throw.
-            case (int)200:
+            case 200:
             {
                 result = noblesse.Response.Result.ERROR_SERVER_INTERNAL;
                 return result;
             }
-            case (int)201:
+            case 201:
             {
                 result = noblesse.Response.Result.ERROR_SERVER_ERROR;
                 return result;
             }
-            case (int)202:
+            case 202:
             {
                 result = noblesse.Response.Result.ERROR_REQUEST_PARAMETER;
                 return result;
             }
-            case (int)203:
+            case 203:
             {
                 result = noblesse.Response.Result.ERROR_RESPONSE_PARAMETER;
                 return result;
             }
-            case (int)204:
+            case 204:
             {
                 result = noblesse.Response.Result.ERROR_NO_PACKET;
                 return result;
             }
-            case (int)205:
+            case 205:
             {
                 result = noblesse.Response.Result.ERROR_CONTENT_NO_EXIST;
                 return result;
             }
-            case (int)206:
+            case 206:
             {
                 result = noblesse.Response.Result.ERROR_ALREADY_EXIST_RECORD;
                 return result;
             }
             // 207–219 have no case and throw, so the admin codes start at 220.
-            case (int)220:
+            case 220:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_ACCOUNT_NO_EXIST;
                 return result;
             }
-            case (int)221:
+            case 221:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_PASSWORD;
                 return result;
             }
-            case (int)222:
+            case 222:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_WID_NO_EXIST;
                 return result;
             }
-            case (int)223:
+            case 223:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_WID_HOLD;
                 return result;
             }
-            case (int)224:
+            case 224:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_PASSWORD_CHANGED;
                 return result;
             }
-            case (int)225:
+            case 225:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_EXPIRED;
                 return result;
             }
-            case (int)226:
+            case 226:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_NOPAGE;
                 return result;
             }
-            case (int)227:
+            case 227:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_NOFUNC;
                 return result;
             }
-            case (int)228:
+            case 228:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_SERVER_CONFLICT;
                 return result;
             }
-            case (int)229:
+            case 229:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_ERROR;
                 return result;
             }
-            case (int)230:
+            case 230:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_EDIT_SERVERPACK;
                 return result;
             }
-            case (int)231:
+            case 231:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ADMIN_ABNORMAL_ACCESS;
                 return result;
             }
-            case (int)232:
+            case 232:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ACCESS_IP_UNMATCH;
                 return result;
             }
-            case (int)233:
+            case 233:
             {
                 result = noblesse.Response.Result.ERROR_MNG_ACCESS_UNREGIST_DRIVER;
                 return result;
             }
-            case (int)234:
+            case 234:
             {
                 result = noblesse.Response.Result.ERROR_COUPON;
                 return result;
             }
-            case (int)235:
+            case 235:
             {
                 result = noblesse.Response.Result.ERROR_NO_EXIST_COUPON;
                 return result;
             }
-            case (int)236:
+            case 236:
             {
                 result = noblesse.Response.Result.ERROR_ENTER_COUPON_COUNT;
                 return result;
             }
-            case (int)237:
+            case 237:
             {
                 result = noblesse.Response.Result.ERROR_USER_ALREADY_ENTER_COUPON;
                 return result;
             }
-            case (int)238:
+            case 238:
             {
                 result = noblesse.Response.Result.ERROR_COUPON_ENDED;
                 return result;
             }
-            case (int)239:
+            case 239:
             {
                 result = noblesse.Response.Result.ERROR_INVALID_DECK_NO;
                 return result;
             }
-            case (int)240:
+            case 240:
             {
                 result = noblesse.Response.Result.ERROR_EVENT_SHOP;
                 return result;
             }
-            case (int)241:
+            case 241:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_ALREADY_BOUGHT;
                 return result;
             }
-            case (int)242:
+            case 242:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_LIMIT;
                 return result;
             }
-            case (int)243:
+            case 243:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_LOTTERY;
                 return result;
             }
-            case (int)244:
+            case 244:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_ALREADY_LOTTERY;
                 return result;
             }
-            case (int)245:
+            case 245:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_LOTTERY_FAIL;
                 return result;
             }
-            case (int)246:
+            case 246:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_LOCK;
                 return result;
             }
-            case (int)247:
+            case 247:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_BUY;
                 return result;
             }
-            case (int)248:
+            case 248:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_SALE;
                 return result;
             }
-            case (int)249:
+            case 249:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_LIMIT;
                 return result;
             }
-            case (int)250:
+            case 250:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_BLOCK;
                 return result;
             }
-            case (int)251:
+            case 251:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_FAIL;
                 return result;
             }
-            case (int)252:
+            case 252:
             {
                 result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_OUT;
                 return result;

@@ -81,7 +81,7 @@ public class LobbyDark : MonoBehaviour
         m_currentType = uiType;
 
         //초기 이미지 설정
-        string spriteName = "ScreenAction" + Random.Range((int)1, (int)5);
+        string spriteName = "ScreenAction" + Random.Range(1, 5);
         UIAtlas atlas_LobbyDark = WorldData.Instance.m_atlasManager.GetAtlas("At_LobbyDark");
         SetImage(spriteName, atlas_LobbyDark, null);
     }

@@ -41,7 +41,7 @@ public class SettingTabAlarm : SettingTabBase {
 
 	void AllToggle(bool isOn) {
 		// Toggles tagged 1 are the "on" choice and 0 the "off" choice in each group.
-		int search = isOn ? (int)1 : (int)0;
+		int search = isOn ? 1 : 0;
 		var vals = GetComponentsInChildren<SettingToggleValue>(true);
 		foreach(var v in vals) {
 			// Setting the matching toggle true fires its onChange, which saves the option through
