@@ -21,511 +21,511 @@ public sealed partial class noblesse_serializer : TypeModel
         int field = source.ReadInt32();
         switch(field) {
             case 10000000:
-                enumValue = noblesse.Request.Command.CLICKCOUNT;
+                enumValue = noblesse.Request.Command.NONE;
                 break;
             case 11000001:
-                enumValue = noblesse.Request.Command.SUBSCENARIO_ENTER;
+                enumValue = noblesse.Request.Command.CHECK_VERSION;
                 break;
             case 11000002:
-                enumValue = noblesse.Request.Command.SCENARIO_READ;
+                enumValue = noblesse.Request.Command.CHECK_UPDATE;
                 break;
             case 11000003:
-                enumValue = noblesse.Request.Command.SUBSCENARIO_SHOP;
+                enumValue = noblesse.Request.Command.LOGIN_USER;
                 break;
             case 11000004:
-                enumValue = noblesse.Request.Command.SUBSCENARIO_LOBBY;
+                enumValue = noblesse.Request.Command.REGISTER_USER;
                 break;
             case 11000005:
-                enumValue = noblesse.Request.Command.TOWER_SCENARIO;
+                enumValue = noblesse.Request.Command.DIRECT_LOGIN;
                 break;
             case 11000101:
-                enumValue = noblesse.Request.Command.SCENARIO_BATTLE_START;
+                enumValue = noblesse.Request.Command.GET_USER_INFO;
                 break;
             case 11000102:
-                enumValue = noblesse.Request.Command.SCENARIO_BATTLE_END;
+                enumValue = noblesse.Request.Command.GET_INVENTORY;
                 break;
             case 11000103:
-                enumValue = noblesse.Request.Command.SCENARIO_FRIEND_BATTLE_START;
+                enumValue = noblesse.Request.Command.GET_TEAM_LIST;
                 break;
             case 11000104:
-                enumValue = noblesse.Request.Command.SCENARIO_FRIEND_BATTLE_END;
+                enumValue = noblesse.Request.Command.COSTUME_INFO;
                 break;
             case 11000105:
-                enumValue = noblesse.Request.Command.SCENARIO_HELP_BATTLE_START;
+                enumValue = noblesse.Request.Command.DATA_HERO;
                 break;
             case 11000106:
-                enumValue = noblesse.Request.Command.SCENARIO_HELP_BATTLE_END;
+                enumValue = noblesse.Request.Command.DATA_BLOODSTONE;
                 break;
             case 11000107:
-                enumValue = noblesse.Request.Command.REPLAY_SAVEDATA_GET;
+                enumValue = noblesse.Request.Command.DATA_SOULWEAPON;
                 break;
             case 19000001:
-                enumValue = noblesse.Request.Command.SOUL_WEAPON_SELECT;
+                enumValue = noblesse.Request.Command.BUY_SHOP;
                 break;
             case 19000002:
-                enumValue = noblesse.Request.Command.SOUL_WEAPON_LIMIT_OVER;
+                enumValue = noblesse.Request.Command.GET_BUY_PACKAGE_ITEM;
                 break;
             case 19000003:
-                enumValue = noblesse.Request.Command.SCENARIO_BUY_SHOP_ONE;
+                enumValue = noblesse.Request.Command.HOT_DEAL_SHOP_LIST;
                 break;
             case 19000004:
-                enumValue = noblesse.Request.Command.SCENARIO_BUY_SHOP_ALL;
+                enumValue = noblesse.Request.Command.MY_HOT_DEAL_BUY_LIST;
                 break;
             case 19000005:
-                enumValue = noblesse.Request.Command.HERO_RARE_HALF;
+                enumValue = noblesse.Request.Command.PACKAGE_ITEM_SHOP;
                 break;
             case 19000006:
-                enumValue = noblesse.Request.Command.HERO_RARE_EQUAL;
+                enumValue = noblesse.Request.Command.REWARD_PACKAGE_ITEM;
                 break;
             case 12010001:
-                enumValue = noblesse.Request.Command.ROSTER_SORT;
+                enumValue = noblesse.Request.Command.FIND_ACCOUNT_INFO;
                 break;
             case 12010002:
-                enumValue = noblesse.Request.Command.ROSTER_SEARCH;
+                enumValue = noblesse.Request.Command.VISIT_USER;
                 break;
             case 12010003:
-                enumValue = noblesse.Request.Command.ROSTER_EXPLORE_SORT;
+                enumValue = noblesse.Request.Command.PROFILE_MEMO;
                 break;
             case 12010004:
-                enumValue = noblesse.Request.Command.ROSTER_AVATARCHANGE;
+                enumValue = noblesse.Request.Command.GET_PROFILE_INFO;
                 break;
             case 12010005:
-                enumValue = noblesse.Request.Command.ROSTER_SHOW_WEAPON;
+                enumValue = noblesse.Request.Command.HALL_OF_FAME;
                 break;
             case 12010006:
-                enumValue = noblesse.Request.Command.HERO_ACQUIRE_FROM_ROSTER;
+                enumValue = noblesse.Request.Command.ACCOUNT_LINK;
                 break;
             case 12010007:
-                enumValue = noblesse.Request.Command.ROSTER_LOBBY_SORT;
+                enumValue = noblesse.Request.Command.WITH_DRAW_USER;
                 break;
             case 12010008:
-                enumValue = noblesse.Request.Command.FILTER_ROSTER;
+                enumValue = noblesse.Request.Command.CANCEL_WITH_DRAW_USER;
                 break;
             case 12010009:
-                enumValue = noblesse.Request.Command.FILTER_EQUIP;
+                enumValue = noblesse.Request.Command.CHECK_GOODS_LIST;
                 break;
             case 12010010:
-                enumValue = noblesse.Request.Command.EXPLORE_SLOT_HERO_CHANGE;
+                enumValue = noblesse.Request.Command.CHANGE_NICK_NAME;
                 break;
             case 12010011:
-                enumValue = noblesse.Request.Command.ROSTER_EXP_CHILD_SORT;
+                enumValue = noblesse.Request.Command.ADD_PLAYER_SKILL;
                 break;
             case 12010012:
-                enumValue = noblesse.Request.Command.ROSTER_GOLDSUB_SORT;
+                enumValue = noblesse.Request.Command.CHANGE_PLAYER_SKILL;
                 break;
             case 12010013:
-                enumValue = noblesse.Request.Command.ROSTER_RUNESUB_SORT;
+                enumValue = noblesse.Request.Command.INVEN_EXTEND;
                 break;
             case 12020001:
-                enumValue = noblesse.Request.Command.HERO_SELL;
+                enumValue = noblesse.Request.Command.GET_POST_ITEM;
                 break;
             case 12020002:
-                enumValue = noblesse.Request.Command.ROSTER_SELL;
+                enumValue = noblesse.Request.Command.GET_POST_LIST;
                 break;
             case 12020003:
-                enumValue = noblesse.Request.Command.EQUIP_SELL;
+                enumValue = noblesse.Request.Command.GET_POST_CHOICE_ITEM;
                 break;
             case 12020004:
-                enumValue = noblesse.Request.Command.BACKGROUND_RESULT_CONFIRM;
+                enumValue = noblesse.Request.Command.GET_POST_IMPROVE_ITEM;
                 break;
             case 12030001:
-                enumValue = noblesse.Request.Command.RUNE_SELL;
+                enumValue = noblesse.Request.Command.GET_EVENT_LIST;
                 break;
             case 12030002:
-                enumValue = noblesse.Request.Command.RUNE_UPGRADE;
+                enumValue = noblesse.Request.Command.EVENT_LOGIN_ATTEND;
                 break;
             case 12030003:
-                enumValue = noblesse.Request.Command.RUNE_INT_EXT;
+                enumValue = noblesse.Request.Command.EVENT_QUEST_LIST;
                 break;
             case 12030004:
-                enumValue = noblesse.Request.Command.RUNE_STAT_INT_EXT;
+                enumValue = noblesse.Request.Command.EVENT_QUEST_REWARD;
                 break;
             case 12040001:
-                enumValue = noblesse.Request.Command.EQUIP_ENCHANT;
+                enumValue = noblesse.Request.Command.GET_QUEST_LIST;
                 break;
             case 12040002:
-                enumValue = noblesse.Request.Command.EQUIP_RESET;
+                enumValue = noblesse.Request.Command.QUEST_REWARD;
                 break;
             case 12040003:
-                enumValue = noblesse.Request.Command.EQUIP_STRENGTH;
+                enumValue = noblesse.Request.Command.ACCESS_REWARD;
                 break;
             case 12040004:
-                enumValue = noblesse.Request.Command.EQUIP_EVOLVE;
+                enumValue = noblesse.Request.Command.ATTEND_REWARD;
                 break;
             case 12040005:
-                enumValue = noblesse.Request.Command.EQUIP_RESONANCE;
+                enumValue = noblesse.Request.Command.PUSH_ITEM_REWARD;
                 break;
             case 12050001:
-                enumValue = noblesse.Request.Command.HERO_EVOLVE;
+                enumValue = noblesse.Request.Command.COLLECTION_LIST;
                 break;
             case 12050002:
-                enumValue = noblesse.Request.Command.HERO_BEST;
+                enumValue = noblesse.Request.Command.COLLECTION_REWARD;
                 break;
             case 12050003:
-                enumValue = noblesse.Request.Command.HERO_GROWTH;
+                enumValue = noblesse.Request.Command.SET_COLLECTION;
                 break;
             case 12070001:
-                enumValue = noblesse.Request.Command.HERO_PROMOTION;
+                enumValue = noblesse.Request.Command.GET_FRIEND_LIST;
                 break;
             case 12070002:
-                enumValue = noblesse.Request.Command.HERO_LEVELUP_PREVIEW;
+                enumValue = noblesse.Request.Command.FIND_FRIEND_NAME;
                 break;
             case 12070003:
-                enumValue = noblesse.Request.Command.HERO_LEVELUP_APPLY;
+                enumValue = noblesse.Request.Command.FRIEND_COMMAND;
                 break;
             case 12070004:
-                enumValue = noblesse.Request.Command.HERO_EXP;
+                enumValue = noblesse.Request.Command.SEND_FRIEND_POINT;
                 break;
             case 12070005:
-                enumValue = noblesse.Request.Command.HERO_EVOLVE_PREVIEW;
+                enumValue = noblesse.Request.Command.GET_LAST_LOGIN_UPDATE;
                 break;
             case 13010001:
-                enumValue = noblesse.Request.Command.GUILD_INFO;
+                enumValue = noblesse.Request.Command.HERO_COMPOSE;
                 break;
             case 13010002:
-                enumValue = noblesse.Request.Command.GUILD_STATUS;
+                enumValue = noblesse.Request.Command.HERO_ENCHANT;
                 break;
             case 13010003:
                 enumValue = noblesse.Request.Command.HERO_EVOLUTION;
                 break;
             case 13010004:
-                enumValue = noblesse.Request.Command.GUILD_JOIN_CANCEL;
+                enumValue = noblesse.Request.Command.HERO_REMODELING;
                 break;
             case 13010005:
-                enumValue = noblesse.Request.Command.GUILD_LEAVE;
+                enumValue = noblesse.Request.Command.HERO_SKILL_ENCHANT;
                 break;
             case 13010006:
-                enumValue = noblesse.Request.Command.GUILD_INVITE;
+                enumValue = noblesse.Request.Command.HERO_TRANSCEND;
                 break;
             case 13010007:
-                enumValue = noblesse.Request.Command.GUILD_INVITE_CANCEL;
+                enumValue = noblesse.Request.Command.HERO_WAKE;
                 break;
             case 13010008:
-                enumValue = noblesse.Request.Command.GUILD_KICK;
+                enumValue = noblesse.Request.Command.TEAM_SETTING;
                 break;
             case 13010009:
                 enumValue = noblesse.Request.Command.DELETE_TEAM_ALL;
                 break;
             case 13010010:
-                enumValue = noblesse.Request.Command.GUILD_ACCEPT_MULTI;
+                enumValue = noblesse.Request.Command.REMODELING_CHANGE;
                 break;
             case 13010011:
-                enumValue = noblesse.Request.Command.GUILD_REFUSE;
+                enumValue = noblesse.Request.Command.MAX_TRANSCENDING_LIMITS;
                 break;
             case 13010012:
-                enumValue = noblesse.Request.Command.GUILD_REFUSE_MULTI;
+                enumValue = noblesse.Request.Command.TRANSCENDING_LIMITS;
                 break;
             case 13010013:
-                enumValue = noblesse.Request.Command.GUILD_ENTRY;
+                enumValue = noblesse.Request.Command.COMBINATION_HERO;
                 break;
             case 13010014:
-                enumValue = noblesse.Request.Command.GUILD_ENTRY_CHANGE;
+                enumValue = noblesse.Request.Command.COMBINATION_LIST;
                 break;
             case 13010015:
-                enumValue = noblesse.Request.Command.GUILD_RENAME;
+                enumValue = noblesse.Request.Command.COSTUME_WEAR;
                 break;
             case 13010016:
-                enumValue = noblesse.Request.Command.GUILD_BOARDINFO;
+                enumValue = noblesse.Request.Command.SET_HERO_COSTUME;
                 break;
             case 13020001:
-                enumValue = noblesse.Request.Command.GUILDRAID_ENTER;
+                enumValue = noblesse.Request.Command.ITEM_LOCK;
                 break;
             case 13020002:
-                enumValue = noblesse.Request.Command.GUILDRAID_NEXT;
+                enumValue = noblesse.Request.Command.SELL_ITEM;
                 break;
             case 13020003:
-                enumValue = noblesse.Request.Command.GUILDRAID_LOG;
+                enumValue = noblesse.Request.Command.CHARACTER_DECOMPOSITION;
                 break;
             case 13030001:
-                enumValue = noblesse.Request.Command.GUILDTOWER_ENTER;
+                enumValue = noblesse.Request.Command.EQUIP_ITEM;
                 break;
             case 13030002:
-                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLE_START;
+                enumValue = noblesse.Request.Command.ENCHANT_EQUIP_ITEM;
                 break;
             case 13030003:
-                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLE_RESULT;
+                enumValue = noblesse.Request.Command.EQUIP_ENCHANT_MAIN;
                 break;
             case 13030004:
-                enumValue = noblesse.Request.Command.GUILDTOWER_RANKING;
+                enumValue = noblesse.Request.Command.EQUIP_OPTION_CHANGE;
                 break;
             case 13030005:
-                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLELOG_GET;
+                enumValue = noblesse.Request.Command.EVOLUTION_EQUIP_ITEM;
                 break;
             case 13030006:
-                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLELOG_REPLAY_GET;
+                enumValue = noblesse.Request.Command.UPGRADE_SOUL_WEAPON;
                 break;
             case 13030007:
-                enumValue = noblesse.Request.Command.GUILDTOWER_ATKLOCK;
+                enumValue = noblesse.Request.Command.COMPOSE_SOUL_WEAPON;
                 break;
             case 13030008:
-                enumValue = noblesse.Request.Command.GUILDTOWER_BATTLE_FRIEND_START;
+                enumValue = noblesse.Request.Command.CONVERT_HERO_STONE;
                 break;
             case 13030009:
-                enumValue = noblesse.Request.Command.GUILDTOWER_GIVE_UP_TAKE_RESULT;
+                enumValue = noblesse.Request.Command.EQUIP_ITEM_ALL_RELEASE;
                 break;
             case 15050001:
-                enumValue = noblesse.Request.Command.GUILD_BUILDING_STATUS;
+                enumValue = noblesse.Request.Command.USE_COUPON;
                 break;
             case 15050002:
-                enumValue = noblesse.Request.Command.GUILD_ENHANCE_BUILDING;
+                enumValue = noblesse.Request.Command.USE_FRIEND_SUMMON;
                 break;
             case 16010001:
-                enumValue = noblesse.Request.Command.RANKING_CHECK;
+                enumValue = noblesse.Request.Command.TUTORIAL_STAGE_START;
                 break;
             case 16010002:
-                enumValue = noblesse.Request.Command.RANKING_GETLIST;
+                enumValue = noblesse.Request.Command.TUTORIAL_STAGE_END;
                 break;
             case 16010003:
-                enumValue = noblesse.Request.Command.RANKING_MYRANK;
+                enumValue = noblesse.Request.Command.SET_TUTORIAL_LV;
                 break;
             case 16020001:
-                enumValue = noblesse.Request.Command.PVP_3V3_ENTER;
+                enumValue = noblesse.Request.Command.START_STORY_STAGE;
                 break;
             case 16020002:
-                enumValue = noblesse.Request.Command.PVP_3V3_RECORD;
+                enumValue = noblesse.Request.Command.END_STORY_STAGE;
                 break;
             case 16020003:
-                enumValue = noblesse.Request.Command.PVP_BATTLESTART;
+                enumValue = noblesse.Request.Command.CLEAR_STAGE_LIST;
                 break;
             case 16020004:
-                enumValue = noblesse.Request.Command.PVP_BATTLERESULT;
+                enumValue = noblesse.Request.Command.STORY_STAR_REWARD;
                 break;
             case 16030001:
-                enumValue = noblesse.Request.Command.RIVAL_RANKING_MYRANK;
+                enumValue = noblesse.Request.Command.START_DAILY_DUNGEON;
                 break;
             case 16030002:
-                enumValue = noblesse.Request.Command.RIVAL_RANKING_GETLIST;
+                enumValue = noblesse.Request.Command.END_DAILY_DUNGEON;
                 break;
             case 16040001:
-                enumValue = noblesse.Request.Command.MEGALITH_ENTER;
+                enumValue = noblesse.Request.Command.START_WAVE_DUNGEON;
                 break;
             case 16040002:
-                enumValue = noblesse.Request.Command.MEGALITH_ENHANCE;
+                enumValue = noblesse.Request.Command.END_WAVE_DUNGEON;
                 break;
             case 16040003:
-                enumValue = noblesse.Request.Command.MEGALITH_BATTLE_START;
+                enumValue = noblesse.Request.Command.WAKE_CHANGE;
                 break;
             case 16040004:
-                enumValue = noblesse.Request.Command.MEGALITH_BATTLE_END;
+                enumValue = noblesse.Request.Command.WAVE_DUNGEON_INFO;
                 break;
             case 16040005:
-                enumValue = noblesse.Request.Command.MEGALITH_FRIEND_BATTLE_START;
+                enumValue = noblesse.Request.Command.WAVE_DUNGEON_SAVE;
                 break;
             case 16040006:
-                enumValue = noblesse.Request.Command.MEGALITH_FRIEND_BATTLE_END;
+                enumValue = noblesse.Request.Command.WAVE_GUAGE_REWARD;
                 break;
             case 16040007:
-                enumValue = noblesse.Request.Command.MEGALITH_BATTLELOG_GET;
+                enumValue = noblesse.Request.Command.WAVE_RANK_REWARD;
                 break;
             case 16040008:
-                enumValue = noblesse.Request.Command.MEGALITH_BATTLELOG_REPLAY_GET;
+                enumValue = noblesse.Request.Command.WAVE_RANKING_LIST;
                 break;
             case 16050001:
-                enumValue = noblesse.Request.Command.NUCLEAR_ENTER;
+                enumValue = noblesse.Request.Command.START_TOWER_DUNGEON;
                 break;
             case 16050002:
-                enumValue = noblesse.Request.Command.NUCLEAR_BATTLE_START;
+                enumValue = noblesse.Request.Command.END_TOWER_DUNGEON;
                 break;
             case 16060001:
-                enumValue = noblesse.Request.Command.RAID_ENTER;
+                enumValue = noblesse.Request.Command.START_SECRET_DUNGEON;
                 break;
             case 16060002:
-                enumValue = noblesse.Request.Command.RAID_RANKING;
+                enumValue = noblesse.Request.Command.END_SECRET_DUNGEON;
                 break;
             case 16060003:
-                enumValue = noblesse.Request.Command.RAID_NEXT;
+                enumValue = noblesse.Request.Command.SECRET_DUNGEON_LIST;
                 break;
             case 16070001:
-                enumValue = noblesse.Request.Command.SIEGE_ENTER;
+                enumValue = noblesse.Request.Command.START_PVP;
                 break;
             case 16070002:
-                enumValue = noblesse.Request.Command.SIEGE_BATTLE_START;
+                enumValue = noblesse.Request.Command.END_PVP;
                 break;
             case 16070003:
-                enumValue = noblesse.Request.Command.SIEGE_BATTLE_END;
+                enumValue = noblesse.Request.Command.GET_PVP_INFO;
                 break;
             case 16070004:
-                enumValue = noblesse.Request.Command.SIEGE_FRIEND_LIST;
+                enumValue = noblesse.Request.Command.GET_PVP_LIST;
                 break;
             case 16070005:
-                enumValue = noblesse.Request.Command.SIEGE_HELPLIST;
+                enumValue = noblesse.Request.Command.PVP_GUAGE_REWARD;
                 break;
             case 16070006:
-                enumValue = noblesse.Request.Command.SIEGE_HELP_BATTLE_START;
+                enumValue = noblesse.Request.Command.PVP_RANK_REWARD;
                 break;
             case 16070007:
-                enumValue = noblesse.Request.Command.SIEGE_HELP_BATTLE_END;
+                enumValue = noblesse.Request.Command.PVP_RECORD;
                 break;
             case 16070008:
-                enumValue = noblesse.Request.Command.SIEGE_WITHDRAW;
+                enumValue = noblesse.Request.Command.FRIEND_SHIP_FIGHT;
                 break;
             case 18010001:
-                enumValue = noblesse.Request.Command.CHAT_ENTER;
+                enumValue = noblesse.Request.Command.CREATE_GUILD;
                 break;
             case 18010002:
-                enumValue = noblesse.Request.Command.CHAT_LEAVE;
+                enumValue = noblesse.Request.Command.GET_GUILD_INFO;
                 break;
             case 18010003:
-                enumValue = noblesse.Request.Command.CHAT_SEND;
+                enumValue = noblesse.Request.Command.GET_GUILD_MEMBER;
                 break;
             case 18010004:
-                enumValue = noblesse.Request.Command.CHAT_RECEIVE;
+                enumValue = noblesse.Request.Command.CHECK_JOIN_GUILD;
                 break;
             case 18010005:
-                enumValue = noblesse.Request.Command.CHAT_HISTORY;
+                enumValue = noblesse.Request.Command.FIND_GUILD_INFO;
                 break;
             case 18020001:
                 enumValue = noblesse.Request.Command.GUILD_ACCEPT;
                 break;
             case 18020002:
-                enumValue = noblesse.Request.Command.FRIEND_HELP_HERO_LIST;
+                enumValue = noblesse.Request.Command.GUILD_ATTEND;
                 break;
             case 18020003:
-                enumValue = noblesse.Request.Command.FRIEND_HELP_HERO_INFO;
+                enumValue = noblesse.Request.Command.GUILD_CHANGE_GRADE;
                 break;
             case 18020004:
-                enumValue = noblesse.Request.Command.FRIEND_HELP_SUPPORT_HERO_INFO;
+                enumValue = noblesse.Request.Command.GUILD_DETAIL_INFO;
                 break;
             case 18020005:
-                enumValue = noblesse.Request.Command.FRIEND_HELP;
+                enumValue = noblesse.Request.Command.GUILD_EDIT_JOIN_OPTION;
                 break;
             case 18020006:
-                enumValue = noblesse.Request.Command.FRIEND_ADD_REQUEST;
+                enumValue = noblesse.Request.Command.GUILD_EMBLEM_CHANGE;
                 break;
             case 18020007:
-                enumValue = noblesse.Request.Command.FRIEND_ADD_ACCEPT;
+                enumValue = noblesse.Request.Command.GUILD_JOIN;
                 break;
             case 18020008:
-                enumValue = noblesse.Request.Command.FRIEND_ADD_REFUSE;
+                enumValue = noblesse.Request.Command.GUILD_LIST;
                 break;
             case 18020009:
-                enumValue = noblesse.Request.Command.FRIEND_ADD_CANCEL;
+                enumValue = noblesse.Request.Command.GUILD_MASTER_CHANGE;
                 break;
             case 18020010:
-                enumValue = noblesse.Request.Command.FRIEND_DELETE_ONE;
+                enumValue = noblesse.Request.Command.GUILD_MSG_EDIT;
                 break;
             case 18020011:
-                enumValue = noblesse.Request.Command.FRIEND_DELETE_MULTI;
+                enumValue = noblesse.Request.Command.GUILD_NAME_CHANGE;
                 break;
             case 18020012:
-                enumValue = noblesse.Request.Command.FRIEND_INFO;
+                enumValue = noblesse.Request.Command.GUILD_NAME_CHECK;
                 break;
             case 18020013:
-                enumValue = noblesse.Request.Command.FRIEND_SUGGEST_LIST;
+                enumValue = noblesse.Request.Command.GUILD_NEWS_LIST;
                 break;
             case 18020014:
-                enumValue = noblesse.Request.Command.FRIEND_RECOMMEND_NEW_LIST;
+                enumValue = noblesse.Request.Command.GUILD_NOTIFY_EDIT;
                 break;
             case 18020015:
-                enumValue = noblesse.Request.Command.FRIEND_ADD_REQUEST_MULTI;
+                enumValue = noblesse.Request.Command.GUILD_WAIT_CANCEL;
                 break;
             case 18020016:
-                enumValue = noblesse.Request.Command.FRIEND_ADD_ACCEPT_MULTI;
+                enumValue = noblesse.Request.Command.GUILD_WITH_DRAW;
                 break;
             case 18020017:
-                enumValue = noblesse.Request.Command.FRIEND_ADD_REFUSE_MULTI;
+                enumValue = noblesse.Request.Command.GUILD_MEMBER_KICK;
                 break;
             case 18020018:
-                enumValue = noblesse.Request.Command.FRIEND_ADD_CANCEL_MULTI;
+                enumValue = noblesse.Request.Command.GUILD_MEMBER_MSG_EDIT;
                 break;
             case 18020019:
-                enumValue = noblesse.Request.Command.FRIEND_ROOM_REQUEST_MULTI;
+                enumValue = noblesse.Request.Command.GUILD_MEMBER_RAID_INFO;
                 break;
             case 18030001:
-                enumValue = noblesse.Request.Command.PVE_ENTER;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_ENTER;
                 break;
             case 18030002:
-                enumValue = noblesse.Request.Command.PVE_BATTLE_START;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_END;
                 break;
             case 18030003:
-                enumValue = noblesse.Request.Command.PVE_BATTLE_RESULT;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_INFO;
                 break;
             case 18030004:
-                enumValue = noblesse.Request.Command.PVE_DUELING_ROOM_CANCEL;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_RANK;
                 break;
             case 18030005:
-                enumValue = noblesse.Request.Command.PVE_BATTLE_SKIP;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_LOG;
                 break;
             case 18030006:
-                enumValue = noblesse.Request.Command.PVE_BATTLE_SKIP_REWARD;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_DAILY_LOG;
                 break;
             case 18030007:
-                enumValue = noblesse.Request.Command.PVE_ANTIHACK_ERROR;
+                enumValue = noblesse.Request.Command.GET_GUILD_BATTLE_POSITION;
                 break;
             case 18030008:
-                enumValue = noblesse.Request.Command.PVE_BATTLELOG_SAVE;
+                enumValue = noblesse.Request.Command.SAVE_GUILD_BATTLE_POSITION;
                 break;
             case 18030101:
-                enumValue = noblesse.Request.Command.PVE_STORY_ENTER;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBAT_START;
                 break;
             case 18030102:
-                enumValue = noblesse.Request.Command.PVE_STORY_BATTLE_START;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBAT_END;
                 break;
             case 18030103:
-                enumValue = noblesse.Request.Command.PVE_STORY_BATTLE_RESULT;
+                enumValue = noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBAT_INFO;
                 break;
             case 18040001:
-                enumValue = noblesse.Request.Command.NOTICE_LIST;
+                enumValue = noblesse.Request.Command.GUILD_RAID_START;
                 break;
             case 18040002:
-                enumValue = noblesse.Request.Command.NOTIFICATION_LIST_GET;
+                enumValue = noblesse.Request.Command.GUILD_RAID_END;
                 break;
             case 18040003:
-                enumValue = noblesse.Request.Command.NOTIFICATION_HAS_NEW;
+                enumValue = noblesse.Request.Command.GUILD_RAID_DAMAGE_RANK;
                 break;
             case 18040004:
-                enumValue = noblesse.Request.Command.NOTIFICATION_READ_ALL;
+                enumValue = noblesse.Request.Command.GUILD_RAID_HERO_ADD;
                 break;
             case 18040005:
-                enumValue = noblesse.Request.Command.NOTIFICATION_DELETE;
+                enumValue = noblesse.Request.Command.GUILD_RAID_HERO_REWARD;
                 break;
             case 18040006:
-                enumValue = noblesse.Request.Command.BATTLE_FORM;
+                enumValue = noblesse.Request.Command.GUILD_RAID_INFO;
                 break;
             case 18040007:
-                enumValue = noblesse.Request.Command.QUEST_RIGHT_NOTICE;
+                enumValue = noblesse.Request.Command.GUILD_RAID_RANK;
                 break;
             case 16080001:
-                enumValue = noblesse.Request.Command.ARENA_ENTER;
+                enumValue = noblesse.Request.Command.STAMINA_BATTLE_START;
                 break;
             case 16080002:
-                enumValue = noblesse.Request.Command.ARENA_RANKING_GETLIST;
+                enumValue = noblesse.Request.Command.STAMINA_BATTLE_END;
                 break;
             case 16080003:
-                enumValue = noblesse.Request.Command.ARENA_RANKING_MYRANK;
+                enumValue = noblesse.Request.Command.STAMINA_BATTLE_INFO;
                 break;
             case 16080004:
-                enumValue = noblesse.Request.Command.ARENA_BATTLESTART;
+                enumValue = noblesse.Request.Command.STAMINA_BATTLE_RANK;
                 break;
             case 16080005:
-                enumValue = noblesse.Request.Command.ARENA_BATTLERESULT;
+                enumValue = noblesse.Request.Command.STAMINA_BATTLE_REMATCH;
                 break;
             case 16090001:
-                enumValue = noblesse.Request.Command.SKY_ENTER;
+                enumValue = noblesse.Request.Command.POWER_WARFARE_COMBAT_START;
                 break;
             case 16090002:
-                enumValue = noblesse.Request.Command.SKY_LORD_CANDIDATES;
+                enumValue = noblesse.Request.Command.POWER_WARFARE_COMBAT_END;
                 break;
             case 16090003:
-                enumValue = noblesse.Request.Command.SKY_SELECT_LORD;
+                enumValue = noblesse.Request.Command.CHOICE_OF_POWER_WARFARE;
                 break;
             case 16090004:
-                enumValue = noblesse.Request.Command.SKY_RANKING_GETLIST;
+                enumValue = noblesse.Request.Command.POWER_WARFARE_INFO;
                 break;
             case 16090005:
-                enumValue = noblesse.Request.Command.SKY_ATTACK_TARGET;
+                enumValue = noblesse.Request.Command.POWER_WARFARE_RANK;
                 break;
             case 16090006:
-                enumValue = noblesse.Request.Command.SKY_ATTACK_TARGET_TIMEOUT;
+                enumValue = noblesse.Request.Command.POWER_WARFARE_ZONE_INFO;
                 break;
             case 16100001:
-                enumValue = noblesse.Request.Command.REINFORCE_HERO;
+                enumValue = noblesse.Request.Command.ADVENTURE_START;
                 break;
             case 16100002:
-                enumValue = noblesse.Request.Command.REINFORCE_HERO_SKILL;
+                enumValue = noblesse.Request.Command.ADVENTURE_END;
                 break;
             case 16100003:
-                enumValue = noblesse.Request.Command.SKILL_LOCK;
+                enumValue = noblesse.Request.Command.ADVENTURE_INFO;
                 break;
             default:
                 // An unknown code makes ThrowEnumException raise an exception, so the default

@@ -31,7 +31,7 @@ using ProtoBuf.Meta;
             // int32 varints. For example, 11000002 fits in 4 bytes because it is below 2^28 =
             // 268435456.
             switch (command) {
-            case noblesse.Request.Command.CREATE_NEW_ACCOUNT:
+            case noblesse.Request.Command.NONE:
                 ProtoWriter.WriteInt32(10000000, dest);
                 break;
             case noblesse.Request.Command.CHECK_VERSION:
@@ -70,22 +70,22 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.DATA_SOULWEAPON:
                 ProtoWriter.WriteInt32(11000107, dest);
                 break;
-            case noblesse.Request.Command.CONNECT_LINK_APP:
+            case noblesse.Request.Command.BUY_SHOP:
                 ProtoWriter.WriteInt32(19000001, dest);
                 break;
-            case noblesse.Request.Command.CONNECT_LINK_FACE:
+            case noblesse.Request.Command.GET_BUY_PACKAGE_ITEM:
                 ProtoWriter.WriteInt32(19000002, dest);
                 break;
-            case noblesse.Request.Command.CONNECT_LINK_GOOGLE:
+            case noblesse.Request.Command.HOT_DEAL_SHOP_LIST:
                 ProtoWriter.WriteInt32(19000003, dest);
                 break;
-            case noblesse.Request.Command.CONNECT_LINK_GUEST:
+            case noblesse.Request.Command.MY_HOT_DEAL_BUY_LIST:
                 ProtoWriter.WriteInt32(19000004, dest);
                 break;
-            case noblesse.Request.Command.GET_DIRECT_LOGIN_INFO:
+            case noblesse.Request.Command.PACKAGE_ITEM_SHOP:
                 ProtoWriter.WriteInt32(19000005, dest);
                 break;
-            case noblesse.Request.Command.DELETE_LINK_GUEST:
+            case noblesse.Request.Command.REWARD_PACKAGE_ITEM:
                 ProtoWriter.WriteInt32(19000006, dest);
                 break;
             case noblesse.Request.Command.FIND_ACCOUNT_INFO:
@@ -94,7 +94,7 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.VISIT_USER:
                 ProtoWriter.WriteInt32(12010002, dest);
                 break;
-            case noblesse.Request.Command.SET_PROFILE_INFO:
+            case noblesse.Request.Command.PROFILE_MEMO:
                 ProtoWriter.WriteInt32(12010003, dest);
                 break;
             case noblesse.Request.Command.GET_PROFILE_INFO:
@@ -103,13 +103,13 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.HALL_OF_FAME:
                 ProtoWriter.WriteInt32(12010005, dest);
                 break;
-            case noblesse.Request.Command.SET_REPRESENT_HERO:
+            case noblesse.Request.Command.ACCOUNT_LINK:
                 ProtoWriter.WriteInt32(12010006, dest);
                 break;
-            case noblesse.Request.Command.SET_PUSH_OPTION:
+            case noblesse.Request.Command.WITH_DRAW_USER:
                 ProtoWriter.WriteInt32(12010007, dest);
                 break;
-            case noblesse.Request.Command.GET_NOTICE_LIST:
+            case noblesse.Request.Command.CANCEL_WITH_DRAW_USER:
                 ProtoWriter.WriteInt32(12010008, dest);
                 break;
             case noblesse.Request.Command.CHECK_GOODS_LIST:
@@ -121,7 +121,7 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.ADD_PLAYER_SKILL:
                 ProtoWriter.WriteInt32(12010011, dest);
                 break;
-            case noblesse.Request.Command.RESET_PLAYER_SKILL:
+            case noblesse.Request.Command.CHANGE_PLAYER_SKILL:
                 ProtoWriter.WriteInt32(12010012, dest);
                 break;
             case noblesse.Request.Command.INVEN_EXTEND:
@@ -157,13 +157,13 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.QUEST_REWARD:
                 ProtoWriter.WriteInt32(12040002, dest);
                 break;
-            case noblesse.Request.Command.GET_ATTEND_INFO:
+            case noblesse.Request.Command.ACCESS_REWARD:
                 ProtoWriter.WriteInt32(12040003, dest);
                 break;
             case noblesse.Request.Command.ATTEND_REWARD:
                 ProtoWriter.WriteInt32(12040004, dest);
                 break;
-            case noblesse.Request.Command.QUEST_ALL_REWARD:
+            case noblesse.Request.Command.PUSH_ITEM_REWARD:
                 ProtoWriter.WriteInt32(12040005, dest);
                 break;
             case noblesse.Request.Command.COLLECTION_LIST:
@@ -181,7 +181,7 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.FIND_FRIEND_NAME:
                 ProtoWriter.WriteInt32(12070002, dest);
                 break;
-            case noblesse.Request.Command.ADD_FRIEND:
+            case noblesse.Request.Command.FRIEND_COMMAND:
                 ProtoWriter.WriteInt32(12070003, dest);
                 break;
             case noblesse.Request.Command.SEND_FRIEND_POINT:
@@ -220,7 +220,7 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.REMODELING_CHANGE:
                 ProtoWriter.WriteInt32(13010010, dest);
                 break;
-            case noblesse.Request.Command.HERO_AWAKENING:
+            case noblesse.Request.Command.MAX_TRANSCENDING_LIMITS:
                 ProtoWriter.WriteInt32(13010011, dest);
                 break;
             case noblesse.Request.Command.TRANSCENDING_LIMITS:
@@ -274,10 +274,10 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.EQUIP_ITEM_ALL_RELEASE:
                 ProtoWriter.WriteInt32(13030009, dest);
                 break;
-            case noblesse.Request.Command.GACHA_HERO:
+            case noblesse.Request.Command.USE_COUPON:
                 ProtoWriter.WriteInt32(15050001, dest);
                 break;
-            case noblesse.Request.Command.GACHA_ITEM:
+            case noblesse.Request.Command.USE_FRIEND_SUMMON:
                 ProtoWriter.WriteInt32(15050002, dest);
                 break;
             case noblesse.Request.Command.TUTORIAL_STAGE_START:
@@ -319,7 +319,7 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.WAVE_DUNGEON_INFO:
                 ProtoWriter.WriteInt32(16040004, dest);
                 break;
-            case noblesse.Request.Command.WAVE_RANK_INFO:
+            case noblesse.Request.Command.WAVE_DUNGEON_SAVE:
                 ProtoWriter.WriteInt32(16040005, dest);
                 break;
             case noblesse.Request.Command.WAVE_GUAGE_REWARD:
@@ -433,16 +433,16 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.GUILD_ATTEND:
                 ProtoWriter.WriteInt32(18020002, dest);
                 break;
-            case noblesse.Request.Command.GUILD_CANCEL_JOIN:
+            case noblesse.Request.Command.GUILD_CHANGE_GRADE:
                 ProtoWriter.WriteInt32(18020003, dest);
                 break;
             case noblesse.Request.Command.GUILD_DETAIL_INFO:
                 ProtoWriter.WriteInt32(18020004, dest);
                 break;
-            case noblesse.Request.Command.GUILD_DISBAND:
+            case noblesse.Request.Command.GUILD_EDIT_JOIN_OPTION:
                 ProtoWriter.WriteInt32(18020005, dest);
                 break;
-            case noblesse.Request.Command.GUILD_DONATION:
+            case noblesse.Request.Command.GUILD_EMBLEM_CHANGE:
                 ProtoWriter.WriteInt32(18020006, dest);
                 break;
             case noblesse.Request.Command.GUILD_JOIN:
@@ -454,13 +454,13 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.GUILD_MASTER_CHANGE:
                 ProtoWriter.WriteInt32(18020009, dest);
                 break;
-            case noblesse.Request.Command.GUILD_MARK_CHANGE:
+            case noblesse.Request.Command.GUILD_MSG_EDIT:
                 ProtoWriter.WriteInt32(18020010, dest);
                 break;
             case noblesse.Request.Command.GUILD_NAME_CHANGE:
                 ProtoWriter.WriteInt32(18020011, dest);
                 break;
-            case noblesse.Request.Command.GUILD_NOTICE_CHANGE:
+            case noblesse.Request.Command.GUILD_NAME_CHECK:
                 ProtoWriter.WriteInt32(18020012, dest);
                 break;
             case noblesse.Request.Command.GUILD_NEWS_LIST:
@@ -472,13 +472,13 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.GUILD_WAIT_CANCEL:
                 ProtoWriter.WriteInt32(18020015, dest);
                 break;
-            case noblesse.Request.Command.GUILD_GRADE_CHANGE:
+            case noblesse.Request.Command.GUILD_WITH_DRAW:
                 ProtoWriter.WriteInt32(18020016, dest);
                 break;
             case noblesse.Request.Command.GUILD_MEMBER_KICK:
                 ProtoWriter.WriteInt32(18020017, dest);
                 break;
-            case noblesse.Request.Command.GUILD_RECOMMEND_LIST:
+            case noblesse.Request.Command.GUILD_MEMBER_MSG_EDIT:
                 ProtoWriter.WriteInt32(18020018, dest);
                 break;
             case noblesse.Request.Command.GUILD_MEMBER_RAID_INFO:
@@ -487,7 +487,7 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.GUILD_BATTLE_ENTER:
                 ProtoWriter.WriteInt32(18030001, dest);
                 break;
-            case noblesse.Request.Command.GUILD_BATTLE_MATCH:
+            case noblesse.Request.Command.GUILD_BATTLE_END:
                 ProtoWriter.WriteInt32(18030002, dest);
                 break;
             case noblesse.Request.Command.GUILD_BATTLE_INFO:
@@ -505,7 +505,7 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.GET_GUILD_BATTLE_POSITION:
                 ProtoWriter.WriteInt32(18030007, dest);
                 break;
-            case noblesse.Request.Command.SET_GUILD_BATTLE_POSITION:
+            case noblesse.Request.Command.SAVE_GUILD_BATTLE_POSITION:
                 ProtoWriter.WriteInt32(18030008, dest);
                 break;
             case noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBAT_START:
@@ -526,7 +526,7 @@ using ProtoBuf.Meta;
             case noblesse.Request.Command.GUILD_RAID_DAMAGE_RANK:
                 ProtoWriter.WriteInt32(18040003, dest);
                 break;
-            case noblesse.Request.Command.GUILD_RAID_REWARD:
+            case noblesse.Request.Command.GUILD_RAID_HERO_ADD:
                 ProtoWriter.WriteInt32(18040004, dest);
                 break;
             case noblesse.Request.Command.GUILD_RAID_HERO_REWARD:
