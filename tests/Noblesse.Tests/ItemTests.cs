@@ -96,7 +96,7 @@ public class ItemTests
 
 		// 2601 replaced 2602 (CHANGE_PLAYER_SKILL): tapped again it is learned and asks nothing. 2603 was
 		// learned (ADD_PLAYER_SKILL), paid for, and kept as the PvE choice of its tier.
-		int changed = output.IndexOf("REQUEST_UPGRADE_PLAYER_SKILL recv success");
+		int changed = output.IndexOf(noblesse.Request.Command.CHANGE_PLAYER_SKILL + " recv success");
 		Assert.True(changed > 0);
 		Assert.DoesNotContain("LobbyPopupBox/Widget", output.Substring(changed, output.IndexOf("Exception: ADD_PLAYER_SKILL") - changed));
 		Assert.Contains("UI Root/Camera/TopArea/TOP_Goods/Text\tlabel: 399,900", output);
