@@ -351,7 +351,7 @@ public class AccountSkillInfoData : MonoBehaviour
         }
 
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.REQUEST_UPGRADE_PLAYER_SKILL;
+		req.command = noblesse.Request.Command.CHANGE_PLAYER_SKILL;
 		req.change_player_skill = new noblesse.Request.ChangePlayerSkill();
 		req.change_player_skill.skill_type = (int)m_accountSkillData.tableData.Type;
 		req.change_player_skill.skill_id = m_skillChangeIndex;
@@ -412,7 +412,7 @@ public class AccountSkillInfoData : MonoBehaviour
 
 
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.REQUEST_ADD_PLAYER_SKILL;
+		req.command = noblesse.Request.Command.ADD_PLAYER_SKILL;
 		req.add_player_skill = new noblesse.Request.AddPlayerSkill();
 		req.add_player_skill.skill_id = m_accountSkillData.tableData.tableIndex;
 		req.add_player_skill.skill_type = (int)m_accountSkillData.tableData.Type;

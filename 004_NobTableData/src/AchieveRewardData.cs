@@ -175,7 +175,7 @@ public class AchieveRewardData : MonoBehaviour {
     private void OnClickReward() {
 
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.COMMAND_EVENT_QUEST_REWARD;
+        req.command = noblesse.Request.Command.EVENT_QUEST_REWARD;
         req.event_quest_reward = new noblesse.Request.EventQuestReward();
         req.event_quest_reward.quest_type = m_eventQuestInfo.event_type;
         // Claims the index after last_index rather than TableID. Only that row ever has an enabled

@@ -75,7 +75,7 @@ public class ActionPointRewardData : MonoBehaviour
     public void OnClickRewardReceive() {
 
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.COMMAND_QUEST_REWARD;
+        req.command = noblesse.Request.Command.QUEST_REWARD;
         req.quest_reward = new noblesse.Request.QuestReward();
         req.quest_reward.quest_id = TableData.tableIndex;
         req.quest_reward.event_info = new noblesse.Common.EventQuestAction();

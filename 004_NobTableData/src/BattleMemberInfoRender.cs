@@ -353,7 +353,7 @@ public class BattleMemberInfoRender : MonoBehaviour
     private void SendGarmunBattleMemberCombatInfo()
     {
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBATINFO;
+        req.command = noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBAT_INFO;
         req.guild_battle_member_combat_info = new noblesse.Request.GuildBattleMemberCombatInfo();
         req.guild_battle_member_combat_info.target_uid = curBattleMember.uid;
         // The same handler is passed for both callbacks, and it branches on res.result.

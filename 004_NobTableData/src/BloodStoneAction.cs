@@ -247,7 +247,7 @@ public class BloodStoneAction : MonoBehaviour
     public void StartEquipItem()
     {
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.COMMAND_REQ_EQUIP_ITEM;
+        req.command = noblesse.Request.Command.EQUIP_ITEM;
 
         //장착 해제
         if (action_type == NobDefine.ItemEquip_Action_Type.BloodStone_Remove)
@@ -393,7 +393,7 @@ public class BloodStoneAction : MonoBehaviour
     {
         noblesse.Request req = new noblesse.Request();
 
-        req.command = noblesse.Request.Command.COMMAND_REQ_ITEM_LOCK;
+        req.command = noblesse.Request.Command.ITEM_LOCK;
         req.item_lock = new noblesse.Request.ItemLock();
         // Inventory type is sent as a raw 2 here rather than through the INVENTORY_TYPE enum.
         req.item_lock.inven_type = 2;

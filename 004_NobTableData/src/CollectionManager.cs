@@ -53,7 +53,7 @@ public class CollectionManager : Singleton<CollectionManager>
 
 
         noblesse.Request sendSetCollection = new noblesse.Request();
-        sendSetCollection.command = noblesse.Request.Command.CHAR_SET_COLLECTION_CMD;
+        sendSetCollection.command = noblesse.Request.Command.SET_COLLECTION;
         sendSetCollection.set_collection = new noblesse.Request.SetCollection();
         sendSetCollection.set_collection.collect_type = collectionType;
         sendSetCollection.set_collection.hero_group.AddRange(sendGroupIDList);
@@ -96,7 +96,7 @@ public class CollectionManager : Singleton<CollectionManager>
         if (sendGroupIDList.Count > 0)
         {
             noblesse.Request sendSetCollection = new noblesse.Request();
-            sendSetCollection.command = noblesse.Request.Command.CHAR_SET_COLLECTION_CMD;
+            sendSetCollection.command = noblesse.Request.Command.SET_COLLECTION;
             sendSetCollection.set_collection = new noblesse.Request.SetCollection();
             sendSetCollection.set_collection.collect_type = 1;
             sendSetCollection.set_collection.hero_group.AddRange(sendGroupIDList);

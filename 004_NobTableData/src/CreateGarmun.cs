@@ -173,7 +173,7 @@ public class CreateGarmun : MonoBehaviour
 			}
 
 			noblesse.Request req = new noblesse.Request();
-			req.command = noblesse.Request.Command.CHECK_GARMUN_OVERLAP;
+			req.command = noblesse.Request.Command.GUILD_NAME_CHECK;
 			req.guild_name_check = new noblesse.Request.GuildNameCheck();
 			req.guild_name_check.guild_name = m_inputGarmunName.value;
 			Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveCheckOverlap, OnReciveCheckOverlap, true);
@@ -341,7 +341,7 @@ public class CreateGarmun : MonoBehaviour
 		// The name sent is the label text, which changes only after a successful overlap check, so
 		// the server always gets the last name the server accepted rather than whatever is still
 		// typed in the input box.
-		req.command = noblesse.Request.Command.CREATE_GARMUN;
+		req.command = noblesse.Request.Command.CREATE_GUILD;
 		req.create_guild = new noblesse.Request.CreateGuild();
 		req.create_guild.guild_name = m_lbGarmunName.text;
 		req.create_guild.guild_msg = m_inputGarmunIntroduce.value;
@@ -386,7 +386,7 @@ public class CreateGarmun : MonoBehaviour
 	public void GetGuildInfo()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.GET_GARMUN_INFO;
+		req.command = noblesse.Request.Command.GET_GUILD_INFO;
 		// No failure callback is given, so a failed info request ends the chain and the guild
 		// window never opens.
 		Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveGuildInfo, null, true);
@@ -420,7 +420,7 @@ public class CreateGarmun : MonoBehaviour
 		}
 		
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.GET_GARMUN_MEMBER_INFO;
+		req.command = noblesse.Request.Command.GET_GUILD_MEMBER;
 
 		Singleton<NetWork.NetworkManager>.Instance.Send(req, OnGarmunMember, OnGarmunMember, true);
 	}

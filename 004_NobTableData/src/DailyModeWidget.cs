@@ -110,7 +110,7 @@ public class DailyModeWidget : MonoBehaviour
 	void GetDailyInfo()
     {
         noblesse.Request request = new noblesse.Request();
-        request.command = noblesse.Request.Command.GET_CLEAR_STAGE_LIST;
+        request.command = noblesse.Request.Command.CLEAR_STAGE_LIST;
         request.clear_stage_list = new noblesse.Request.ClearStageList();
         request.clear_stage_list.stage_type = (int)noblesse.Define.DungeonMode.DAY_DUNGEON;
         Singleton<NetWork.NetworkManager>.Instance.Send(request, OnReciveDailyInfo, OnFailedDailyInfo);

@@ -216,7 +216,7 @@ public class DungeonManager : MonoBehaviour
     private void CallClearStageList()
     {
         noblesse.Request req = new Request();
-        req.command = Request.Command.STORY_STAGE_DETAIL_INFO;
+        req.command = Request.Command.CLEAR_STAGE_LIST;
         req.clear_stage_list = new Request.ClearStageList();
         req.clear_stage_list.stage_type = 1;
         req.clear_stage_list.act = WorldData.Instance.m_playerData.m_StageData.CurStoryActPage;
@@ -553,7 +553,7 @@ public class DungeonManager : MonoBehaviour
     protected void SendUseFriend(int friendUID)
     {
         noblesse.Request req = new Request();
-        req.command = Request.Command.FRIEND_SUMMON;
+        req.command = Request.Command.USE_FRIEND_SUMMON;
         req.use_friend_summon = new Request.UseFriendSummon();
         req.use_friend_summon.event_info = new noblesse.Common.EventQuestAction();
 

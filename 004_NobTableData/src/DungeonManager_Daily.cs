@@ -21,7 +21,7 @@ public class DungeonManager_Daily : DungeonManager
 		// Send
 		// {@ Send
 		Request req = new Request();
-		req.command = noblesse.Request.Command.CMD_END_DAILY_DUNGEON;
+		req.command = noblesse.Request.Command.END_DAILY_DUNGEON;
 		req.end_daily_dungeon = new noblesse.Request.EndDailyDungeon();
 
 		// Set Event Info

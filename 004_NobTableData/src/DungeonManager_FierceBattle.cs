@@ -869,7 +869,7 @@ public class DungeonManager_FierceBattle : DungeonManager
 	protected override void SendEnd()
 	{
 		Request req = new Request();
-		req.command = Request.Command.CMD_STAMINA_BATTLE_END;
+		req.command = Request.Command.STAMINA_BATTLE_END;
 		req.stamina_battle_end = new Request.StaminaBattleEnd();
 
 		req.stamina_battle_end.round_win = (m_IsForceCancel) ? 0 : m_winCount;

@@ -897,7 +897,7 @@ public class DungeonManager_GarmunPVP : DungeonManager
         PlayerData enemyData = Singleton<WorldData>.Instance.m_enemyData;
         GarmunBattleMemberComBatInfo combatInfo = enemyData.m_guildData.GarmunBattleMemberCombatInfo;
 
-        request.command = Request.Command.CASTLE_DUNGEON_GUILD_BATTLE_MEMBER_COMBAT_END_COMMAND;
+        request.command = Request.Command.GUILD_BATTLE_MEMBER_COMBAT_END;
         request.guild_battle_member_combat_end = new Request.GuildBattleMemberCombatEnd();
         request.guild_battle_member_combat_end.combat_end_flag = m_isWin;
         request.guild_battle_member_combat_end.target_guild_uid = enemyData.m_guildData.GarmunBattleRecord.guild_uid;

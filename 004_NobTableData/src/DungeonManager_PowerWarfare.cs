@@ -196,7 +196,7 @@ public class DungeonManager_PowerWarfare : DungeonManager
     protected override void SendEnd()
     {
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.POWERWARFARE_COMBAT_END;
+        req.command = noblesse.Request.Command.POWER_WARFARE_COMBAT_END;
         req.power_warfare_combat_end = new noblesse.Request.PowerWarfareCombatEnd();
         req.power_warfare_combat_end.result_flag = m_isWin;
         // The zone is identified both by the most recent stage index of this mode and by the

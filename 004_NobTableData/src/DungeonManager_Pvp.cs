@@ -518,7 +518,7 @@ public class DungeonManager_Pvp : DungeonManager
     protected override void SendEnd()
     {
         var req = new Request();
-        req.command = Request.Command.PVP_END_REQ;
+        req.command = Request.Command.END_PVP;
         req.end_pvp = new Request.EndPVP();
         req.end_pvp.event_info = new Common.EventQuestAction();
         var eventList = Singleton<EventQuestManager>.Instance.GetEventQuestClearList(NobDefine.Quest_ActionType.QUEST_TYPE_PVP_WIN);
@@ -540,7 +540,7 @@ public class DungeonManager_Pvp : DungeonManager
     private void SendCancel()
     {
         var req = new Request();
-        req.command = Request.Command.PVP_END_REQ;
+        req.command = Request.Command.END_PVP;
         req.end_pvp = new Request.EndPVP();
         req.end_pvp.win_flag = false;
         req.end_pvp.keep_win = false;

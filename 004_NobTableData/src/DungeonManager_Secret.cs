@@ -132,7 +132,7 @@ public class DungeonManager_Secret : DungeonManager
         var recentIdx = Singleton<WorldData>.Instance.m_playerData.m_StageData.GetCurModeInfo().RecentIdx;
 
         var req = new Request();
-        req.command = Request.Command.END_SECRET_DUNGEON_REQ;
+        req.command = Request.Command.END_SECRET_DUNGEON;
         req.end_secret_dungeon = new Request.EndSecretDungeon();
         req.end_secret_dungeon.event_info = new Common.EventQuestAction();
         var eventList = Singleton<EventQuestManager>.Instance.GetEventQuestClearList(NobDefine.Quest_ActionType.QUEST_TYPE_SECRET_DUNGEON_CLEAR);

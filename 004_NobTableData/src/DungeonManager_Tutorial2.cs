@@ -334,7 +334,7 @@ public class DungeonManager_Tutorial2 : DungeonManager
 			return;
 		}
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.DUNGEON_TUTORIAL_END;
+		request.command = noblesse.Request.Command.TUTORIAL_STAGE_END;
 		request.tutorial_stage_end = new noblesse.Request.TutorialStageEnd();
 		request.tutorial_stage_end.star_cnt = (int)StarCount;
 		request.tutorial_stage_end.team_index = (int)Singleton<WorldData>.Instance.m_playerData.CurDeckNum();

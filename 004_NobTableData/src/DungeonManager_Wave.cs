@@ -586,7 +586,7 @@ public class DungeonManager_Wave : DungeonManager
     {
         noblesse.Request req = new noblesse.Request();
 
-        req.command = Request.Command.WAVE_DUNGEON_END;
+        req.command = Request.Command.END_WAVE_DUNGEON;
 
         req.end_wave_dungeon = new Request.EndWaveDungeon();
 
@@ -656,7 +656,7 @@ public class DungeonManager_Wave : DungeonManager
     {
         noblesse.Request req = new noblesse.Request();
 
-        req.command = Request.Command.WAVE_DUNGEON_END;
+        req.command = Request.Command.END_WAVE_DUNGEON;
 
         req.end_wave_dungeon = new Request.EndWaveDungeon();
 

@@ -210,7 +210,7 @@ public class EventAchieveQuest : MonoBehaviour
 	void OnClickReward()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.CMD_EVENT_QUEST_REWARD;
+		req.command = noblesse.Request.Command.EVENT_QUEST_REWARD;
 		req.event_quest_reward = new noblesse.Request.EventQuestReward();
 
 		req.event_quest_reward.quest_type = m_sendSeverGoalType;

@@ -55,7 +55,7 @@ public class EventActionPoint : MonoBehaviour
 	public void RequestEventList()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.CMD_GET_QUEST_LIST;
+		req.command = noblesse.Request.Command.GET_QUEST_LIST;
 		req.get_quest_list = new noblesse.Request.GetQuestList();
 		req.get_quest_list.quest_type = (int)NobDefine.Quest_Type.Quest_Event;
 		Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReceiveSpecialEventList1, null, false);

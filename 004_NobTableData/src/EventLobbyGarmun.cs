@@ -215,7 +215,7 @@ public class EventLobbyGarmun : WindowBase
     private void SendCheckJoinGarmun()
     {
         noblesse.Request request = new noblesse.Request();
-        request.command = noblesse.Request.Command.GUILD_INFO_CHECK_JOIN;
+        request.command = noblesse.Request.Command.CHECK_JOIN_GUILD;
         
         // Success and failure both go to the same handler, so ReceiveCheckJoinGarmun must check
         // res.result before it reads any payload.
@@ -532,7 +532,7 @@ public class EventLobbyGarmun : WindowBase
     public void ShowOtherGuildInfo(int guildUID)
     {
         noblesse.Request request = new noblesse.Request();
-        request.command = noblesse.Request.Command.GUILD_INFO_SEARCH;
+        request.command = noblesse.Request.Command.FIND_GUILD_INFO;
         request.find_guild_info = new noblesse.Request.FindGuildInfo();
         request.find_guild_info.find_type = 1;
         request.find_guild_info.guild_uid = guildUID;
@@ -568,7 +568,7 @@ public class EventLobbyGarmun : WindowBase
     public void GetGuildInfo()
     {
         noblesse.Request request = new noblesse.Request();
-        request.command = noblesse.Request.Command.GUILD_INFO_MINE;
+        request.command = noblesse.Request.Command.GET_GUILD_INFO;
         
         Singleton<NetWork.NetworkManager>.Instance.Send(request, new Action<noblesse.Response>(OnReciveGuildInfo), new Action<noblesse.Response>(OnReciveGuildInfo), true);
     }

@@ -275,13 +275,13 @@ public class EventLobbyPresent : WindowBase
 			IsRefresh = false;
 
 			Request request = new Request();
-			request.command = Request.Command.POST_GET_POST_LIST_IN_POST_BOX;
+			request.command = Request.Command.GET_POST_LIST;
 			Singleton<NetworkManager>.Instance.Send(request, OnGetPostList, null, true);
 		}
 		else {
 			if(Singleton<WorldData>.Instance.m_playerData.CheckUpdate.post_update) {
 				Request request = new Request();
-				request.command = Request.Command.POST_GET_POST_LIST_IN_POST_BOX;
+				request.command = Request.Command.GET_POST_LIST;
 				Singleton<NetworkManager>.Instance.Send(request, OnGetPostList, null, true);
 			}
 		}
@@ -543,7 +543,7 @@ public class EventLobbyPresent : WindowBase
 		}
 
 		Request req = new Request();
-		req.command = Request.Command.POST_GET_POST_ITEM_IN_POST_BOX;
+		req.command = Request.Command.GET_POST_ITEM;
 		req.get_post_item = new Request.GetPostItem();
 
 		noblesse.Define.GetPostType type;
@@ -661,7 +661,7 @@ public class EventLobbyPresent : WindowBase
 	void OnRefresh () {
 		if(Singleton<WorldData>.Instance.m_playerData.IsPresentRefresh) {
 			Request request = new Request();
-			request.command = Request.Command.GARMUN_GET_GARMUN_ITEM_REWARD;
+			request.command = Request.Command.PUSH_ITEM_REWARD;
 			// The same handler serves both success and failure callbacks, so it checks the result
 			// itself.
 			Singleton<NetworkManager>.Instance.Send(request, ReceivePushItemReward, ReceivePushItemReward, true);

@@ -486,7 +486,7 @@ public class EventLobbyProfile : WindowBase
 
         noblesse.Request request = new noblesse.Request();
 
-        request.command = noblesse.Request.Command.ProfileMemo;
+        request.command = noblesse.Request.Command.PROFILE_MEMO;
 
         request.profile_memo = new noblesse.Request.ProfileMemo();
         request.profile_memo.memo = m_inputIntroduce.value;
@@ -594,7 +594,7 @@ public class EventLobbyProfile : WindowBase
     {
         noblesse.Request request = new noblesse.Request();
 
-        request.command = noblesse.Request.Command.ChangeNickName;
+        request.command = noblesse.Request.Command.CHANGE_NICK_NAME;
 
         request.change_nick_name = new noblesse.Request.ChangeNickName();
         request.change_nick_name.change_nickname = InputNickName;

@@ -457,7 +457,7 @@ public class EventLobbyShop : WindowBase
 	void SendGetTodayHotDealList()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.COMMAND_REQ_DAY_HOT_DEAL_LIST;
+		request.command = noblesse.Request.Command.HOT_DEAL_SHOP_LIST;
 
 		Singleton<NetWork.NetworkManager>.Instance.Send(request, OnReciveGetTodayHotDealList);
 	}
@@ -489,7 +489,7 @@ public class EventLobbyShop : WindowBase
 	void SendGetMyHotDealData()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.COMMAND_REQ_MY_HOT_DEAL_BUY_LIST;
+		request.command = noblesse.Request.Command.MY_HOT_DEAL_BUY_LIST;
 		
 		Singleton<NetWork.NetworkManager>.Instance.Send(request, OnReciveGetMyHotDealData);
 	}
@@ -826,7 +826,7 @@ public class EventLobbyShop : WindowBase
 		else
 		{
 			noblesse.Request request = new noblesse.Request ();
-			request.command = noblesse.Request.Command.COMMAND_REQ_BUY_SHOP;
+			request.command = noblesse.Request.Command.BUY_SHOP;
 			request.buy_shop = new noblesse.Request.BuyShop ();
 
 			request.buy_shop.event_info = new noblesse.Common.EventQuestAction ();
@@ -936,7 +936,7 @@ public class EventLobbyShop : WindowBase
 
 			// Special packages use a separate command keyed by package id instead of shop id.
 			if(shopData.goodsType == SHOP_TYPE.SPICAL_PACKAGE) {
-				request.command = noblesse.Request.Command.COMMAND_REQ_BUY_PACKAGE_ITEM_SHOP;
+				request.command = noblesse.Request.Command.PACKAGE_ITEM_SHOP;
 				request.package_item_shop = new noblesse.Request.PackageItemShop();
 
 				PackageInfoTableData info = Singleton<WorldData>.Instance.m_tableLoader.GetPackageInfoTableDataByShopID(shopIdx);
@@ -950,7 +950,7 @@ public class EventLobbyShop : WindowBase
 			
 				Singleton<NetWork.NetworkManager>.Instance.Send(request, OnRecivePurchaseSpicalPackageItem, OnRecivePurchaseSpicalPackageItem);
 			}else {
-				request.command = noblesse.Request.Command.COMMAND_REQ_BUY_SHOP;
+				request.command = noblesse.Request.Command.BUY_SHOP;
 				request.buy_shop = new noblesse.Request.BuyShop ();
 
 				request.buy_shop.event_info = new noblesse.Common.EventQuestAction ();
@@ -1104,7 +1104,7 @@ public class EventLobbyShop : WindowBase
 	void GetPakageInfo()
 	{
 		noblesse.Request request = new noblesse.Request ();
-		request.command = noblesse.Request.Command.COMMAND_REQ_GET_BUY_PACKAGE_ITEM;	
+		request.command = noblesse.Request.Command.GET_BUY_PACKAGE_ITEM;	
 		Singleton<NetWork.NetworkManager>.Instance.Send(request, OnRecivePackageInfo);
 	}
 
@@ -1417,7 +1417,7 @@ public class EventLobbyShop : WindowBase
 	public void RequestCostumeShopData()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.COMMAND_REQ_COSTUME_INFO;
+		request.command = noblesse.Request.Command.COSTUME_INFO;
 		Singleton<NetWork.NetworkManager>.Instance.Send(request, OnReciveCostuemShopData);
 	}
 	

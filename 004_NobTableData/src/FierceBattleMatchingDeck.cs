@@ -206,7 +206,7 @@ public class FierceBattleMatchingDeck : MonoBehaviour
         if (Singleton<WorldData>.Instance.m_playerData.m_CurrencyData.GetCurrency(NobDefine.ITEM_TYPE.Ruby) > NobDefine.Constant.REFRESH_FIERCE_BATTLE_TARGET)
         {
             Request request = new Request();
-            request.command = Request.Command.STAMINABATTLE_REMATCH___16080005;
+            request.command = Request.Command.STAMINA_BATTLE_REMATCH;
 
             Singleton<NetworkManager>.Instance.Send(request, ResponseRematching, ResponseRematching);
         }
@@ -273,7 +273,7 @@ public class FierceBattleMatchingDeck : MonoBehaviour
         }
 
         Request request = new Request();
-        request.command = Request.Command.STAMINABATTLE_START___16080001;
+        request.command = Request.Command.STAMINA_BATTLE_START;
         request.stamina_battle_start = new Request.StaminaBattleStart();
         // The target step is one past the number of logged battles, so it is 1-based. With 2
         // battles logged, the request is for step 3.

@@ -89,7 +89,7 @@ public class FriendVisit : WindowBase
         VisitUserDataIndex = userIdx;
 
         var request = new Request();
-        request.command = Request.Command.USER_VISIT;
+        request.command = Request.Command.VISIT_USER;
         request.visit_user = new Request.VisitUser();
         request.visit_user.target_uid = VisitUserDataIndex;
 
@@ -243,7 +243,7 @@ public class FriendVisit : WindowBase
         UserLevel = level;
 
         Request request = new Request();
-        request.command = Request.Command.PVP_OTHER_INFO;
+        request.command = Request.Command.FRIEND_SHIP_FIGHT;
         request.friend_ship_fight = new Request.FriendShipFight();
         request.friend_ship_fight.target_uid = userIndex;
 

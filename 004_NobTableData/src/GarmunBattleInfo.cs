@@ -700,7 +700,7 @@ public class GarmunBattleInfo : MonoBehaviour
 	void SendGetGuildBattlePosition()
 	{
 		Request request = new Request();
-		request.command = Request.Command.GUILD_BATTLE_POSITION;
+		request.command = Request.Command.GET_GUILD_BATTLE_POSITION;
 
 		// No failure callback is passed here, so a failed position request never calls
 		// ReceiveGetGuildBattlePosition.

@@ -52,7 +52,7 @@ public class GarmunBattleRank : MonoBehaviour
 	void SendGarmunBattleRank()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.REQUEST_GET_GUILD_BATTLE_RANK;
+		request.command = noblesse.Request.Command.GUILD_BATTLE_RANK;
 		
 		// The same handler is passed for both callbacks, so failures also come through it with a
 		// non-success result.

@@ -66,7 +66,7 @@ public class GarmunBattleRankRender : MonoBehaviour
 	void ShowUnLikeGarmun()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.REQUEST_FIND_GUILD_INFO;
+		request.command = noblesse.Request.Command.FIND_GUILD_INFO;
 		request.find_guild_info = new noblesse.Request.FindGuildInfo();
 		// find_type 1 is paired with guild_uid here; the same pair is used for the battle-log
 		// rows.

@@ -106,7 +106,7 @@ public class GarmunBattleRecordRender : MonoBehaviour
 	void ShowUnLikeGarmun()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.REQUEST_FIND_GUILD_INFO;
+		request.command = noblesse.Request.Command.FIND_GUILD_INFO;
 		request.find_guild_info = new noblesse.Request.FindGuildInfo();
 		request.find_guild_info.find_type = 1;
 		request.find_guild_info.guild_uid = SelectGarmunUID;

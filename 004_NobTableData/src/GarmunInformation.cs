@@ -370,7 +370,7 @@ public class GarmunInformation : MonoBehaviour
 		}
 
 		noblesse.Request _request = new noblesse.Request();
-		_request.command = noblesse.Request.Command.REQ_GUILD_ATTEND;
+		_request.command = noblesse.Request.Command.GUILD_ATTEND;
 
 		_request.guild_attend = new noblesse.Request.GuildAttend();
 		_request.guild_attend.event_info = new noblesse.Common.EventQuestAction();
@@ -438,7 +438,7 @@ public class GarmunInformation : MonoBehaviour
 	void SendGarmunLog()
 	{
 		noblesse.Request _request = new noblesse.Request();
-		_request.command = noblesse.Request.Command.REQ_GUILD_NEWS_LIST;
+		_request.command = noblesse.Request.Command.GUILD_NEWS_LIST;
 
 		// No failure callback is given for the log request.
 		Singleton<NetworkManager>.Instance.Send( _request, OnGarmunLog, null );
@@ -550,7 +550,7 @@ public class GarmunInformation : MonoBehaviour
 	public void GetGuildInfo()
 	{
 		noblesse.Request _request = new noblesse.Request();
-		_request.command = noblesse.Request.Command.REQ_GET_GUILD_INFO;
+		_request.command = noblesse.Request.Command.GET_GUILD_INFO;
 		
 		Singleton<NetworkManager>.Instance.Send( _request, OnReciveGuildInfo, OnReciveGuildInfo);
 	}
@@ -603,7 +603,7 @@ public class GarmunInformation : MonoBehaviour
 			return;
 
 		noblesse.Request _request = new noblesse.Request();
-		_request.command = noblesse.Request.Command.REQ_GET_GUILD_MEMBER;
+		_request.command = noblesse.Request.Command.GET_GUILD_MEMBER;
 
 		Singleton<NetworkManager>.Instance.Send( _request, OnGarmunMember, OnGarmunMember );
 	}
@@ -658,7 +658,7 @@ public class GarmunInformation : MonoBehaviour
 		}
 
 		noblesse.Request _request = new noblesse.Request();
-		_request.command = noblesse.Request.Command.REQ_GUILD_MSG_EDIT;
+		_request.command = noblesse.Request.Command.GUILD_MSG_EDIT;
 
 		_request.guild_msg_edit = new noblesse.Request.GuildMsgEdit();
 		// Only the first 32 characters are sent.
@@ -697,7 +697,7 @@ public class GarmunInformation : MonoBehaviour
 		}
 
 		noblesse.Request _request = new noblesse.Request();
-		_request.command = noblesse.Request.Command.REQ_GUILD_NOTIFY_EDIT;
+		_request.command = noblesse.Request.Command.GUILD_NOTIFY_EDIT;
 
 		_request.guild_notify_edit = new noblesse.Request.GuildNotifyEdit();
 		// Only the first 32 characters are sent.
@@ -727,7 +727,7 @@ public class GarmunInformation : MonoBehaviour
 	void OnGarmunDetailInfo()
 	{
 		noblesse.Request _request = new noblesse.Request();
-		_request.command = noblesse.Request.Command.REQ_GUILD_DETAIL_INFO;
+		_request.command = noblesse.Request.Command.GUILD_DETAIL_INFO;
 
 		_request.guild_detail_info = new noblesse.Request.GuildDetailInfo();
 		_request.guild_detail_info.guild_uid = UnLikeGarmunInfo.dbIndex;
@@ -800,7 +800,7 @@ public class GarmunInformation : MonoBehaviour
 		LobbyUIManager.Instance.m_lobbyPopupBox.Close();
 
 		noblesse.Request _request = new noblesse.Request();
-		_request.command = noblesse.Request.Command.REQ_GUILD_OUT;
+		_request.command = noblesse.Request.Command.GUILD_WITH_DRAW;
 		
 		Singleton<NetworkManager>.Instance.Send( _request, OnGarmunOut, OnGarmunOut );
 	}

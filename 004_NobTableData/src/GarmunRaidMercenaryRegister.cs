@@ -232,7 +232,7 @@ public class GarmunRaidMercenaryRegister : MonoBehaviour {
 		// 서버 전송
 		
 		noblesse.Request req = new noblesse.Request();
-		req.command = (noblesse.Request.Command)NetProtocol.PROTOCOL_guild_raid_hero_reward;
+		req.command = (noblesse.Request.Command)NetProtocol.GUILD_RAID_HERO_REWARD;
 		
 		// The same handler is passed for success and failure, so it must branch on res.result.
 		Singleton<NetworkManager>.Instance.Send( req, ReceiveRaidCharReward, ReceiveRaidCharReward, true );
@@ -298,7 +298,7 @@ public class GarmunRaidMercenaryRegister : MonoBehaviour {
 		//--------------------------------------------------
 		// 서버 전송
 		noblesse.Request req = new noblesse.Request();
-		req.command = (noblesse.Request.Command)NetProtocol.PROTOCOL_guild_raid_hero_add;
+		req.command = (noblesse.Request.Command)NetProtocol.GUILD_RAID_HERO_ADD;
 		req.guild_raid_hero_add = new noblesse.Request.GuildRaidHeroAdd ();
 		// The server identifies the character by its database index, not by its slot position.
 		req.guild_raid_hero_add.add_hero_uid = m_MercenaryCharData.dbIndex;

@@ -137,7 +137,7 @@ public class GarmunRaidRankingRender : MonoBehaviour {
         // 서버 전송
 
         noblesse.Request req = new noblesse.Request();
-        req.command = (noblesse.Request.Command)NetProtocol.PROTOCOL_guildInfo;
+        req.command = (noblesse.Request.Command)NetProtocol.FIND_GUILD_INFO;
         req.find_guild_info = new noblesse.Request.FindGuildInfo();
         // find_type 1 is paired with a guild uid lookup; the uid comes from the last SetData or
         // SetMyData.

@@ -189,7 +189,7 @@ public class InGarmunDefenceChildRender : MonoBehaviour {
 	//전투 기록 보기
 	private void SendGarmunBattleMemberCombatInfo() {
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.REQUEST_GARMUN_BATTLE_MEMBER_COMBAT_INFO;
+		request.command = noblesse.Request.Command.GUILD_BATTLE_MEMBER_COMBAT_INFO;
 		request.guild_battle_member_combat_info = new noblesse.Request.GuildBattleMemberCombatInfo();
 		request.guild_battle_member_combat_info.target_uid = isMyBattleDeck?m_myMemberInfo.uid:m_targetMemberInfo.uid;
 

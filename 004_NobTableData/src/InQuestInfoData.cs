@@ -428,7 +428,7 @@ public class InQuestInfoData : MonoBehaviour
 		if (m_questInfoData.isComplete && m_questInfoData.isReward == false)
 		{
 			noblesse.Request req = new noblesse.Request();
-			req.command = noblesse.Request.Command.BASIC_ACCOUNT_QUEST_REWARD;
+			req.command = noblesse.Request.Command.QUEST_REWARD;
 			req.quest_reward = new noblesse.Request.QuestReward();
 			req.quest_reward.quest_id = m_questInfoData.tableIndex;
 

@@ -326,7 +326,7 @@ public class LobbyUIManager : MonoBehaviour
 	private void RequestBuffItem()
 	{
 		Request request = new Request();
-		request.command = Request.Command.Event_List;
+		request.command = Request.Command.GET_EVENT_LIST;
 		// The request is sent again on every UpdateTimer tick until a reply arrives, because
 		// NextChargeTime is set only in ReceiveBuffItem.
 		Singleton<NetworkManager>.Instance.Send(request, new Action<Response>(this.ReceiveBuffItem), new Action<Response>(this.ReceiveBuffItem), true);
@@ -999,7 +999,7 @@ public class LobbyUIManager : MonoBehaviour
 	private void GetCheckUpdate()
 	{
 		var request = new Request();
-		request.command = Request.Command.Account_CheckUpdate;
+		request.command = Request.Command.CHECK_UPDATE;
 
 		Singleton<NetworkManager>.Instance.Send(request, new Action<Response>(this.OnReciveCheckUpdate), new Action<Response>(this.OnReciveCheckUpdate), false);
 	}
@@ -1108,7 +1108,7 @@ public class LobbyUIManager : MonoBehaviour
 	private void SendLogin()
 	{
 		var request = new Request();
-		request.command = Request.Command.Account_Login;
+		request.command = Request.Command.LOGIN_USER;
 		request.login_user = new Request.LoginUser();
 		request.login_user.account_type = (int)WorldData.curAccountType;
 		request.login_user.user_token = BetterPlayerPrefs.GetString(PlayerPrefsDefine.prefNameTokenID);
@@ -1194,7 +1194,7 @@ public class LobbyUIManager : MonoBehaviour
 	private void GetPakageInfo()
 	{
 		Request request = new Request();
-		request.command = Request.Command.Package_BuyList;
+		request.command = Request.Command.GET_BUY_PACKAGE_ITEM;
 		Singleton<NetworkManager>.Instance.Send(request, new Action<Response>(this.OnRecivePackageInfo), null, true);
 	}
 
@@ -1218,7 +1218,7 @@ public class LobbyUIManager : MonoBehaviour
 	public void GetFriendList()
 	{
 		Request request = new Request();
-		request.command = Request.Command.Friend_List;
+		request.command = Request.Command.GET_FRIEND_LIST;
 		request.get_friend_list = new Request.GetFriendList();
 		request.get_friend_list.type = Define.GetFriendType.FriendList;
 		Singleton<NetworkManager>.Instance.Send(request, new Action<Response>(this.OnRecivedMyFriendData), null, true);
@@ -1273,7 +1273,7 @@ public class LobbyUIManager : MonoBehaviour
 		if (num2 <= Singleton<WorldData>.Instance.m_playerData.m_CurrencyData.GetCurrency(NobDefine.ITEM_TYPE.Ruby))
 		{
 			noblesse.Request request = new noblesse.Request();
-			request.command = noblesse.Request.Command.PVP_End;
+			request.command = noblesse.Request.Command.END_PVP;
 			request.end_pvp = new noblesse.Request.EndPVP();
 			request.end_pvp.win_flag = false;
 			request.end_pvp.keep_win = true;
@@ -1291,7 +1291,7 @@ public class LobbyUIManager : MonoBehaviour
 		this.b_ableEscape = true;
 		CommonMsgBox.close();
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.PVP_End;
+		request.command = noblesse.Request.Command.END_PVP;
 		request.end_pvp = new noblesse.Request.EndPVP();
 		request.end_pvp.win_flag = false;
 		request.end_pvp.keep_win = false;
@@ -1359,7 +1359,7 @@ public class LobbyUIManager : MonoBehaviour
 	private void SendGetTodayHotDealList()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.Shop_HotDeal;
+		request.command = noblesse.Request.Command.HOT_DEAL_SHOP_LIST;
 		Singleton<NetWork.NetworkManager>.Instance.Send(request, new Action<noblesse.Response>(this.OnReciveGetTodayHotDealList), null, true);
 	}
 

@@ -673,7 +673,7 @@ public class LoginManager : MonoBehaviour
 	void SendCheckVersion()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_CHECK_VERSION;
+		req.command = noblesse.Request.Command.CHECK_VERSION;
 		req.check_version = new noblesse.Request.CheckVersion();
 		req.check_version.current_version = 2018082819;
 
@@ -720,7 +720,7 @@ public class LoginManager : MonoBehaviour
 		}
 
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_START_LOGIN;
+		req.command = noblesse.Request.Command.LOGIN_USER;
 		req.login_user = new noblesse.Request.LoginUser();
 		req.login_user.account_type = 0;
 		req.login_user.user_token = WorldData.userToken;
@@ -795,7 +795,7 @@ public class LoginManager : MonoBehaviour
 	void SendCANCEL_WITH_DRAW_USER()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_WITH_DRAW_CANCEL;
+		req.command = noblesse.Request.Command.CANCEL_WITH_DRAW_USER;
 		req.cancel_with_draw_user = new noblesse.Request.CancelWithDrawUser();
 		req.cancel_with_draw_user.user_token = WorldData.userToken;
 		req.cancel_with_draw_user.account_type = (int)WorldData.curAccountType;
@@ -874,7 +874,7 @@ public class LoginManager : MonoBehaviour
         }
 
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_REGISTER_USER;
+		req.command = noblesse.Request.Command.REGISTER_USER;
 		req.register_user = new noblesse.Request.RegisterUser();
 		req.register_user.user_token = WorldData.userToken;
 		req.register_user.nickname = ipRegisterUser.value;
@@ -974,7 +974,7 @@ public class LoginManager : MonoBehaviour
 	{
 		m_DataLoadingLabel.text = LanguageManager.GetText("DefaultLocal_43");
 		noblesse.Request sendReq = new noblesse.Request();
-		sendReq.command = noblesse.Request.Command.COMMAND_GET_USER_INFO;
+		sendReq.command = noblesse.Request.Command.GET_USER_INFO;
 
 		Singleton<NetworkManager>.Instance.Send(sendReq, OnGetUserInfo, null, true);
 	}
@@ -989,7 +989,7 @@ public class LoginManager : MonoBehaviour
 	void SendCollectionList()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_COLLECTION_INFO_LIST;
+		req.command = noblesse.Request.Command.COLLECTION_LIST;
 
 		Singleton<NetworkManager>.Instance.Send(req, ReceiveCollectionList, null, true);
 	}
@@ -1025,7 +1025,7 @@ public class LoginManager : MonoBehaviour
 	void RequestCostumeShopData()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_COSTUME_SHOP_ADDITIONAL_INFO_LIST;
+		req.command = noblesse.Request.Command.COSTUME_INFO;
 
 		Singleton<NetworkManager>.Instance.Send(req, OnReciveCostuemShopData, null, true);
 	}
@@ -1049,7 +1049,7 @@ public class LoginManager : MonoBehaviour
 	public void GetBloodStoneList()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_BLOOD_BONUS_INFO_LIST;
+		req.command = noblesse.Request.Command.DATA_BLOODSTONE;
 
 		Singleton<NetworkManager>.Instance.Send(req, OnGetBloodStoneList, null, false);
 	}
@@ -1088,7 +1088,7 @@ public class LoginManager : MonoBehaviour
 	public void GetSoulWeaponList()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_WEAPON_BONUS_INFO_LIST;
+		req.command = noblesse.Request.Command.DATA_SOULWEAPON;
 
 		Singleton<NetworkManager>.Instance.Send(req, OnGetSoulWeaponList, null, false);
 	}
@@ -1123,7 +1123,7 @@ public class LoginManager : MonoBehaviour
 	public void GetCharacterList()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_HERO_INFO_LIST;
+		req.command = noblesse.Request.Command.DATA_HERO;
 
 		Singleton<NetworkManager>.Instance.Send(req, OnGetCharacterList, null, false);
 	}
@@ -1144,7 +1144,7 @@ public class LoginManager : MonoBehaviour
 	public void GetDeckList()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_TEAM_INFO_LIST;
+		req.command = noblesse.Request.Command.GET_TEAM_LIST;
 
 		Singleton<NetworkManager>.Instance.Send(req, OnGetDeckList, null, true);
 	}
@@ -1179,7 +1179,7 @@ public class LoginManager : MonoBehaviour
 	void GetPakageInfo()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_BUY_PACKAGE_INFO;
+		req.command = noblesse.Request.Command.GET_BUY_PACKAGE_ITEM;
 
 		Singleton<NetworkManager>.Instance.Send(req, OnRecivePackageInfo, null, true);
 	}
@@ -1210,7 +1210,7 @@ public class LoginManager : MonoBehaviour
 	public void GetGuildInfo()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_GUILD_INFO;
+		req.command = noblesse.Request.Command.GET_GUILD_INFO;
 
 		Singleton<NetworkManager>.Instance.Send(req, OnReciveGuildInfo, null, true);
 	}
@@ -1231,7 +1231,7 @@ public class LoginManager : MonoBehaviour
 	public void GetFriendList()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_REQUEST_GET_FRIEND_LIST;
+		req.command = noblesse.Request.Command.GET_FRIEND_LIST;
 		req.get_friend_list = new noblesse.Request.GetFriendList();
 		req.get_friend_list.type = noblesse.Define.GetFriendType.GetFriendAll;
 		Singleton<NetworkManager>.Instance.Send(req, OnRecivedMyFriendData, null, true);
@@ -1255,7 +1255,7 @@ public class LoginManager : MonoBehaviour
 	public void GetEventQuestList()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.COMMAND_GET_EVENT_QUEST_INFO;
+		req.command = noblesse.Request.Command.EVENT_QUEST_LIST;
 		Singleton<NetworkManager>.Instance.Send(req, OnReciveEventQuestList, null, true);
 	}
 

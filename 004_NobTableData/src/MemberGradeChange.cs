@@ -124,7 +124,7 @@ public class MemberGradeChange : MonoBehaviour {
 		LobbyUIManager.Instance.m_lobbyPopupBox.Close();
 
 		noblesse.Request request	= new noblesse.Request();
-		request.command				= noblesse.Request.Command.REQUEST_GARMUN_MASTER_CHANGE;
+		request.command				= noblesse.Request.Command.GUILD_MASTER_CHANGE;
 		request.guild_master_change	= new noblesse.Request.GuildMasterChange();
 		request.guild_master_change.member_uid = m_memberData.dbIndex;
 
@@ -228,7 +228,7 @@ public class MemberGradeChange : MonoBehaviour {
 			}
 		
 			noblesse.Request request				= new noblesse.Request();
-			request.command							= noblesse.Request.Command.REQUEST_GARMUN_CHANGE_GRADE;
+			request.command							= noblesse.Request.Command.GUILD_CHANGE_GRADE;
 			request.guild_change_grade				= new noblesse.Request.GuildChangeGrade();
 			request.guild_change_grade.member_uid	= m_memberData.dbIndex;
 			request.guild_change_grade.change_grade	= responseGrade;

@@ -445,7 +445,7 @@ public class OnBloodStoneCraft : MonoBehaviour {
 		else
 		{
 			Request request = new Request();
-			request.command = Request.Command.HERO_EQUIP_OPTION_CHANGE;
+			request.command = Request.Command.EQUIP_OPTION_CHANGE;
 			request.equip_option_change = new Request.EquipOptionChange();
 			request.equip_option_change.change_type = selectCraftType;
 			request.equip_option_change.hero_uid = m_craftItemData.equipedCharDbIndex;
@@ -487,7 +487,7 @@ public class OnBloodStoneCraft : MonoBehaviour {
 		else
 		{
 			Request request = new Request();
-			request.command = Request.Command.HERO_EQUIP_OPTION_CHANGE;
+			request.command = Request.Command.EQUIP_OPTION_CHANGE;
 			request.equip_option_change = new Request.EquipOptionChange();
 			request.equip_option_change.change_type = selectCraftType;
 			request.equip_option_change.hero_uid = m_craftItemData.equipedCharDbIndex;
@@ -526,7 +526,7 @@ public class OnBloodStoneCraft : MonoBehaviour {
 		else
 		{
 			Request request = new Request();
-			request.command = Request.Command.HERO_EQUIP_OPTION_CHANGE;
+			request.command = Request.Command.EQUIP_OPTION_CHANGE;
 			request.equip_option_change = new Request.EquipOptionChange();
 			request.equip_option_change.change_type = selectCraftType;
 			request.equip_option_change.hero_uid = m_craftItemData.equipedCharDbIndex;
@@ -565,7 +565,7 @@ public class OnBloodStoneCraft : MonoBehaviour {
 		else
 		{
 			Request request = new Request();
-			request.command = Request.Command.HERO_EQUIP_OPTION_CHANGE;
+			request.command = Request.Command.EQUIP_OPTION_CHANGE;
 			request.equip_option_change = new Request.EquipOptionChange();
 			request.equip_option_change.change_type = selectCraftType;
 			request.equip_option_change.hero_uid = m_craftItemData.equipedCharDbIndex;

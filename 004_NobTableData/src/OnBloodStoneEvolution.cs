@@ -301,7 +301,7 @@ public class OnBloodStoneEvolution : MonoBehaviour
 	void StartItemEvolution()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.inven_equip_enchant_evolution;
+		request.command = noblesse.Request.Command.EVOLUTION_EQUIP_ITEM;
 		request.evolution_equip_item = new noblesse.Request.EvolutionEquipItem();
 		request.evolution_equip_item.event_info = new noblesse.Common.EventQuestAction();
 

@@ -231,7 +231,7 @@ public class OnCharacterAwakenChange : MonoBehaviour
     {
         noblesse.Request req = new noblesse.Request();
 
-        req.command = (noblesse.Request.Command)CMsgCommand.HERO_AWAKE_CHANGE;
+        req.command = (noblesse.Request.Command)CMsgCommand.WAKE_CHANGE;
         req.wake_change = new noblesse.Request.WakeChange();
         req.wake_change.target_hero_uid = this.TargetCharData.dbIndex;
 

@@ -416,7 +416,7 @@ public class OnCharacterCombination : MonoBehaviour
 		CommonMsgBox.close();
 		
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.combination_hero_ReqVal;
+		request.command = noblesse.Request.Command.COMBINATION_HERO;
 		request.combination_hero = new noblesse.Request.CombinationHero();
 		request.combination_hero.index = m_data.tableIndex;
 		// Six uids are always sent. An empty slot sends 0.

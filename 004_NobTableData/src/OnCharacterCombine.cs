@@ -263,7 +263,7 @@ public class OnCharacterCombine : MonoBehaviour
 		LobbyUIManager.Instance.m_lobbyPopupBox.Close ();
 
 		noblesse.Request req = new Request ();
-		req.command = Request.Command.CHARACTER_COMBINE;
+		req.command = Request.Command.HERO_COMPOSE;
 		req.hero_compose = new Request.HeroCompose ();
 
 		req.hero_compose.event_info = new noblesse.Common.EventQuestAction ();

@@ -381,7 +381,7 @@ public class OnCharacterConvert : MonoBehaviour
         CommonMsgBox.close();
         LobbyUIManager.Instance.m_lobbyPopupBox.Close();
         Request request = new Request();
-        request.command = Request.Command.HERO_CONVERT;
+        request.command = Request.Command.CONVERT_HERO_STONE;
         request.convert_hero_stone = new Request.ConvertHeroStone();
         request.convert_hero_stone.event_info = new Common.EventQuestAction();
 

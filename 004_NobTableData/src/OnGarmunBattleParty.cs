@@ -473,7 +473,7 @@ public class OnGarmunBattleParty : WindowBase
     public void StartDeckSetting(noblesse.Define.TeamSettingType type, NobDefine.DECK_NUM deckNum, NobDefine.DECK_POS posNum, int uid)
     {
         noblesse.Request param = new noblesse.Request();
-        param.command = noblesse.Request.Command.CHARACTER_TEAM_SETTING;
+        param.command = noblesse.Request.Command.TEAM_SETTING;
         param.team_setting = new noblesse.Request.TeamSetting();
         param.team_setting.type = type;
         param.team_setting.team_idx = (int)deckNum;
@@ -646,7 +646,7 @@ public class OnGarmunBattleParty : WindowBase
     public void StartDeckLeader(noblesse.Define.TeamSettingType type, NobDefine.DECK_NUM deckNum, NobDefine.DECK_POS posNum, bool isUpdate)
     {
         noblesse.Request param = new noblesse.Request();
-        param.command = noblesse.Request.Command.CHARACTER_TEAM_SETTING;
+        param.command = noblesse.Request.Command.TEAM_SETTING;
         param.team_setting = new noblesse.Request.TeamSetting();
         param.team_setting.type = type;
         param.team_setting.team_idx = (int)deckNum;

@@ -264,7 +264,7 @@ public class OnGarmunManager : MonoBehaviour
     private void SendGarmunJoinOptionChange(JoinOption joinOption)
     {
         Request req = new Request();
-        req.command = Request.Command.COMMAND_GUILD_EDIT_JOIN_OPTION;
+        req.command = Request.Command.GUILD_EDIT_JOIN_OPTION;
         req.guild_edit_join_option = new Request.GuildEditJoinOption();
         req.guild_edit_join_option.join_option = (int)joinOption;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnGarmunJoinOptionChange, OnGarmunJoinOptionChange, true);
@@ -380,7 +380,7 @@ public class OnGarmunManager : MonoBehaviour
 
         //가문이름 중복체크
         Request req = new Request();
-        req.command = Request.Command.COMMAND_GUILD_NAME_CHECK;
+        req.command = Request.Command.GUILD_NAME_CHECK;
         req.guild_name_check = new Request.GuildNameCheck();
         req.guild_name_check.guild_name = m_inputGarmunName.value;
         m_checkedGarmunName = m_inputGarmunName.value;
@@ -436,7 +436,7 @@ public class OnGarmunManager : MonoBehaviour
         }
 
         Request req = new Request();
-        req.command = Request.Command.COMMAND_GUILD_NAME_CHANGE;
+        req.command = Request.Command.GUILD_NAME_CHANGE;
         req.guild_name_change = new Request.GuildNameChange();
         req.guild_name_change.guild_name = m_inputGarmunName.value;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnGarmunNameChange, OnGarmunNameChange, true);
@@ -563,7 +563,7 @@ public class OnGarmunManager : MonoBehaviour
         // Closes the confirmation popup before the leave request goes out.
         CommonMsgBox.close();
         Request req = new Request();
-        req.command = Request.Command.COMMAND_GUILD_LEAVE;
+        req.command = Request.Command.GUILD_WITH_DRAW;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnGarmunOut, OnGarmunOut, true);
     }
 
@@ -599,7 +599,7 @@ public class OnGarmunManager : MonoBehaviour
         }
 
         Request req = new Request();
-        req.command = Request.Command.COMMAND_GUILD_EMBLEM_CHANGED;
+        req.command = Request.Command.GUILD_EMBLEM_CHANGE;
         req.guild_emblem_change = new Request.GuildEmblemChange();
         req.guild_emblem_change.symbol_id = m_setGarmunMark.GetGarmunSymbolNumber();
         req.guild_emblem_change.mark_id = m_setGarmunMark.GetGarmunBackgroundNumber();

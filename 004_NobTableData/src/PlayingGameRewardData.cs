@@ -83,7 +83,7 @@ public class PlayingGameRewardData : MonoBehaviour {
 	public void OnClickRewardReceive()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.CMD_ACCESS_REWARD;
+		req.command = noblesse.Request.Command.ACCESS_REWARD;
 		req.access_reward = new noblesse.Request.AccessReward();
 		req.access_reward.event_info = new noblesse.Common.EventQuestAction();
 

@@ -57,7 +57,7 @@ public class PopupAttendReward : MonoBehaviour
     void GetAttendReward()
     {
         Request req = new Request();
-        req.command = Request.Command.ATTEND_GET_REWARD;
+        req.command = Request.Command.ATTEND_REWARD;
 
         // One handler serves both success and failure, so the check animation still plays when the
         // request fails.

@@ -51,7 +51,7 @@ public class PopupCupon : MonoBehaviour {
 		Close();
 
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.CPON_USE;
+		req.command = noblesse.Request.Command.USE_COUPON;
 		req.use_coupon = new noblesse.Request.UseCoupon();
 		// The code is lower-cased before it is sent.
 		req.use_coupon.coupon = Util.ReplaceToLower(m_inputCupon.value);

@@ -395,7 +395,7 @@ public class PopupSubItemStrengthen : PopupSubItemBase
 
 		List<int> materialList = new List<int>();
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.REQ_ENCHANT_EQUIP_ITEM;
+		req.command = noblesse.Request.Command.ENCHANT_EQUIP_ITEM;
 		req.enchant_equip_item = new noblesse.Request.EnchantEquipItem();
 		req.enchant_equip_item.event_info = new noblesse.Common.EventQuestAction();
 		var list = Singleton<EventQuestManager>.Instance.GetEventQuestClearList(NobDefine.Quest_ActionType.QUEST_TYPE_SUBITEM_ENCHANT);
@@ -683,7 +683,7 @@ public class PopupSubItemUpgrade : PopupSubItemBase
 		noblesse.Request sq = new noblesse.Request();
 
 		{
-			sq.command = noblesse.Request.Command.REQ_UPGRADE_SOUL_WEAPON;
+			sq.command = noblesse.Request.Command.UPGRADE_SOUL_WEAPON;
 			sq.upgrade_soul_weapon = new noblesse.Request.UpgradeSoulWeapon();
 			sq.upgrade_soul_weapon.type = m_data.equipedCharDbIndex == 0 ? (int)noblesse.Common.eTargetType.TargetSubItemBag : (int)noblesse.Common.eTargetType.TargetCharacterSubItem;
 			sq.upgrade_soul_weapon.target_uid = m_data.equipedCharDbIndex == 0 ? m_data.dataIndex : m_data.equipedCharDbIndex;

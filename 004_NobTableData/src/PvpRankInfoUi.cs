@@ -132,7 +132,7 @@ public class PvpRankInfoUi : MonoBehaviour
 		
 		Request req = new Request();
 		
-		req.command						= Request.Command.GET_PVP_LIST_REQ;
+		req.command						= Request.Command.GET_PVP_LIST;
 		req.get_pvp_list				= new Request.GetPvpList();
 		req.get_pvp_list.type			= m_curType;
 				

@@ -141,7 +141,7 @@ public class SearchGarmun : MonoBehaviour {
 	void StartSearchGarmun( int searchType , int uid , string m_guildName )
 	{
 		noblesse.Request req = new noblesse.Request ();
-		req.command = noblesse.Request.Command.GUILD_FIND;
+		req.command = noblesse.Request.Command.FIND_GUILD_INFO;
 		req.find_guild_info = new noblesse.Request.FindGuildInfo();
 		req.find_guild_info.find_type = searchType;
 		req.find_guild_info.guild_uid = uid;

@@ -200,7 +200,7 @@ public class SecretListWidget : MonoBehaviour {
     private void OnSendSecretDungeonList()
     {
         noblesse.Request req = new noblesse.Request();
-        req.command = (Request.Command)Command.DUNGEON_SPECIAL_LIST;
+        req.command = (Request.Command)Command.SECRET_DUNGEON_LIST;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveGetData, null, true);
     }
 
@@ -241,7 +241,7 @@ public class SecretListWidget : MonoBehaviour {
         if (res.check_update.sercret_update)
         {
             noblesse.Request req = new noblesse.Request();
-            req.command = (Request.Command)Command.DUNGEON_SPECIAL_LIST;
+            req.command = (Request.Command)Command.SECRET_DUNGEON_LIST;
             Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveGetData, null, true);
         }
         else

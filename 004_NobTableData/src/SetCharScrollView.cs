@@ -452,7 +452,7 @@ public partial class SetCharScrollView : MonoBehaviour
             return;
         }
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.REQ_INVEN_EXTEND;
+        req.command = noblesse.Request.Command.INVEN_EXTEND;
         req.inven_extend = new noblesse.Request.InvenExtend();
         // Inventory type 1 is the character inventory. OnExtendSlot treats type 1 as characters
         // and type 2 as items.

@@ -202,7 +202,7 @@ public class SettingTabAccount : SettingTabBase
 		//서버 수신 요청
 		noblesse.Request req = new noblesse.Request();
 
-		req.command = noblesse.Request.Command.DELETE_PP_ACCOUNT;
+		req.command = noblesse.Request.Command.WITH_DRAW_USER;
 		req.with_draw_user = new noblesse.Request.WithDrawUser();
 		req.with_draw_user.user_token = WorldData.userToken;
 		req.with_draw_user.account_type = (int)WorldData.curAccountType;

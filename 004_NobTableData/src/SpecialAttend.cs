@@ -129,7 +129,7 @@ public class SpecialAttend : SpecialPackageViewBase
 			}
 			//send request
 			Request req = new Request();
-			req.command = Request.Command.EVENT_LOGIN_REWARD;
+			req.command = Request.Command.EVENT_LOGIN_ATTEND;
 			// The same handler takes success and error, so it must check res.result itself.
 			Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveRewardSpecialAttend, OnReciveRewardSpecialAttend, true);
 		}

@@ -339,7 +339,7 @@ public class SpecialPackageViewBase : MonoBehaviour
             {
                 NobTableData.PackageInfoTableData pkTD = Singleton<WorldData>.Instance.m_tableLoader.GetPackageInfoTableDataByShopID(m_TableId);
                 noblesse.Request req = new noblesse.Request();
-                req.command = noblesse.Request.Command.PACAKGE_ITEM_SHOP;
+                req.command = noblesse.Request.Command.PACKAGE_ITEM_SHOP;
                 req.package_item_shop = new noblesse.Request.PackageItemShop();
                 req.package_item_shop.package_item = pkTD.package_id;
                 req.package_item_shop.receipt = r;
@@ -477,7 +477,7 @@ public class SpecialPackageViewBase : MonoBehaviour
     private void GetPakageInfo()
     {
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.GET_BUY_PACAKGE_ITEM;
+        req.command = noblesse.Request.Command.GET_BUY_PACKAGE_ITEM;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, new Action<noblesse.Response>(OnRecivePackageInfo), null);
     }
 

@@ -232,7 +232,7 @@ public class SpecialPackageViewGrowUp : SpecialPackageViewBase
         m_curItem = item;
         noblesse.Request request = new noblesse.Request();
 
-        request.command = noblesse.Request.Command.DOTA2_REWARD_PACKAGE_ITEM;
+        request.command = noblesse.Request.Command.REWARD_PACKAGE_ITEM;
         request.reward_package_item = new noblesse.Request.RewardPackageItem();
         request.reward_package_item.package_item = GetPackageInfoKey( m_TableId );
         request.reward_package_item.reward_id = m_curItem.m_rewardID;

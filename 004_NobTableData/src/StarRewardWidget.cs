@@ -190,7 +190,7 @@ public class StarRewardWidget : MonoBehaviour
 		{
 			Request request = new Request();
 			
-			request.command = Request.Command.REQ_STORY_STAR_01_20_INFO;
+			request.command = Request.Command.STORY_STAR_REWARD;
 			request.story_star_reward = new Request.StoryStartReward();
             request.story_star_reward.act_num = Singleton<WorldData>.Instance.m_playerData.m_StageData.CurStoryActPage;
 			request.story_star_reward.reward_star = obj.GetComponent<StarRewardData>().Reward_Star_Count;

@@ -133,7 +133,7 @@ public class TutorialManager : Singleton<TutorialManager>
 			Singleton<WorldData>.Instance.m_playerData.m_StageData.CurMode = Define.DungeonMode.Story;
 
 			Request request = new Request();
-			request.command = Request.Command.Fte_Dungeon_Start;
+			request.command = Request.Command.TUTORIAL_STAGE_START;
 			request.tutorial_stage_start = new Request.TutorialStageStart();
 			request.tutorial_stage_start.stage_id = 1;
 
@@ -143,7 +143,7 @@ public class TutorialManager : Singleton<TutorialManager>
 			storyGetCharList.Add(2041002);
 			Singleton<WorldData>.Instance.m_playerData.SetStoryRewardList(storyGetCharList);
 
-			// The step ends only when the server answers Fte_Dungeon_Start. With no reply the
+			// The step ends only when the server answers TUTORIAL_STAGE_START. With no reply the
 			// tutorial waits here.
 			Singleton<NetworkManager>.Instance.Send(request, OnReciveTutorialDungeon);
 		}
@@ -831,7 +831,7 @@ public class TutorialManager : Singleton<TutorialManager>
 	{
 		if(null != m_curTutorialData && m_curTutorialData.isSave) {
 			Request request = new Request();
-			request.command = Request.Command.Fte_Save;
+			request.command = Request.Command.SET_TUTORIAL_LV;
 			request.set_tutorial_lv = new Request.SetTutorialLv();
 			request.set_tutorial_lv.tutorial_lv = m_curTutorialData.tableIndex;
 
@@ -887,7 +887,7 @@ public class TutorialManager : Singleton<TutorialManager>
 	void EndTutorial() {
 
 		Request request = new Request();
-		request.command = Request.Command.Fte_Save;
+		request.command = Request.Command.SET_TUTORIAL_LV;
 		request.set_tutorial_lv = new Request.SetTutorialLv();
 		request.set_tutorial_lv.tutorial_lv = (int)TUTORIAL_STEP.TutorialEnd;
 		

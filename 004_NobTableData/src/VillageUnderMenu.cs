@@ -195,7 +195,7 @@ public class VillageUnderMenu : MonoBehaviour
 		Singleton<WorldData>.Instance.m_rankData.ClearAdventure ();
 
 		noblesse.Request req = new noblesse.Request ();
-		req.command = noblesse.Request.Command.VILLAGE_GET_ADVENTURE;
+		req.command = noblesse.Request.Command.ADVENTURE_INFO;
 
 		Singleton<NetWork.NetworkManager>.Instance.Send (req, OnReciveAdventureData, null, true);
 	}

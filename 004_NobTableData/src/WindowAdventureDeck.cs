@@ -434,7 +434,7 @@ public class WindowAdventureDeck : WindowBase
         else
         {
             noblesse.Request req = new noblesse.Request();
-            req.command = noblesse.Request.Command.AdventureStart;
+            req.command = noblesse.Request.Command.ADVENTURE_START;
             req.adventure_start = new noblesse.Request.AdventureStart();
             req.adventure_start.adventure_difficulty = m_curDifficulty;
             req.adventure_start.adventure_index = m_curConditionData.tableIndex;

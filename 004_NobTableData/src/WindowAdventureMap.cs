@@ -52,7 +52,7 @@ public class WindowAdventureMap : WindowBase
         // Clears the cache before the request so an empty response leaves no stale entries.
         WorldData.Instance.m_rankData.ClearAdventure();
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.AdventureRequest;
+        req.command = noblesse.Request.Command.ADVENTURE_INFO;
         NetworkManager.Instance.Send(req, OnReciveAdventureData, null);
     }
 
@@ -207,7 +207,7 @@ public class WindowAdventureMap : WindowBase
         }
 
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.AdventureEnd;
+        req.command = noblesse.Request.Command.ADVENTURE_END;
         req.adventure_end = new noblesse.Request.AdventureEnd();
         req.adventure_end.adventure_index = m_SelectedItem.m_curIndex;
         // decision_flag 1 claims a finished expedition. OnClickPlayingAdventure sends 0 to cancel.
@@ -276,7 +276,7 @@ public class WindowAdventureMap : WindowBase
         }
 
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.AdventureEnd;
+        req.command = noblesse.Request.Command.ADVENTURE_END;
         req.adventure_end = new noblesse.Request.AdventureEnd();
         req.adventure_end.adventure_index = m_SelectedItem.m_curIndex;
         req.adventure_end.decision_flag = 0;

@@ -404,7 +404,7 @@ public class WindowCollection : WindowBase
     void SendCollectionReward()
     {
         noblesse.Request request = new Request();
-        request.command = Request.Command.CommandCollectionReward;
+        request.command = Request.Command.COLLECTION_REWARD;
         request.collection_reward = new Request.CollectionReward();
         request.collection_reward.collect_type = this.curCollectRewardType;
         request.collection_reward.collect_group = this.curCollectData.CollectionIndex;

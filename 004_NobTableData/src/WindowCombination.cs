@@ -270,7 +270,7 @@ public class WindowCombination : WindowBase
         // request for the full term.
         m_lastSendPacketTime = Time.realtimeSinceStartup;
         noblesse.Request do_Request = new noblesse.Request();
-        do_Request.command = noblesse.Request.Command.CommandGetCombinationList;
+        do_Request.command = noblesse.Request.Command.COMBINATION_LIST;
         Singleton<NetWork.NetworkManager>.Instance.Send(do_Request, OnReceiveCombinationCoolTimeList, OnReceiveCombinationCoolTimeList, false);
     }
 

@@ -393,7 +393,7 @@ public class WindowCostume : WindowBase
     {
         CommonMsgBox.close();
         noblesse.Request req = new noblesse.Request();
-        req.command = (noblesse.Request.Command)ProtocolID.Req_Costume_Wear;
+        req.command = (noblesse.Request.Command)ProtocolID.COSTUME_WEAR;
         req.costume_wear = new noblesse.Request.CostumeWear();
         req.costume_wear.hero_uid = m_selectCharData.dbIndex;
 

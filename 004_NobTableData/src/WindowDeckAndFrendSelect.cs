@@ -468,7 +468,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 				}
 
 				Request req = new Request();
-				req.command = Request.Command.CMD_START_DAILY_DUNGEON;
+				req.command = Request.Command.START_DAILY_DUNGEON;
 
 				req.start_daily_dungeon = new Request.StartDailyDungeon();
 				req.start_daily_dungeon.dungeon_id = m_mapInfo.tableIndex;
@@ -605,7 +605,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 					return;
 				}
 				Request req = new Request();
-				req.command = Request.Command.CMD_START_STORY_STAGE;
+				req.command = Request.Command.START_STORY_STAGE;
 
 				req.start_story_stage = new Request.StartStoryStage();
 				req.start_story_stage.stage_id = m_mapInfo.tableIndex;
@@ -649,7 +649,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 					return;
 				}
 				Request req = new Request();
-				req.command = Request.Command.CMD_START_TOWER_DUNGEON;
+				req.command = Request.Command.START_TOWER_DUNGEON;
 
 				req.start_tower_dungeon = new Request.StartTowerDungeon();
 				req.start_tower_dungeon.event_info = new noblesse.Common.EventQuestAction();
@@ -703,7 +703,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 		// plain run with no buffs.
 		Singleton<WorldData>.Instance.m_playerData.m_StageData.CurMode = noblesse.Define.DungeonMode.STORY;
 		Request req = new Request();
-		req.command = Request.Command.CMD_START_TUTORIAL_STAGE;
+		req.command = Request.Command.TUTORIAL_STAGE_START;
 		req.tutorial_stage_start = new noblesse.Request.TutorialStageStart();
 		req.tutorial_stage_start.stage_id = m_mapInfo.tableIndex;
 
@@ -771,7 +771,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 	private void GetStartWave(bool useRuby, int cost)
 	{
 		Request req = new Request();
-		req.command = Request.Command.CMD_START_WAVE_DUNGEON;
+		req.command = Request.Command.START_WAVE_DUNGEON;
 
 		req.start_wave_dungeon = new noblesse.Request.StartWaveDungeon();
 
@@ -832,7 +832,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 	private void GetStartPvp(bool useRuby)
 	{
 		Request req = new Request();
-		req.command = Request.Command.CMD_START_PVP;
+		req.command = Request.Command.START_PVP;
 
 		req.start_pvp = new noblesse.Request.StartPVP();
 		req.start_pvp.event_info = new noblesse.Common.EventQuestAction();

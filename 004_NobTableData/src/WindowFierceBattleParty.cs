@@ -265,7 +265,7 @@ public class WindowFierceBattleParty : WindowBase
 	public void RequestDeckSetting(TeamSettingType type, NobDefine.DECK_NUM deckNum, NobDefine.DECK_POS posNum, int uid)
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.TEAM_SETTING_REQ;
+		request.command = noblesse.Request.Command.TEAM_SETTING;
 		request.team_setting = new noblesse.Request.TeamSetting();
 		request.team_setting.type = type;
 		request.team_setting.team_idx = (int)deckNum;

@@ -57,7 +57,7 @@ public class WindowFierceBattleRank : WindowBase
 	private void RequestFierceBattleRank()
 	{
 		global::noblesse.Request request = new global::noblesse.Request();
-		request.command = global::noblesse.Request.Command.STAMINA_BATTLE_RANK_INFO_REQ;
+		request.command = global::noblesse.Request.Command.STAMINA_BATTLE_RANK;
 		Singleton<NetWork.NetworkManager>.Instance.Send(request, new Action<global::noblesse.Response>(this.ReceiveFierceBattleRank), null, true);
 	}
 

@@ -452,7 +452,7 @@ public class WindowFriendList : WindowBase {
 		List<FriendInfo> list = Singleton<WorldData>.Instance. m_playerData.m_FriendData.GetMyFriendList ();
 	
 		noblesse.Request request = new noblesse.Request ();
-		request.command = noblesse.Request.Command.friend_send_friend_point;
+		request.command = noblesse.Request.Command.SEND_FRIEND_POINT;
 
 		//이벤트 퀘스트 추가
 		request.send_friend_point = new noblesse.Request.SendFriendPoint ();
@@ -503,7 +503,7 @@ public class WindowFriendList : WindowBase {
 		lbFriendCnt.text = Util.CombineString("0[FFBB00]/",NobDefine.Constant.MAX_FRIEND_COUNT.ToString());
 
 		noblesse.Request request = new noblesse.Request ();
-		request.command = noblesse.Request.Command.FRIEND_LIST;
+		request.command = noblesse.Request.Command.GET_FRIEND_LIST;
 
 		request.get_friend_list = new noblesse.Request.GetFriendList ();
 		//리스트 종류
@@ -541,7 +541,7 @@ public class WindowFriendList : WindowBase {
 		lbFriendCnt.text = Util.CombineString("0[FFBB00]/20");
 
 		noblesse.Request request = new noblesse.Request ();
-		request.command = noblesse.Request.Command.FRIEND_LIST;
+		request.command = noblesse.Request.Command.GET_FRIEND_LIST;
 		
 		request.get_friend_list = new noblesse.Request.GetFriendList ();
 		//리스트 종류
@@ -593,7 +593,7 @@ public class WindowFriendList : WindowBase {
 		}
 
 		noblesse.Request request = new noblesse.Request ();
-		request.command = noblesse.Request.Command.friend_friend_command;
+		request.command = noblesse.Request.Command.FRIEND_COMMAND;
 		
 		request.friend_command = new noblesse.Request.FriendCommand ();
 		request.friend_command.command = curCommand.command;
@@ -716,7 +716,7 @@ public class WindowFriendList : WindowBase {
 		}
 
 		noblesse.Request request = new noblesse.Request ();
-		request.command = noblesse.Request.Command.friend_find_friend_name;
+		request.command = noblesse.Request.Command.FIND_FRIEND_NAME;
 		request.find_friend_name = new noblesse.Request.FindFriendName ();
 		// The self-name check compares the raw input, but the request sends the normalized form.
 		request.find_friend_name.nickname = inputFind.value.Normalize();
@@ -754,7 +754,7 @@ public class WindowFriendList : WindowBase {
 			}
 		}
 		noblesse.Request request = new noblesse.Request ();
-		request.command = noblesse.Request.Command.friend_send_friend_point;
+		request.command = noblesse.Request.Command.SEND_FRIEND_POINT;
 
 		//이벤트 퀘스트 추가
 		request.send_friend_point = new noblesse.Request.SendFriendPoint ();
@@ -838,7 +838,7 @@ public class WindowFriendList : WindowBase {
 		}
 		
 		noblesse.Request request = new noblesse.Request ();
-		request.command = noblesse.Request.Command.friend_get_last_login_update;
+		request.command = noblesse.Request.Command.GET_LAST_LOGIN_UPDATE;
 		
 		request.get_last_login_update = new noblesse.Request.GetLastLoginUpdate ();
 		

@@ -383,7 +383,7 @@ public class windowGarmunBattleMap : WindowBase
 	private void RequestGarmunBattleRecord() {
 		noblesse.Request req		= new noblesse.Request();
 
-		req.command	 				= noblesse.Request.Command.GUILD_AREA_BATTLE_DAILY_LOG;
+		req.command	 				= noblesse.Request.Command.GUILD_BATTLE_DAILY_LOG;
 		req.guild_battle_daily_log	= new noblesse.Request.GuildBattleDailyLog();
 
 		int guild_uid				= 0;
@@ -580,7 +580,7 @@ public class windowGarmunBattleMap : WindowBase
 
 	private void SendSaveGuildBattlePosition() {
 		noblesse.Request	req							= new noblesse.Request();
-		req.command										= noblesse.Request.Command.GUILD_AREA_BATTLE_POSITION_SAVE;
+		req.command										= noblesse.Request.Command.SAVE_GUILD_BATTLE_POSITION;
 		req.save_guild_battle_position					= new noblesse.Request.SaveGuildBattlePosition();
 		req.save_guild_battle_position.position_list.AddRange(WorldData.Instance.m_playerData.m_guildData.GarmunBattlePositionList);
 		

@@ -409,7 +409,7 @@ public class WindowHallOfFame : WindowBase
 	void SendGetHofData()
 	{
 		Request req = new Request();
-		req.command = Request.Command.HALL_OF_FAME_REQUEST;
+		req.command = Request.Command.HALL_OF_FAME;
 		req.hall_of_fame = new Request.HallOfFame();
 
 		req.hall_of_fame.type = (Define.HallOfFameType)hallOfFameType.curType; //타입에 따른 명예의전당 리스트

@@ -709,7 +709,7 @@ public class WindowImprove : WindowBase
 		int slot_UID_2 = m_ImproveMaterialCharDataIndex;
 
 		Request req = new Request();
-		req.command =Request.Command.Q_HERO_REMODELING;
+		req.command =Request.Command.HERO_REMODELING;
 		req.hero_remodeling = new Request.HeroRemodeling();
 		req.hero_remodeling.event_info = new noblesse.Common.EventQuestAction();
 		// Cleared event quests of the hero-improve type are sent along with the request.
@@ -937,7 +937,7 @@ public class WindowImprove : WindowBase
 		LobbyUIManager.Instance.m_lobbyPopupBox.Close();
 		
 		Request req = new Request();
-		req.command = Request.Command.Q_REMODELING_CHANGE;
+		req.command = Request.Command.REMODELING_CHANGE;
 		req.remodeling_change = new Request.RemodelingChange();
 		req.remodeling_change.target_hero_uid = EventLobbyCharacter.Instance.CharacterData.dbIndex;
 		req.remodeling_change.target_index = m_ImproveTableData.tableIndex;
@@ -1081,7 +1081,7 @@ public class WindowImprove : WindowBase
 		}
 
 		Request req = new Request();
-		req.command = Request.Command.Q_POST_IMPROVE_ITEM;
+		req.command = Request.Command.GET_POST_IMPROVE_ITEM;
 		req.get_post_improve_item = new Request.GetPostImproveItem();
 		// The present's data index identifies the voucher that the server spends.
 		req.get_post_improve_item.post_uid = LobbyUIManager.Instance.m_savePresentData.dataIndex;

@@ -198,7 +198,7 @@ public class WindowPVPAddInfo : WindowBase
 	void GetBeforeInfo()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.pvp_hist;
+		req.command = noblesse.Request.Command.PVP_RECORD;
 		NetworkManager.Instance.Send(req, OnReciveBeforeInfo);
 	}
 

@@ -114,7 +114,7 @@ public class WindowPVPInfo : WindowBase
 	void GetMyPvpInfo()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.pvp_get_info;
+		req.command = noblesse.Request.Command.GET_PVP_INFO;
 		NetworkManager.Instance.Send(req, OnReciveGetMyPvpInfo);
 	}
 
@@ -138,7 +138,7 @@ public class WindowPVPInfo : WindowBase
 	void GetRankReward()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.pvp_rank_reward;
+		req.command = noblesse.Request.Command.PVP_RANK_REWARD;
 		NetworkManager.Instance.Send(req, OnReciveRankReward);
 	}
 
@@ -182,7 +182,7 @@ public class WindowPVPInfo : WindowBase
 	void GetScoreReward()
 	{
 		noblesse.Request req = new noblesse.Request();
-		req.command = noblesse.Request.Command.pvp_guage_reward;
+		req.command = noblesse.Request.Command.PVP_GUAGE_REWARD;
 		// The same handler is passed twice, so failures also reach it and take the else branch.
 		NetworkManager.Instance.Send(req, OnReciveScoreReward, OnReciveScoreReward);
 	}

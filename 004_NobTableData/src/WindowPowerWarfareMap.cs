@@ -203,9 +203,9 @@ public class WindowPowerWarfareMap : MonoBehaviour {
         SetActiveSelectTile(true);
 
         // 선택되면 서버로 타일에 대한 정보를 요청한다.
-        // Request - Power_Warfare_Zone_Info
+        // Request - POWER_WARFARE_ZONE_INFO
         Request request = new Request();
-        request.command = Request.Command.Power_Warfare_Zone_Info;
+        request.command = Request.Command.POWER_WARFARE_ZONE_INFO;
 
         request.power_warfare_zone_info = new Request.PowerWarfareZoneInfo();
         request.power_warfare_zone_info.zone_number = Singleton<WorldData>.Instance.m_playerData.m_powerWarfareData.m_selectZoneData.m_zoneNumber;

@@ -490,7 +490,7 @@ public class WindowPowerWarfarePlay : WindowBase
     private void OnPowerWarfarePlay()
     {
         Request request = new Request();
-        request.command = Request.Command.Power_Warfare_Combat_Start;
+        request.command = Request.Command.POWER_WARFARE_COMBAT_START;
 
         request.power_warfare_combat_start = new Request.PowerWarfareCombatStart();
         // zone_index is the map row for the selected difficulty, set by SetDifficultyUIChange.

@@ -630,7 +630,7 @@ public class WindowQuest : WindowBase
         if (infoData.isComplete && !infoData.isReward)
         {
             noblesse.Request send = new noblesse.Request();
-            send.command = noblesse.Request.Command.GET_QUEST_REWARD;
+            send.command = noblesse.Request.Command.QUEST_REWARD;
             send.quest_reward = new noblesse.Request.QuestReward();
 
             send.quest_reward.quest_id = infoData.tableIndex;

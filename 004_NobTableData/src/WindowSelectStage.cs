@@ -36,7 +36,7 @@ public class WindowSelectStage : WindowBase
 	public void CallClearStageList()
 	{
 		noblesse.Request request = new noblesse.Request();
-		request.command = noblesse.Request.Command.STAGE_CLEAR_LIST;
+		request.command = noblesse.Request.Command.CLEAR_STAGE_LIST;
 		request.clear_stage_list = new noblesse.Request.ClearStageList();
 		// stage_type 1 requests the story clear list.
 		request.clear_stage_list.stage_type = 1; // 기존 포맷 존재로 추가

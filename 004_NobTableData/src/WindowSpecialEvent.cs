@@ -84,7 +84,7 @@ public class WindowSpecialEvent : WindowBase
             return;
 
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.GAME_CLEAR_LIST;
+        req.command = noblesse.Request.Command.GET_QUEST_LIST;
         req.get_quest_list = new noblesse.Request.GetQuestList();
         // Event quest type code that the server expects for the special event daily quests.
         req.get_quest_list.quest_type = 110;
@@ -133,7 +133,7 @@ public class WindowSpecialEvent : WindowBase
             return;
 
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command.GET_MY_HOT_DEAL_BUY_LIST;
+        req.command = noblesse.Request.Command.MY_HOT_DEAL_BUY_LIST;
 
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveGetMyHotDealData, null);
     }

@@ -119,7 +119,7 @@ public class WindowStepEvent : WindowBase
             return;
 
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command._12040001_GET__QUEST_LIST;
+        req.command = noblesse.Request.Command.GET_QUEST_LIST;
         req.get_quest_list = new noblesse.Request.GetQuestList();
         // The first request sends step 0; the reply's step value is what sets m_curStep.
         req.get_quest_list.quest_type = (int)m_curStep;
@@ -473,7 +473,7 @@ public class WindowStepEvent : WindowBase
         }
 
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command._12040002_QUEST_REWARD;
+        req.command = noblesse.Request.Command.QUEST_REWARD;
         req.quest_reward = new noblesse.Request.QuestReward();
         req.quest_reward.quest_id = m_stepClearData.tableIndex;
         // OnQuestReward is passed for both the success and failure callbacks, so it checks

@@ -187,7 +187,7 @@ class WindowSubWeaponEquip : WindowBase
     private void SendEquipItem()
     {
         Request req = new Request();
-        req.command = Request.Command.item_equip;
+        req.command = Request.Command.EQUIP_ITEM;
         req.equip_item = new Request.EquipItem();
         req.equip_item.type = 3;
         req.equip_item.hero_uid = m_CharData.dbIndex;
@@ -236,7 +236,7 @@ class WindowSubWeaponEquip : WindowBase
         }
 
         Request req = new Request();
-        req.command = Request.Command.item_equip;
+        req.command = Request.Command.EQUIP_ITEM;
         req.equip_item = new Request.EquipItem();
         req.equip_item.type = 4;
         req.equip_item.hero_uid = m_CharData.dbIndex;

@@ -126,7 +126,7 @@ public class windowNoblessEvent : WindowBase
     public void GetEventQuestList()
     {
         noblesse.Request req = new noblesse.Request();
-        req.command = noblesse.Request.Command._12030003_GET_EVENT_QUEST_LIST;
+        req.command = noblesse.Request.Command.EVENT_QUEST_LIST;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveEventQuestList, null, true);
     }
     private void OnReciveEventQuestList(noblesse.Response res)

@@ -43,7 +43,7 @@ public class FierceTests
 
 		// The ranking and a new opponent are asked for; deck 9 now holds the third hero.
 		Assert.Contains(noblesse.Request.Command.STAMINA_BATTLE_RANK + " recv success", output);
-		Assert.Contains(noblesse.Request.Command.STAMINABATTLE_REMATCH___16080005 + " recv success", output);
+		Assert.Contains(noblesse.Request.Command.STAMINA_BATTLE_REMATCH + " recv success", output);
 		Assert.Equal("[1,2,3,0]", JsonNode.Parse(File.ReadAllText(Path.Combine(dir, "server-state.json")))["accounts"][0]["TeamInfo"][1]["hero_list"].ToJsonString());
 
 		// The start is sent and the fight against Delta's first deck runs on the frame clock.
@@ -51,7 +51,7 @@ public class FierceTests
 		Assert.Contains(Hud + "/Timer/StageSub\tlabel: Delta", shows[1]);
 		Assert.Matches("/CharacterUI\\(Clone\\)/DamageLabel\tlabel: [1-9]", shows[1]);
 		// Won over the rounds: the end is sent and the result names the opponent.
-		Assert.Contains(noblesse.Request.Command.CMD_STAMINA_BATTLE_END + " recv success", output);
+		Assert.Contains(noblesse.Request.Command.STAMINA_BATTLE_END + " recv success", output);
 		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[2]);
 		Assert.Contains(Result + "/Reward/ChaosInfo/EnemyName\tlabel: Lv.11  Delta", shows[2]);
 		// The statistics' tabs: the damage dealt, then the healing (none).

@@ -325,9 +325,9 @@ public class ModeTests
 		Assert.Contains(Play + "/PowerWarfareLevel/btnLevelHard/lb_getReward\tlabel: 3", shows[1]);
 		Assert.Contains(Play + "/Slots/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[1]);
 		// The easy map of zone 1 fought, won and reported: the faction's buff and the rubies shown.
-		Assert.Contains(noblesse.Request.Command.Power_Warfare_Combat_Start + " recv success", output);
+		Assert.Contains(noblesse.Request.Command.POWER_WARFARE_COMBAT_START + " recv success", output);
 		Assert.Contains(Hud + "/Timer/StageSub\tlabel: Zone 1-1", shows[2]);
-		Assert.Contains(noblesse.Request.Command.POWERWARFARE_COMBAT_END + " recv success", output);
+		Assert.Contains(noblesse.Request.Command.POWER_WARFARE_COMBAT_END + " recv success", output);
 		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
 		Assert.Contains(Result + "/Reward/PowerWarfareInfo/BuffRate\tlabel: 5%", shows[3]);
 		Assert.Contains(Result + "/Reward/UnderBack/Reward/value\tlabel: 2", shows[3]);

@@ -136,22 +136,22 @@ public class ProtocolTests
 	public void ClientCommandNamesCarryTheirPayloadsTag()
 	{
 		// The same expressions as WindowDeckAndFrendSelect.GetStartPvp, WindowFriendList (my list),
-		// EventLobbyCharacter.StartDeckSetting (CommandProtocolList) and TutorialManager (Fte_Save).
+		// EventLobbyCharacter.StartDeckSetting and TutorialManager.
 		noblesse.Request pvp = new noblesse.Request();
-		pvp.command = noblesse.Request.Command.CMD_START_PVP;
+		pvp.command = noblesse.Request.Command.START_PVP;
 		pvp.start_pvp = new noblesse.Request.StartPVP();
 		pvp.start_pvp.event_info = new noblesse.Common.EventQuestAction();
 		pvp.start_pvp.cash_flag = true;
 		noblesse.Request friends = new noblesse.Request();
-		friends.command = noblesse.Request.Command.FRIEND_LIST;
+		friends.command = noblesse.Request.Command.GET_FRIEND_LIST;
 		friends.get_friend_list = new noblesse.Request.GetFriendList();
 		friends.get_friend_list.type = noblesse.Define.GetFriendType.my_list;
 		noblesse.Request team = new noblesse.Request();
-		team.command = noblesse.Request.Command.CommandTeamSetting;
+		team.command = noblesse.Request.Command.TEAM_SETTING;
 		team.team_setting = new noblesse.Request.TeamSetting();
 		team.team_setting.type = noblesse.Define.TeamSettingType.TeamSetting_PartyAdd;
 		noblesse.Request tutorial = new noblesse.Request();
-		tutorial.command = noblesse.Request.Command.Fte_Save;
+		tutorial.command = noblesse.Request.Command.SET_TUTORIAL_LV;
 		tutorial.set_tutorial_lv = new noblesse.Request.SetTutorialLv();
 		tutorial.set_tutorial_lv.tutorial_lv = 2700;
 
