@@ -5,7 +5,6 @@ using UnityEngine;
 using noblesse;
 using NobDefine;
 using NobTableData;
-using CommandProtocolList = noblesse.Request.Command;
 
 /// <summary>
 /// Lobby character screen. Holds the selected tab (Select_Type), the click mode for character slots
@@ -1987,7 +1986,7 @@ public class EventLobbyCharacter : WindowBase
     {
         curPos = DECK_POS.NONE;
         noblesse.Request _request = new noblesse.Request();
-        _request.command = (noblesse.Request.Command)CommandProtocolList.TEAM_SETTING;
+        _request.command = noblesse.Request.Command.TEAM_SETTING;
         _request.team_setting = new noblesse.Request.TeamSetting();
         _request.team_setting.type = type;
         _request.team_setting.team_idx = (int)deckNum;
@@ -2066,7 +2065,7 @@ public class EventLobbyCharacter : WindowBase
     public void StartDeckLeader(noblesse.Define.TeamSettingType type, DECK_NUM deckNum, DECK_POS posNum)
     {
         noblesse.Request _request = new noblesse.Request();
-        _request.command = (noblesse.Request.Command)CommandProtocolList.TEAM_SETTING;
+        _request.command = noblesse.Request.Command.TEAM_SETTING;
         _request.team_setting = new noblesse.Request.TeamSetting();
         _request.team_setting.type = type;
         _request.team_setting.team_idx = (int)deckNum;
@@ -2277,7 +2276,7 @@ public class EventLobbyCharacter : WindowBase
     public void StartCharacterLock(int dataIndex, bool isLock)
     {
         noblesse.Request _request = new noblesse.Request();
-        _request.command = (noblesse.Request.Command)CommandProtocolList.ITEM_LOCK;
+        _request.command = noblesse.Request.Command.ITEM_LOCK;
         _request.item_lock = new noblesse.Request.ItemLock();
         _request.item_lock.inven_type = (int)noblesse.Define.InventoryType.INVEN_HERO;
         _request.item_lock.item_uid = dataIndex;
@@ -2319,7 +2318,7 @@ public class EventLobbyCharacter : WindowBase
     private void StartCharacerDeleteDeckAll()
     {
         noblesse.Request _request = new noblesse.Request();
-        _request.command = (noblesse.Request.Command)CommandProtocolList.DELETE_TEAM_ALL;
+        _request.command = noblesse.Request.Command.DELETE_TEAM_ALL;
         _request.delete_team_all = new noblesse.Request.DeleteTeamAll();
         _request.delete_team_all.item_uid = m_characterData.dbIndex;
 
@@ -2542,7 +2541,7 @@ public class EventLobbyCharacter : WindowBase
     public void RequestAllRemoveItem()
     {
         noblesse.Request _request = new noblesse.Request();
-        _request.command = (noblesse.Request.Command)CommandProtocolList.EQUIP_ITEM_ALL_RELEASE;
+        _request.command = noblesse.Request.Command.EQUIP_ITEM_ALL_RELEASE;
         _request.equip_item_all_release = new noblesse.Request.EquipItemAllRelease();
         _request.equip_item_all_release.hero_uid = CharacterData.dbIndex; // 캐릭터의 유니크 키
         List<int> equip_list = new List<int>();

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using noblesse;
 using NetWork;
-using NetProtocol = noblesse.Request.Command;
 
 /// <summary>
 /// Panel for lending one character as the guild raid mercenary and collecting what it earned. Init
@@ -232,7 +231,7 @@ public class GarmunRaidMercenaryRegister : MonoBehaviour {
 		// 서버 전송
 		
 		noblesse.Request req = new noblesse.Request();
-		req.command = (noblesse.Request.Command)NetProtocol.GUILD_RAID_HERO_REWARD;
+		req.command = noblesse.Request.Command.GUILD_RAID_HERO_REWARD;
 		
 		// The same handler is passed for success and failure, so it must branch on res.result.
 		Singleton<NetworkManager>.Instance.Send( req, ReceiveRaidCharReward, ReceiveRaidCharReward, true );
@@ -298,7 +297,7 @@ public class GarmunRaidMercenaryRegister : MonoBehaviour {
 		//--------------------------------------------------
 		// 서버 전송
 		noblesse.Request req = new noblesse.Request();
-		req.command = (noblesse.Request.Command)NetProtocol.GUILD_RAID_HERO_ADD;
+		req.command = noblesse.Request.Command.GUILD_RAID_HERO_ADD;
 		req.guild_raid_hero_add = new noblesse.Request.GuildRaidHeroAdd ();
 		// The server identifies the character by its database index, not by its slot position.
 		req.guild_raid_hero_add.add_hero_uid = m_MercenaryCharData.dbIndex;

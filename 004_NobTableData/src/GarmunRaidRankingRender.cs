@@ -1,7 +1,6 @@
 using UnityEngine;
 using noblesse;
 using NetWork;
-using NetProtocol = noblesse.Request.Command;
 
 /// <summary>
 /// One row of the guild raid ranking: emblem, rank, name, level and damage, with a button that
@@ -137,7 +136,7 @@ public class GarmunRaidRankingRender : MonoBehaviour {
         // 서버 전송
 
         noblesse.Request req = new noblesse.Request();
-        req.command = (noblesse.Request.Command)NetProtocol.FIND_GUILD_INFO;
+        req.command = noblesse.Request.Command.FIND_GUILD_INFO;
         req.find_guild_info = new noblesse.Request.FindGuildInfo();
         // find_type 1 is paired with a guild uid lookup; the uid comes from the last SetData or
         // SetMyData.

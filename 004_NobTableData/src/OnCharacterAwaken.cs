@@ -2,7 +2,6 @@ using UnityEngine;
 using NobDefine;
 using NetWork;
 using System.Collections.Generic;
-using REQ = noblesse.Request.Command;
 using RESULT = noblesse.Response.Result;
 
 public class OnCharacterAwaken : MonoBehaviour {
@@ -281,7 +280,7 @@ public class OnCharacterAwaken : MonoBehaviour {
         // Event quest progress for hero awakening goes in the same request. event_update tells the
         // server whether update_list holds any entries.
         noblesse.Request send = new noblesse.Request();
-        send.command = (noblesse.Request.Command)REQ.HERO_WAKE;
+        send.command = noblesse.Request.Command.HERO_WAKE;
 
         send.hero_wake = new noblesse.Request.HeroWake();
         send.hero_wake.hero_uid = AwakenIndex;

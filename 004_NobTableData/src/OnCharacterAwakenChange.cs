@@ -1,7 +1,6 @@
 using CodeStage.AntiCheat.ObscuredTypes;
 using System.Collections.Generic;
 using UnityEngine;
-using CMsgCommand = noblesse.Request.Command;
 
 /// <summary>
 /// Lobby panel that previews swapping a hero for its alternate awakened form, then asks the server
@@ -231,7 +230,7 @@ public class OnCharacterAwakenChange : MonoBehaviour
     {
         noblesse.Request req = new noblesse.Request();
 
-        req.command = (noblesse.Request.Command)CMsgCommand.WAKE_CHANGE;
+        req.command = noblesse.Request.Command.WAKE_CHANGE;
         req.wake_change = new noblesse.Request.WakeChange();
         req.wake_change.target_hero_uid = this.TargetCharData.dbIndex;
 

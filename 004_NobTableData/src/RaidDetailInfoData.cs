@@ -401,7 +401,7 @@ public class RaidDetailInfoData : MonoBehaviour
 	void SendRaidPersonRank()
 	{
 		noblesse.Request	req = new noblesse.Request();
-		req.command = (noblesse.Request.Command)noblesse.Request.Command.GUILD_RAID_DAMAGE_RANK;
+		req.command = noblesse.Request.Command.GUILD_RAID_DAMAGE_RANK;
 
 		// The same callback handles both success and error replies, and it checks res.result
 		// itself.

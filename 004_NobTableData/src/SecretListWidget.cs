@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 using noblesse;
-using Command = noblesse.Request.Command;
 
 
 /// <summary>
@@ -200,7 +199,7 @@ public class SecretListWidget : MonoBehaviour {
     private void OnSendSecretDungeonList()
     {
         noblesse.Request req = new noblesse.Request();
-        req.command = (Request.Command)Command.SECRET_DUNGEON_LIST;
+        req.command = Request.Command.SECRET_DUNGEON_LIST;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveGetData, null, true);
     }
 
@@ -230,7 +229,7 @@ public class SecretListWidget : MonoBehaviour {
     private void CheckUpdate()
     {
         noblesse.Request req = new noblesse.Request();
-        req.command = (Request.Command)Command.CHECK_UPDATE;
+        req.command = Request.Command.CHECK_UPDATE;
         Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveCheckUpdate, null, true);
     }
 
@@ -241,7 +240,7 @@ public class SecretListWidget : MonoBehaviour {
         if (res.check_update.sercret_update)
         {
             noblesse.Request req = new noblesse.Request();
-            req.command = (Request.Command)Command.SECRET_DUNGEON_LIST;
+            req.command = Request.Command.SECRET_DUNGEON_LIST;
             Singleton<NetWork.NetworkManager>.Instance.Send(req, OnReciveGetData, null, true);
         }
         else

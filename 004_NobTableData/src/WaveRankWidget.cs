@@ -4,7 +4,6 @@ using noblesse;
 using NetWork;
 using NobDefine;
 using System;
-using Command = noblesse.Request.Command;
 
 /// <summary>
 /// Ranking panel for the wave dungeon; the first draw fetches the player's own info before any list
@@ -210,7 +209,7 @@ public class WaveRankWidget : MonoBehaviour {
 		}
 
 		Request req = new Request ();
-		req.command = (Request.Command)Command.WAVE_RANKING_LIST;
+		req.command = Request.Command.WAVE_RANKING_LIST;
 		req.wave_ranking_list = new Request.WaveRankingList();
 
 		// The server's list type is 1 for top and 2 for friends; None leaves the type unset.
@@ -276,7 +275,7 @@ public class WaveRankWidget : MonoBehaviour {
 
 	void GetMyInfo() {
 		Request req = new Request();
-		req.command = (noblesse.Request.Command)Command.WAVE_DUNGEON_INFO;
+		req.command = noblesse.Request.Command.WAVE_DUNGEON_INFO;
 		req.wave_dungeon_info = new Request.WaveDungeonInfo();
 		req.wave_dungeon_info.info_type = 1;
 		
@@ -330,7 +329,7 @@ public class WaveRankWidget : MonoBehaviour {
 
 	void GetBeforeInfo() {
 		Request req = new Request();
-		req.command = (noblesse.Request.Command)Command.WAVE_DUNGEON_INFO;
+		req.command = noblesse.Request.Command.WAVE_DUNGEON_INFO;
 		req.wave_dungeon_info = new Request.WaveDungeonInfo();
 		req.wave_dungeon_info.info_type = 2;
 		
@@ -345,7 +344,7 @@ public class WaveRankWidget : MonoBehaviour {
 
 	void GetRakingReward() {
 		Request req = new Request();
-		req.command = (noblesse.Request.Command)Command.WAVE_RANK_REWARD;
+		req.command = noblesse.Request.Command.WAVE_RANK_REWARD;
 		
 		Singleton<NetworkManager>.Instance.Send(req, OnReciveGetRakingReward, null, true);
 	}
@@ -376,7 +375,7 @@ public class WaveRankWidget : MonoBehaviour {
 
 	void OnClickScoreReward() {
 		Request req = new Request();
-		req.command = (noblesse.Request.Command)Command.WAVE_GUAGE_REWARD;
+		req.command = noblesse.Request.Command.WAVE_GUAGE_REWARD;
 		
 		// The same handler is passed for both callbacks, so it checks the result itself.
 		Singleton<NetworkManager>.Instance.Send(req, OnReciveGetScoreReward, OnReciveGetScoreReward, true);

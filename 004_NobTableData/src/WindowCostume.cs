@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using noblesse;
-using ProtocolID = noblesse.Request.Command;
 
 /// <summary>
 /// Costume window: pick a character, preview its costumes, then equip an owned one through a server
@@ -393,7 +392,7 @@ public class WindowCostume : WindowBase
     {
         CommonMsgBox.close();
         noblesse.Request req = new noblesse.Request();
-        req.command = (noblesse.Request.Command)ProtocolID.COSTUME_WEAR;
+        req.command = noblesse.Request.Command.COSTUME_WEAR;
         req.costume_wear = new noblesse.Request.CostumeWear();
         req.costume_wear.hero_uid = m_selectCharData.dbIndex;
 
