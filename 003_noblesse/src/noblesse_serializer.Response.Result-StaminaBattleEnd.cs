@@ -27,679 +27,679 @@ public sealed partial class noblesse_serializer : ProtoBuf.Meta.TypeModel
             }
             case 1:
             {
-                result = noblesse.Response.Result.ERROR;
+                result = noblesse.Response.Result.FAILURE;
                 return result;
             }
             case 2:
             {
-                result = noblesse.Response.Result.ERROR_FORBIDDEN;
+                result = noblesse.Response.Result.FIELD_MISSING;
                 return result;
             }
             case 3:
             {
-                result = noblesse.Response.Result.ERROR_DB;
+                result = noblesse.Response.Result.SESSION_EXPIRED;
                 return result;
             }
             case 4:
             {
-                result = noblesse.Response.Result.ERROR_INVALID;
+                result = noblesse.Response.Result.USER_NOT_FOUND;
                 return result;
             }
             case 5:
             {
-                result = noblesse.Response.Result.ERROR_SERVER_MAINTENANCE;
+                result = noblesse.Response.Result.USER_BLOCKED;
                 return result;
             }
             case 6:
             {
-                result = noblesse.Response.Result.ERROR_SERVICE_CLOSED;
+                result = noblesse.Response.Result.USER_WITHDRAW;
                 return result;
             }
             case 7:
             {
-                result = noblesse.Response.Result.ERROR_VERSION;
+                result = noblesse.Response.Result.EXIST_NICKNAME_TOKEN;
                 return result;
             }
             case 8:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_GAME_DATA_VERSION;
+                result = noblesse.Response.Result.USER_INVALID;
                 return result;
             }
             case 9:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_MASTER_DATA_VERSION;
+                result = noblesse.Response.Result.ITEM_INVALID;
                 return result;
             }
             case 10:
             {
-                result = noblesse.Response.Result.ERROR_NO_EXIST_GAME_DATA_VERSION;
+                result = noblesse.Response.Result.TEAM_INVALID;
                 return result;
             }
             case 11:
             {
-                result = noblesse.Response.Result.ERROR_NO_EXIST_MASTER_DATA_VERSION;
+                result = noblesse.Response.Result.EXIST_TEAM_HERO;
                 return result;
             }
             case 12:
             {
-                result = noblesse.Response.Result.ERROR_UNMATCH_MASTER_VERSION;
+                result = noblesse.Response.Result.NOT_EMPTY_TEAM_SLOT;
                 return result;
             }
             case 13:
             {
-                result = noblesse.Response.Result.ERROR_UNMATCH_SNS;
+                result = noblesse.Response.Result.DELETE_LEADER_ERROR;
                 return result;
             }
             case 14:
             {
-                result = noblesse.Response.Result.ERROR_UNMATCH_PUBMASTER_VERSION;
+                result = noblesse.Response.Result.EMPTY_TEAM_SLOT;
                 return result;
             }
             case 15:
             {
-                result = noblesse.Response.Result.ERROR_CLOSED_INQUIRY;
+                result = noblesse.Response.Result.TEAM_SLOT_INVALID;
                 return result;
             }
             case 16:
             {
-                result = noblesse.Response.Result.ERROR_APP_NO_MATCH;
+                result = noblesse.Response.Result.MOVE_SLOT_INVALID;
                 return result;
             }
             case 17:
             {
-                result = noblesse.Response.Result.ERROR_NEW_VERSION;
+                result = noblesse.Response.Result.LAST_PLAY_MODE_NOT_MATCH;
                 return result;
             }
             case 18:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_APP;
+                result = noblesse.Response.Result.LAST_PLAY_ID_NOT_MATCH;
                 return result;
             }
             case 19:
             {
-                result = noblesse.Response.Result.ERROR_NOT_FOUND_APP_EXTENSION_CODE;
+                result = noblesse.Response.Result.EXIST_TEAM_GROUP;
                 return result;
             }
             case 20:
             {
-                result = noblesse.Response.Result.ERROR_END_EXTENSION_CODE;
+                result = noblesse.Response.Result.INVALID_RESOURCE;
                 return result;
             }
             case 21:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_APP_EXTENSION_CODE;
+                result = noblesse.Response.Result.PREVIOUS_STAGE_ERROR;
                 return result;
             }
             case 22:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_TOKEN;
+                result = noblesse.Response.Result.ENERGY_LACK;
                 return result;
             }
             case 23:
             {
-                result = noblesse.Response.Result.ERROR_MISS_PARAMETER;
+                result = noblesse.Response.Result.ATTACH_TEAM_HERO;
                 return result;
             }
             case 24:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_PARAMETER;
+                result = noblesse.Response.Result.LOCK_ITEM;
                 return result;
             }
             case 25:
             {
-                result = noblesse.Response.Result.ERROR_NODATA;
+                result = noblesse.Response.Result.MAX_ENCHANT;
                 return result;
             }
             case 26:
             {
-                result = noblesse.Response.Result.ERROR_TUTORIAL_NODATA;
+                result = noblesse.Response.Result.MONEY_LACK;
                 return result;
             }
             case 27:
             {
-                result = noblesse.Response.Result.ERROR_MISS_UID;
+                result = noblesse.Response.Result.GRADE_ERROR;
                 return result;
             }
             case 28:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_UID;
+                result = noblesse.Response.Result.LEVEL_ERROR;
                 return result;
             }
             case 29:
             {
-                result = noblesse.Response.Result.ERROR_TUTORIAL_INVALID;
+                result = noblesse.Response.Result.ENCHANT_ERROR;
                 return result;
             }
             case 30:
             {
-                result = noblesse.Response.Result.ERROR_NEW_USER_COMP;
+                result = noblesse.Response.Result.ITEM_COUNT_LACK;
                 return result;
             }
             case 31:
             {
-                result = noblesse.Response.Result.ERROR_USER_UPDATED;
+                result = noblesse.Response.Result.MATERIAL_ERROR;
                 return result;
             }
             case 32:
             {
-                result = noblesse.Response.Result.ERROR_SECRET_DUNGEON;
+                result = noblesse.Response.Result.MAX_TRANSCEND;
                 return result;
             }
             case 33:
             {
-                result = noblesse.Response.Result.ERROR_GAME_VERSION;
+                result = noblesse.Response.Result.EQUIP_SLOT_TYPE_ERROR;
                 return result;
             }
             case 34:
             {
-                result = noblesse.Response.Result.ERROR_ABNORMAL_ACCESS;
+                result = noblesse.Response.Result.EMPTY_EQUIP_ITEM;
                 return result;
             }
             case 35:
             {
-                result = noblesse.Response.Result.ERROR_DLC_INVALID_VERSION;
+                result = noblesse.Response.Result.TICKET_LACK;
                 return result;
             }
             case 36:
             {
-                result = noblesse.Response.Result.LOGIN_BONUS_END;
+                result = noblesse.Response.Result.CASH_LACK;
                 return result;
             }
             case 37:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_UID_USER_ID;
+                result = noblesse.Response.Result.VERSION_CHECK_FAIL;
                 return result;
             }
             case 38:
             {
-                result = noblesse.Response.Result.ERROR_BAN_USER;
+                result = noblesse.Response.Result.FRIEND_MAX_COUNT;
                 return result;
             }
             case 39:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_NOT_YET_CONNECT;
+                result = noblesse.Response.Result.FRIEND_DELETE_MAX;
                 return result;
             }
             case 40:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_ALREADY_CONNECT;
+                result = noblesse.Response.Result.INVEN_MAX;
                 return result;
             }
             case 41:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_CONNECTED_ACCOUNT;
+                result = noblesse.Response.Result.GET_POAST_ITEM_ALL_ERROR;
                 return result;
             }
             case 42:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN_NOT_MATCH;
+                result = noblesse.Response.Result.POST_TYPE_ITEM_ERROR;
                 return result;
             }
             case 43:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_SNS_LOGIN;
+                result = noblesse.Response.Result.FIND_FRIEND_FAIL;
                 return result;
             }
             case 44:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_REWARD_TYPE;
+                result = noblesse.Response.Result.END_SECRET_DUNGEON;
                 return result;
             }
             case 45:
             {
-                result = noblesse.Response.Result.ERROR_FRIEND_MAX;
+                result = noblesse.Response.Result.SECRET_DUNGEON_ID_FAIL;
                 return result;
             }
             case 46:
             {
-                result = noblesse.Response.Result.ERROR_FRIEND_TARGET_MAX;
+                result = noblesse.Response.Result.FRIEND_SUMMON_TIME_ERROR;
                 return result;
             }
             case 47:
             {
-                result = noblesse.Response.Result.ERROR_FRIEND_REQUEST_MAX;
+                result = noblesse.Response.Result.LOW_LEVEL;
                 return result;
             }
             case 48:
             {
-                result = noblesse.Response.Result.ERROR_FRIEND_POINT_MAX;
+                result = noblesse.Response.Result.PVP_MATCH_NOT_USER;
                 return result;
             }
             case 49:
             {
-                result = noblesse.Response.Result.ERROR_FRIEND_POINT_ALREADY_RECEIVED;
+                result = noblesse.Response.Result.REVENGE_FAIL;
                 return result;
             }
             case 50:
             {
-                result = noblesse.Response.Result.ERROR_FRIEND_POINT_YET;
+                result = noblesse.Response.Result.FRIEND_POINT_LACK;
                 return result;
             }
             case 51:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_STAMINA_MONEY_MAX;
+                result = noblesse.Response.Result.MILEAGE_LACK;
                 return result;
             }
             case 52:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_STAMINA_REST_NOMONEY;
+                result = noblesse.Response.Result.FREE_TIME_ERROR;
                 return result;
             }
             case 53:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_OPEN_YET;
+                result = noblesse.Response.Result.INVALID_PREV_SKILL;
                 return result;
             }
             case 54:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_ALREADY_OPEN;
+                result = noblesse.Response.Result.EXIST_GUILD_NAME;
                 return result;
             }
             case 55:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_ALREADY_DONE;
+                result = noblesse.Response.Result.JOIN_GUILD_INVALID;
                 return result;
             }
             case 56:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_FREE_COUNT;
+                result = noblesse.Response.Result.INVALID_GUILD_INFO;
                 return result;
             }
             case 57:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_COUPON;
+                result = noblesse.Response.Result.DUPLICATION_REWARD;
                 return result;
             }
             case 58:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_DICE_CELL;
+                result = noblesse.Response.Result.QUEST_ACTION_LACK;
                 return result;
             }
             case 59:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_CLOSE;
+                result = noblesse.Response.Result.GUILD_MEMBER_MAX;
                 return result;
             }
             case 60:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_POPULARITY_FINISH_TOTAL;
+                result = noblesse.Response.Result.GUILD_JOIN_MEMBER;
                 return result;
             }
             case 61:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_NO_BUY;
+                result = noblesse.Response.Result.GUILD_CONTENTS_TIME_ERROR;
                 return result;
             }
             case 62:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_SHOP_PURCHASE;
+                result = noblesse.Response.Result.GUILD_ATTEND_TIME_ERROR;
                 return result;
             }
             case 63:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_RESTORE_SHOP_PURCHASE;
+                result = noblesse.Response.Result.GUILD_GRADE_ERROR;
                 return result;
             }
             case 64:
             {
-                result = noblesse.Response.Result.ERROR_ALREADY_RESTORED_SHOP_PURCHASE;
+                result = noblesse.Response.Result.GUILD_DROP_ERROR_CNT;
                 return result;
             }
             case 65:
             {
-                result = noblesse.Response.Result.ERROR_STAMINA_LESS;
+                result = noblesse.Response.Result.DUPLICATED_PAY_ID;
                 return result;
             }
             case 66:
             {
-                result = noblesse.Response.Result.ERROR_ONESTORE_TIME_LINE;
+                result = noblesse.Response.Result.INVALID_COUPON;
                 return result;
             }
             case 67:
             {
-                result = noblesse.Response.Result.ERROR_MONEY_NOTHING;
+                result = noblesse.Response.Result.SAME_COUOPN_GROUP;
                 return result;
             }
             case 68:
             {
-                result = noblesse.Response.Result.ERROR_RP_NOTHING;
+                result = noblesse.Response.Result.HERO_SKILL_LEVEL_ERROR;
                 return result;
             }
             case 69:
             {
-                result = noblesse.Response.Result.ERROR_SOLD_ITEM;
+                result = noblesse.Response.Result.SKILL_SCROLL_LACK;
                 return result;
             }
             case 70:
             {
-                result = noblesse.Response.Result.ERROR_ITEM_NOTHING;
+                result = noblesse.Response.Result.TUTORIAL_ERROR;
                 return result;
             }
             case 71:
             {
-                result = noblesse.Response.Result.ERROR_PERIOD_ITEM;
+                result = noblesse.Response.Result.EXTEND_INVEN_MAX;
                 return result;
             }
             case 72:
             {
-                result = noblesse.Response.Result.ERROR_DRAW_MONEY_UNDER;
+                result = noblesse.Response.Result.STORY_STAR_LACK;
                 return result;
             }
             case 73:
             {
-                result = noblesse.Response.Result.ERROR_DRAW_MONEY_LESS;
+                result = noblesse.Response.Result.DUPLICATED_USER;
                 return result;
             }
             case 74:
             {
-                result = noblesse.Response.Result.ERROR_DRAW_RP_UNDER;
+                result = noblesse.Response.Result.BUY_PACKAGE_ITEM_TIME_ERROR;
                 return result;
             }
             case 75:
             {
-                result = noblesse.Response.Result.ERROR_DRAW_RP_LESS;
+                result = noblesse.Response.Result.BUY_PACKAGE_ITEM_MAX;
                 return result;
             }
             case 76:
             {
-                result = noblesse.Response.Result.ERROR_DRAW_MAX_LSN;
+                result = noblesse.Response.Result.BUY_PACKAGE_PREV_ERROR;
                 return result;
             }
             case 77:
             {
-                result = noblesse.Response.Result.ERROR_DRAW_COLO_SAVEAREA_LENGTH;
+                result = noblesse.Response.Result.HONOR_POINT_LACK;
                 return result;
             }
             case 78:
             {
-                result = noblesse.Response.Result.ERROR_DRAW_STEP_EVENT;
+                result = noblesse.Response.Result.DIFFERENT_GUILD;
                 return result;
             }
             case 79:
             {
-                result = noblesse.Response.Result.ERROR_CLOTH_EQUIPED;
+                result = noblesse.Response.Result.EVENT_ATTEND_NOT_OPEN;
                 return result;
             }
             case 80:
             {
-                result = noblesse.Response.Result.ERROR_CLOTH_EXTENDED;
+                result = noblesse.Response.Result.PREVIOUS_INDEX_ERROR;
                 return result;
             }
             case 81:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_CLOTH;
+                result = noblesse.Response.Result.ACCESS_TIME_ERROR;
                 return result;
             }
             case 82:
             {
-                result = noblesse.Response.Result.ERROR_MONEY_LESS;
+                result = noblesse.Response.Result.RANK_CALC_TIME;
                 return result;
             }
             case 83:
             {
-                result = noblesse.Response.Result.ERROR_RP_LESS;
+                result = noblesse.Response.Result.RAID_TEAM_ERROR;
                 return result;
             }
             case 84:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_BUY_CLOTH;
+                result = noblesse.Response.Result.RAID_TEAM_ADD_ERROR;
                 return result;
             }
             case 85:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_EXTEND_CLOTH;
+                result = noblesse.Response.Result.RAID_REWARD_ERROR;
                 return result;
             }
             case 86:
             {
-                result = noblesse.Response.Result.ERROR_UPDATE_TICKET_FULL;
+                result = noblesse.Response.Result.RAID_GUILD_MEMBER;
                 return result;
             }
             case 87:
             {
-                result = noblesse.Response.Result.ERROR_ITEM_TICKET_FULL;
+                result = noblesse.Response.Result.RAID_GUILD_HELPER_ERROR;
                 return result;
             }
             case 88:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_FRIEND;
+                result = noblesse.Response.Result.RAID_TIME_OVER;
                 return result;
             }
             case 89:
             {
-                result = noblesse.Response.Result.ERROR_SELECT_WEARING_TICKET;
+                result = noblesse.Response.Result.GUILD_COIN_LACK;
                 return result;
             }
             case 90:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_TICKET;
+                result = noblesse.Response.Result.CHAOS_BATTLE_USER;
                 return result;
             }
             case 91:
             {
-                result = noblesse.Response.Result.ERROR_NOT_ENOUGH_TICKET;
+                result = noblesse.Response.Result.CHAOS_BATTLE_LIST_EMPTY;
                 return result;
             }
             case 92:
             {
-                result = noblesse.Response.Result.ERROR_TICKET_EXPIRED;
+                result = noblesse.Response.Result.CHAOS_TARGET_INFO_ERROR;
                 return result;
             }
             case 93:
             {
-                result = noblesse.Response.Result.ERROR_TICKET_ALREADY_USED;
+                result = noblesse.Response.Result.CHAOS_REFRESH_TIME_ERROR;
                 return result;
             }
             case 94:
             {
-                result = noblesse.Response.Result.ERROR_TICKET_MAX;
+                result = noblesse.Response.Result.COMBINATION_COOL_TIME;
                 return result;
             }
             case 95:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_TICKET_TYPE;
+                result = noblesse.Response.Result.PMANG_API_ERROR;
                 return result;
             }
             // Numbers jump from 95 to 200. Nothing in 96–199 has a case, so those values throw.
             case 200:
             {
-                result = noblesse.Response.Result.ERROR_SERVER_INTERNAL;
+                result = noblesse.Response.Result.INVALID_GUILD_BATTLE_POSITION;
                 return result;
             }
             case 201:
             {
-                result = noblesse.Response.Result.ERROR_SERVER_ERROR;
+                result = noblesse.Response.Result.INVALID_GUILD_BATTLE_RANK;
                 return result;
             }
             case 202:
             {
-                result = noblesse.Response.Result.ERROR_REQUEST_PARAMETER;
+                result = noblesse.Response.Result.INVALID_GUILD_BATTLE_TARGET_UID;
                 return result;
             }
             case 203:
             {
-                result = noblesse.Response.Result.ERROR_RESPONSE_PARAMETER;
+                result = noblesse.Response.Result.INVALID_GUILD_BATTLE_TEAM;
                 return result;
             }
             case 204:
             {
-                result = noblesse.Response.Result.ERROR_NO_PACKET;
+                result = noblesse.Response.Result.GUILD_BATTLE_TARGET_COMBAT;
                 return result;
             }
             case 205:
             {
-                result = noblesse.Response.Result.ERROR_CONTENT_NO_EXIST;
+                result = noblesse.Response.Result.GUILD_BATTLE_TARGET_HP_ZERO;
                 return result;
             }
             case 206:
             {
-                result = noblesse.Response.Result.ERROR_ALREADY_EXIST_RECORD;
+                result = noblesse.Response.Result.SHOP_HOT_DEAL_DAY_ERROR;
                 return result;
             }
             // 207–219 have no case and throw, so the admin codes start at 220.
             case 220:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_ACCOUNT_NO_EXIST;
+                result = noblesse.Response.Result.EVENT_COIN_LACK;
                 return result;
             }
             case 221:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PASSWORD;
+                result = noblesse.Response.Result.REMODELING_INVALID;
                 return result;
             }
             case 222:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_WID_NO_EXIST;
+                result = noblesse.Response.Result.HALL_OF_FAME_INVALID;
                 return result;
             }
             case 223:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_WID_HOLD;
+                result = noblesse.Response.Result.INVALID_ADVENTURE;
                 return result;
             }
             case 224:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PASSWORD_CHANGED;
+                result = noblesse.Response.Result.SAME_CHARACTER_GROUP;
                 return result;
             }
             case 225:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_EXPIRED;
+                result = noblesse.Response.Result.INVALID_ADVENTURE_CHARACTER_MIN;
                 return result;
             }
             case 226:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_NOPAGE;
+                result = noblesse.Response.Result.INVALID_ADVENTURE_CHARACTER_MAX;
                 return result;
             }
             case 227:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_NOFUNC;
+                result = noblesse.Response.Result.CHARACTER_ALREADY_ADVENTURE;
                 return result;
             }
             case 228:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_SERVER_CONFLICT;
+                result = noblesse.Response.Result.INVALID_ADVENTURE_CHARACTER;
                 return result;
             }
             case 229:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_ERROR;
+                result = noblesse.Response.Result.NO_POWER_WARFARE;
                 return result;
             }
             case 230:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_PERMIT_EDIT_SERVERPACK;
+                result = noblesse.Response.Result.EQUIP_ITEM_INVALID;
                 return result;
             }
             case 231:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ADMIN_ABNORMAL_ACCESS;
+                result = noblesse.Response.Result.SOUL_WEAPON_ITEM_INVALID;
                 return result;
             }
             case 232:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ACCESS_IP_UNMATCH;
+                result = noblesse.Response.Result.SOUL_WEAPON_SLOT_TYPE_ERROR;
                 return result;
             }
             case 233:
             {
-                result = noblesse.Response.Result.ERROR_MNG_ACCESS_UNREGIST_DRIVER;
+                result = noblesse.Response.Result.INVALID_POWER_WARFARE_UID;
                 return result;
             }
             case 234:
             {
-                result = noblesse.Response.Result.ERROR_COUPON;
+                result = noblesse.Response.Result.INVALID_POWER_WARFARE_CHOICE_TIME;
                 return result;
             }
             case 235:
             {
-                result = noblesse.Response.Result.ERROR_NO_EXIST_COUPON;
+                result = noblesse.Response.Result.INVALID_CHANGE_POWER_WARFARE_UID;
                 return result;
             }
             case 236:
             {
-                result = noblesse.Response.Result.ERROR_ENTER_COUPON_COUNT;
+                result = noblesse.Response.Result.INVALID_POWER_WARFARE_TIME;
                 return result;
             }
             case 237:
             {
-                result = noblesse.Response.Result.ERROR_USER_ALREADY_ENTER_COUPON;
+                result = noblesse.Response.Result.INVALID_POWER_WARFARE_ZONE_NUMBER;
                 return result;
             }
             case 238:
             {
-                result = noblesse.Response.Result.ERROR_COUPON_ENDED;
+                result = noblesse.Response.Result.INVALID_POWER_WARFARE_USER_ZONE_DATA;
                 return result;
             }
             case 239:
             {
-                result = noblesse.Response.Result.ERROR_INVALID_DECK_NO;
+                result = noblesse.Response.Result.INVALID_POWER_WARFARE_ZONE_DATA;
                 return result;
             }
             case 240:
             {
-                result = noblesse.Response.Result.ERROR_EVENT_SHOP;
+                result = noblesse.Response.Result.INVALID_USER_POWER_WARFARE_DATA;
                 return result;
             }
             case 241:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_ALREADY_BOUGHT;
+                result = noblesse.Response.Result.INVALID_POWER_WARFARE_DATA;
                 return result;
             }
             case 242:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_LIMIT;
+                result = noblesse.Response.Result.POWER_WARFARE_TRUCE_TIME;
                 return result;
             }
             case 243:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_LOTTERY;
+                result = noblesse.Response.Result.EMPTY_SOUL_WEAPON_ITEM;
                 return result;
             }
             case 244:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_ALREADY_LOTTERY;
+                result = noblesse.Response.Result.SOUL_WEAPON_GRADE_NOT_CORRECT;
                 return result;
             }
             case 245:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_LOTTERY_FAIL;
+                result = noblesse.Response.Result.CHARACTER_INVALID;
                 return result;
             }
             case 246:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_LOCK;
+                result = noblesse.Response.Result.SOUL_FRAGMENT_LACK;
                 return result;
             }
             case 247:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_BUY;
+                result = noblesse.Response.Result.MAX_ENCHANT_NOT;
                 return result;
             }
             case 248:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_SALE;
+                result = noblesse.Response.Result.INVEN_MAX_HERO;
                 return result;
             }
             case 249:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_LIMIT;
+                result = noblesse.Response.Result.INVEN_MAX_BLOODSTONE;
                 return result;
             }
             case 250:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_BLOCK;
+                result = noblesse.Response.Result.INVEN_MAX_SOULWEAPON;
                 return result;
             }
             case 251:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_FAIL;
+                result = noblesse.Response.Result.GUILD_JOIN_WARFARE_ERROR;
                 return result;
             }
             case 252:
             {
-                result = noblesse.Response.Result.ERROR_SHOP_EXCHANGE_OUT;
+                result = noblesse.Response.Result.POWER_WARFARE_SEASON_NOT_FOUND;
                 return result;
             }
         }

@@ -563,409 +563,409 @@ using ProtoBuf.Meta;
             case noblesse.Response.Result.SUCCESS:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case noblesse.Response.Result.WRONG_USER_ID:
+            case noblesse.Response.Result.FAILURE:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case noblesse.Response.Result.DB_ERROR:
+            case noblesse.Response.Result.FIELD_MISSING:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case noblesse.Response.Result.NOT_START_STAGE:
+            case noblesse.Response.Result.SESSION_EXPIRED:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case noblesse.Response.Result.INVALID_USER_NAME:
+            case noblesse.Response.Result.USER_NOT_FOUND:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
-            case noblesse.Response.Result.INTERNAL_ERROR:
+            case noblesse.Response.Result.USER_BLOCKED:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
-            case noblesse.Response.Result.EXPIRED_SESSION:
+            case noblesse.Response.Result.USER_WITHDRAW:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_KRYSTAL:
+            case noblesse.Response.Result.EXIST_NICKNAME_TOKEN:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
-            case noblesse.Response.Result.DB_UNKNOWN_ERROR:
+            case noblesse.Response.Result.USER_INVALID:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
-            case noblesse.Response.Result.NOT_OPEN_STAGE:
+            case noblesse.Response.Result.ITEM_INVALID:
                 ProtoWriter.WriteInt32(9, dest);
                 break;
-            case noblesse.Response.Result.EXCEED_MAX_TEAM_LIST:
+            case noblesse.Response.Result.TEAM_INVALID:
                 ProtoWriter.WriteInt32(10, dest);
                 break;
-            case noblesse.Response.Result.DUPLICATED_HERO_TEAM:
+            case noblesse.Response.Result.EXIST_TEAM_HERO:
                 ProtoWriter.WriteInt32(11, dest);
                 break;
-            case noblesse.Response.Result.CHECK_NICK_NAME:
+            case noblesse.Response.Result.NOT_EMPTY_TEAM_SLOT:
                 ProtoWriter.WriteInt32(12, dest);
                 break;
-            case noblesse.Response.Result.NO_ROWS_AFFECTED:
+            case noblesse.Response.Result.DELETE_LEADER_ERROR:
                 ProtoWriter.WriteInt32(13, dest);
                 break;
-            case noblesse.Response.Result.WARNING_VERSION:
+            case noblesse.Response.Result.EMPTY_TEAM_SLOT:
                 ProtoWriter.WriteInt32(14, dest);
                 break;
-            case noblesse.Response.Result.MAX_SOULWEAPON_LEVEL:
+            case noblesse.Response.Result.TEAM_SLOT_INVALID:
                 ProtoWriter.WriteInt32(15, dest);
                 break;
-            case noblesse.Response.Result.INVALID_QUALITY:
+            case noblesse.Response.Result.MOVE_SLOT_INVALID:
                 ProtoWriter.WriteInt32(16, dest);
                 break;
-            case noblesse.Response.Result.EXCEED_MAX_INVENTORY:
+            case noblesse.Response.Result.LAST_PLAY_MODE_NOT_MATCH:
                 ProtoWriter.WriteInt32(17, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_REQUIRE_MATERIAL:
+            case noblesse.Response.Result.LAST_PLAY_ID_NOT_MATCH:
                 ProtoWriter.WriteInt32(18, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_SKILL_POINT:
+            case noblesse.Response.Result.EXIST_TEAM_GROUP:
                 ProtoWriter.WriteInt32(19, dest);
                 break;
-            case noblesse.Response.Result.NOT_FOUND_ITEM:
+            case noblesse.Response.Result.INVALID_RESOURCE:
                 ProtoWriter.WriteInt32(20, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_HERO_EXP:
+            case noblesse.Response.Result.PREVIOUS_STAGE_ERROR:
                 ProtoWriter.WriteInt32(21, dest);
                 break;
             case noblesse.Response.Result.ENERGY_LACK:
                 ProtoWriter.WriteInt32(22, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_HERO_GRADE:
+            case noblesse.Response.Result.ATTACH_TEAM_HERO:
                 ProtoWriter.WriteInt32(23, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_ENHANCE_MATERIAL:
+            case noblesse.Response.Result.LOCK_ITEM:
                 ProtoWriter.WriteInt32(24, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_ENHANCE_SP:
+            case noblesse.Response.Result.MAX_ENCHANT:
                 ProtoWriter.WriteInt32(25, dest);
                 break;
-            case noblesse.Response.Result.MAX_HERO_ENHANCE_LEVEL:
+            case noblesse.Response.Result.MONEY_LACK:
                 ProtoWriter.WriteInt32(26, dest);
                 break;
-            case noblesse.Response.Result.MAX_HERO_GRADE:
+            case noblesse.Response.Result.GRADE_ERROR:
                 ProtoWriter.WriteInt32(27, dest);
                 break;
-            case noblesse.Response.Result.OVER_SKILL_ENHANCE_LEVEL:
+            case noblesse.Response.Result.LEVEL_ERROR:
                 ProtoWriter.WriteInt32(28, dest);
                 break;
-            case noblesse.Response.Result.NOT_EXIST_DECOMPOSITION_ITEM:
+            case noblesse.Response.Result.ENCHANT_ERROR:
                 ProtoWriter.WriteInt32(29, dest);
                 break;
-            case noblesse.Response.Result.NOT_LOCK_CHARACTER:
+            case noblesse.Response.Result.ITEM_COUNT_LACK:
                 ProtoWriter.WriteInt32(30, dest);
                 break;
-            case noblesse.Response.Result.IS_MASTER_HERO:
+            case noblesse.Response.Result.MATERIAL_ERROR:
                 ProtoWriter.WriteInt32(31, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_RECEIVE_HERO:
+            case noblesse.Response.Result.MAX_TRANSCEND:
                 ProtoWriter.WriteInt32(32, dest);
                 break;
-            case noblesse.Response.Result.EXIST_POST_ITEM:
+            case noblesse.Response.Result.EQUIP_SLOT_TYPE_ERROR:
                 ProtoWriter.WriteInt32(33, dest);
                 break;
-            case noblesse.Response.Result.INVALID_EQUIP_POSITION:
+            case noblesse.Response.Result.EMPTY_EQUIP_ITEM:
                 ProtoWriter.WriteInt32(34, dest);
                 break;
-            case noblesse.Response.Result.EXIST_NON_RELEASE_EQUIP:
+            case noblesse.Response.Result.TICKET_LACK:
                 ProtoWriter.WriteInt32(35, dest);
                 break;
-            case noblesse.Response.Result.NOT_EQUIPMENT_MATERIAL:
+            case noblesse.Response.Result.CASH_LACK:
                 ProtoWriter.WriteInt32(36, dest);
                 break;
-            case noblesse.Response.Result.OVER_EQUIPMENT_ENCHANT_LEVEL:
+            case noblesse.Response.Result.VERSION_CHECK_FAIL:
                 ProtoWriter.WriteInt32(37, dest);
                 break;
-            case noblesse.Response.Result.INVALID_ENCHANT_OPTION_VALUE:
+            case noblesse.Response.Result.FRIEND_MAX_COUNT:
                 ProtoWriter.WriteInt32(38, dest);
                 break;
-            case noblesse.Response.Result.UPDATED_ENCHANT_OPTION_VALUE:
+            case noblesse.Response.Result.FRIEND_DELETE_MAX:
                 ProtoWriter.WriteInt32(39, dest);
                 break;
-            case noblesse.Response.Result.UNAVAILABLE_REMODEL:
+            case noblesse.Response.Result.INVEN_MAX:
                 ProtoWriter.WriteInt32(40, dest);
                 break;
-            case noblesse.Response.Result.INVALID_MATERIAL_COUNT:
+            case noblesse.Response.Result.GET_POAST_ITEM_ALL_ERROR:
                 ProtoWriter.WriteInt32(41, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_REMODELED:
+            case noblesse.Response.Result.POST_TYPE_ITEM_ERROR:
                 ProtoWriter.WriteInt32(42, dest);
                 break;
-            case noblesse.Response.Result.INVALID_MATERIAL_HERO:
+            case noblesse.Response.Result.FIND_FRIEND_FAIL:
                 ProtoWriter.WriteInt32(43, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_MATERIAL_REGISTERED:
+            case noblesse.Response.Result.END_SECRET_DUNGEON:
                 ProtoWriter.WriteInt32(44, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_EQUIP_HERO:
+            case noblesse.Response.Result.SECRET_DUNGEON_ID_FAIL:
                 ProtoWriter.WriteInt32(45, dest);
                 break;
-            case noblesse.Response.Result.MAIN_HERO_NOT_ALLOWED:
+            case noblesse.Response.Result.FRIEND_SUMMON_TIME_ERROR:
                 ProtoWriter.WriteInt32(46, dest);
                 break;
-            case noblesse.Response.Result.INVALID_TEAM_POSITION:
+            case noblesse.Response.Result.LOW_LEVEL:
                 ProtoWriter.WriteInt32(47, dest);
                 break;
-            case noblesse.Response.Result.SINGLE_TEAM_NOT_DELETE:
+            case noblesse.Response.Result.PVP_MATCH_NOT_USER:
                 ProtoWriter.WriteInt32(48, dest);
                 break;
-            case noblesse.Response.Result.MAX_SOULWEAPON_GRADE:
+            case noblesse.Response.Result.REVENGE_FAIL:
                 ProtoWriter.WriteInt32(49, dest);
                 break;
-            case noblesse.Response.Result.VERSION_CHECK_ERROR:
+            case noblesse.Response.Result.FRIEND_POINT_LACK:
                 ProtoWriter.WriteInt32(50, dest);
                 break;
-            case noblesse.Response.Result.DUPLICATED_GOOGLE_ACCOUNT:
+            case noblesse.Response.Result.MILEAGE_LACK:
                 ProtoWriter.WriteInt32(51, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_PASSED_STORY_STAGE:
+            case noblesse.Response.Result.FREE_TIME_ERROR:
                 ProtoWriter.WriteInt32(52, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_CLEAR_STORY_STAR_REWARD:
+            case noblesse.Response.Result.INVALID_PREV_SKILL:
                 ProtoWriter.WriteInt32(53, dest);
                 break;
-            case noblesse.Response.Result.NON_ENOUGH_STAR_FOR_REWARD:
+            case noblesse.Response.Result.EXIST_GUILD_NAME:
                 ProtoWriter.WriteInt32(54, dest);
                 break;
-            case noblesse.Response.Result.MAX_VALUE_MORE_40000:
+            case noblesse.Response.Result.JOIN_GUILD_INVALID:
                 ProtoWriter.WriteInt32(55, dest);
                 break;
-            case noblesse.Response.Result.NOT_FOUND_DROP_BOX_INDEX:
+            case noblesse.Response.Result.INVALID_GUILD_INFO:
                 ProtoWriter.WriteInt32(56, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_DROP_BOX_OPEN_COUNT:
+            case noblesse.Response.Result.DUPLICATION_REWARD:
                 ProtoWriter.WriteInt32(57, dest);
                 break;
-            case noblesse.Response.Result.NOT_FOUND_DROP_BOX_NO:
+            case noblesse.Response.Result.QUEST_ACTION_LACK:
                 ProtoWriter.WriteInt32(58, dest);
                 break;
-            case noblesse.Response.Result.INVALID_DROP_BOX_TREE:
+            case noblesse.Response.Result.GUILD_MEMBER_MAX:
                 ProtoWriter.WriteInt32(59, dest);
                 break;
-            case noblesse.Response.Result.NOT_FOUND_RESOURCE:
+            case noblesse.Response.Result.GUILD_JOIN_MEMBER:
                 ProtoWriter.WriteInt32(60, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_COLLECTION_COMPLETED:
+            case noblesse.Response.Result.GUILD_CONTENTS_TIME_ERROR:
                 ProtoWriter.WriteInt32(61, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_GUILD_MEMBER:
+            case noblesse.Response.Result.GUILD_ATTEND_TIME_ERROR:
                 ProtoWriter.WriteInt32(62, dest);
                 break;
-            case noblesse.Response.Result.NOT_FOUND_GUILD:
+            case noblesse.Response.Result.GUILD_GRADE_ERROR:
                 ProtoWriter.WriteInt32(63, dest);
                 break;
-            case noblesse.Response.Result.TEAM_PERMISSION_DENIED:
+            case noblesse.Response.Result.GUILD_DROP_ERROR_CNT:
                 ProtoWriter.WriteInt32(64, dest);
                 break;
-            case noblesse.Response.Result.NOT_GUILD_MEMBER:
+            case noblesse.Response.Result.DUPLICATED_PAY_ID:
                 ProtoWriter.WriteInt32(65, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_REQUEST_GUILD:
+            case noblesse.Response.Result.INVALID_COUPON:
                 ProtoWriter.WriteInt32(66, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_GUILD_MEMBER:
+            case noblesse.Response.Result.SAME_COUOPN_GROUP:
                 ProtoWriter.WriteInt32(67, dest);
                 break;
-            case noblesse.Response.Result.NOT_FOUND_SPEND_ITEM:
+            case noblesse.Response.Result.HERO_SKILL_LEVEL_ERROR:
                 ProtoWriter.WriteInt32(68, dest);
                 break;
-            case noblesse.Response.Result.NOT_FOUND_RESOURCE_ITEM:
+            case noblesse.Response.Result.SKILL_SCROLL_LACK:
                 ProtoWriter.WriteInt32(69, dest);
                 break;
-            case noblesse.Response.Result.DUPLICATED_CHARACTER:
+            case noblesse.Response.Result.TUTORIAL_ERROR:
                 ProtoWriter.WriteInt32(70, dest);
                 break;
-            case noblesse.Response.Result.INVALID_CHARACTER_POSITION:
+            case noblesse.Response.Result.EXTEND_INVEN_MAX:
                 ProtoWriter.WriteInt32(71, dest);
                 break;
-            case noblesse.Response.Result.EXIST_NOT_REMODELED_CHARACTERS:
+            case noblesse.Response.Result.STORY_STAR_LACK:
                 ProtoWriter.WriteInt32(72, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_TUTORIAL_STAGE_CLEAR:
+            case noblesse.Response.Result.DUPLICATED_USER:
                 ProtoWriter.WriteInt32(73, dest);
                 break;
-            case noblesse.Response.Result.EXIST_NOT_FOUND_ITEM:
+            case noblesse.Response.Result.BUY_PACKAGE_ITEM_TIME_ERROR:
                 ProtoWriter.WriteInt32(74, dest);
                 break;
-            case noblesse.Response.Result.MAX_LENGHT_POST_INFO:
+            case noblesse.Response.Result.BUY_PACKAGE_ITEM_MAX:
                 ProtoWriter.WriteInt32(75, dest);
                 break;
-            case noblesse.Response.Result.MAX_LENGHT_PERSONAL_POST:
+            case noblesse.Response.Result.BUY_PACKAGE_PREV_ERROR:
                 ProtoWriter.WriteInt32(76, dest);
                 break;
-            case noblesse.Response.Result.NOT_EXIST_REWARDEDS:
+            case noblesse.Response.Result.HONOR_POINT_LACK:
                 ProtoWriter.WriteInt32(77, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_GRADE_REWARDED:
+            case noblesse.Response.Result.DIFFERENT_GUILD:
                 ProtoWriter.WriteInt32(78, dest);
                 break;
-            case noblesse.Response.Result.IS_SPECIAL_HERO:
+            case noblesse.Response.Result.EVENT_ATTEND_NOT_OPEN:
                 ProtoWriter.WriteInt32(79, dest);
                 break;
             case noblesse.Response.Result.PREVIOUS_INDEX_ERROR:
                 ProtoWriter.WriteInt32(80, dest);
                 break;
-            case noblesse.Response.Result.INVAILD_ENHANCE_LEVEL:
+            case noblesse.Response.Result.ACCESS_TIME_ERROR:
                 ProtoWriter.WriteInt32(81, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_ENHANCE_REQUIRE_ITEM:
+            case noblesse.Response.Result.RANK_CALC_TIME:
                 ProtoWriter.WriteInt32(82, dest);
                 break;
-            case noblesse.Response.Result.NOT_EXCEED_LIMITS_ON_DAY:
+            case noblesse.Response.Result.RAID_TEAM_ERROR:
                 ProtoWriter.WriteInt32(83, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_FORCE_GUAGE:
+            case noblesse.Response.Result.RAID_TEAM_ADD_ERROR:
                 ProtoWriter.WriteInt32(84, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_OPEN_GAUGE:
+            case noblesse.Response.Result.RAID_REWARD_ERROR:
                 ProtoWriter.WriteInt32(85, dest);
                 break;
-            case noblesse.Response.Result.NOT_OPEN_GAUGE:
+            case noblesse.Response.Result.RAID_GUILD_MEMBER:
                 ProtoWriter.WriteInt32(86, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_GET_GAUGE_REWARD:
+            case noblesse.Response.Result.RAID_GUILD_HELPER_ERROR:
                 ProtoWriter.WriteInt32(87, dest);
                 break;
-            case noblesse.Response.Result.BEFORE_RANK_REWARD_NOT_RECEIVED:
+            case noblesse.Response.Result.RAID_TIME_OVER:
                 ProtoWriter.WriteInt32(88, dest);
                 break;
-            case noblesse.Response.Result.FRIENDSHIP_ALREADY_GIVE:
+            case noblesse.Response.Result.GUILD_COIN_LACK:
                 ProtoWriter.WriteInt32(89, dest);
                 break;
-            case noblesse.Response.Result.EXCEED_MAX_COMBINATION_CAPACITY:
+            case noblesse.Response.Result.CHAOS_BATTLE_USER:
                 ProtoWriter.WriteInt32(90, dest);
                 break;
-            case noblesse.Response.Result.NO_MORE_CHALLENGE:
+            case noblesse.Response.Result.CHAOS_BATTLE_LIST_EMPTY:
                 ProtoWriter.WriteInt32(91, dest);
                 break;
-            case noblesse.Response.Result.HAS_OPPONENT:
+            case noblesse.Response.Result.CHAOS_TARGET_INFO_ERROR:
                 ProtoWriter.WriteInt32(92, dest);
                 break;
-            case noblesse.Response.Result.ALREADY_SUPPLY_CLEAR:
+            case noblesse.Response.Result.CHAOS_REFRESH_TIME_ERROR:
                 ProtoWriter.WriteInt32(93, dest);
                 break;
-            case noblesse.Response.Result.NOT_ENOUGH_STAMINA:
+            case noblesse.Response.Result.COMBINATION_COOL_TIME:
                 ProtoWriter.WriteInt32(94, dest);
                 break;
-            case noblesse.Response.Result.NOT_CLEAR_PRECONDITION_ROOM:
+            case noblesse.Response.Result.PMANG_API_ERROR:
                 ProtoWriter.WriteInt32(95, dest);
                 break;
-            case noblesse.Response.Result.ADD_INVENTORY_ITEM:
+            case noblesse.Response.Result.INVALID_GUILD_BATTLE_POSITION:
                 ProtoWriter.WriteInt32(200, dest);
                 break;
-            case noblesse.Response.Result.ADD_INVENTORY_CHARACTER:
+            case noblesse.Response.Result.INVALID_GUILD_BATTLE_RANK:
                 ProtoWriter.WriteInt32(201, dest);
                 break;
-            case noblesse.Response.Result.REMOVE_INVENTORY_ITEM:
+            case noblesse.Response.Result.INVALID_GUILD_BATTLE_TARGET_UID:
                 ProtoWriter.WriteInt32(202, dest);
                 break;
-            case noblesse.Response.Result.REMOVE_INVENTORY_CHARACTER:
+            case noblesse.Response.Result.INVALID_GUILD_BATTLE_TEAM:
                 ProtoWriter.WriteInt32(203, dest);
                 break;
-            case noblesse.Response.Result.UPDATE_INVENTORY_CHARACTER:
+            case noblesse.Response.Result.GUILD_BATTLE_TARGET_COMBAT:
                 ProtoWriter.WriteInt32(204, dest);
                 break;
-            case noblesse.Response.Result.GET_KRYSTAL:
+            case noblesse.Response.Result.GUILD_BATTLE_TARGET_HP_ZERO:
                 ProtoWriter.WriteInt32(205, dest);
                 break;
-            case noblesse.Response.Result.GET_TRUST:
+            case noblesse.Response.Result.SHOP_HOT_DEAL_DAY_ERROR:
                 ProtoWriter.WriteInt32(206, dest);
                 break;
-            case noblesse.Response.Result.GET_GOLD:
+            case noblesse.Response.Result.EVENT_COIN_LACK:
                 ProtoWriter.WriteInt32(220, dest);
                 break;
-            case noblesse.Response.Result.GET_FARMING_LEVEL:
+            case noblesse.Response.Result.REMODELING_INVALID:
                 ProtoWriter.WriteInt32(221, dest);
                 break;
-            case noblesse.Response.Result.GET_TRANSCEND_LEVEL:
+            case noblesse.Response.Result.HALL_OF_FAME_INVALID:
                 ProtoWriter.WriteInt32(222, dest);
                 break;
-            case noblesse.Response.Result.GET_DEFAULT_GOLD:
+            case noblesse.Response.Result.INVALID_ADVENTURE:
                 ProtoWriter.WriteInt32(223, dest);
                 break;
-            case noblesse.Response.Result.GET_SINGLE_RAID_KEY:
+            case noblesse.Response.Result.SAME_CHARACTER_GROUP:
                 ProtoWriter.WriteInt32(224, dest);
                 break;
-            case noblesse.Response.Result.GET_SINGLE_RAID_CLEAR:
+            case noblesse.Response.Result.INVALID_ADVENTURE_CHARACTER_MIN:
                 ProtoWriter.WriteInt32(225, dest);
                 break;
-            case noblesse.Response.Result.GET_SOULSTONE:
+            case noblesse.Response.Result.INVALID_ADVENTURE_CHARACTER_MAX:
                 ProtoWriter.WriteInt32(226, dest);
                 break;
-            case noblesse.Response.Result.GET_STAMINA:
+            case noblesse.Response.Result.CHARACTER_ALREADY_ADVENTURE:
                 ProtoWriter.WriteInt32(227, dest);
                 break;
-            case noblesse.Response.Result.GET_LABOR_POINT:
+            case noblesse.Response.Result.INVALID_ADVENTURE_CHARACTER:
                 ProtoWriter.WriteInt32(228, dest);
                 break;
-            case noblesse.Response.Result.GET_STAMINA_BATTLE_TICKET:
+            case noblesse.Response.Result.NO_POWER_WARFARE:
                 ProtoWriter.WriteInt32(229, dest);
                 break;
-            case noblesse.Response.Result.GET_GUILD_RAID_TICKET:
+            case noblesse.Response.Result.EQUIP_ITEM_INVALID:
                 ProtoWriter.WriteInt32(230, dest);
                 break;
-            case noblesse.Response.Result.GET_POWER_WARFARE_TICKET:
+            case noblesse.Response.Result.SOUL_WEAPON_ITEM_INVALID:
                 ProtoWriter.WriteInt32(231, dest);
                 break;
-            case noblesse.Response.Result.GET_FRIENDSHIP_POINT:
+            case noblesse.Response.Result.SOUL_WEAPON_SLOT_TYPE_ERROR:
                 ProtoWriter.WriteInt32(232, dest);
                 break;
-            case noblesse.Response.Result.GET_GS_GACHA_STONE:
+            case noblesse.Response.Result.INVALID_POWER_WARFARE_UID:
                 ProtoWriter.WriteInt32(233, dest);
                 break;
-            case noblesse.Response.Result.GET_GUILD_POINT:
+            case noblesse.Response.Result.INVALID_POWER_WARFARE_CHOICE_TIME:
                 ProtoWriter.WriteInt32(234, dest);
                 break;
-            case noblesse.Response.Result.DELETE_STORY:
+            case noblesse.Response.Result.INVALID_CHANGE_POWER_WARFARE_UID:
                 ProtoWriter.WriteInt32(235, dest);
                 break;
-            case noblesse.Response.Result.CHANGE_INVENTORY_ITEM_AMOUNT:
+            case noblesse.Response.Result.INVALID_POWER_WARFARE_TIME:
                 ProtoWriter.WriteInt32(236, dest);
                 break;
-            case noblesse.Response.Result.CHANGE_INVENTORY_CHARACTER_AMOUNT:
+            case noblesse.Response.Result.INVALID_POWER_WARFARE_ZONE_NUMBER:
                 ProtoWriter.WriteInt32(237, dest);
                 break;
-            case noblesse.Response.Result.START_STORY:
+            case noblesse.Response.Result.INVALID_POWER_WARFARE_USER_ZONE_DATA:
                 ProtoWriter.WriteInt32(238, dest);
                 break;
-            case noblesse.Response.Result.END_STORY:
+            case noblesse.Response.Result.INVALID_POWER_WARFARE_ZONE_DATA:
                 ProtoWriter.WriteInt32(239, dest);
                 break;
-            case noblesse.Response.Result.CHANGE_LEVEL:
+            case noblesse.Response.Result.INVALID_USER_POWER_WARFARE_DATA:
                 ProtoWriter.WriteInt32(240, dest);
                 break;
-            case noblesse.Response.Result.CHANGE_EXP:
+            case noblesse.Response.Result.INVALID_POWER_WARFARE_DATA:
                 ProtoWriter.WriteInt32(241, dest);
                 break;
-            case noblesse.Response.Result.CHANGE_ARENA_HIGHEST_RANK:
+            case noblesse.Response.Result.POWER_WARFARE_TRUCE_TIME:
                 ProtoWriter.WriteInt32(242, dest);
                 break;
-            case noblesse.Response.Result.GET_CLEAR_GOLD_BONUS:
+            case noblesse.Response.Result.EMPTY_SOUL_WEAPON_ITEM:
                 ProtoWriter.WriteInt32(243, dest);
                 break;
-            case noblesse.Response.Result.GET_CLEAR_ITEM_BONUS:
+            case noblesse.Response.Result.SOUL_WEAPON_GRADE_NOT_CORRECT:
                 ProtoWriter.WriteInt32(244, dest);
                 break;
-            case noblesse.Response.Result.INVALID_BUY_SHOP:
+            case noblesse.Response.Result.CHARACTER_INVALID:
                 ProtoWriter.WriteInt32(245, dest);
                 break;
-            case noblesse.Response.Result.PACKAGE_ITEM_NOT_EXIST:
+            case noblesse.Response.Result.SOUL_FRAGMENT_LACK:
                 ProtoWriter.WriteInt32(246, dest);
                 break;
-            case noblesse.Response.Result.PACKAGE_ITEM_BUYED:
+            case noblesse.Response.Result.MAX_ENCHANT_NOT:
                 ProtoWriter.WriteInt32(247, dest);
                 break;
-            case noblesse.Response.Result.GET_VITALITY:
+            case noblesse.Response.Result.INVEN_MAX_HERO:
                 ProtoWriter.WriteInt32(248, dest);
                 break;
-            case noblesse.Response.Result.INVALID_PACKAGE_EVENT_ITEM:
+            case noblesse.Response.Result.INVEN_MAX_BLOODSTONE:
                 ProtoWriter.WriteInt32(249, dest);
                 break;
-            case noblesse.Response.Result.DELETE_INVENTORY_ITEM:
+            case noblesse.Response.Result.INVEN_MAX_SOULWEAPON:
                 ProtoWriter.WriteInt32(250, dest);
                 break;
-            case noblesse.Response.Result.DELETE_INVENTORY_CHARACTER:
+            case noblesse.Response.Result.GUILD_JOIN_WARFARE_ERROR:
                 ProtoWriter.WriteInt32(251, dest);
                 break;
-            case noblesse.Response.Result.GET_ACADEMY_PCT:
+            case noblesse.Response.Result.POWER_WARFARE_SEASON_NOT_FOUND:
                 ProtoWriter.WriteInt32(252, dest);
                 break;
             // An unmapped result throws after fields 1 and 2 are already written, so a partial
