@@ -186,7 +186,7 @@ public class AchieveRewardData : MonoBehaviour {
     }
 
     private void OnReciveReward(noblesse.Response res) {
-        if (res.result == noblesse.Response.Result.OK)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_184"));
             EventLobbyPresent.instance.IsRefresh = true;
@@ -205,14 +205,14 @@ public class AchieveRewardData : MonoBehaviour {
                 windowNoblessEvent.Instance.m_EventAchieveQuest.UpdateUI(1);
             }
         }
-        else if (res.result == noblesse.Response.Result.EVENT_ERROR_TIME) {
+        else if (res.result == noblesse.Response.Result.ACCESS_TIME_ERROR) {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_185"));
         }
-        else if (res.result == noblesse.Response.Result.PROCESS_ERROR)
+        else if (res.result == noblesse.Response.Result.FAILURE)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_186"));
         }
-        else if (res.result == noblesse.Response.Result.INVALID_REQUEST)
+        else if (res.result == noblesse.Response.Result.FIELD_MISSING)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_187"));
         }

@@ -86,8 +86,8 @@ public class ActionPointRewardData : MonoBehaviour
     
     private void ReciveActionPointReward(noblesse.Response res){
 
-		// Only OK, PROCESS_ERROR and STAGE_INVALID are handled; other results show nothing.
-		if (res.result == noblesse.Response.Result.OK) {
+		// Only SUCCESS, FAILURE and STAGE_INVALID are handled; other results show nothing.
+		if (res.result == noblesse.Response.Result.SUCCESS) {
 			EventLobbyPresent.instance.IsRefresh = true;
             // IsRefresh is set first so the post icon reads the new value.
             LobbyUIManager.Instance.topMenu.SetPostIcon(EventLobbyPresent.instance.IsRefresh);
@@ -98,7 +98,7 @@ public class ActionPointRewardData : MonoBehaviour
 
             CompleteScale();
 			return;
-		} else if( res.result == noblesse.Response.Result.PROCESS_ERROR ){
+		} else if( res.result == noblesse.Response.Result.FAILURE ){
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_186"));
 			return;
 		} else if( res.result == noblesse.Response.Result.STAGE_INVALID ){

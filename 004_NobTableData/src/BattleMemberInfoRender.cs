@@ -378,7 +378,7 @@ public class BattleMemberInfoRender : MonoBehaviour
                 windowGarmunBattleMap.instance.m_objOurDefenceDeck.SetData(info, curBattleMember);
             }
         }
-        else if (res.result == noblesse.Response.Result.INVALID_REQUEST_TIME)
+        else if (res.result == noblesse.Response.Result.GUILD_CONTENTS_TIME_ERROR)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_387"));
         }

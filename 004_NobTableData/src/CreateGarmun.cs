@@ -193,7 +193,7 @@ public class CreateGarmun : MonoBehaviour
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_390"));
 			m_lbGarmunName.text = m_inputGarmunName.value;
 		}
-		else if( res.result.Equals(noblesse.Response.Result.GUILD_NAME_DUPLICATE) )
+		else if( res.result.Equals(noblesse.Response.Result.EXIST_GUILD_NAME) )
 		{
 			// A duplicate keeps the label on its last accepted name, if any.
 			isCheckOverlap = false;
@@ -369,7 +369,7 @@ public class CreateGarmun : MonoBehaviour
 			// when no guild index is registered.
 			GetGuildInfo();
 		}
-		else if(res.result == noblesse.Response.Result.GUILD_NAME_DUPLICATE)
+		else if(res.result == noblesse.Response.Result.EXIST_GUILD_NAME)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_391"));
 		}
@@ -455,7 +455,7 @@ public class CreateGarmun : MonoBehaviour
 	
 			LobbyUIManager.Instance.Open(NobDefine.UI_Type.Guild);
 		}
-		else if(res.result == noblesse.Response.Result.GUILD_NOT_IN_GUILD)
+		else if(res.result == noblesse.Response.Result.INVALID_GUILD_INFO)
 		{
 			// The player is not in the guild, so stored guild data is dropped before opening the
 			// guild window.
@@ -464,7 +464,7 @@ public class CreateGarmun : MonoBehaviour
 			Singleton<WorldData>.Instance.m_playerData.m_guildData.RemoveGarmunData();
 			LobbyUIManager.Instance.Open(NobDefine.UI_Type.Guild );
 		}
-		else if(res.result == noblesse.Response.Result.GUILD_NOT_EXIST)
+		else if(res.result == noblesse.Response.Result.JOIN_GUILD_INVALID)
 		{
 			CommonMsgBox.ShowMsgBox(LanguageManager.GetText("UiText_406"), null, "CloseWindow", UIWidget.Pivot.Center);
 		}

@@ -587,7 +587,7 @@ public class DungeonManager : MonoBehaviour
         switch (res.result)
         {
             case noblesse.Response.Result.FAILED_FRIEND_POSSIBLE_USE_COUNT_CLEAR_ZERO:
-            case noblesse.Response.Result.FAILED_FRIEND_SUMMON_COUNT_OVERED:
+            case noblesse.Response.Result.FRIEND_SUMMON_TIME_ERROR:
                 CommonMsgBox.ShowToastMessage("error : " + res.result);
                 break;
         }
@@ -2984,7 +2984,7 @@ public class DungeonManager : MonoBehaviour
         string errText = string.Empty;
         switch (res.result)
         {
-            case noblesse.Response.Result.ERROR_END_NO_DUNGEON:
+            case noblesse.Response.Result.LAST_PLAY_ID_NOT_MATCH:
             case noblesse.Response.Result.SUCCESS_SKIP_BY_ALREADY_CLEAR:
                 errText = "UiText_117";
                 break;
@@ -3001,7 +3001,7 @@ public class DungeonManager : MonoBehaviour
                 errText = "UiText_120";
                 break;
 
-            case Response.Result.FAILED_NEED_LONGER_TIME:
+            case Response.Result.POWER_WARFARE_TRUCE_TIME:
             case Response.Result.FAILED_BLOCKED_BATTLE_ARENA_GROUP:
                 errText = "AreaWarToast_06";
                 break;

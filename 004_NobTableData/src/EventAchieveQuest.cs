@@ -230,7 +230,7 @@ public class EventAchieveQuest : MonoBehaviour
 	{
 		switch(res.result)
 		{
-		case noblesse.Response.Result.RES_SUCCESS:
+		case noblesse.Response.Result.SUCCESS:
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_184"));
 			EventLobbyPresent.instance.IsRefresh = true;
 			if (m_sendSeverGoalType == (int)NobDefine.EventType.EVENTTYPE_CUMULATIVE)
@@ -253,15 +253,15 @@ public class EventAchieveQuest : MonoBehaviour
 			m_btnReceive.GetComponent<BoxCollider>().enabled = false;
 			break;
 
-		case noblesse.Response.Result.RES_EVENT_QUEST_NOT_FINISHED:	//퀘스트 미완료
+		case noblesse.Response.Result.QUEST_ACTION_LACK:	//퀘스트 미완료
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_185"));
 			break;
 
-		case noblesse.Response.Result.RES_INVALID_CLIENT_DATA:	// 이벤트 시간대가 아님
+		case noblesse.Response.Result.ACCESS_TIME_ERROR:	// 이벤트 시간대가 아님
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_186"));
 			break;
 
-		case noblesse.Response.Result.RES_EVENT_ALREADY_FINISHED:	// 보상 받은 상황
+		case noblesse.Response.Result.DUPLICATION_REWARD:	// 보상 받은 상황
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_187"));
 			break;
 		}

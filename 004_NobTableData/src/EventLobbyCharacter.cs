@@ -2349,7 +2349,7 @@ public class EventLobbyCharacter : WindowBase
                 OnClickCharSlot(m_charScrollUI.GetCharacterSlotPos(m_characterData.dbIndex).gameObject);
             }
         }
-        else if (res.result == noblesse.Response.Result.NOT_ENOUGH_GOLD)
+        else if (res.result == noblesse.Response.Result.MONEY_LACK)
         {
             CommonMsgBox.ShowToastMessageByStringKey("UiText_838");
         }

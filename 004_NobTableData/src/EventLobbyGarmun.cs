@@ -541,7 +541,7 @@ public class EventLobbyGarmun : WindowBase
     }
 
     /// <summary>
-    /// Failures other than GUILD_NOT_EXIST produce no message here.
+    /// Failures other than JOIN_GUILD_INVALID produce no message here.
     /// </summary>
     void ReceiveGarmunData(noblesse.Response res)
     {
@@ -549,7 +549,7 @@ public class EventLobbyGarmun : WindowBase
         {
             OnUnLikeGarmunInfo(new GarmunData(res.find_guild_info.guild_info));
         }
-        else if(res.result == noblesse.Response.Result.GUILD_NOT_EXIST)
+        else if(res.result == noblesse.Response.Result.JOIN_GUILD_INVALID)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_424"));
         }
@@ -634,7 +634,7 @@ public class EventLobbyGarmun : WindowBase
             IsRaidMove = false;
             IsGuildBattleMove = false;
         }
-        else if(res.result == noblesse.Response.Result.GUILD_NEED_SIGNUP)
+        else if(res.result == noblesse.Response.Result.INVALID_GUILD_INFO)
         {
             // The server reports that the player must sign up again. The local guild data is
             // dropped and the guild window is reopened, which draws again and checks membership.
@@ -642,7 +642,7 @@ public class EventLobbyGarmun : WindowBase
             Singleton<WorldData>.Instance.m_playerData.m_guildData.RemoveGarmunData();
             LobbyUIManager.Instance.Open(NobDefine.UI_Type.Guild);
         }
-        else if(res.result == noblesse.Response.Result.GUILD_NOT_EXIST)
+        else if(res.result == noblesse.Response.Result.JOIN_GUILD_INVALID)
         {
             CommonMsgBox.ShowMsgBox(LanguageManager.GetText("UiText_406"), null, "CloseWindow", UIWidget.Pivot.Center);
         }

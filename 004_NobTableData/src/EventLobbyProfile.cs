@@ -496,7 +496,7 @@ public class EventLobbyProfile : WindowBase
 
     void OnChangeIntroduce(noblesse.Response res)
     {
-        if (res.result == noblesse.Response.Result.Success)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             // Success
             Singleton<WorldData>.Instance.m_playerData.Introduce = m_inputIntroduce.value;
@@ -611,7 +611,7 @@ public class EventLobbyProfile : WindowBase
     /// </summary>
     void OnChangeNickName(noblesse.Response res)
     {
-        if (res.result == noblesse.Response.Result.Success)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             // Success
             m_overlap_flag = false;

@@ -1013,8 +1013,8 @@ public class EventLobbyShop : WindowBase
 		if (res.result == noblesse.Response.Result.SUCCESS) {
 			ShopTableData shopData = Singleton<WorldData>.Instance.m_tableLoader.GetShopData (res.buy_shop.shop_id);
 			ProcessPurchaseItem (shopData, res.buy_shop.use_value, res.buy_shop.add_mileage, res.buy_shop.reward_list, res.buy_shop.receipt);
-		} else if(res.result == noblesse.Response.Result.ALREADY_PURCHASE) {
-			// For ALREADY_PURCHASE the store transaction is still finished so the store stops
+		} else if(res.result == noblesse.Response.Result.DUPLICATED_PAY_ID) {
+			// For DUPLICATED_PAY_ID the store transaction is still finished so the store stops
 			// re-delivering it. Dummy receipts are skipped.
 			if(res.buy_shop.receipt != null && !res.buy_shop.receipt.transaction_id.Contains("dummy"))
 			{
@@ -1026,11 +1026,11 @@ public class EventLobbyShop : WindowBase
 			
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText ("UiText_886"));
 			return;
-		}else if(res.result == noblesse.Response.Result.CHARACTER_COUNT_EXCESS) {
+		}else if(res.result == noblesse.Response.Result.INVEN_MAX_HERO) {
 
 			CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate( string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("ItName.4")) ) );
 			return;
-		} else if (res.result == noblesse.Response.Result.RUBY_NOT_ENOUGH) {
+		} else if (res.result == noblesse.Response.Result.CASH_LACK) {
 			LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = ITEM_TYPE.Ruby;
 			LobbyUIManager.Instance.m_lobbyPopupBox.Open(LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject , "RequestEmptyCurrency", "", "", null, "Close");
 			return;
@@ -1077,7 +1077,7 @@ public class EventLobbyShop : WindowBase
 			// for the redraw at the end.
 			GetPakageInfo();
 			ProcessPurchaseItem(shopData, info.buy_value, shopData.getMileageValue, null, res.package_item_shop.receipt);
-		}else if(res.result == noblesse.Response.Result.ALREADY_PURCHASE) {
+		}else if(res.result == noblesse.Response.Result.DUPLICATED_PAY_ID) {
 			if(res.package_item_shop.receipt != null && !res.package_item_shop.receipt.transaction_id.Contains("dummy"))
 			{
 				string tidStr = res.package_item_shop.receipt.transaction_id.Replace("\"", "");
@@ -1471,7 +1471,7 @@ public class EventLobbyShop : WindowBase
 
 	void OnRecivePurchaseFailItem(noblesse.Response res)
 	{
-		if (res.result == noblesse.Response.Result.ALREADY_PURCHASE) {
+		if (res.result == noblesse.Response.Result.DUPLICATED_PAY_ID) {
 			if(res.buy_shop.receipt != null && !res.buy_shop.receipt.transaction_id.Contains("dummy"))
 			{
 				string tidStr = res.buy_shop.receipt.transaction_id.Replace("\"", "");

@@ -242,11 +242,11 @@ public class FierceBattleMatchingDeck : MonoBehaviour
 
             ShowSlide(TEAM_TYPE.ENEMY, Singleton<WorldData>.Instance.m_enemyData);
         }
-        else if (res.result.Equals(Response.Result.NOT_ENOUGH_RUBY))
+        else if (res.result.Equals(Response.Result.CASH_LACK))
         {
             CommonMsgBox.ShowToastMessageByStringKey("UiText_5577");
         }
-        else if (res.result.Equals(Response.Result.NOT_ENOUGH_CURRENCY))
+        else if (res.result.Equals(Response.Result.MONEY_LACK))
         {
 
         }
@@ -304,7 +304,7 @@ public class FierceBattleMatchingDeck : MonoBehaviour
             // first.
             StartCoroutine(Singleton<WorldData>.Instance.LoadScene(sceneName, true));
         }
-        else if(res.result.Equals(Response.Result.LACK_OF_DECK_UNIT) || res.result.Equals(Response.Result.HTTP_PROTOCOL_HACK_USER))
+        else if(res.result.Equals(Response.Result.EMPTY_TEAM_SLOT) || res.result.Equals(Response.Result.HTTP_PROTOCOL_HACK_USER))
         {
             // 팝업 처리하지 마
         }

@@ -120,7 +120,7 @@ public class FriendVisit : WindowBase
             // show.
             LobbyUIManager.Instance.characterObjectManager.SetActive(false);
         }
-        else if (res.result == Response.Result.TARGET_NOT_ENOUGH)
+        else if (res.result == Response.Result.USER_NOT_FOUND)
         {
             // On failure the stored target is reset to 0, so later friend requests or battles from
             // this window use 0 as the target.

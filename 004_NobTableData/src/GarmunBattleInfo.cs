@@ -375,11 +375,11 @@ public class GarmunBattleInfo : MonoBehaviour
 
 			m_transform.gameObject.SetActive(true);
 		}
-		else if (res.result == Response.Result.GUILD_BATTLE_DAY_NOT_MATCH)
+		else if (res.result == Response.Result.GUILD_CONTENTS_TIME_ERROR)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_411"));
 		}
-		else if (res.result == Response.Result.NO_GUILD)
+		else if (res.result == Response.Result.JOIN_GUILD_INVALID)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_412"));
 
@@ -596,7 +596,7 @@ public class GarmunBattleInfo : MonoBehaviour
 			isBattleMap = true;
 			LobbyUIManager.Instance.Open(NobDefine.UI_Type.GarmunBattleMap);			
 		}
-		else if (res.result == Response.Result.GUILD_BATTLE_DAY_NOT_MATCH)
+		else if (res.result == Response.Result.GUILD_CONTENTS_TIME_ERROR)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_414"));
 		}

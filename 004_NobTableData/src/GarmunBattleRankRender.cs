@@ -82,7 +82,7 @@ public class GarmunBattleRankRender : MonoBehaviour
 		{
 			EventLobbyGarmun.instance.OnUnLikeGarmunInfo(new GarmunData(res.find_guild_info.guild_info));
 		}
-		else if(res.result == noblesse.Response.Result.GUILD_JOIN_FAIL_NOT_FOUND_GUILD)
+		else if(res.result == noblesse.Response.Result.JOIN_GUILD_INVALID)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_424"));
 		}

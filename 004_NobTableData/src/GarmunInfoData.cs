@@ -159,7 +159,7 @@ public class GarmunInfoData : MonoBehaviour
     //가르문 신청하기 결과
     private void OnGarmunRegister(noblesse.Response res)
     {
-        if (res.result == noblesse.Response.Result.kSuccess)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             //가입신청이 바로 완료될 경우
             if (res.guild_join.join_flag == true)
@@ -182,11 +182,11 @@ public class GarmunInfoData : MonoBehaviour
                 EventLobbyGarmun.instance.m_registerTab.ShowRegister();
             }
         }
-        else if (res.result == noblesse.Response.Result.kLv1UserCanNotGuild)
+        else if (res.result == noblesse.Response.Result.LOW_LEVEL)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_435"));
         }
-        else if (res.result == noblesse.Response.Result.kGuildFull)
+        else if (res.result == noblesse.Response.Result.GUILD_MEMBER_MAX)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_436"));
         }
@@ -211,7 +211,7 @@ public class GarmunInfoData : MonoBehaviour
     //신청 취소 버튼 결과
     private void OnGarmunRegisterCancel(noblesse.Response res)
     {
-        if (res.result == noblesse.Response.Result.kSuccess)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             // Clear the pending guild before setData so the button flips back to apply.
             Singleton<WorldData>.Instance.m_playerData.m_guildData.WaitGuild = 0;
@@ -236,7 +236,7 @@ public class GarmunInfoData : MonoBehaviour
 
     private void OnReciveGuildInfo(noblesse.Response res)
     {
-        if (res.result == noblesse.Response.Result.kSuccess)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             GarmunData garmunInfo = new GarmunData(res.get_guild_info.guild_info);
             Singleton<WorldData>.Instance.m_playerData.m_guildData.AddGarmunData(garmunInfo);

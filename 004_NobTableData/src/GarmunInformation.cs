@@ -581,7 +581,7 @@ public class GarmunInformation : MonoBehaviour
 			GarmunMemberInformation.instance.Draw();
 			Draw();
 		}
-		else if( res.result == noblesse.Response.Result.ERR_GUILD_KICK_USER )
+		else if( res.result == noblesse.Response.Result.DIFFERENT_GUILD )
 		{
 			CommonMsgBox.ShowMsgBox( LanguageManager.GetText( "UiText_448" ), null,
 			                                "CloseWindow", UIWidget.Pivot.Center);
@@ -589,7 +589,7 @@ public class GarmunInformation : MonoBehaviour
 			Singleton<WorldData>.Instance.m_playerData.m_guildData.RemoveGarmunData();
 			LobbyUIManager.Instance.Open( NobDefine.UI_Type.Guild );
 		}
-		else if( res.result == noblesse.Response.Result.ERR_NOT_EXIST_GUILD )
+		else if( res.result == noblesse.Response.Result.JOIN_GUILD_INVALID )
 		{
 			CommonMsgBox.ShowMsgBox( LanguageManager.GetText( "UiText_449" ), null,
 			                                "CloseWindow", UIWidget.Pivot.Center);			
@@ -628,7 +628,7 @@ public class GarmunInformation : MonoBehaviour
 				}
 			}
 		}
-		else if( res.result == noblesse.Response.Result.ERR_GUILD_KICK_USER )
+		else if( res.result == noblesse.Response.Result.DIFFERENT_GUILD )
 		{
 			CommonMsgBox.ShowMsgBox( LanguageManager.GetText( "UiText_448" ), null,
 			                                "CloseWindow", UIWidget.Pivot.Center);
@@ -636,7 +636,7 @@ public class GarmunInformation : MonoBehaviour
 			Singleton<WorldData>.Instance.m_playerData.m_guildData.RemoveGarmunData();
 			LobbyUIManager.Instance.Open( NobDefine.UI_Type.Guild );
 		}
-		else if( res.result == noblesse.Response.Result.ERR_NOT_EXIST_GUILD )
+		else if( res.result == noblesse.Response.Result.JOIN_GUILD_INVALID )
 		{
 			CommonMsgBox.ShowMsgBox( LanguageManager.GetText( "UiText_449" ), null,
 			                                "CloseWindow", UIWidget.Pivot.Center);			
@@ -777,7 +777,7 @@ public class GarmunInformation : MonoBehaviour
 
 			NGUITools.SetActive( m_transform.gameObject, true );
 		}
-		else if( res.result == noblesse.Response.Result.ERR_NOT_EXIST_GUILD )
+		else if( res.result == noblesse.Response.Result.JOIN_GUILD_INVALID )
 		{
 			CommonMsgBox.ShowToastMessage( LanguageManager.GetText( "UiText_449" ) );
 		}

@@ -182,13 +182,13 @@ public class GarmunMemberInfoData :MonoBehaviour {
 
 	void ReceiveIntroduceEdit( noblesse.Response res)
 	{
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			// The saved value is the raw input and can be longer than the 20 characters sent.
 			Singleton<WorldData>.Instance.m_playerData.m_guildData.GarmunMemberData.introduce = m_input_Introduce.value;
 			m_lbIntroduce.text = Singleton<WorldData>.Instance.m_playerData.m_guildData.GarmunMemberData.introduce;
 
-		}else if ( res.result == noblesse.Response.Result.NOT_EXIST_GUILD ) /*55*/
+		}else if ( res.result == noblesse.Response.Result.JOIN_GUILD_INVALID ) /*55*/
 		{
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_461"));
 		}else

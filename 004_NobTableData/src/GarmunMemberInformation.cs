@@ -104,7 +104,7 @@ public class GarmunMemberInformation : MonoBehaviour {
 	
 	void OnGarmunMember( noblesse.Response res)
 	{
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			// The cached members are cleared first so that members who have left do not stay after
 			// the reload.
@@ -125,7 +125,7 @@ public class GarmunMemberInformation : MonoBehaviour {
 			
 			 set();
 			
-		}else if ( res.result == noblesse.Response.Result.NOT_EXIST_GUILD ) /*55*/
+		}else if ( res.result == noblesse.Response.Result.JOIN_GUILD_INVALID ) /*55*/
 		{
            CommonMsgBox.ShowMsgBox( LanguageManager.GetText( "UiText_448" ), null, "CloseWindow", UIWidget.Pivot.Center);
 			
@@ -133,7 +133,7 @@ public class GarmunMemberInformation : MonoBehaviour {
 			// is opened instead.
 			Singleton<WorldData>.Instance.m_playerData.m_guildData.RemoveGarmunData();
 			LobbyUIManager.Instance.Open(NobDefine.UI_Type.Guild);
-		}else if ( res.result == noblesse.Response.Result.NOT_JOIN_GUILD ) /*56*/
+		}else if ( res.result == noblesse.Response.Result.INVALID_GUILD_INFO ) /*56*/
 		{
             CommonMsgBox.ShowMsgBox(LanguageManager.GetText("UiText_449"), null, "CloseWindow", UIWidget.Pivot.Center);
 		}

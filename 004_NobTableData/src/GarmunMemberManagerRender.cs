@@ -145,7 +145,7 @@ public class GarmunMemberManagerRender :MonoBehaviour {
 	}
 	
 	void ReceiveGarmunMemberKick( noblesse.Response res) {
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			// The member is removed locally by dbIndex, and the count is taken from the server's
 			// reply rather than counted here.

@@ -261,11 +261,11 @@ public class GarmunRaidMercenaryRegister : MonoBehaviour {
 			m_lbCurUseCount.text = "0";
 			m_lbCurGetRewardCount.text = "0";
 		}
-		else if( res.result == noblesse.Response.Result.NOT_FOUND_GUILD_RAID_HERO ) {
+		else if( res.result == noblesse.Response.Result.RAID_GUILD_HELPER_ERROR ) {
 			// 등록되어 있는 용병이 없습니다.
 			CommonMsgBox.ShowToastMessage( LanguageManager.GetText("UiText_475") );
 		}
-		else if( res.result == noblesse.Response.Result.GUILD_SUPPORT_ALREADY_REWARDED ) {
+		else if( res.result == noblesse.Response.Result.DUPLICATION_REWARD ) {
 			// 보상을 이미 받았습니다.
 			CommonMsgBox.ShowToastMessage( LanguageManager.GetText("UiText_476") );
 		}
@@ -317,7 +317,7 @@ public class GarmunRaidMercenaryRegister : MonoBehaviour {
 
 			CommonMsgBox.ShowToastMessage( LanguageManager.GetText("UiText_479") );
 		}
-		else if( res.result == noblesse.Response.Result.NOT_FOUND_HERO ) {
+		else if( res.result == noblesse.Response.Result.CHARACTER_INVALID ) {
 			// 존재하지 않는 캐릭터
 			CommonMsgBox.ShowToastMessage( LanguageManager.GetText("UiText_480") );
 		}
@@ -325,11 +325,11 @@ public class GarmunRaidMercenaryRegister : MonoBehaviour {
 			// 용병 등록은 레이드가 열려있지 않는 경우 가능합니다.
 			CommonMsgBox.ShowToastMessage( LanguageManager.GetText("UiText_481") );
 		}
-		else if( res.result == noblesse.Response.Result.INVALID_GUILD_RAID_HERO_ADD_STATE ) {
+		else if( res.result == noblesse.Response.Result.RAID_TEAM_ADD_ERROR ) {
 			// 이미 레이드에 출전 상태로 설정되어 있어서 용병 등록을 할 수 없는 캐릭터입니다.
 			CommonMsgBox.ShowToastMessage( LanguageManager.GetText("UiText_482") );
 		}
-		else if( res.result == noblesse.Response.Result.NOT_FOUND_GUILD_RAID_HERO ) {
+		else if( res.result == noblesse.Response.Result.RAID_GUILD_HELPER_ERROR ) {
 			// 길드가 없을때
 			CommonMsgBox.ShowToastMessage( LanguageManager.GetText("UiText_483") );
 		}

@@ -155,7 +155,7 @@ public class GarmunRaidRankingRender : MonoBehaviour {
             // exist.
             EventLobbyGarmun.instance.OnUnLikeGarmunInfo(new GarmunData(res.find_guild_info.guild_info));
         }
-        else if (res.result == noblesse.Response.Result.NOT_FOUND_GARMUN)
+        else if (res.result == noblesse.Response.Result.JOIN_GUILD_INVALID)
         {
             // 가문을 찾을수 없습니다.
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_424"));

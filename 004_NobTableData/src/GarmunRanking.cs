@@ -94,7 +94,7 @@ public class GarmunRanking : MonoBehaviour {
 
 	void ReceiveGarmunList(noblesse.Response res)
 	{
-		if(res.result == noblesse.Response.Result.success)
+		if(res.result == noblesse.Response.Result.SUCCESS)
 		{
 			// Cleared only on success, so a failed request leaves the previous ranking on screen.
 			garmunRankingList.Clear();

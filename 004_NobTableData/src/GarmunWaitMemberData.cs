@@ -94,7 +94,7 @@ public class GarmunWaitMemberData : MonoBehaviour {
 		
 	private void OnGarmunAccept(noblesse.Response res)
 	{
-		if(res.result == noblesse.Response.Result.success)
+		if(res.result == noblesse.Response.Result.SUCCESS)
 		{
 			// On success the local guild state is updated before the row resets, because reset
 			// nulls m_GarmunMemberData.
@@ -108,11 +108,11 @@ public class GarmunWaitMemberData : MonoBehaviour {
 			GarmunApprove.Instance.Draw();
 			GarmunMemberInformation.instance.Draw();
 		}
-		else if(res.result == noblesse.Response.Result.guildMemberCountOverflow)
+		else if(res.result == noblesse.Response.Result.GUILD_MEMBER_MAX)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_502"));
 		}
-		else if(res.result == noblesse.Response.Result.guildJoinLevelUnUnderstand)
+		else if(res.result == noblesse.Response.Result.LOW_LEVEL)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_503"));
 		}
@@ -125,7 +125,7 @@ public class GarmunWaitMemberData : MonoBehaviour {
 			GarmunApprove.Instance.Draw();
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_504"));
 		}
-		else if(res.result == noblesse.Response.Result.notAuthGuild)
+		else if(res.result == noblesse.Response.Result.GUILD_GRADE_ERROR)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_505"));
 		}
@@ -156,7 +156,7 @@ public class GarmunWaitMemberData : MonoBehaviour {
 		
 	private void OnGarmunReject(noblesse.Response res)
 	{
-		if(res.result == noblesse.Response.Result.success)
+		if(res.result == noblesse.Response.Result.SUCCESS)
 		{
 			WorldData.Instance.m_playerData.m_guildData.RemoveGarmunMember(m_GarmunMemberData.dbIndex);
 			reset();

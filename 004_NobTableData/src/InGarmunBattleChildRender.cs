@@ -209,7 +209,7 @@ public class InGarmunBattleChildRender : MonoBehaviour {
 			Response.GuildBattleMemberCombatInfo guildBattleMemberCombatInfo = res.guild_battle_member_combat_info;
 			windowGarmunBattleMap.instance.m_objOurDefenceDeck.SetData(guildBattleMemberCombatInfo, m_userInfo);
 		}
-		else if(res.result == Response.Result.CLOSED_DUNGEON) {
+		else if(res.result == Response.Result.GUILD_CONTENTS_TIME_ERROR) {
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_387"));
 		}
 		else

@@ -212,7 +212,7 @@ public class InGarmunDefenceChildRender : MonoBehaviour {
 			}
 			
 		}
-		else if(res.result == noblesse.Response.Result.NOT_DATA){
+		else if(res.result == noblesse.Response.Result.GUILD_CONTENTS_TIME_ERROR){
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_387"));
 		}
 		else {

@@ -847,7 +847,7 @@ public class ItemScrollView : EventDispatcher
             // The local ruby balance is lowered by the amount the server reports it used.
             Singleton<WorldData>.Instance.m_playerData.m_CurrencyData.UpdateCurrency(NobDefine.ITEM_TYPE.Ruby, -res.inven_extend.use_cash);
         }
-        else if (res.result == noblesse.Response.Result.INVALID_ARGUMENT)
+        else if (res.result == noblesse.Response.Result.FIELD_MISSING)
         {
             CommonMsgBox.ShowToastMessageByStringKey("UiText_846");
             return;

@@ -358,7 +358,7 @@ public class LobbyUIManager : MonoBehaviour
 				" error : ",
 				res.result
 			});
-			if (res.result == Response.Result.INVALID_SESSION)
+			if (res.result == Response.Result.SESSION_EXPIRED)
 			{
 				message = LanguageManager.GetText("DefaultLocal_4");
 			}
@@ -1907,7 +1907,7 @@ public class LobbyUIManager : MonoBehaviour
 		{
 			message = LanguageManager.GetText("AreaWarToast_01");
 		}
-		else if (result == noblesse.Response.Result.AWLA_SEASON_IS_NOT_EXIST)
+		else if (result == noblesse.Response.Result.POWER_WARFARE_SEASON_NOT_FOUND)
 		{
 			message = LanguageManager.GetText("AreaWarToast_02");
 		}

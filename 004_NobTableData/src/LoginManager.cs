@@ -668,7 +668,7 @@ public class LoginManager : MonoBehaviour
 
 	/// <summary>
 	/// This version number must be the same as the serverVersion shown in debug builds in Init. The
-	/// server answers NOT_EQUAL_VER when it does not match.
+	/// server answers VERSION_CHECK_FAIL when it does not match.
 	/// </summary>
 	void SendCheckVersion()
 	{
@@ -681,12 +681,12 @@ public class LoginManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Any result other than NOT_EQUAL_VER counts as passing the check. Login is only sent when the
+	/// Any result other than VERSION_CHECK_FAIL counts as passing the check. Login is only sent when the
 	/// alive check succeeded. After a NO_USER_TOKEN answer it is left to registration instead.
 	/// </summary>
 	void OnReciveCheckVersion(noblesse.Response res)
 	{
-		if (res.result == noblesse.Response.Result.NOT_EQUAL_VER)
+		if (res.result == noblesse.Response.Result.VERSION_CHECK_FAIL)
 		{
 			string msg = LanguageManager.GetText("DefaultLocal_27");
 
@@ -756,7 +756,7 @@ public class LoginManager : MonoBehaviour
 	{
 		switch (res.result)
 		{
-            case noblesse.Response.Result.LOGIN_USER_BLOCK_PERMANENT:
+            case noblesse.Response.Result.USER_BLOCKED:
                 DateTime blockTime = Util.UnixTimeStampToDateTime(res.login_user.block_time);
                 TimeSpan gap = blockTime - DateTime.Now;
                 string blockMsg = LanguageManager.GetText("DefaultLocal_28");
@@ -770,13 +770,13 @@ public class LoginManager : MonoBehaviour
 
                 NativeManager.sharedInstance().ShowPopup(LanguageManager.GetText("DefaultLocal_30"), blockMsg, null);
                 break;
-			case noblesse.Response.Result.ALREADY_USING_TOKEN:
+			case noblesse.Response.Result.DUPLICATED_USER:
 				CommonMsgBox.ShowMsgBox(string.Format(LanguageManager.GetText("DefaultLocal_31"), WorldData.userToken), null, "CloseWindow");
 				break;
-			case noblesse.Response.Result.NO_INPUT_TOKEN:
+			case noblesse.Response.Result.FIELD_MISSING:
 				CommonMsgBox.ShowMsgBox(LanguageManager.GetText("DefaultLocal_32"), null, "CloseWindow");
 				break;
-			case noblesse.Response.Result.USER_BLOCK: // 탈퇴회원
+			case noblesse.Response.Result.USER_WITHDRAW: // 탈퇴회원
 				DateTime date3 = Util.UnixTimeStampToDateTime(res.login_user.block_time);
 
                 // A withdrawn user can either cancel the withdrawal, which sends
@@ -949,7 +949,7 @@ public class LoginManager : MonoBehaviour
 	/// </summary>
 	void OnFailedRegister(noblesse.Response res)
 	{
-		if (res.result.Equals(noblesse.Response.Result.DUPLICATED_NICKNAME))
+		if (res.result.Equals(noblesse.Response.Result.EXIST_NICKNAME_TOKEN))
 		{
 			string msg = LanguageManager.GetText("DefaultLocal_42");
 

@@ -246,7 +246,7 @@ public class MemberGradeChange : MonoBehaviour {
 			OnGarmunManager.instance.Draw();
 			Close();
 		}
-		else if (res.result == noblesse.Response.Result.LACK_JEWEL) {
+		else if (res.result == noblesse.Response.Result.CASH_LACK) {
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_516"));
 		}
 		else {

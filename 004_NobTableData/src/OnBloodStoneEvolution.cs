@@ -414,7 +414,7 @@ public class OnBloodStoneEvolution : MonoBehaviour
 			switch (res.result)
 			{
 				// This error shows the same message as a failed local balance check.
-				case noblesse.Response.Result.REQUEST_DATA_CHECKER_ERROR:
+				case noblesse.Response.Result.HONOR_POINT_LACK:
 					CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_257"))));
 					break;
 				default:

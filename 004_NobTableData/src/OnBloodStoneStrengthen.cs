@@ -790,7 +790,7 @@ public class OnBloodStoneStrengthen : MonoBehaviour
 		// Set before the result is checked, then cleared again on failure.
 		m_isEnchantProcess = true;
 
-		if (res.result == noblesse.Response.Result.NONE)
+		if (res.result == noblesse.Response.Result.SUCCESS)
 		{
 			Singleton<EventQuestManager>.Instance.SetEventQuestClearData(EnchantList.Count);
 			EnchantItemData.enchant_lv = res.enchant_equip_item.enchant_lv;
@@ -816,11 +816,11 @@ public class OnBloodStoneStrengthen : MonoBehaviour
 
 			switch (res.result)
 			{
-				case noblesse.Response.Result.LIMIT_HONOR_POINT:
+				case noblesse.Response.Result.HONOR_POINT_LACK:
 					// 보유한 명예점수가 부족합니다.
 					CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_257"))));
 					break;
-				case noblesse.Response.Result.EQUIP_ENCHANT_MAXED:
+				case noblesse.Response.Result.MAX_ENCHANT:
 					// 이미 최대치까지 강화된 아이템입니다.
 					CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_267"));
 					break;
@@ -840,7 +840,7 @@ public class OnBloodStoneStrengthen : MonoBehaviour
 		LobbyUIManager.Instance.m_lobbyPopupBox.Close();
 		m_isEnchantProcess = true;
 
-		if (res.result == noblesse.Response.Result.NONE)
+		if (res.result == noblesse.Response.Result.SUCCESS)
 		{
 			Singleton<EventQuestManager>.Instance.SetEventQuestClearData(EnchantList.Count);
 			EnchantItemData.special_enchant_lv = res.equip_enchant_main.enchant_lv;
@@ -865,11 +865,11 @@ public class OnBloodStoneStrengthen : MonoBehaviour
 
 			switch (res.result)
 			{
-				case noblesse.Response.Result.LIMIT_HONOR_POINT:
+				case noblesse.Response.Result.HONOR_POINT_LACK:
 					// 보유한 명예점수가 부족합니다.
 					CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_257"))));
 					break;
-				case noblesse.Response.Result.EQUIP_ENCHANT_MAXED:
+				case noblesse.Response.Result.MAX_ENCHANT:
 					// 이미 최대치까지 강화된 아이템입니다.
 					CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_267"));
 					break;

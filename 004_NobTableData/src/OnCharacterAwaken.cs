@@ -368,12 +368,12 @@ public class OnCharacterAwaken : MonoBehaviour {
             return;
         }
         // 스킬 재료를 획득해주세요.
-        else if (res.result == (noblesse.Response.Result)RESULT.FAIL_HERO_WAKE_ENCHANT)
+        else if (res.result == (noblesse.Response.Result)RESULT.MATERIAL_ERROR)
         {
             CommonMsgBox.ShowToastMessageByStringKey("00200");
         }
         // 각성의 돌이 부족합니다.
-        else if (res.result == (noblesse.Response.Result)RESULT.FAIL_NOT_ENOUGH_WAKE_ITEM)
+        else if (res.result == (noblesse.Response.Result)RESULT.ITEM_COUNT_LACK)
         {
             CommonMsgBox.ShowToastMessageByStringKey("00027");
         }
@@ -388,7 +388,7 @@ public class OnCharacterAwaken : MonoBehaviour {
             CommonMsgBox.ShowToastMessageByStringKey("00201");
         }
         // 골드가 부족합니다.
-        else if (res.result == (noblesse.Response.Result)RESULT.FAIL_NOT_ENOUGH_MONEY)
+        else if (res.result == (noblesse.Response.Result)RESULT.MONEY_LACK)
         {
             LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = ITEM_TYPE.Gold;
             LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject, "RequestEmptyCurrency", string.Empty, string.Empty, null, "Close");

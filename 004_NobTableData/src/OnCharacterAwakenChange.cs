@@ -211,8 +211,8 @@ public class OnCharacterAwakenChange : MonoBehaviour
         if (null == TargetCharData)
             return;
 
-        // Client-side check only. The server still answers DB_NOT_ENOUGH_MONEY or
-        // INVALID_PARAMETER if the count differs there.
+        // Client-side check only. The server still answers MONEY_LACK or
+        // FIELD_MISSING if the count differs there.
         if (Singleton<WorldData>.Instance.m_playerData.m_CurrencyData.GetCurrency(NobDefine.ITEM_TYPE.Item_Arousal) < NobDefine.Constant.AWAKEN_CHANGE_STONE_COUNT)
         {
             CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_268"))));
@@ -240,7 +240,7 @@ public class OnCharacterAwakenChange : MonoBehaviour
     }
     void OnChange(noblesse.Response res)
     {
-        if (res.result == noblesse.Response.Result.OK)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             LobbyUIManager.Instance.m_lobbyPopupBox.Close();
 
@@ -281,12 +281,12 @@ public class OnCharacterAwakenChange : MonoBehaviour
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_584"));
             return;
         }
-        else if (res.result == noblesse.Response.Result.DB_NOT_ENOUGH_MONEY)
+        else if (res.result == noblesse.Response.Result.MONEY_LACK)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_269"));
             return;
         }
-        else if (res.result == noblesse.Response.Result.INVALID_PARAMETER)
+        else if (res.result == noblesse.Response.Result.FIELD_MISSING)
         {
             CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_268"))));
             return;

@@ -492,7 +492,7 @@ public class OnCharacterCombination : MonoBehaviour
 			return;
 
 		}
-		else if (res.result == noblesse.Response.Result.NOT_ENOUGH_GOODS)
+		else if (res.result == noblesse.Response.Result.MONEY_LACK)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_275"));
 		}
@@ -504,15 +504,15 @@ public class OnCharacterCombination : MonoBehaviour
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_277"));
 		}
-		else if (res.result == noblesse.Response.Result.COOLTIME_RESTRICTED)
+		else if (res.result == noblesse.Response.Result.COMBINATION_COOL_TIME)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_278"));
 		}
-		else if (res.result == noblesse.Response.Result.NOT_ENOUGH_HEARTS)
+		else if (res.result == noblesse.Response.Result.FRIEND_POINT_LACK)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_279"));
 		}
-		else if (res.result == noblesse.Response.Result.NOT_ENOUGH_ITEMS)
+		else if (res.result == noblesse.Response.Result.ITEM_COUNT_LACK)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_280"));
 		}

@@ -492,11 +492,11 @@ public class OnCharacterEvolution : MonoBehaviour
             m_targetSlot.Reset();
             m_evolutionPriceLabel.text = string.Empty;
         }
-        else if (res.result == Response.Result.NOT_ENOUGH_ITEM)
+        else if (res.result == Response.Result.ITEM_COUNT_LACK)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_296")); // 수량이 부족합니다 토스트 메시지.
         }
-        else if (res.result == Response.Result.NOT_ENOUGH_GOLD)
+        else if (res.result == Response.Result.MONEY_LACK)
         {
             LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = NobDefine.ITEM_TYPE.Gold;
             LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject, "RequestEmptyCurrency", string.Empty, string.Empty, null, "Close");

@@ -387,7 +387,7 @@ public class OnCharacterTranscend : MonoBehaviour
 
 	private void OnLimitTranscend(noblesse.Response res)
 	{
-		if(res.result == noblesse.Response.Result.OK)
+		if(res.result == noblesse.Response.Result.SUCCESS)
 		{
 			LobbyUIManager.Instance.m_lobbyPopupBox.Close();
 			CharData charData = Singleton<WorldData>.Instance.m_playerData.GetCharByDataIndex(res.transcending_limits.character_uid);
@@ -420,7 +420,7 @@ public class OnCharacterTranscend : MonoBehaviour
 
 			EventLobbyCharacter.Instance.CharacterData = charData;
 		}
-		else if(res.result == noblesse.Response.Result.NOT_ENOUGH_SOUL_FRAGMENT)
+		else if(res.result == noblesse.Response.Result.SOUL_FRAGMENT_LACK)
 		{
 			string descMsg = string.Empty;
 

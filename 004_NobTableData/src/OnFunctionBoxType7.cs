@@ -121,7 +121,7 @@ public class OnFunctionBoxType7 : MonoBehaviour
     /// </summary>
     void ReceiveOverLapCheck(noblesse.Response res)
     {
-        if(res.result == noblesse.Response.Result.RESULT_SUCCESS)
+        if(res.result == noblesse.Response.Result.SUCCESS)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_634"));
             EventLobbyProfile.Instance.m_overlap_flag = true;
@@ -130,7 +130,7 @@ public class OnFunctionBoxType7 : MonoBehaviour
             EventLobbyProfile.Instance.InputNickName = m_input.value;
             m_btnOverLap.GetComponent<UISprite>().spriteName = "BTN_044";
         }
-        else if(res.result == noblesse.Response.Result.RESULT_USER_EXIST)
+        else if(res.result == noblesse.Response.Result.EXIST_NICKNAME_TOKEN)
         {
             EventLobbyProfile.Instance.m_overlap_flag = false;
             m_btnOverLap.GetComponent<UISprite>().spriteName = "BTN_042";

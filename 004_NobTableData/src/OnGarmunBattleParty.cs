@@ -526,7 +526,7 @@ public class OnGarmunBattleParty : WindowBase
 
     public void OnDeckAdd(noblesse.Response res)
     {
-        if(res.result == noblesse.Response.Result.OK)
+        if(res.result == noblesse.Response.Result.SUCCESS)
         {
             // 팀 등록 후 대장 변경이 실패 했다면 대장 변경하기
             if(NobDefine.DECK_POS.NONE != Singleton<WorldData>.Instance.m_playerData.GetSendDeckPos())
@@ -569,7 +569,7 @@ public class OnGarmunBattleParty : WindowBase
 
     public void OnDeckDel(noblesse.Response res)
     {
-        if(res.result == noblesse.Response.Result.OK)
+        if(res.result == noblesse.Response.Result.SUCCESS)
         {
             // Deck and slot come from the reply, not the backup, so the right slot is cleared.
             NobDefine.DECK_NUM deckNum = (NobDefine.DECK_NUM)res.team_setting.team_idx;

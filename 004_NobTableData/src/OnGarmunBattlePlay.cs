@@ -552,13 +552,13 @@ public class OnGarmunBattlePlay : WindowBase
 		else
 		{
 			m_btnBattlePlay.GetComponent<BoxCollider>().enabled = true;
-			if (res.result == noblesse.Response.Result.GUILD_WAR_MEMBER_COMBAT_NOT_READY)
+			if (res.result == noblesse.Response.Result.GUILD_BATTLE_TARGET_COMBAT)
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_541"));
-			else if (res.result == noblesse.Response.Result.GUILD_WAR_MEMBER_COMBAT_ENEMY_WAITER_DIE)
+			else if (res.result == noblesse.Response.Result.GUILD_BATTLE_TARGET_HP_ZERO)
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_542"));
 			else if (res.result == noblesse.Response.Result.GUILD_WAR_MEMBER_COMBAT_MY_WAITER_DIE)
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_543"));
-			else if (res.result == noblesse.Response.Result.FAIL_NOT_EXIST_GUILD)
+			else if (res.result == noblesse.Response.Result.JOIN_GUILD_INVALID)
 				CommonMsgBox.ShowToastMessage (LanguageManager.GetText ("UiText_544"));
 			else
 				CommonMsgBox.ShowToastMessage(res.result.ToString());

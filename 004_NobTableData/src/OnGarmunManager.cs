@@ -278,7 +278,7 @@ public class OnGarmunManager : MonoBehaviour
             // first reply records the newer value for both.
             Singleton<WorldData>.Instance.m_playerData.m_guildData.SetGarmunJoinOptionChange(m_joinOption);
         }
-        else if (res.result == Response.Result.FAIL_NO_AUTH_OF_GUILD)
+        else if (res.result == Response.Result.GUILD_GRADE_ERROR)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_547"));
         }
@@ -395,7 +395,7 @@ public class OnGarmunManager : MonoBehaviour
             isCheckOverlap = true;
             m_lbOverLapResult.text = LanguageManager.GetText("UiText_390");
         }
-        else if (res.result.Equals(Response.Result.FAIL_ALREADY_EXIST_NICKNAME))
+        else if (res.result.Equals(Response.Result.EXIST_GUILD_NAME))
         {
             isCheckOverlap = false;
             m_lbOverLapResult.text = LanguageManager.GetText("UiText_391");
@@ -620,12 +620,12 @@ public class OnGarmunManager : MonoBehaviour
             instance.Show();
 
         }
-        else if (res.result == noblesse.Response.Result.FAIL_NOT_ENOUGH_GOODS)
+        else if (res.result == noblesse.Response.Result.MONEY_LACK)
         {
             LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = ITEM_TYPE.Ruby;
             LobbyUIManager.Instance.m_lobbyPopupBox.Open(LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject, "RequestEmptyCurrency", string.Empty, string.Empty, null, "Close");
         }
-        else if (res.result == noblesse.Response.Result.FAIL_NO_AUTH_OF_GUILD)
+        else if (res.result == noblesse.Response.Result.GUILD_GRADE_ERROR)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_569"));
         }

@@ -109,7 +109,7 @@ public class PlayingGameRewardData : MonoBehaviour {
 	{
 		switch (res.result)
 		{
-		case noblesse.Response.Result.RES_SUCCESS:
+		case noblesse.Response.Result.SUCCESS:
 			EventLobbyPresent.instance.IsRefresh = true;
 			LobbyUIManager.Instance.topMenu.SetPostIcon(EventLobbyPresent.instance.IsRefresh);
 			// The local last index is advanced only on success, which lets the next slot in order
@@ -118,11 +118,11 @@ public class PlayingGameRewardData : MonoBehaviour {
 			CompleteScale();
 			break;
 
-		case noblesse.Response.Result.RES_INVALID_CLIENT_DATA:	// 이벤트 시간대가 아님
+		case noblesse.Response.Result.ACCESS_TIME_ERROR:	// 이벤트 시간대가 아님
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_186"));
 			break;
 			
-		case noblesse.Response.Result.RES_INVALID_CHECK_INDEX:		//이전 보상 수령 하지 않음
+		case noblesse.Response.Result.PREVIOUS_INDEX_ERROR:		//이전 보상 수령 하지 않음
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_191"));
 			break;
 		}

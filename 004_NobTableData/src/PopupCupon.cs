@@ -76,7 +76,7 @@ public class PopupCupon : MonoBehaviour {
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_797"));     // 유료 디아전용 쿠폰
         }
-        else if (res.result == noblesse.Response.Result.COUPON_INVALID_FGN)
+        else if (res.result == noblesse.Response.Result.INVALID_COUPON)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_798"));     // 존재하지 않은 쿠폰
 

@@ -464,12 +464,12 @@ public class PopupSubItemStrengthen : PopupSubItemBase
 		{
 			switch(res.result)
 			{
-				case noblesse.Response.Result.ERROR_NOT_ENOUGH_HONOR:
+				case noblesse.Response.Result.HONOR_POINT_LACK:
 				{
 					CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_257"))));
 				}
 				break;
-				case noblesse.Response.Result.ERROR_LIMIT_SUBITEM_ENCHANT:
+				case noblesse.Response.Result.MAX_ENCHANT:
 				{
 					CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_267"));
 				}
@@ -759,12 +759,12 @@ public class PopupSubItemUpgrade : PopupSubItemBase
 		{
 			switch(res.result)
 			{
-				case noblesse.Response.Result.ERROR_NOT_ENOUGH_HONOR:
+				case noblesse.Response.Result.HONOR_POINT_LACK:
 				{
 					CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_257"))));
 				}
 				break;
-				case noblesse.Response.Result.ERROR_LIMIT_SUBITEM_ENCHANT:
+				case noblesse.Response.Result.MAX_ENCHANT:
 				{
 					CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_267"));
 				}

@@ -264,10 +264,10 @@ public class PopupSubItemMix : PopupSubItemBase
 		{
 			switch (res.result)
 			{
-				case noblesse.Response.Result.NEED_CURRENCY_VALUE:
+				case noblesse.Response.Result.MONEY_LACK:
 					CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_257"))));
 					break;
-				case noblesse.Response.Result.SUB_ITEM_COUNT_INSUFFICIENT:
+				case noblesse.Response.Result.ITEM_COUNT_LACK:
 					CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_267"));
 					break;
 				default:

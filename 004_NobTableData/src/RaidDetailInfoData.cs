@@ -410,7 +410,7 @@ public class RaidDetailInfoData : MonoBehaviour
 
 	void ReceiveRaidPersonRank(noblesse.Response res)
 	{
-		if(res.result == noblesse.Response.Result.success)
+		if(res.result == noblesse.Response.Result.SUCCESS)
 		{
 			GarmunMemberRaidData myGarmunMemberRaidData = new GarmunMemberRaidData(res.guild_raid_damage_rank.my_raid_info, true);
 			m_raidPersonPrefabs.SetData(myGarmunMemberRaidData);

@@ -464,7 +464,7 @@ public partial class SetCharScrollView : MonoBehaviour
     void OnExtendSlot(noblesse.Response res)
     {
         LobbyUIManager.Instance.m_lobbyPopupBox.Close();
-        if (res.result == noblesse.Response.Result.NONE)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             if (res.inven_extend.inven_type == 1)
             {
@@ -482,7 +482,7 @@ public partial class SetCharScrollView : MonoBehaviour
             // The spent Ruby is deducted locally by the use_cash amount the server reports.
             Singleton<WorldData>.Instance.m_playerData.m_CurrencyData.UpdateCurrency(NobDefine.ITEM_TYPE.Ruby, -res.inven_extend.use_cash);
         }
-        else if (res.result == noblesse.Response.Result.INVEN_INCREASE_COUNT_OVER)
+        else if (res.result == noblesse.Response.Result.EXTEND_INVEN_MAX)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_21"));
         }

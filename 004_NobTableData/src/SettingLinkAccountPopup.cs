@@ -362,7 +362,7 @@ public class SettingLinkAccountPopup : MonoBehaviour
 				gameObject.SetActive(true);
 				break;
 			}
-			case noblesse.Response.Result.FAIL_NO_DATA :
+			case noblesse.Response.Result.USER_NOT_FOUND :
 			{
 				// With no save on the SNS account, login goes straight back to the guest's member
 				// id. Int64.Parse throws if the token is not numeric.

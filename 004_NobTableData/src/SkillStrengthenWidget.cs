@@ -361,14 +361,14 @@ public class SkillStrengthenWidget : MonoBehaviour {
         {
             switch (res.result)
             {
-                case Response.Result.LACK_CASH_OR_GOLD:
+                case Response.Result.MONEY_LACK:
                     LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = NobDefine.ITEM_TYPE.Gold;
                     LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject, "RequestEmptyCurrency");
                     break;
-                case Response.Result.CANT_ENCHANT_SKILL_UPGRADE_TOMAX:
+                case Response.Result.HERO_SKILL_LEVEL_ERROR:
                     CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_317"))));
                     break;
-                case Response.Result.SCROLL_IS_NOT_ENOUGH:
+                case Response.Result.SKILL_SCROLL_LACK:
                     CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_318"));
                     break;
                 default:

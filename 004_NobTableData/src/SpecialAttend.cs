@@ -150,7 +150,7 @@ public class SpecialAttend : SpecialPackageViewBase
 			}
 			AttendCheckPlay(Singleton<WorldData>.Instance.m_playerData.GetAttendInfo(noblesse.Define.AttendType.EVENT).attend_cnt);
 		}
-		else if(res.result == Response.Result.MAX_REWARD) {
+		else if(res.result == Response.Result.DUPLICATION_REWARD) {
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_775"));//이미 접속 보상을 수령하였습니다.
 		}
 		else {

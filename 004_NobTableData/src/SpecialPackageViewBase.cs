@@ -382,10 +382,10 @@ public class SpecialPackageViewBase : MonoBehaviour
 
     private void OnrecivePackageItemShop(noblesse.Response res)
     {
-        // BROKEN_RECEIPT_DATA is handled as success here, so the store purchase is still finished
+        // PMANG_API_ERROR is handled as success here, so the store purchase is still finished
         // and not left pending.
         if(res.result == noblesse.Response.Result.SUCCESS ||
-            res.result == noblesse.Response.Result.BROKEN_RECEIPT_DATA)
+            res.result == noblesse.Response.Result.PMANG_API_ERROR)
         {
             noblesse.Common.Receipt receipt = res.package_item_shop.receipt;
             // Receipts whose transaction id contains "dummy" are not finished with the store or
@@ -445,7 +445,7 @@ public class SpecialPackageViewBase : MonoBehaviour
             NobTableData.ShopTableData shopData = Singleton<WorldData>.Instance.m_tableLoader.GetShopData(res.buy_shop.shop_id);
             EventLobbyShop.Instance.ProcessPurchaseItem(shopData,res.buy_shop.use_value,res.buy_shop.add_mileage,res.buy_shop.reward_list,res.buy_shop.receipt);
         }
-        else if(res.result == noblesse.Response.Result.BROKEN_RECEIPT_DATA)
+        else if(res.result == noblesse.Response.Result.PMANG_API_ERROR)
         {
             if(res.buy_shop.receipt != null && !res.buy_shop.receipt.transaction_id.Contains("dummy"))
             {

@@ -202,7 +202,7 @@ public class StarRewardWidget : MonoBehaviour
 
 	void ReceiveStoryStarReward(Response res)
 	{
-		if (res.result == Response.Result.Success)
+		if (res.result == Response.Result.SUCCESS)
 		{		
             ClearStageList stageList = Singleton<WorldData>.Instance.m_playerData.m_StageData.GetClearStoryList(Singleton<WorldData>.Instance.m_playerData.m_StageData.CurStoryActPage);
 
@@ -216,15 +216,15 @@ public class StarRewardWidget : MonoBehaviour
             // Redraw after the list update so the claimed state shows at once.
             SetSlider(Singleton<WorldData>.Instance.m_playerData.m_StageData.GetClearStoryList(Singleton<WorldData>.Instance.m_playerData.m_StageData.CurStoryActPage));
 		}
-		else if (res.result == Response.Result.Exceed_Story_Star_Point)
+		else if (res.result == Response.Result.STORY_STAR_LACK)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_355"));	
 		}
-		else if (res.result == Response.Result.Invalid_Packet)
+		else if (res.result == Response.Result.FIELD_MISSING)
 		{
 			Debug.LogError("invalid res");
 		}
-		else if (res.result == Response.Result.Already_Received_Item)
+		else if (res.result == Response.Result.DUPLICATION_REWARD)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_356"));	
 		}

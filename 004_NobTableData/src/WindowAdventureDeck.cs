@@ -217,7 +217,7 @@ public class WindowAdventureDeck : WindowBase
         }
 
         // Only one character per groupIndex may be in the party. The server reports the same rule
-        // as ADVENTURE_INVALID_CHAR_EXIST_IN_PARTY.
+        // as CHARACTER_ALREADY_ADVENTURE.
         bool equal = IsEqualGroupIndex(m_charData.tableData.groupIndex);
         if(equal)
         {
@@ -478,23 +478,23 @@ public class WindowAdventureDeck : WindowBase
         else
         {
             m_btnEnter.GetComponent<BoxCollider>().enabled = true;
-            if(res.result == noblesse.Response.Result.ADVENTURE_INVALID_CHAR_EXIST_IN_PARTY)
+            if(res.result == noblesse.Response.Result.CHARACTER_ALREADY_ADVENTURE)
             {
                 CommonMsgBox.ShowMsgBox(LanguageManager.GetText("UiText_5562"), null, "CloseWindow");
             }
-            else if(res.result == noblesse.Response.Result.ADVENTURE_INVALID_PARTY_CONDITION)
+            else if(res.result == noblesse.Response.Result.INVALID_ADVENTURE_CHARACTER)
             {
                 CommonMsgBox.ShowMsgBox("최소 조건 만족 못함", null, "CloseWindow");
             }
-            else if(res.result == noblesse.Response.Result.ADVENTURE_INVALID_PARTY_MAX)
+            else if(res.result == noblesse.Response.Result.INVALID_ADVENTURE_CHARACTER_MAX)
             {
                 CommonMsgBox.ShowMsgBox("최대값 초과", null, "CloseWindow");
             }
-            else if(res.result == noblesse.Response.Result.ADVENTURE_INVALID_CHAR_DATA)
+            else if(res.result == noblesse.Response.Result.INVALID_ADVENTURE)
             {
                 CommonMsgBox.ShowMsgBox("이미 탐험중인 캐릭터가 포함됨", null, "CloseWindow");
             }
-            else if(res.result == noblesse.Response.Result.FAIL_NOT_ENOUGH_ADVENTURE_POINT)
+            else if(res.result == noblesse.Response.Result.TICKET_LACK)
             {
                 CommonMsgBox.ShowMsgBox("스태미너 부족", null, "CloseWindow");
             }

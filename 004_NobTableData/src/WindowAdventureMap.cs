@@ -251,7 +251,7 @@ public class WindowAdventureMap : WindowBase
         }
         else
         {// 실패
-            if(res.result == noblesse.Response.Result.FAIL_ADVENTURE_END_NOT_YET)
+            if(res.result == noblesse.Response.Result.INVALID_ADVENTURE)
             {
                 CommonMsgBox.ShowToastMessage("탐험을 완료 할 수 없습니다. 잠시 후 다시 시도해주세요.");
             }
@@ -298,7 +298,7 @@ public class WindowAdventureMap : WindowBase
                 }
             }
         }
-        else if(res.result == noblesse.Response.Result.FAIL_ADVENTURE_END_NOT_YET)
+        else if(res.result == noblesse.Response.Result.INVALID_ADVENTURE)
         {
             CommonMsgBox.ShowToastMessage("탐험을 취소 할 수 없습니다. 잠시 후 다시 시도해주세요.");
         }

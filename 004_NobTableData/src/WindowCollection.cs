@@ -443,7 +443,7 @@ public class WindowCollection : WindowBase
             SetMenu();
             LobbyUIManager.Instance.underMenu.SetCollectionNewIcon(Singleton<WorldData>.Instance.m_playerData.m_collectionData.isCollectionRewardAble());
         }
-        else if (res.result == Response.Result.ALREADY_CLEAR)
+        else if (res.result == Response.Result.DUPLICATION_REWARD)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_909"));
         }

@@ -611,7 +611,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 				req.start_story_stage.stage_id = m_mapInfo.tableIndex;
 				req.start_story_stage.buff_gold = buffCost;
 
-				// No failure callback is passed here. A non-OK result reaches OnResultFailed
+				// No failure callback is passed here. A non-SUCCESS result reaches OnResultFailed
 				// through OnReciveStory.
 				Singleton<NetworkManager>.Instance.Send(req, OnReciveStory, null, true);
 
@@ -665,7 +665,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 				{
 					req.start_tower_dungeon.event_info.event_update = true;
 					// Pending actions are sent with the start request and reported back after an
-					// OK result through SetEventQuestClearData.
+					// SUCCESS result through SetEventQuestClearData.
 					req.start_tower_dungeon.event_info.update_list.AddRange(eventQuestActions);
 				}
 
@@ -856,7 +856,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 
 	private void OnReciveStartPvp(noblesse.Response res)
 	{
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			Singleton<EventQuestManager>.Instance.SetEventQuestClearData(1);
 			Singleton<WorldData>.Instance.m_playerData.m_questData.UpdateCount(NobDefine.Quest_ActionType.QUEST_TYPE_PVP_IN, 1, false);
@@ -898,7 +898,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 
 	private void OnReciveWave(noblesse.Response res)
 	{
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			CommonMsgBox.close();
 			if( res.start_wave_dungeon.use_cash > 0 )
@@ -913,7 +913,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 			// start never begins an auto-repeat.
 			Singleton<ContinueManager>.Instance.IsContinue = m_btnContiStart.value;
 
-			// Gold is subtracted on the client only after the server returns OK, using the cost
+			// Gold is subtracted on the client only after the server returns SUCCESS, using the cost
 			// stored in MoveDungeon. The wave stamina is lowered by the use_ticket the server
 			// reports.
 			Singleton<WorldData>.Instance.m_playerData.m_CurrencyData.UpdateCurrency(NobDefine.ITEM_TYPE.Gold, -Singleton<WorldData>.Instance.m_playerData.BuffCost);
@@ -930,7 +930,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 	
 	void OnReciveDaily(noblesse.Response res)
 	{
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			Singleton<WorldData>.Instance.m_playerData.m_questData.UpdateCount(NobDefine.Quest_ActionType.QUEST_TYPE_DAILY_DUNGEON_IN, 1, false);
 			if(Singleton<WorldData>.Instance.m_playerData.DungeonFriendUID > 0)
@@ -956,7 +956,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 
 	void OnReciveStory(noblesse.Response res)
 	{
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			PlayerData playerData = Singleton<WorldData>.Instance.m_playerData;
 			playerData.m_questData.UpdateCount(NobDefine.Quest_ActionType.QUEST_TYPE_STORY_STAGE_IN, 1, false);
@@ -996,7 +996,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 
 	private void OnReciveTower(noblesse.Response res)
 	{
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			Singleton<EventQuestManager>.Instance.SetEventQuestClearData(1);
 			Singleton<WorldData>.Instance.m_playerData.m_questData.UpdateCount(NobDefine.Quest_ActionType.QUEST_TYPE_INFINITE_TOP_IN, 1, false);
@@ -1034,7 +1034,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 
 	private void ForceInto(noblesse.Response res)
 	{
-		if( res.result == noblesse.Response.Result.OK )
+		if( res.result == noblesse.Response.Result.SUCCESS )
 		{
 			Singleton<WorldData>.Instance.m_playerData.m_CurrencyData.UpdateCurrency(NobDefine.ITEM_TYPE.Gold, -Singleton<WorldData>.Instance.m_playerData.BuffCost);
 			m_storeSceneName = m_mapInfo.sceneName;
@@ -1154,8 +1154,8 @@ public class WindowDeckAndFrendSelect : WindowBase
 		string toastMsg = string.Empty;
 		switch(result)//유료 루비 부족.
 		{
-			// A NEED_CASH result opens the ruby shortage popup with the refill action.
-			case noblesse.Response.Result.NEED_CASH :
+			// A CASH_LACK result opens the ruby shortage popup with the refill action.
+			case noblesse.Response.Result.CASH_LACK :
 				LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = NobDefine.ITEM_TYPE.Ruby;
 				LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Lack_Goods
 					, false
@@ -1167,7 +1167,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 					, "Close" );
 			break;
 
-			case noblesse.Response.Result.DAILY_CHANCE_NOT_EXIST ://일일던전 시도횟수 초과.
+			case noblesse.Response.Result.TICKET_LACK ://일일던전 시도횟수 초과.
 				toastMsg = JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"),LanguageManager.GetText("ItName.16")));
 				CommonMsgBox.ShowToastMessage(toastMsg);
 				break;
@@ -1175,10 +1175,10 @@ public class WindowDeckAndFrendSelect : WindowBase
 			case noblesse.Response.Result.WAVE_DUNGEON_FULL_CLEAR :
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_934"));
 				break; 
-			case noblesse.Response.Result.MAX_BADGE_COUNT :
+			case noblesse.Response.Result.INVEN_MAX :
 				CommonMsgBox.ShowToastMessage("인벤토리를 정리 후 다시 입장해주세요.");
 				break;
-			case noblesse.Response.Result.MAX_CHARACTER_COUNT :
+			case noblesse.Response.Result.INVEN_MAX_HERO :
 				LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Common_Msg,
 						false,
 						gameObject,
@@ -1188,7 +1188,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 						null,
 						"Close");
 				break;
-			case noblesse.Response.Result.MAX_ITEM_COUNT :
+			case noblesse.Response.Result.INVEN_MAX_BLOODSTONE :
 
 				LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Common_Msg,
 						false,
@@ -1199,7 +1199,7 @@ public class WindowDeckAndFrendSelect : WindowBase
 						null,
 						"Close");
 				break;
-			case noblesse.Response.Result.MAX_SUBITEM_COUNT :
+			case noblesse.Response.Result.INVEN_MAX_SOULWEAPON :
 				LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Common_Msg,
 						false,
 						gameObject,

@@ -105,11 +105,11 @@ public class WindowFierceBattleMatching : WindowBase
 			Singleton<IndicatorManager>.Instance.show(false, false);
 			base.StartCoroutine(Singleton<WorldData>.Instance.LoadScene(sceneName, true));
 		}
-		else if (res.result.Equals(Response.Result.FAIL_NOT_ENOUGH_STAMINA_CHAOS))
+		else if (res.result.Equals(Response.Result.ENERGY_LACK))
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_814"));
 		}
-		else if (res.result.Equals(Response.Result.FAIL_STAMINA_NO_TEAM_SETTING))
+		else if (res.result.Equals(Response.Result.TEAM_INVALID))
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_812"));
 		}

@@ -669,7 +669,7 @@ public class WindowFriendList : WindowBase {
 			curCommand = null;
 			//리스트 갱신
 			Draw ();
-		} else if (res.result == noblesse.Response.Result.FRIEND_NO_MORE_FRIENDS) {
+		} else if (res.result == noblesse.Response.Result.FRIEND_MAX_COUNT) {
 			//친구수가 가득찼을때
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_978"));
 		} else if (res.result == noblesse.Response.Result.FRIEND_ALREADY_FRIEND) {
@@ -732,7 +732,7 @@ public class WindowFriendList : WindowBase {
 			List<noblesse.Common.FriendInfo> list = new List<noblesse.Common.FriendInfo>();
 			list.Add(res.find_friend_name.friend_info);
 			DrawItem(list);
-		} else if (res.result == noblesse.Response.Result.FRIEND_NOT_FIND_INFO) {
+		} else if (res.result == noblesse.Response.Result.FIND_FRIEND_FAIL) {
 			//이름으로 찾기 실패
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_945"));
 		} else {

@@ -778,29 +778,29 @@ public class WindowImprove : WindowBase
 			case Response.Result.DIFFERENT_DATA_EXIST:
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_817")+(int)res.result);
 				break;
-			case Response.Result.NOT_ENOUGH_GOLD:
+			case Response.Result.MONEY_LACK:
 				LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = ITEM_TYPE.Gold;
 				LobbyUIManager.Instance.m_lobbyPopupBox.Open(LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject, "RequestEmptyCurrency" , "", "", null, "Close");
 				break;
-			case Response.Result.ALREADY_CHARACTER_IN_PARTY:
+			case Response.Result.EXIST_TEAM_HERO:
 				CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), (LanguageManager.GetText("ItName.1201")))));
 				break;
-			case Response.Result.IMPROVE_NO_LEV_EXP:
+			case Response.Result.LEVEL_ERROR:
 				CommonMsgBox.ShowToastMessageByStringKey("Lab.sys.14");
 				break;
-			case Response.Result.DB_FAILURE:
+			case Response.Result.FAILURE:
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_817")+(int)res.result);
 				break;
-			case Response.Result.CHARACTER_IN_DECK:
+			case Response.Result.ATTACH_TEAM_HERO:
 				CommonMsgBox.ShowToastMessageByStringKey("ToastMsg.0017");
 				break;
 			case Response.Result.CHARACTER_IN_ITEM:
 				CommonMsgBox.ShowToastMessageByStringKey("ToastMsg.0018");
 				break;
-			case Response.Result.ALREADY_USED_INVALID_TABLE_INDEX:
+			case Response.Result.INVALID_RESOURCE:
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_817")+(int)res.result);
 				break;
-			case Response.Result.CHARACTER_REMODEL_SIZE_LIMIT:
+			case Response.Result.MATERIAL_ERROR:
 				CommonMsgBox.ShowToastMessageByStringKey("Lab.sys.10");
 				break;
 			case Response.Result.CHARACTER_LEGACY_ITEM_ALREADY_USED:
@@ -977,7 +977,7 @@ public class WindowImprove : WindowBase
 			
 			Draw();
 		}
-		else if(res.result == Response.Result.DB_FAILURE)
+		else if(res.result == Response.Result.FAILURE)
 		{
 			CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_817")+(int)res.result);
 		}
@@ -1130,29 +1130,29 @@ public class WindowImprove : WindowBase
 			case Response.Result.DIFFERENT_DATA_EXIST:
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_817")+(int)res.result);
 				break;
-			case Response.Result.NOT_ENOUGH_GOLD:
+			case Response.Result.MONEY_LACK:
 				LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = ITEM_TYPE.Gold;
 				LobbyUIManager.Instance.m_lobbyPopupBox.Open(LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject, "RequestEmptyCurrency" , "", "", null, "Close");
 				break;
-			case Response.Result.ALREADY_CHARACTER_IN_PARTY:
+			case Response.Result.EXIST_TEAM_HERO:
 				CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), (LanguageManager.GetText("ItName.1201")))));
 				break;
-			case Response.Result.IMPROVE_NO_LEV_EXP:
+			case Response.Result.LEVEL_ERROR:
 				CommonMsgBox.ShowToastMessageByStringKey("Lab.sys.14");
 				break;
-			case Response.Result.DB_FAILURE:
+			case Response.Result.FAILURE:
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_817")+(int)res.result);
 				break;
-			case Response.Result.CHARACTER_IN_DECK:
+			case Response.Result.ATTACH_TEAM_HERO:
 				CommonMsgBox.ShowToastMessageByStringKey("ToastMsg.0017");
 				break;
 			case Response.Result.CHARACTER_IN_ITEM:
 				CommonMsgBox.ShowToastMessageByStringKey("ToastMsg.0018");
 				break;
-			case Response.Result.ALREADY_USED_INVALID_TABLE_INDEX:
+			case Response.Result.INVALID_RESOURCE:
 				CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_817")+(int)res.result);
 				break;
-			case Response.Result.CHARACTER_REMODEL_SIZE_LIMIT:
+			case Response.Result.MATERIAL_ERROR:
 				CommonMsgBox.ShowToastMessageByStringKey("Lab.sys.10");
 				break;
 			case Response.Result.CHARACTER_LEGACY_ITEM_ALREADY_USED:

@@ -218,10 +218,10 @@ public class WindowPowerWarfareDetailInfo : WindowBase
 			}
 			this.m_scroll.SetDragAmount(0f, 0f, false);
 		}
-		else if (res.result == noblesse.Response.Result.INVALID_SESSION)
+		else if (res.result == noblesse.Response.Result.SESSION_EXPIRED)
 		{
 		}
-		else if (res.result == noblesse.Response.Result.NOT_ENOUGH_CASH || res.result == noblesse.Response.Result.NOT_ENOUGH_GOLD)
+		else if (res.result == noblesse.Response.Result.CASH_LACK || res.result == noblesse.Response.Result.MONEY_LACK)
 		{
 			LobbyUIManager.Instance.MoveToUIMessage(res.result);
 		}

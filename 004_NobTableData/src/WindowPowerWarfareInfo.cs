@@ -151,15 +151,15 @@ public class WindowPowerWarfareInfo : WindowBase
 				CommonMsgBox.ShowMsgBox(string.Format("{0}, 세력에 가입되었습니다.", this.FindPowerWarfareName(this.curPowerWarfareType)), null, "CloseWindow", UIWidget.Pivot.Center);
 			}
 		}
-		else if (res.result == noblesse.Response.Result.INVALID_SESSION)
+		else if (res.result == noblesse.Response.Result.SESSION_EXPIRED)
 		{
 			CommonMsgBox.ShowToastMessage(res.result.ToString());
 		}
-		else if (res.result == noblesse.Response.Result.POWER_WARFARE_NOT_OPEN)
+		else if (res.result == noblesse.Response.Result.NO_POWER_WARFARE)
 		{
 			CommonMsgBox.ShowToastMessage(res.result.ToString());
 		}
-		else if (res.result == noblesse.Response.Result.NOT_ENOUGH_CASH || res.result == noblesse.Response.Result.NOT_ENOUGH_GOLD)
+		else if (res.result == noblesse.Response.Result.CASH_LACK || res.result == noblesse.Response.Result.MONEY_LACK)
 		{
 			LobbyUIManager.Instance.MoveToUIMessage(res.result);
 		}

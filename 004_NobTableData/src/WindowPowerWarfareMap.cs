@@ -229,11 +229,11 @@ public class WindowPowerWarfareMap : MonoBehaviour {
         }
         else
         {
-            // EXPIRED_TERM is ignored without any message.
-            if (res.result == Response.Result.EXPIRED_TERM)
+            // INVALID_POWER_WARFARE_TIME is ignored without any message.
+            if (res.result == Response.Result.INVALID_POWER_WARFARE_TIME)
                 return;
 
-            if (res.result == Response.Result.INVALID_SERVER || res.result == Response.Result.DB_QUERY_ERROR)
+            if (res.result == Response.Result.INVALID_SERVER || res.result == Response.Result.FAILURE)
                 LobbyUIManager.Instance.MoveToUIMessage(res.result);
             else
                 CommonMsgBox.ShowToastMessage(res.result.ToString());

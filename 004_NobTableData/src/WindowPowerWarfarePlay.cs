@@ -525,7 +525,7 @@ public class WindowPowerWarfarePlay : WindowBase
             
             Singleton<IndicatorManager>.Instance.show(false, false);
             StartCoroutine(Singleton<WorldData>.Instance.LoadScene(mapInfoTableData.sceneName, true));
-        }else if(res.result == Response.Result.INVALID_SERVER || res.result == Response.Result.DB_QUERY_ERROR)
+        }else if(res.result == Response.Result.INVALID_SERVER || res.result == Response.Result.FAILURE)
         {
             LobbyUIManager.Instance.MoveToUIMessage(res.result);
         }else

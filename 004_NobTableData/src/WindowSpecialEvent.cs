@@ -378,7 +378,7 @@ public class WindowSpecialEvent : WindowBase
         if (!USE_SPECIALEVENT)
             return;
 
-        if (res.result == noblesse.Response.Result.NONE)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_608"));
 
@@ -398,11 +398,11 @@ public class WindowSpecialEvent : WindowBase
 
             UpdateEventRewardItems();
         }
-        else if (res.result == noblesse.Response.Result.HOT_DEAL_COIN_NOT_ENOUGH)
+        else if (res.result == noblesse.Response.Result.EVENT_COIN_LACK)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_185"));
         }
-        else if (res.result == noblesse.Response.Result.MAX_BUY)
+        else if (res.result == noblesse.Response.Result.BUY_PACKAGE_ITEM_MAX)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_186"));
         }
@@ -410,7 +410,7 @@ public class WindowSpecialEvent : WindowBase
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_187"));
         }
-        else if (res.result == noblesse.Response.Result.EVENT_MILEAGE_NOT_ENOUGH)
+        else if (res.result == noblesse.Response.Result.MILEAGE_LACK)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("EventText_10"));
         }
@@ -550,23 +550,23 @@ public class WindowSpecialEvent : WindowBase
 
     private void OnRecivePurchaseItem(noblesse.Response res)
     {
-        if (res.result == noblesse.Response.Result.NONE)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             NobTableData.ShopTableData data = Singleton<WorldData>.Instance.m_tableLoader.GetShopData(res.buy_shop.shop_id);
 
             ProcessPurchaseItem(data, res.buy_shop.use_value, res.buy_shop.add_mileage, res.buy_shop.reward_list, res.buy_shop.receipt);
         }
-        else if (res.result == noblesse.Response.Result.HERO_MAX_LIMIT_OVER)
+        else if (res.result == noblesse.Response.Result.INVEN_MAX_HERO)
         {
             string ToastMsg = JosaTranslator.Instance().Translate( string.Format( LanguageManager.GetText("00027"), LanguageManager.GetText( "ItName.4")) );
             CommonMsgBox.ShowToastMessage(ToastMsg);
         }
-        else if (res.result == noblesse.Response.Result.NOT_ENOUGH_CURRENCY)
+        else if (res.result == noblesse.Response.Result.MONEY_LACK)
         {
             LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = NobDefine.ITEM_TYPE.Ruby;
             LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject, "RequestEmptyCurrency");
         }
-        else if (res.result == noblesse.Response.Result.OPEN_PERIOD_EXPIRE )
+        else if (res.result == noblesse.Response.Result.BUY_PACKAGE_ITEM_TIME_ERROR )
         {
             string ToastMsg = LanguageManager.GetText("UiText_887");
             CommonMsgBox.ShowMsgBox(ToastMsg, null, "CloseWindow");

@@ -190,7 +190,7 @@ namespace NetWork
 		{
 			if( res.result == noblesse.Response.Result.SUCCESS )
 				return true;
-			else if( res.result == noblesse.Response.Result.VERSION )
+			else if( res.result == noblesse.Response.Result.VERSION_CHECK_FAIL )
 			{
 				if( (CommandClosingCancelingBattle ==(int) res.command
 				     && null != m_curPacket.onFailed ) )
@@ -215,9 +215,9 @@ namespace NetWork
 			if( CommandChaosItemBuy == (int)m_curPacket.req.command
 			   || CommandPackageItemBuy == (int)m_curPacket.req.command )
 			{
-				if ( res.result != noblesse.Response.Result.PURCHASE_FAILED
+				if ( res.result != noblesse.Response.Result.PMANG_API_ERROR
 				    && res.result != noblesse.Response.Result.NAME_NOT_VALID
-				    && res.result != noblesse.Response.Result.NOT_ENOUGH_MONEY_IN_GAME )
+				    && res.result != noblesse.Response.Result.MONEY_LACK )
 				{
 					string commandStr = 
 						MaskSecret( WorldData.userToken ) + ", " +
@@ -260,7 +260,7 @@ namespace NetWork
 
 			Debuger.Log( commandStr2 + "_" + resultStr);
 
-			if( noblesse.Response.Result.ERROR == res.result )
+			if( noblesse.Response.Result.FAILURE == res.result )
 			{
 				NativeManager.sharedInstance().ShowPopup(
 					LanguageManager.GetText("DefaultLocal_0") +"(2)",// title
