@@ -565,8 +565,7 @@ namespace noblesse
       /// larger replacement would overflow.
       /// </summary>
       [global::ProtoBuf.ProtoEnum(Name=@"PROTOCOL_VERSION", Value=2018082819)]
-      PROTOCOL_VERSION = 2018082819,
-      kProtocolVersion = PROTOCOL_VERSION
+      PROTOCOL_VERSION = 2018082819
     }
   
     public partial class SetHeroCostume : global::ProtoBuf.IExtensible

@@ -236,11 +236,11 @@ private static noblesse.Request.ProfileMemo Read(noblesse.Request.ProfileMemo in
 private static void Write(noblesse.Request.ProtocolVersion instance, ProtoWriter dest)
 {
     ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-    // Only kProtocolVersion has a wire value. Any other value of the enum, including a cast
+    // Only PROTOCOL_VERSION has a wire value. Any other value of the enum, including a cast
     // integer, reaches ThrowEnumException after the header has already gone out, so the
     // destination holds a partial field.
     switch(instance) {
-        case noblesse.Request.ProtocolVersion.kProtocolVersion:
+        case noblesse.Request.ProtocolVersion.PROTOCOL_VERSION:
             // This value is above 2^28 (268,435,456) and below 2^31, so its varint takes 5 bytes.
             ProtoWriter.WriteInt32(2018082819, dest);
             break;
@@ -261,7 +261,7 @@ private static noblesse.Request.ProtocolVersion Read(noblesse.Request.ProtocolVe
     int rawValue = source.ReadInt32();
     switch(rawValue) {
         case 2018082819:
-            baseEnumVal = noblesse.Request.ProtocolVersion.kProtocolVersion;
+            baseEnumVal = noblesse.Request.ProtocolVersion.PROTOCOL_VERSION;
             break;
         default:
             source.ThrowEnumException(typeof(noblesse.Request.ProtocolVersion), rawValue);
