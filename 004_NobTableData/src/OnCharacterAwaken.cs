@@ -2,7 +2,6 @@ using UnityEngine;
 using NobDefine;
 using NetWork;
 using System.Collections.Generic;
-using RESULT = noblesse.Response.Result;
 
 public class OnCharacterAwaken : MonoBehaviour {
 
@@ -309,7 +308,7 @@ public class OnCharacterAwaken : MonoBehaviour {
     /// </summary>
     void OnAwaken(noblesse.Response res)
     {
-        if (res.result == (noblesse.Response.Result)RESULT.SUCCESS)
+        if (res.result == noblesse.Response.Result.SUCCESS)
         {
             LobbyUIManager.Instance.m_lobbyPopupBox.Close();
 
@@ -368,33 +367,33 @@ public class OnCharacterAwaken : MonoBehaviour {
             return;
         }
         // 스킬 재료를 획득해주세요.
-        else if (res.result == (noblesse.Response.Result)RESULT.MATERIAL_ERROR)
+        else if (res.result == noblesse.Response.Result.MATERIAL_ERROR)
         {
             CommonMsgBox.ShowToastMessageByStringKey("00200");
         }
         // 각성의 돌이 부족합니다.
-        else if (res.result == (noblesse.Response.Result)RESULT.ITEM_COUNT_LACK)
+        else if (res.result == noblesse.Response.Result.ITEM_COUNT_LACK)
         {
             CommonMsgBox.ShowToastMessageByStringKey("00027");
         }
         // 새로운 무기를 획득하실때 기존 무기는 기본 무기로 돌아갑니다\n무기 레벨은 유지됩니다
-        else if (res.result == (noblesse.Response.Result)RESULT.FAIL_SAME_HERO_ALREADY_IN_LIST)
+        else if (res.result == noblesse.Response.Result.FAIL_SAME_HERO_ALREADY_IN_LIST)
         {
             CommonMsgBox.ShowToastMessage(LanguageManager.GetText("UiText_269"));
         }
         // 완료된 장비가 슬롯에 장착 되어있어 각성할 수 없습니다!
-        else if (res.result == (noblesse.Response.Result)RESULT.FAIL_HERO_WAKE_ALREADY_EQUIP)
+        else if (res.result == noblesse.Response.Result.FAIL_HERO_WAKE_ALREADY_EQUIP)
         {
             CommonMsgBox.ShowToastMessageByStringKey("00201");
         }
         // 골드가 부족합니다.
-        else if (res.result == (noblesse.Response.Result)RESULT.MONEY_LACK)
+        else if (res.result == noblesse.Response.Result.MONEY_LACK)
         {
             LobbyUIManager.Instance.m_lobbyPopupBox.m_lack_goodsType = ITEM_TYPE.Gold;
             LobbyUIManager.Instance.m_lobbyPopupBox.Open(NobDefine.LOBBY_POPUP_TYPE.Lack_Goods, false, LobbyUIManager.Instance.m_lobbyPopupBox.gameObject, "RequestEmptyCurrency", string.Empty, string.Empty, null, "Close");
         }
         // (%s)이(가) 부족합니다
-        else if (res.result == (noblesse.Response.Result)RESULT.FAIL_NOT_ENOUGH_WAKE_LIMIT)
+        else if (res.result == noblesse.Response.Result.FAIL_NOT_ENOUGH_WAKE_LIMIT)
         {
             // This shows the same stone-shortage text as the client-side check.
             CommonMsgBox.ShowToastMessage(JosaTranslator.Instance().Translate(string.Format(LanguageManager.GetText("00027"), LanguageManager.GetText("UiText_268"))));
