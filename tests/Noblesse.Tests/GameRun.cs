@@ -76,7 +76,8 @@ public static class GameRun
 
 	/// <summary>
 	/// Starts the server stand-ins (from a copy of <paramref name="stateFile"/> in <paramref name="dataDir"/>
-	/// when given, a path under stubs/Servers) and waits until they listen; disposing stops them.
+	/// when given, a path under stubs/Servers), serving <paramref name="dataDir"/>/AssetBundles as the CDN when the
+	/// test made one, and waits until they listen; disposing stops them.
 	/// </summary>
 	public static IDisposable Servers(string dataDir, string stateFile)
 	{
@@ -89,6 +90,8 @@ public static class GameRun
 				File.Copy(Path.Combine(Root, "stubs", "Servers", stateFile), copy);
 			args = "--state \"" + copy + "\"";
 		}
+		if (Directory.Exists(Path.Combine(dataDir, "AssetBundles")))
+			args += " --cdn \"" + Path.Combine(dataDir, "AssetBundles") + "\"";
 		var server = Start(Dll("stubs/Servers", "Servers"), args, serverOut);
 		for (int i = 0; i < 200 && !serverOut.ToString().Contains("servers on"); i++)
 			Thread.Sleep(50);

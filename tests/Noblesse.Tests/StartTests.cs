@@ -46,16 +46,35 @@ public class StartTests
 	}
 
 	[Fact]
-	public void PatchMakerListsTheBuiltBundles()
+	public void TruncatedBundleAsksForRetryInsteadOfLogin()
 	{
 		string dir = GameRun.NewDataDir();
+		PatchedCopy(dir);
+		string bin = Path.Combine(dir, "AssetBundles", "Android", "table", "bin");
+		File.WriteAllBytes(bin, File.ReadAllBytes(bin).Take(1000).ToArray());
+		string output = GameRun.Play(dir, null, "wait 8", "tap NativeManager/UI_Root(NativePopup)/Camera/Popup/Button1", "wait 3", "show");
+
+		Assert.Contains("Popup/Title\tlabel: Error", output);
+		Assert.DoesNotContain("Login/SdkLoginPanel", output);
+	}
+
+	// A copy of the built bundles in DIR/AssetBundles with their patch files, which the test's CDN serves.
+	static string PatchedCopy(string dir)
+	{
 		foreach (string file in Directory.GetFiles(Path.Combine(Bundles, "Android"), "*", SearchOption.AllDirectories))
 		{
 			string to = Path.Combine(dir, "AssetBundles", "Android", Path.GetRelativePath(Path.Combine(Bundles, "Android"), file));
 			Directory.CreateDirectory(Path.GetDirectoryName(to));
 			File.Copy(file, to, true);
 		}
-		string info = GameRun.MakePatch(dir);
+		return GameRun.MakePatch(dir);
+	}
+
+	[Fact]
+	public void PatchMakerListsTheBuiltBundles()
+	{
+		string dir = GameRun.NewDataDir();
+		string info = PatchedCopy(dir);
 
 		string[] names = File.ReadAllLines(Path.Combine(info, "PatchList.bhd")).Select(l => SecurityManager.Decrypt(AssetBundleDefine.key, l).Split('#')[0]).ToArray();
 		Assert.Equal(new[] { "table/bin", "MovieAsset/Intro4.mp4", "Android.manifest", "Android" }, names);

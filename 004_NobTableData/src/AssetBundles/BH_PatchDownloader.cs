@@ -691,7 +691,7 @@ namespace AssetBundles
 					//파일 사이즈 검사
                     System.IO.FileInfo fi = new System.IO.FileInfo(savePath);
                     long len = fi.Length;
-                    if (len.Equals(m_NewDataList[filePath].fileSize) == false)
+                    if (len == m_NewDataList[filePath].fileSize)
                     {
                         if (m_downloadedList.ContainsKey(info.m_AssetBundleName) == false)
                         {
@@ -736,6 +736,19 @@ namespace AssetBundles
 
                         if (queueList.Count == 0)
                             break;
+                    }
+                    else
+                    {
+                        if (queueList.Contains(info) == false)
+                            //다시 다운로드
+                            queueList.Enqueue(info);
+
+                        isSuccess = false;
+                        m_downInfo.errorCnt++;
+
+                        OnDownloadError("file size error : " + filePath);
+
+                        break;
                     }
 
                     sw2.Stop();
