@@ -58,6 +58,17 @@ public class StartTests
 		Assert.DoesNotContain("Login/SdkLoginPanel", output);
 	}
 
+	[Fact]
+	public void MissingPatchListStopsAtTheErrorPopup()
+	{
+		string dir = GameRun.NewDataDir();
+		File.Delete(Path.Combine(PatchedCopy(dir), "PatchList.bhd"));
+		string output = GameRun.Play(dir, null, "wait 8", "show");
+
+		Assert.Contains("Popup/Title\tlabel: ERROR", output);
+		Assert.DoesNotContain("Login/SdkLoginPanel", output);
+	}
+
 	// A copy of the built bundles in DIR/AssetBundles with their patch files, which the test's CDN serves.
 	static string PatchedCopy(string dir)
 	{

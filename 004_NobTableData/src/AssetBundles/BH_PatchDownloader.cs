@@ -246,6 +246,10 @@ namespace AssetBundles
                     {
                         WorldData.ExitGame();
                     });
+
+                // Goes no further: the popup's OK exits the game.
+                while (true)
+                    yield return null;
             }
 
             downloadedString = m_www.text;
