@@ -621,8 +621,9 @@ namespace AssetBundles
                         elapsedTime += Time.deltaTime;
                         if (elapsedTime >= m_downTimeOut)
                         {
+                            double before = m_www.progress;
                             yield return new WaitForSeconds(m_downTimeWait);
-                            if (m_downInfo.per < m_www.progress)
+                            if (before < m_www.progress)
                                 elapsedTime = 0.0f;
                             else
                                 isTimeOut = true;
