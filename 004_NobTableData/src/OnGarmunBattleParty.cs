@@ -552,15 +552,16 @@ public class OnGarmunBattleParty : WindowBase
         {
             if(m_registerDeckIndex != 0)
             {
-                // On a failed replacement the leader is moved back and the slot data is restored
-                // from the backup.
+                // On a failed replacement the leader is moved back and the replaced character is put
+                // back in the backed-up slot.
                 if(Singleton<WorldData>.Instance.m_playerData.IsInDeckLeader(BackUp_DeckNum, BackUp_DataIndex))
                 {
                     Singleton<WorldData>.Instance.m_playerData.GetDeck(BackUp_DeckNum).DeckLeader = m_registerDeckIndex;
                 }
-                Singleton<WorldData>.Instance.m_playerData.SetDeckData(BackUp_DeckNum, BackUp_PosNum, BackUp_DataIndex, false, true);
+                Singleton<WorldData>.Instance.m_playerData.SetDeckData(BackUp_DeckNum, BackUp_PosNum, m_registerDeckIndex, false, true);
             }
-            Singleton<WorldData>.Instance.m_playerData.SetDeckEmpty(BackUp_DeckNum, BackUp_PosNum, true);
+            else
+                Singleton<WorldData>.Instance.m_playerData.SetDeckEmpty(BackUp_DeckNum, BackUp_PosNum, false);
             // for  rollback
             UpdateDeckInfo(curDeckNum);
             CommonMsgBox.ShowToastMessage(res.result.ToString());
