@@ -562,6 +562,7 @@ public class OnGarmunBattleParty : WindowBase
             }
             else
                 Singleton<WorldData>.Instance.m_playerData.SetDeckEmpty(BackUp_DeckNum, BackUp_PosNum, false);
+            m_registerDeckIndex = 0;
             // for  rollback
             UpdateDeckInfo(curDeckNum);
             CommonMsgBox.ShowToastMessage(res.result.ToString());
