@@ -348,6 +348,7 @@ public class OnGarmunBattleParty : WindowBase
                         if(OnEqualGroupIndex(m_charData.tableData.groupIndex))
                         {
                             CommonMsgBox.ShowToastMessageByStringKey("ToastMsg.0020");
+                            m_registerDeckIndex = 0;
                             SetRegisterActive(false);
                         }
                         else

@@ -61,6 +61,40 @@ public class GuildFightTests
 		Assert.DoesNotContain("Exception: System.", output);
 	}
 
+	const string Party = "UI Root/Camera_InGame/window(GarmunBattleParty)(Clone)", Deck = Party + "/DeckInfo/deckPanel/slot_deck";
+	const string ToParty = "UI Root/Camera_InGame/window(garmunBattlePlay)(Clone)/MyInfoData/OffenceStat_1/btn_Party";
+
+	// The first guild battle team's party window, the account's guild battle teams (team_idx 7 and 8) as given.
+	static (string output, JsonObject account) PartyWith(string teams, params string[] script)
+	{
+		return GameRun.LobbyWith("{" + MyGuild + @", ""TeamInfo"": [ { ""team_idx"": 1, ""leader_uid"": 1, ""hero_list"": [ 1, 2, 3, 0 ] }, " + teams + @" ],
+			""ticket_list"": [ { ""ticket_type"": 19, ""ticket_cnt"": 3, ""ticket_time"": 0 } ], ""guild_battle_info.user_guild_info"": { ""guild_uid"": 601, ""guild_name"": ""Wolves"" },
+			""guild_battle_info.target_guild_info"": { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""master_nick"": ""Bruno"" },
+			""guild_battle_enter.user_guild_member_info"": [ { ""user_id"": 1000, ""user_name"": ""Tester"", ""leader_info"": { ""item_id"": 300 }, ""user_hp"": 5, ""user_pos"": 1 } ],
+			""guild_battle_enter.target_guild_member_info"": [ { ""user_id"": 3001, ""user_name"": ""Bruno"", ""leader_info"": { ""item_id"": 680 }, ""user_hp"": 5, ""user_pos"": 28 } ] }",
+			new[] { "tap UI Root/Camera_InGame/UnderArea/Lobby_Guild", "wait 3", "tap " + Guild + "/RegisterUI/Toggle_Register/toggle_garmunBattle", "wait 2",
+				"tap " + Guild + "/RegisterUI/GarmunBattle/GarmunBattleInfo/Btn_BattleStart", "wait 2",
+				"tap UI Root/Camera_InGame/window(battleMap)(Clone)/ScrollView/BattleMap/Obj_Rotation/Target_0", "wait 2", "tap " + ToParty, "wait 2" }.Concat(script).ToArray());
+	}
+
+	static JsonNode Team(JsonObject account, int index) { return account["TeamInfo"].AsArray().Single(t => (int)t["team_idx"] == index); }
+
+	[Fact]
+	public void ReplacementRefusedForItsGroupLeavesTheNextAddPlain()
+	{
+		// In the second team, its leader (hero 3) is picked for its own place and refused (its group is in a
+		// team); then hero 2 goes into an empty place: an add, which leaves hero 3 the leader.
+		(string output, JsonObject account) = PartyWith(@"{ ""team_idx"": 8, ""leader_uid"": 3, ""hero_list"": [ 3, 0, 0, 0 ] }",
+			"tap " + Party + "/Tab_GarmunDeck_2", "wait 1",
+			"tap " + Party + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)#3", "wait 1", "tap " + Deck + "0", "wait 1",
+			"tap " + Party + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)#2", "wait 1", "tap " + Deck + "1", "wait 2", Show);
+		string shown = output.Split(Mark).Last();
+
+		Assert.Equal("[3,2,0,0]", Team(account, 8)["hero_list"].ToJsonString());
+		Assert.Contains(Deck + "0/Slot_Character/leader\tsprite:", shown);
+		Assert.DoesNotContain(Deck + "1/Slot_Character/leader", shown);
+	}
+
 	[Fact]
 	public void GuildBattleIsFoughtToItsResult()
 	{
