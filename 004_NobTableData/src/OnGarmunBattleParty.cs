@@ -98,6 +98,7 @@ public class OnGarmunBattleParty : WindowBase
     {
         base.Draw();
 
+        isLeaderChange = false;
         SetRegisterActive(false);
         if(null == m_charScrollView)
         {
@@ -687,6 +688,7 @@ public class OnGarmunBattleParty : WindowBase
 
     void OnDarkClose()
     {
+        isLeaderChange = false;
         SetRegisterActive(false);
     }
 

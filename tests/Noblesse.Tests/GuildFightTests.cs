@@ -96,6 +96,20 @@ public class GuildFightTests
 	}
 
 	[Fact]
+	public void LeaderChangeCancelledLeavesASlotClickARemoval()
+	{
+		// The leader change is cancelled by the dark overlay, then by leaving the window: each next click on a
+		// hero of the first team takes it out, and hero 1 stays the leader.
+		(string output, JsonObject account) = PartyWith(@"{ ""team_idx"": 7, ""leader_uid"": 1, ""hero_list"": [ 1, 2, 3, 0 ] }",
+			"tap " + Party + "/Button_LeaderChange", "wait 1", "tap " + Party + "/DeckInfo/deckPanel/RegisterDark", "wait 1", "tap " + Deck + "1", "wait 2",
+			"tap " + Party + "/Button_LeaderChange", "wait 1", "tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 1",
+			"tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 2", "tap " + ToParty, "wait 2", "tap " + Deck + "2", "wait 2");
+
+		Assert.Equal("[1,0,0,0]", Team(account, 7)["hero_list"].ToJsonString());
+		Assert.Equal(1, (int)Team(account, 7)["leader_uid"]);
+	}
+
+	[Fact]
 	public void GuildBattleIsFoughtToItsResult()
 	{
 		const string Map = "UI Root/Camera_InGame/window(battleMap)(Clone)/ScrollView/BattleMap/Obj_Rotation";
