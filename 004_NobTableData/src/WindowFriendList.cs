@@ -223,6 +223,11 @@ public class WindowFriendList : WindowBase {
 			titleTextKey = "00159";
 			LobbyUIManager.Instance.IsRefreshFriend = false;
 			break;
+		case TAB_MODE.sended:
+			GetData (noblesse.Define.GetFriendType.BlackList);
+			titleTextKey = "00160";
+			LobbyUIManager.Instance.IsRefreshFriend = false;
+			break;
 		case TAB_MODE.find:
 			// After a name search IsRefreshFriend is true, so the single search result stays on
 			// screen and recommendations are not redrawn.
@@ -247,7 +252,7 @@ public class WindowFriendList : WindowBase {
 			titleTextKey = "00161";
 			break;
 		default:
-            // sended has no case here, so that tab shows an empty list and logs an error.
+            // No tab on (None): the list is emptied and an error logged.
             for (int i = 0; i < m_items.Count; i++) {
                 m_items[i].gameObject.SetActive(false);
             }

@@ -56,6 +56,22 @@ public class SocialTests
 	}
 
 	[Fact]
+	public void SentRequestIsListedAndCancelled()
+	{
+		// The one request the player has sent, to Delta, as the server lists it.
+		(string output, JsonObject account) = Lobby(@"{ ""friend_list"": [ { ""friend_uid"": 2004, ""nick_name"": ""Delta"", ""lv"": 5, ""last_login"": 60, ""state"": 0, ""leader_info"": { ""item_id"": 680 } } ] }",
+			"tap UI Root/Camera_InGame/UnderArea/Lobby_Friend", "wait 2", "tap " + Friends + "/btn (3)", "wait 2", Show,
+			"tap " + Friends + "/Scroll View/Grid/Item/btn (1)", "wait 2", Show);
+		string[] shows = output.Split(Mark);
+
+		Assert.Contains(Friends + "/Title/Title\tlabel: " + LanguageManager.GetText("00160"), shows[1]);
+		Assert.Contains(Friends + "/Scroll View/Grid/Item/LabelName\tlabel: Delta", shows[1]);
+		// Cancelled: gone from the tab and from the server's list.
+		Assert.DoesNotContain("label: Delta", shows[2]);
+		Assert.Empty(account["friend_list"].AsArray());
+	}
+
+	[Fact]
 	public void VisitShowsTheFriendsProfileAndStartsAFriendlyBattle()
 	{
 		(string output, _) = Lobby(FriendState,
