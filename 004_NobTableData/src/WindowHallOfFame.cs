@@ -413,18 +413,18 @@ public class WindowHallOfFame : WindowBase
 		req.hall_of_fame = new Request.HallOfFame();
 
 		req.hall_of_fame.type = (Define.HallOfFameType)hallOfFameType.curType; //타입에 따른 명예의전당 리스트
-		NetworkManager.Instance.Send(req, OnReciveGetHofData);
+		NetworkManager.Instance.Send(req, res => OnReciveGetHofData(res, (hallOfFameType.TYPE)req.hall_of_fame.type));
 	}
 
-	void OnReciveGetHofData(Response res)
+	void OnReciveGetHofData(Response res, hallOfFameType.TYPE type)
 	{
-		// Replies are filed under the type that is current when the reply arrives.
+		// Replies are filed under the type they were asked for, even if another tab is shown by then.
 		int count = res.hall_of_fame.hall_of_fame_info.Count;
 		if (count == 0)
 		{
 			// An empty reply still creates the list for this type. The next SetData then shows the
 			// empty-state text instead of sending another request.
-			Singleton<WorldData>.Instance.m_rankData.MakeHOFList(hallOfFameType.curType);
+			Singleton<WorldData>.Instance.m_rankData.MakeHOFList(type);
 		}
 		else
 		{
@@ -440,7 +440,7 @@ public class WindowHallOfFame : WindowBase
 					season_rank = hofInfo.season_rank,
 					season_score = hofInfo.season_score,
 					steak = hofInfo.consecutive_week,
-					type = hallOfFameType.curType,
+					type = type,
 					user_id = hofInfo.user_id,
 					guild_id = hofInfo.guild_id,
 					guildLevel = Singleton<WorldData>.Instance.m_tableLoader.GetGuildLevel(hofInfo.guild_exp),
