@@ -94,8 +94,8 @@ public class WindowFriendList : WindowBase {
 			t.Init();
 		}
 		
-		// This triggers OnClickTabBtn and Draw before the title widgets below are looked up; Draw
-		// uses btnSort and lbTitle.
+		// The toggles have not started yet (the window is still inactive), so this only records the
+		// tab; OnClickTabBtn and Draw run when they start, after Show.
 		btnMyList.NobOnClick ();
 
 
@@ -136,7 +136,7 @@ public class WindowFriendList : WindowBase {
 	}
 
 	public void OnClickTabBtn(){
-		// The first tab change, raised by NobOnClick during UiInit, plays no sound.
+		// The first tab change, the one NobOnClick records during UiInit, plays no sound.
 		if (isToggleSound) {
 			Singleton<SoundManager>.Instance.PlayUISound ("ui_tap");
 		} else {
