@@ -133,9 +133,6 @@ public class EventLobbyPresent : WindowBase
 			else {
 				m_toggleSocialPoint.NobOnClick(false);
 			}
-			// Put back to FriendPoint so the next Show runs the same automatic pick again,
-			// whichever tab was clicked above.
-			m_curType = NobDefine.PRESENT_TYPE.FriendPoint;
 		}
 		else if(m_curType == NobDefine.PRESENT_TYPE.GoodsPoint) {
 			m_curType = NobDefine.PRESENT_TYPE.GoodsPoint;
@@ -153,6 +150,14 @@ public class EventLobbyPresent : WindowBase
 			m_curType = NobDefine.PRESENT_TYPE.BuffItem;
 			m_toggleBuffItems.NobOnClick(false);
 		}
+	}
+
+	public override void Close ()
+	{
+		// Put back to FriendPoint so the next Show runs the same automatic pick again,
+		// whichever tab was shown.
+		m_curType = NobDefine.PRESENT_TYPE.FriendPoint;
+		base.Close ();
 	}
 
 	private void OnDestroy ()

@@ -263,6 +263,19 @@ public class ShopTests
 		Assert.Contains("GLink: article 175", output);	// the help button's page
 	}
 
+	// Opened again from the social tab, the mailbox picks the items' tab, which a refresh of the list keeps.
+	[Fact]
+	public void MailboxKeepsTheTabItPickedWhenTheListComesAgain()
+	{
+		const string Mail = "UI Root/Camera_InGame/window(present)(Clone)";
+		string output = Lobby(GameRun.NewDataDir(), acc => { },
+			"tap UI Root/Camera/TopArea/TOP_Present", "wait 1", "tap " + Mail + "/Menu/Toggle_SocialPoint", "wait 1", "tap " + Mail + "/btnClose", "wait 1",
+			"tap UI Root/Camera/TopArea/TOP_Present", "wait 1", "tap " + Mail + "/Btn_Refresh", "wait 2", "show");
+
+		Assert.Contains(Mail + "/ScrollView/Grid/PresentChild(Clone)/Name\tlabel: Hero choice box", output);
+		Assert.DoesNotContain(Mail + "/Button_AllReceive\tbutton", output);
+	}
+
 	[Fact]
 	public void DailyAndSevenDayAttendanceAreTakenAtTheLobbysEntry()
 	{
