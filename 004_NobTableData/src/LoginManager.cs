@@ -1270,7 +1270,7 @@ public class LoginManager : MonoBehaviour
 				noblesse.Common.EventQuestInfo info = res.event_quest_list.quest_info_list[i];
 				if (info.event_type == (int)noblesse.Define.EventType.GUIDE)
 				{
-					Singleton<WorldData>.Instance.m_playerData.PlayingInfo.SetData(info);
+					Singleton<WorldData>.Instance.m_playerData.GuideInfo.SetData(info);
 				}
 				else if (info.event_type == (int)noblesse.Define.EventType.ACHIEVE)
 				{
@@ -1278,7 +1278,7 @@ public class LoginManager : MonoBehaviour
 				}
 				else if (info.event_type == (int)noblesse.Define.EventType.DAILY)
 				{
-					Singleton<WorldData>.Instance.m_playerData.GuideInfo.SetData(info);
+					Singleton<WorldData>.Instance.m_playerData.PlayingInfo.SetData(info);
 				}
 			}
 

@@ -362,7 +362,7 @@ public class ShopTests
 		const string Rows = Hub + "/EventAchieve/ChildList/Grid/Group";
 		string dir = GameRun.NewDataDir();
 		string output = Lobby(dir, acc => acc["event_quest_list.quest_info_list"] = JsonNode.Parse(
-			"[ { \"event_type\": 1, \"last_index\": 0, \"total_second\": 1300 }, { \"event_type\": 2, \"last_index\": 20000, \"action_id\": 31, \"action_cnt\": 1 }, { \"event_type\": 3, \"last_index\": 10000, \"action_id\": 1, \"action_cnt\": 1 } ]"),
+			"[ { \"event_type\": 3, \"last_index\": 0, \"total_second\": 1300 }, { \"event_type\": 2, \"last_index\": 20000, \"action_id\": 31, \"action_cnt\": 1 }, { \"event_type\": 1, \"last_index\": 10000, \"action_id\": 1, \"action_cnt\": 1 } ]"),
 			"tap UI Root/Camera_InGame/UnderArea/EventPlayingGame", "wait 2", "show",
 			"tap " + Hub + "/EventPlayingGame/1/Btn_Receive", "wait 1", "show",
 			"tap " + Hub + "/Menu/Toggle_2", "wait 1", "show", "tap " + Rows + "/0/Btn_Receive", "wait 1", "show",
@@ -383,7 +383,7 @@ public class ShopTests
 		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[3]);
 		Assert.Contains(Rows + "/1/Slider/ActionCount\tlabel: 0/5", shows[3]);
 		Assert.Contains(Hub + "/EventAchieve/BG_Top/Slider/Label\tlabel: 50%(1/2)", shows[3]);
-		// The guide step (kept by the server as type 3) taken: shows taken at once.
+		// The guide step (kept by the server as type 1) taken: shows taken at once.
 		Assert.Contains(Rows + "/0/spComplete\tsprite: ", shows[4]);
 		// One tap goes back to a visited tab; the hub, closed on its second tab, opens again on its first.
 		foreach (string show in new[] { shows[5], shows[7] })
