@@ -51,6 +51,7 @@ public class GarmunTCPNetwork : Singleton<GarmunTCPNetwork>
 				m_socket = new Socket( AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp );
 
 			m_recv_queue.Clear();
+			m_recv_buf.m_offset = 0;
 		}
 	}
 	

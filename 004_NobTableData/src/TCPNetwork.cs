@@ -51,8 +51,10 @@ public class TCPNetwork : Singleton<TCPNetwork>
 			{
 				m_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 			}
-			// Drops packets left from a lost link so they are not handled after reconnecting.
+			// Drops packets and partial bytes left from a lost link so they are not handled after
+			// reconnecting.
 			m_recv_queue.Clear();
+			m_recv_buf.m_offset = 0;
 		}
 	}
 	

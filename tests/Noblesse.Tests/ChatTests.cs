@@ -249,4 +249,50 @@ public class ChatTests
 			listener.Stop();
 		}
 	}
+
+	// The link lost partway through a frame: once the client connects again, the new stream is read from
+	// its own first byte.
+	[Fact]
+	public void LinkLostMidFrameLeavesNoBytesForTheNextLink()
+	{
+		EngineHost.PersistentDataPath = GameRun.NewDataDir();
+		Singleton<WorldData>.Instance.m_playerData.NickName = "Alpha";
+		var listener = new TcpListener(IPAddress.Loopback, 38302);
+		listener.Start();
+		TCPNetwork net = Singleton<TCPNetwork>.Instance;
+		try
+		{
+			_ = Singleton<ChattingManager>.Instance;	// drains the chat queue each frame
+			net.start_network();
+			byte[] line;
+			using (TcpClient peer = listener.AcceptTcpClient())
+			{
+				NetworkStream stream = peer.GetStream();
+				stream.ReadTimeout = 5000;
+				ReadFrame(stream);	// the login
+				Singleton<SendHandler>.Instance.CS_CHAT_MSG((int)CHAT_TYPE.NormalChat, 0, 0, 0, "Alpha", "after the drop");
+				line = ReadFrame(stream);
+				line[0] = PacketProtocol.SC_CHAT_MSG;
+				stream.Write(line, 0, 3);	// the link drops after three bytes of the line
+				Thread.Sleep(100);
+			}
+
+			// No answer to the last ping: the client drops the link and connects again; the line comes whole.
+			net.m_pingCheck = false;
+			net.PingCheck();
+			using (TcpClient peer = listener.AcceptTcpClient())
+			{
+				NetworkStream stream = peer.GetStream();
+				stream.ReadTimeout = 5000;
+				ReadFrame(stream);
+				stream.Write(line, 0, line.Length);
+				Until(() => Stored(CHAT_TYPE.NormalChat, "after the drop") == 1);
+			}
+		}
+		finally
+		{
+			net.Disconnect();
+			listener.Stop();
+		}
+	}
 }
