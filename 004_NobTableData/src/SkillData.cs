@@ -425,11 +425,10 @@ public class DungeonSkillData
     {
         if (skillData.tableData.mainOption != null)
         {
-            // Area options hit enemies when decreasing and allies otherwise, stated as absolute
-            // team types.
+            // Area options hit the owner's enemies when decreasing and its allies otherwise.
             if (skillData.tableData.mainOption.isScope)
             {
-                return skillData.tableData.mainOption.isDecrease ? TEAM_TYPE.ENEMY : TEAM_TYPE.MYTEAM;
+                return skillData.tableData.mainOption.isDecrease ? (owner.TeamType.Equals(TEAM_TYPE.MYTEAM) ? TEAM_TYPE.ENEMY : TEAM_TYPE.MYTEAM) : owner.TeamType;
             }
             else
             {
