@@ -422,9 +422,9 @@ public class WindowPowerWarfareDeck : WindowBase
 					{
 						this.m_lbLeaderEffect.text = LanguageManager.GetText("UiText_489");
 					}
-					this.m_charScrollView.SetSlotClick(charData.dbIndex, false, false);
-					component.Reset();
 				}
+				this.m_charScrollView.SetSlotClick(charData.dbIndex, false, false);
+				component.Reset();
 				this.UpdateStatus();
 			}
 			// Runs after every slot action except leader change, so buff highlights follow team

@@ -314,26 +314,30 @@ public class ModeTests
 			OpenMode("PowerWarfare").Concat(new[] {
 			"tap " + Info + "/Window(PowerWarfareMap)(Clone)/copyTile(Clone)", "wait 2", "tap " + Info + "/btnPowerWarfareEnter", "wait 3",
 			"tap " + Play + "/btnDeck", "wait 3", "tap " + Deck + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)", "wait 1",
+			"tap " + Deck + "/Slots/1/1", "wait 1", "tap " + Deck + "/Slots/1/1", "wait 1", Show,
+			"tap " + Deck + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)", "wait 1",
 			"tap " + Deck + "/Slots/1/1", "wait 1", "tap UI Root/Camera/TopArea/TOP_Title/btnClose", "wait 3", Show,
 			"tap " + Play + "/btnPlay", "wait 2", "tap UI Root/Camera/window(CommonBox)/MessagingPanel/BtnMessagingOk", "wait 11", Show, "wait 30", Show,
 			"tap " + Result + "/BtnSelect", "wait 15", "tap " + Info + "/btnPowerWarfareReward", "wait 2", Show }).ToArray());
 		string[] shows = output.Split(Mark);
 
+		// The hero placed, then taken out again (the team left with no leader): its slot shows empty.
+		Assert.Contains(Deck + "/Slots/1/1/Icon\tsprite: \n", shows[1]);
 		// Zone 1 picked: its buffed heroes, each difficulty's ruby reward, the team of one.
-		Assert.Contains(Play + "/CharacterBuff/BuffSlot2/sp_Icon\tsprite: Wooikhan_01", shows[1]);
-		Assert.Contains(Play + "/PowerWarfareLevel/btnLevelHard/sp_icon\tsprite: Icon_Ruby", shows[1]);
-		Assert.Contains(Play + "/PowerWarfareLevel/btnLevelHard/lb_getReward\tlabel: 3", shows[1]);
-		Assert.Contains(Play + "/Slots/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[1]);
+		Assert.Contains(Play + "/CharacterBuff/BuffSlot2/sp_Icon\tsprite: Wooikhan_01", shows[2]);
+		Assert.Contains(Play + "/PowerWarfareLevel/btnLevelHard/sp_icon\tsprite: Icon_Ruby", shows[2]);
+		Assert.Contains(Play + "/PowerWarfareLevel/btnLevelHard/lb_getReward\tlabel: 3", shows[2]);
+		Assert.Contains(Play + "/Slots/1/Slot(Clone)/Icon\tsprite: Hansinwoo_01", shows[2]);
 		// The easy map of zone 1 fought, won and reported: the faction's buff and the rubies shown.
 		Assert.Contains(noblesse.Request.Command.POWER_WARFARE_COMBAT_START + " recv success", output);
-		Assert.Contains(Hud + "/Timer/StageSub\tlabel: Zone 1-1", shows[2]);
+		Assert.Contains(Hud + "/Timer/StageSub\tlabel: Zone 1-1", shows[3]);
 		Assert.Contains(noblesse.Request.Command.POWER_WARFARE_COMBAT_END + " recv success", output);
-		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[3]);
-		Assert.Contains(Result + "/Reward/PowerWarfareInfo/BuffRate\tlabel: 5%", shows[3]);
-		Assert.Contains(Result + "/Reward/UnderBack/Reward/value\tlabel: 2", shows[3]);
+		Assert.Contains(Result + "/Reward/Sprite\tsprite: Dun_Result_Win", shows[4]);
+		Assert.Contains(Result + "/Reward/PowerWarfareInfo/BuffRate\tlabel: 5%", shows[4]);
+		Assert.Contains(Result + "/Reward/UnderBack/Reward/value\tlabel: 2", shows[4]);
 		// Back in the mode, the reward window lists the battle rewards by map (label 3: map 10003, hard).
-		Assert.Contains("Window(PowerWarfareReward)(Clone)/BattleReward/3\tlabel: x3", shows[4]);
-		Assert.Contains("Window(PowerWarfareReward)(Clone)/BattleReward/3/icon\tsprite: Icon_Ruby", shows[4]);
+		Assert.Contains("Window(PowerWarfareReward)(Clone)/BattleReward/3\tlabel: x3", shows[5]);
+		Assert.Contains("Window(PowerWarfareReward)(Clone)/BattleReward/3/icon\tsprite: Icon_Ruby", shows[5]);
 		Assert.Contains("GLink: article 125", output);
 		Assert.DoesNotContain("Exception: System.", output);
 	}
