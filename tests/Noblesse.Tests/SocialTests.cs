@@ -331,7 +331,10 @@ public class SocialTests
 		const string Hero = Ready + "/CharInvenScrollUI(Clone)/ScrollView/Grid/Slot(Clone)";
 		const string Lent = Ready + "/CharInvenScrollUI(Clone)/ScrollView_Mercenary/Grid/child";
 		// The guild has dealt a quarter of the boss's hit points this week; Fedor's group was used this
-		// week; Alpha lends Wooikhan, Beta Hansinwoo (listed first).
+		// week; Alpha lends Wooikhan, Beta Hansinwoo (listed first). The boss's phase is the day's: Monday and
+		// Tuesday the first, Wednesday and Thursday the second, else the third.
+		Func<int> phase = () => DateTime.Now.DayOfWeek switch { DayOfWeek.Monday or DayOfWeek.Tuesday => 1, DayOfWeek.Wednesday or DayOfWeek.Thursday => 2, _ => 3 };
+		int startPhase = phase();
 		(string output, JsonObject account) = Lobby("{" + MyGuild + @", ""guild_raid_info.guild_damage"": 250000, ""guild_raid_info.guild_raid_rank"": 2,
 			""guild_raid_rank.guild_list"": [ { ""guild_uid"": 701, ""guild_name"": ""Bears"", ""rank"": 1, ""total_damage"": 500000 } ], ""guild_raid_info.use_hero_gruop"": [ 680 ],
 			""guild_member_raid_info.raid_member_list"": [ { ""member_uid"": 2001, ""nick_name"": ""Alpha"", ""level"": 12, ""raid_team"": { }, ""raid_hero"": { ""item_uid"": 21, ""item_id"": 670, ""is_character"": true } },
@@ -350,7 +353,8 @@ public class SocialTests
 			"tap " + Ready + "/RaidReady/Btn_Start", "wait 3", Show);
 		string[] shows = output.Split(Mark);
 
-		Assert.Contains(Raid + "/RaidBackground/1Phase/Slider/Label\tlabel: 75%", shows[1]);
+		// (A run over midnight may show the phase of the day it started or of the next.)
+		Assert.True(shows[1].Contains(Raid + "/RaidBackground/" + startPhase + "Phase/Slider/Label\tlabel: 75%") || shows[1].Contains(Raid + "/RaidBackground/" + phase() + "Phase/Slider/Label\tlabel: 75%"));
 		// The raid ranking opens on its first tab, the ranks (not the rewards).
 		Assert.Contains(Raid + "/RaidRewardInfo/RankInfo/btnTab (1)\tbutton", shows[2]);
 		Assert.DoesNotContain(Raid + "/RaidRewardInfo/RewardInfo/", shows[2]);
