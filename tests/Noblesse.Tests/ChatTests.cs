@@ -203,19 +203,26 @@ public class ChatTests
 		return frame;
 	}
 
+	// A chat server for the world chat client to reach, signed in as Alpha, with the chat queue drained each frame.
+	static TcpListener ChatServer()
+	{
+		EngineHost.PersistentDataPath = GameRun.NewDataDir();
+		Singleton<WorldData>.Instance.m_playerData.NickName = "Alpha";
+		_ = Singleton<ChattingManager>.Instance;
+		var listener = new TcpListener(IPAddress.Loopback, 38302);
+		listener.Start();
+		return listener;
+	}
+
 	// TCP keeps no message bounds: the chat server's frames come cut and joined at any byte, and each must
 	// be handled once, whole and in order (a server ping among them answered at once with its body).
 	[Fact]
 	public void FramesCutOrJoinedAcrossReadsAreEachHandledOnce()
 	{
-		EngineHost.PersistentDataPath = GameRun.NewDataDir();
-		Singleton<WorldData>.Instance.m_playerData.NickName = "Alpha";
-		var listener = new TcpListener(IPAddress.Loopback, 38302);
-		listener.Start();
+		var listener = ChatServer();
 		TCPNetwork net = Singleton<TCPNetwork>.Instance;
 		try
 		{
-			_ = Singleton<ChattingManager>.Instance;	// drains the chat queue each frame
 			net.start_network();
 			using TcpClient peer = listener.AcceptTcpClient();
 			peer.NoDelay = true;
@@ -255,14 +262,10 @@ public class ChatTests
 	[Fact]
 	public void LinkLostMidFrameLeavesNoBytesForTheNextLink()
 	{
-		EngineHost.PersistentDataPath = GameRun.NewDataDir();
-		Singleton<WorldData>.Instance.m_playerData.NickName = "Alpha";
-		var listener = new TcpListener(IPAddress.Loopback, 38302);
-		listener.Start();
+		var listener = ChatServer();
 		TCPNetwork net = Singleton<TCPNetwork>.Instance;
 		try
 		{
-			_ = Singleton<ChattingManager>.Instance;	// drains the chat queue each frame
 			net.start_network();
 			byte[] line;
 			using (TcpClient peer = listener.AcceptTcpClient())
